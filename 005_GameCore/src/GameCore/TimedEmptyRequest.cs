@@ -1,0 +1,21 @@
+namespace GameCore
+{
+    /// <summary>
+    /// Response with no stored payload.
+    /// </summary>
+    internal sealed class TimedEmptyRequest : RequestBase
+    {
+        /// <summary>
+        /// The id, name and time arguments are accepted and discarded.
+        /// </summary>
+        public TimedEmptyRequest(int requestId, int id, string name, long time)
+            : base(requestId)
+        {
+        }
+
+        public TimedEmptyRequest(int requestId, int errorCode, string errorMessage)
+            : base(requestId, errorCode, errorMessage)
+        {
+        }
+    }
+}

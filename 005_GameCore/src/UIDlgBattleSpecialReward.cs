@@ -1,0 +1,84 @@
+using UnityEngine;
+using ClientCommon;
+using ClientServerCommon;
+using GameCore;
+
+/// <summary>
+/// Reward dialog shown after a battle. While it is open the campaign is flagged as interrupted, and
+/// OnClickQuit clears the flag.
+/// </summary>
+public class UIDlgBattleSpecialReward : UIModule
+{
+	public UIElemAssetIcon rewardIcon;
+	public SpriteText rewardItemLabel;
+	public SpriteText rewardStroyLabel;
+	public SpriteText rewardDescLabel;
+	public UIButton okButton;
+	public UIButton gotoEquipOnButton;
+	public UIButton gotoArmorOnButton;
+	public UIButton gotoDecorationOnButton;
+	public UIButton gotoRobButton;
+    public UIButton gotoSillButton;
+	public UIChildLayoutControl childLayout;
+	
+	public UIDlgBattleSpecialReward()
+	{
+	}
+	
+	public override bool OnOpen( _UILayer _layer, params object[] param)
+	{
+		if(!base.OnOpen(_layer, param))
+		{
+			return false;
+		}
+		// Set before reading the parameters, so the flag is already set if a cast below throws.
+		SysLocalDataBase.LocalDataBase.LocalPlayer.CampaignData.InterruptCampaign = true;
+		// param[0] must be a boxed int reward ID and param[1] a boxed int story ID. Any other type
+		// throws on unboxing.
+		int rewardID = (int)param[0];
+		int storyID = (int)param[1];
+		
+		SetGotoButtonsVisible(rewardID);
+
+		rewardIcon.SetItem(rewardID);
+		
+		rewardItemLabel.Text = string.Format(LocalText.GetText("UIPnlBattleResult_SpecialReward"), AttributeTextHelper.GetAssetName(rewardID));
+		string storyDesc = ConfigDatabase.DefaultCfg.CampaignConfig.GetRewardDescById(rewardID);
+		rewardStroyLabel.Text = LocalText.Format(storyDesc, new object[]{AttributeTextHelper.GetAssetName(storyID)});
+		
+		rewardDescLabel.Text = AttributeTextHelper.GetSpecialDropDesc(rewardID);
+		
+		
+		return true;
+	}
+	
+	private void SetGotoButtonsVisible(int rewardID)
+	{
+		
+		// Only equipment packages are looked up in EquipmentConfig. Types 1, 2 and 3 select the
+		// equip, armor and decoration shortcuts.
+		bool isEquip = IDSeg.ToAssetType(rewardID) == (int)AssetType.EquipmentPackage
+			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 1;
+		bool isArmor =  IDSeg.ToAssetType(rewardID) == (int)AssetType.EquipmentPackage
+			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 2;
+		bool isDecoration = IDSeg.ToAssetType(rewardID) == (int)AssetType.EquipmentPackage
+			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 3;
+		bool isMoney = IDSeg.ToAssetType(rewardID) == (int)AssetType.ItemPackage && ItemConfig._Type.ToItemType(rewardID) == (int)ItemConfig._Type.MONEY;
+		bool isPiece = IDSeg.ToAssetType(rewardID) == (int)AssetType.Piece;
+		
+		// Each goto button gets the negated match for its reward kind, and okButton always gets
+		// false.
+		bool okButtonActive = childLayout.SetItemActive(okButton.gameObject, false);
+		bool gotoEquipOnButtonActive = childLayout.SetItemActive(gotoEquipOnButton.gameObject, !isEquip);
+		bool gotoArmorOnButtonActive = childLayout.SetItemActive(gotoArmorOnButton.gameObject, !isArmor);
+		bool gotoDecorationOnButtonActive = childLayout.SetItemActive(gotoDecorationOnButton.gameObject, !isDecoration);
+		bool gotoRobButtonActive = childLayout.SetItemActive(gotoRobButton.gameObject, !isMoney);
+		bool gotoSillButtonActive = childLayout.SetItemActive(gotoSillButton.gameObject, !isPiece);
+	}
+
+    private void OnClickQuit(UIButton btn)
+	{
+		SysLocalDataBase.LocalDataBase.LocalPlayer.CampaignData.InterruptCampaign = false;
+		HideSelf();
+	}
+}

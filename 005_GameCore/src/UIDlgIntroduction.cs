@@ -1,0 +1,60 @@
+using WeldaNix;
+using ClientServerCommon;
+using System.Collections.Generic;
+using System.Collections;
+using ClientServerCommon.Missions;
+using WeldaNix.ClientClass;
+using UnityEngine;
+using GameCore;
+
+public class UIDlgIntroduction : UIModule
+{
+    public sealed class IntroductionData
+    {
+        public string Title;
+        public List<string> Rules;
+        public Color TitleColor = ColorTags.RuleText;
+    }
+
+    public SpriteText titleLabel;
+    public UIScrollList rulesList;
+    public GameObjectPool rulePool;
+    public override bool OnShow(_UILayer layer, params object[] args)
+    {
+        if (!base.OnShow(layer, args)) return false;
+        // args[0] must be an IntroductionData; the title is set at once and the rules filled over
+        // later frames.
+        IntroductionData data = args[0] as IntroductionData;
+        titleLabel.Text = data.Title;
+        UpdateView(data);
+        return true;
+    }
+
+    void UpdateView(IntroductionData data)
+    {
+        // Stops an earlier fill before clearing so two lists are not merged.
+        StopCoroutine("FillList");
+        rulesList.Clear(false);
+        rulesList.ScrollListTo(0f);
+        Coroutine listFillRoutine = StartCoroutine("FillList", data);
+    }
+
+    IEnumerator FillList(IntroductionData data)
+    {
+        // Waits one frame after the list is cleared before adding items.
+        yield return (null);
+        UIListItemContainer rule = null;
+        UIElemIntroduction ruleItem = null;
+        for (int index = 0; index < data.Rules.Count; ++index)
+        {
+            rule = rulePool.Create().GetComponent<UIListItemContainer>();
+            ruleItem = rule.gameObject.GetComponent<UIElemIntroduction>();
+            ruleItem.SetData(data.TitleColor, data.Rules[index]);
+            rulesList.AddItem(rule);
+        }
+    }
+    void OnCloseClick(UIButton btn)
+    {
+        HideSelf();
+    }
+}

@@ -1,0 +1,40 @@
+using WeldaNix.ClientClass;
+using WeldaNix;
+using UnityEngine;
+using GameCore;
+
+public class UIElemEquipmentRefineCardItem : MonoBehaviour {
+    public UIElemAssetIcon equipIcon;
+    public UIBox iconSelected;
+
+    private Equipment equip;
+
+    public Equipment CardEquipment {
+        get { return equip; }
+    }
+
+    public void SetEquipment(Equipment equip) {
+        this.equip = equip;
+        this.equipIcon.FillData(equip);
+        // Lets click handlers get from the icon back to this card.
+        this.equipIcon.Data = this;
+
+        // A newly assigned card always starts unselected.
+        SetSelected(false);
+    }
+
+    public bool IsSelected() {
+        return this.iconSelected.CurState == 0;
+    }
+
+    public void SetSelected(bool bSelected) {
+        // Selected cards get the normal border and unselected ones the gray border.
+        if(bSelected) {
+            this.iconSelected.SetState(0);
+            ButtonGroupUtil.SetSpriteFrame(this.equipIcon.border, UIElemTemplate.Template.iconBorderTemplate.iconCardNormal);
+        } else {
+            this.iconSelected.SetState(1);
+            ButtonGroupUtil.SetSpriteFrame(this.equipIcon.border, UIElemTemplate.Template.iconBorderTemplate.iconCardGray);
+        }
+    }
+}

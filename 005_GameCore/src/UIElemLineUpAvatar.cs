@@ -1,0 +1,51 @@
+using UnityEngine;
+using ClientServerCommon;
+
+public class UIElemLineUpAvatar : MonoBehaviour
+{
+    [AutoAssign] public UIElemAssetIcon avatarIcon;
+    [AutoAssign] public AutoSpriteControlBase selectedLight;
+ 
+	/// <summary>
+	/// LnkUI holds the avatar when one is given, and otherwise the slot position as an int. For the
+	/// int case, GetAvatar returns null.
+	/// </summary>
+	public void SetAvatar(WeldaNix.ClientClass.Avatar avatar, bool isLock, int avatarPosition, bool isAddPos, GameCore.ClickCallbackInfo data)
+    {//data不为空，底部按钮有效，否则无效
+        if (avatar != null)
+            avatarIcon.LnkUI = avatar;
+        else
+            avatarIcon.LnkUI = avatarPosition;
+
+        selectedLight.Hide(true);
+        // The operation button is reset first. Only a non-null data binds the click callback.
+        avatarIcon.UpdateIconOperationBtn(true);
+        if (data != null)
+            avatarIcon.UpdateIconOperationBtn(data.scriptWithMethodToInvoke, data.methodToInvoke);
+
+        // Order of precedence: avatar, then locked, then add, then plain. The lock text indexes
+        // positionOpenRequireLevels by avatarPosition, so the position must be a valid index.
+        if (avatar != null)
+            avatarIcon.UpdateAssetIcon(avatar.ResourceId);
+        else if (isLock)
+            avatarIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconLockBgBtn),
+                GameCore.LocalText.Format("UIPnlSlotCantOpen_Text", ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[avatarPosition].requirePlayerLevel));
+        else if (isAddPos)
+            avatarIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconAddBgBtn), string.Empty);
+        else
+            avatarIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconBgBtn), string.Empty);
+    }
+
+	public WeldaNix.ClientClass.Avatar GetAvatar()
+	{
+		return avatarIcon.LnkUI as WeldaNix.ClientClass.Avatar;
+	}
+
+    public void SetSelected (bool isLight)
+	{
+        if (avatarIcon.LnkUI == null)
+           	selectedLight.Hide(true);
+        else
+			selectedLight.Hide(!isLight);
+	}
+};

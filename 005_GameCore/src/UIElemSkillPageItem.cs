@@ -1,0 +1,29 @@
+using UnityEngine;
+using WeldaNix;
+using WeldaNix.ClientClass;
+using System.Collections.Generic;
+
+public class UIElemSkillPageItem : MonoBehaviour
+{
+	public List<UIElemSkillSelectToggleItem> skillList;
+
+	/// <summary>
+	/// Slots past skillSlot.Count get null, and skills beyond skillList.Count are ignored. Filled
+	/// slots also get gpt(false).
+	/// </summary>
+	public void SetSkills(List<Skill> skillSlot)
+	{
+		for (int index = 0; index < skillList.Count; ++index)
+		{
+			if(skillSlot.Count > index)
+			{
+				this.skillList[index].gpr(skillSlot[index]); 
+                this.skillList[index].gpt(false);
+			}
+			else{
+				this.skillList[index].gpr(null);
+			}
+		}
+	}
+
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using WeldaNix;
+using WeldaNix.ClientClass;
+using GameCore;
+public class UIPnlActivityFirstGetTab : UIModule
+{
+    public UIScrollList firstGetList;
+    public GameObjectPool firstGetPool;
+
+    private DateTime nextUpdateTime;
+
+    public void StartFillList()
+    {
+        // Started by name because OnHide stops it with StopCoroutine("FillList"), which only stops
+        // coroutines started by name.
+        StartCoroutine("FillList");
+    }
+
+    IEnumerator FillList()
+    {
+        // Waits one frame, so the list is built only after the caller has returned.
+        yield return null;
+
+        foreach (FirstGet firstGet in ActivityManager.Instance.GetActivityPhase<FirstGetActivity>().mActivityInfo.FirstGets)
+        {
+            // Skips entries whose ShowTime is later than OpenTime, and entries with an empty or
+            // inverted window (OpenTime at or after EndTime).
+            if (firstGet.ShowTime > firstGet.OpenTime || firstGet.OpenTime >= firstGet.EndTime)
+            {
+                continue;
+            }
+
+            UIListItemContainer container = firstGetPool.Allocate().GetComponent<UIListItemContainer>();
+            UIElemFirstGetItem elem = container.gameObject.GetComponent<UIElemFirstGetItem>();
+
+            elem.SetFirstGetData(firstGet);
+            container.Data = elem;
+            firstGetList.AddItem(container);
+        }
+    }
+
+    public void ShowRewardResult(int firstGetId, int num, bool bResult)
+    {
+        if (bResult)
+        {
+            SysUIEnv.UIManager.Current.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlActivityFirstGetTab_RewardGot") });
+        }
+        else
+        {
+            SysUIEnv.UIManager.Current.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlActivityFirstGetTab_RewardNotGot") });
+        }
+        
+        // Every item with a matching id is updated, not just the first.
+        for (int i = 0; i < firstGetList.ItemCount; ++i)
+        {
+            UIListItemContainer container = firstGetList.GetItem(i) as UIListItemContainer;
+            if (container == null)
+                continue;
+            UIElemFirstGetItem elem = container.Data as UIElemFirstGetItem;
+            if (elem == null)
+                continue;
+            if (firstGetId == elem.FirstGetData.FirstGetId)
+            {
+                elem.SetRewardState(bResult, num);
+            }
+        }
+    }
+
+    public override void OnHide()
+    {
+        StopCoroutine("FillList");
+
+        firstGetList.ClearList(false);
+
+        if (ActivityManager.Instance.GetActivityPhase<FirstGetActivity>().mActivityInfo.FirstGets != null)
+        {
+            // Data is dropped on hide, so a later FillList adds nothing until FirstGets is filled
+            // again.
+            ActivityManager.Instance.GetActivityPhase<FirstGetActivity>().mActivityInfo.FirstGets.Clear();
+        }
+
+        base.OnHide();
+    }
+    void Update()
+    {
+        if (!this.Visible)
+        {
+            return;
+        }
+        // nextUpdateTime starts at DateTime.MinValue, so the first visible frame updates at once.
+        // After that, countdowns refresh at most once per second of server time.
+        if (SysLocalDataBase.LocalDataBase.LocalData.CurServerTime < this.nextUpdateTime)
+        {
+            return;
+        }
+
+        long time = SysLocalDataBase.LocalDataBase.LocalData.CurServerTimeStamp;
+        
+        for (int i = 0; i < firstGetList.ItemCount; ++i)
+        {
+            UIListItemContainer container = firstGetList.GetItem(i) as UIListItemContainer;
+            if (container == null)
+                continue;
+            UIElemFirstGetItem elem = container.Data as UIElemFirstGetItem;
+            if (elem == null)
+                continue;
+            elem.UpdateTimeState(time);
+        }
+
+        this.nextUpdateTime = SysLocalDataBase.LocalDataBase.LocalData.CurServerTime.AddSeconds(1.0);
+    }
+}

@@ -1,0 +1,80 @@
+using System.Collections;
+using System.Collections.Generic;
+using U3D_Render;
+using ClientServerCommon;
+using UnityEngine;
+
+public class UIPnlFreshmanAdvise : UIModule {
+    public UIScrollList itemList;
+    public GameObjectPool advisePool;
+    public GameObjectPool adviseDetailPool;
+    public UIButton backButton;
+
+    GuideConfig.MainType currentChooseAdvise;
+
+    public override void OnHide() {
+        StopFillItem();
+        base.OnHide();
+    }
+
+    void StopFillItem() {
+        // Stopping by name only halts coroutines started by name, so both fills must keep being
+        // started with the string form.
+        StopCoroutine("FillAdviseList");
+        StopCoroutine("FillDetailList");
+        // Both fills stop before the clear, so a half-filled list never keeps adding items after
+        // it.
+        itemList.Clear(false);
+    }
+
+    void ShowAdvise() {
+        backButton.Visible = true;
+        StopFillItem();
+        StartCoroutine("FillAdviseList");
+    }
+
+    IEnumerator FillAdviseList() {
+        // Filling begins one frame after the list was cleared.
+        yield return null;
+        for (int i = 0; i < ConfigDatabase.DefaultCfg.GuideConfig.freshmanAdvises.Count; i++) {
+            var _data = ConfigDatabase.DefaultCfg.GuideConfig.freshmanAdvises[i];
+            UIListItemContainer _itemContainer = advisePool.Alloc().GetComponent<UIListItemContainer>();
+            UIElemGuideItem _adviseElem = _itemContainer.gameObject.GetComponent<UIElemGuideItem>();
+            _adviseElem.SetData(_data);
+            itemList.AddItem(_itemContainer);
+        }
+    }
+
+    IEnumerator FillDetailList() {
+        yield return null;
+        // The chosen tip heads the list, drawn from the tip pool. Null or empty sub-entries leave
+        // it as the only item.
+        UIListItemContainer _mainContainer = advisePool.Alloc().GetComponent<UIListItemContainer>();
+        UIElemGuideItem _mainElem = _mainContainer.gameObject.GetComponent<UIElemGuideItem>();
+        _mainElem.SetData(currentChooseAdvise);
+        itemList.AddItem(_mainContainer);
+
+        if (currentChooseAdvise.subTypes != null && currentChooseAdvise.subTypes.Count > 0) {
+            for (int i = 0; i < currentChooseAdvise.subTypes.Count; i++) {
+                var line = currentChooseAdvise.subTypes[i];
+                UIListItemContainer _itemContainer = adviseDetailPool.Alloc().GetComponent<UIListItemContainer>();
+                UIElemGuideDetailItem _adviseElem = _itemContainer.gameObject.GetComponent<UIElemGuideDetailItem>();
+                _adviseElem.Fill(line);
+                itemList.AddItem(_itemContainer);
+            }
+        }
+    }
+    void OnAdviseClick(UIButton btn) {
+        GuideConfig.MainType _data = btn.Data as GuideConfig.MainType;
+        // A button carrying no tip changes nothing, not even the back button.
+        if (_data == null) return;
+        currentChooseAdvise = _data;
+        backButton.Visible = false;
+        StopFillItem();
+        StartCoroutine("FillDetailList");
+    }
+
+    void OnBackClick(UIButton btn) {
+        ShowAdvise();
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using WeldaNix;
+using ClientServerCommon;
+using ClientServerCommon.GuildCombat;
+using WeldaNix.ClientClass;
+using GameCore;
+
+public partial class UIPnlGuildCombatRevengeList : UIPnlGuildCombatGuildListBase
+{
+    /// <summary>
+    /// The argument 1 selects the revenge guild list; the reply is expected to reach ShowGuildList.
+    /// </summary>
+    protected override void InitializeButtons()
+    {
+        GameContext.RequestSender.Send(new Message_GuildBattleGuildListRequest(1));
+    }
+
+    protected override bool TryUpdateAttackingGuild(GuildRecord record)
+    {
+        for (int i = 0; i < guildList.Count; i++)
+        {
+            UIListItemContainer container = guildList.GetItem(i) as UIListItemContainer;
+
+            UIElemGuildBattleAttackListItem item = container.Data as UIElemGuildBattleAttackListItem;
+
+            // Containers without this item type are skipped rather than failing the search.
+            if (item == null)
+                continue;
+
+            // Stops at the first guild with the same id, so only one entry is refreshed.
+            if (item.mUID == record.GuildId)
+            {
+                item.Fill(record);
+                return true;
+            }
+        }
+        return false;
+    }
+
+    protected override void FillGuildItems(List<GuildRecord> guilds)
+    {
+        for (int i = 0; i < guilds.Count; i++)
+        {
+            UIListItemContainer container = guildPool.AllocateItem().GetComponent<UIListItemContainer>();
+            UIElemGuildBattleAttackListItem item = container.gameObject.GetComponent<UIElemGuildBattleAttackListItem>();
+            item.Fill(guilds[i]);
+            container.Data = item;
+            // The empty tip is evaluated after adding, so an empty reply shows the tip and any
+            // guild clears it.
+            guildList.AddItemLogicPos(container);
+        }
+
+        emptyTip.Text = (guildList.Count <= 0) ? LocalText.GetText("UIPnlGuildCombatRevengeList_EmptyTip") : string.Empty;
+    }
+
+}

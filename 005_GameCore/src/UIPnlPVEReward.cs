@@ -1,0 +1,119 @@
+using System.Collections;
+
+using ClientServerCommon;
+using WeldaNix;
+using WeldaNix.ClientClass;
+
+using System.Collections.Generic;
+using ClientServerCommon.ConfigDatabase;
+using GameCore;
+
+/// <summary>
+/// Level reward panel. It shows the score exchange rate and the level's points, then lists the
+/// rewards with experience and gold first.
+/// </summary>
+public class UIPnlPVEReward : UIModule
+{
+    public SpriteText pveScoreGameMoney;
+    public SpriteText pveLevelTotalScore;
+    public SpriteText pveSkipCombatLabel;
+
+    public UIScrollList pveRewardList;
+    public GameObjectPool pveRewardObjPool;
+    public UIButton getRewardBtn;
+
+    public override void OnHide()
+    {
+        Close_OneRewardList();
+
+        base.OnHide();
+    }
+
+    private void Close_OneRewardList()
+    {
+        StopCoroutine("FillList");
+        pveRewardList.Clear(false);
+        pveRewardList.scrollToPosition(0);
+    }
+
+    private void ShowContent(PVE_GamingData pve_GamingData)
+    {
+        pveScoreGameMoney.Text = LocalText.Get("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);
+
+        // A level of zero or below is the tutorial level, which shows points without a level
+        // number. The skip-combat tip below is also shown only for real levels.
+        if (pve_GamingData.LevelRecordNow.Level <= 0)
+        {
+            pveLevelTotalScore.Text = LocalText.Get("UIPnlPVEReward_Label_TutorialLevelScore",
+                ColorTags.Highlight,
+                ColorTags.Key,
+                pve_GamingData.LevelRecordNow.PvePoint);
+        }
+        else
+        {
+            pveLevelTotalScore.Text = LocalText.Get("UIPnlPVEReward_Label_LevelScore",
+                ColorTags.Highlight,
+                ColorTags.Key,
+                pve_GamingData.LevelRecordNow.Level,
+                ColorTags.Highlight,
+                ColorTags.Key,
+                pve_GamingData.LevelRecordNow.PvePoint);
+        }
+
+        pveSkipCombatLabel.Text = string.Empty;
+        if (pve_GamingData.LevelRecordNow.Level > 0)
+        {
+            switch (pve_GamingData.ShowTipType)
+            {
+                case PVE_GamingData.OpenSkipTipFlag.ShowOpenTip:
+                    pveSkipCombatLabel.Text = LocalText.Get("UIPnlPVEReward_SkipCombat_Open");
+                    break;
+                case PVE_GamingData.OpenSkipTipFlag.ShowFailedOpenTip:
+                    pveSkipCombatLabel.Text = LocalText.Get("UIPnlPVEReward_SkipCombat_FailOpen");
+                    break;
+                case PVE_GamingData.OpenSkipTipFlag.ShowNotOpenTip:
+                    pveSkipCombatLabel.Text = LocalText.Get("UIPnlPVEReward_SkipCombat_NotOpen");
+                    break;
+                default:
+                    break;
+            }
+        }
+        this.Close_OneRewardList();
+        StartCoroutine("FillList", pve_GamingData);
+    }
+
+    IEnumerator FillList(PVE_GamingData pve_GamingData)
+    {
+        // Find returns null when no entry matches. A null entry then stays at the head of the
+        // list, because the RemoveAll calls test x.first and would throw on it.
+        var expReward = pve_GamingData.LevelRecordNow.RewardItems.Find(x => x.first is string && (string)x.first == Reward.EXP);
+        var goldReward = pve_GamingData.LevelRecordNow.RewardItems.Find(x => x.first is string && (string)x.first == Reward.GOLD);
+        // Build the list with experience, then gold, then everything else, and strip the originals
+        // so the two are not listed twice.
+        List<NestedPair<object, int>> rewardItems = new List<NestedPair<object, int>>();
+        rewardItems.Add(expReward);
+        rewardItems.Add(goldReward);  
+        rewardItems.AddRange(pve_GamingData.LevelRecordNow.RewardItems);
+        rewardItems.RemoveAll(x => x.first is string && (string)x.first == Reward.EXP);
+        rewardItems.RemoveAll(x => x.first is string && (string)x.first == Reward.GOLD);
+
+        foreach (var rewardItem in rewardItems)
+        {
+            UIListItemContainer rewardItemContainer = pveRewardObjPool.AllocateOne().GetComponent<UIListItemContainer>();
+            UIElemRewardItem rewardItemElem = rewardItemContainer.gameObject.GetComponent<UIElemRewardItem>();
+
+            rewardItemElem.SetData(rewardItem.first);
+            rewardItemElem.SetCount(rewardItem.second);
+
+            pveRewardList.AddItem(rewardItemContainer);
+            yield return 0;
+        }
+    }
+
+    private void OnGetRewardClick(UIButton btn)
+    {
+        // Hides before sending the claim, so the panel is gone whatever the server replies.
+        HideSelf();
+        GameContext.RequestSender.Send(new ClaimRewardAction());
+    }
+}

@@ -1,0 +1,80 @@
+using System.Collections;
+using System.Collections.Generic;
+using ClientServerCommon;
+using WeldaNix;
+using WeldaNix.ClientClass;
+
+/// <summary>
+/// Lists goods with goodsType 0 that are not item type 4, skipping status 5. Item type 4 goes to
+/// the gift page, so no good shows on both pages.
+/// </summary>
+public class UIPnlShopProp : UIPnlShopPageBase
+{
+    // 自动生成的UI组件，请勿改动！！！
+
+    // 自动生成的UI组件结束
+
+    private int displayPlayerLevel;
+    private int displayVipLevel;
+
+    public UIPnlShopProp()
+    {
+    }
+
+    public void RefreshPropList()
+    {
+        ClearItems();
+        StartCoroutine("FillData");
+    }
+
+    protected override void Update()
+    {
+        base.Update();
+        // The levels are checked each frame. When either changes, the list is rebuilt so goods
+        // that just became visible appear.
+        if (displayPlayerLevel != SysLocalDataBase.LocalDataBase.PlayerAttrib.LevelAttrib.Level || displayVipLevel != SysLocalDataBase.LocalDataBase.PlayerAttrib.VipLevel)
+        {
+            displayPlayerLevel = SysLocalDataBase.LocalDataBase.PlayerAttrib.LevelAttrib.Level;
+            displayVipLevel = SysLocalDataBase.LocalDataBase.PlayerAttrib.VipLevel;
+            scrollList.RemoveAllListItem(false);
+            // Stopping the running fill by name first keeps two fills from adding rows to the same
+            // list.
+            StopCoroutine("FillData");
+            StartCoroutine("FillData");
+        }
+    }
+
+    private IEnumerator FillData()
+    {
+        // Rows are added from the next frame on, not in the call that started the fill.
+        yield return null;
+
+        for (int i = 0; i < SysLocalDataBase.LocalDataBase.GoodsAttrib.Goods.Count; ++i)
+        {
+            Goods goodsInfo = SysLocalDataBase.LocalDataBase.GoodsAttrib.Goods[i];
+            if (goodsInfo.Status == 5)
+            {
+                continue;
+            }
+            GoodConfig.Good goodInfoCfg = ConfigDatabase.DefaultCfg.GoodConfig.GetGoodById(goodsInfo.GoodsID);
+            if (goodInfoCfg == null || goodInfoCfg.goodsType != 0)
+            {
+                continue;
+            }
+            // 限购积分商城物品
+            if (goodInfoCfg.GetGoodItemType() == 4)
+            {
+                continue;
+            }
+
+            // 判断必须玩家等级vip等级是否满足条件
+            if (goodsInfo.ShowVipLevel > displayVipLevel || goodsInfo.ShowPlayerLevel > displayPlayerLevel)
+            {
+                continue;
+            }
+            UIElemShopPropItem uiElem = goodsItemPool.AllocateItem().GetComponent<UIElemShopPropItem>();
+            uiElem.InitComponent(goodsInfo);
+            scrollList.AddItem(uiElem.uiContainer);
+        }
+    }
+}
