@@ -166,7 +166,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
         {
             // Header byte is (field << 3) | wire type. For field 1 as a varint that is 0x08, so
             // from = 3 with step = 0 encodes as the two bytes 08 03.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             // Negative values are sign-extended to 64 bits as varints, so from = -1 costs ten
             // bytes while small positive values take one.
             ProtoWriter.WriteInt32(num_from, dest);
@@ -174,7 +174,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
         int num_step = obj.step;
         if(num_step != default(int))
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num_step, dest);
         }
         // Preserved unknown fields go after the known ones, so a round trip reproduces them even
@@ -395,7 +395,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
         int num_qualityLevel = obj.qualityLevel;
         if(num_qualityLevel != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num_qualityLevel, dest);
         }
         var __key_meridianGroups = obj.meridianGroups;
@@ -467,13 +467,13 @@ public sealed partial class ClientCommon_c1 : TypeModel
         int num_id = obj.id;
         if(num_id != default(int))
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num_id, dest);
         }
         int num_meridianBuffId = obj.meridianBuffId;
         if(num_meridianBuffId != default(int))
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num_meridianBuffId, dest);
         }
         string str_name = obj.name;
@@ -489,7 +489,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
         int num_level = obj.level;
         if(num_level != default(int))
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(num_level, dest);
         }
         var __key_costSets = obj.costSets;

@@ -7,7 +7,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
     /// reader yields. Each key from 0 to 74 selects exactly one type. Renumbering a case sends
     /// records to another type's reader, and the bytes are then parsed against the wrong layout.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source)
     {
         // Cases match by value alone, so their order carries no meaning. A new type needs a key of
         // its own; reusing an existing key would take over that type's records.

@@ -106,7 +106,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		// A zero is never written. On read the field therefore keeps whatever value a new or
 		// passed-in object already holds. This round-trips only while that value is 0.
 		if (playerLevel != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			// Negative values are still written as 10-byte varints, since an int32 is
 			// sign-extended to 64 bits on the wire.
 			global::ProtoBuf.ProtoWriter.WriteInt32(playerLevel, writer);
@@ -120,7 +120,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		}
 		int linkedUIType = instance.linkedUIType;
 		if (linkedUIType != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(linkedUIType, writer);
 		}
 		global::System.Collections.Generic.List<int> openFuncitons = instance.openFuncitons;
@@ -132,7 +132,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			using (global::System.Collections.Generic.List<int>.Enumerator enumerator = list.GetEnumerator()) {
 				while (enumerator.MoveNext()) {
 					int current = enumerator.Current;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32(current, writer);
 				}
 			}
@@ -195,7 +195,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				// writer above emits the other, unpacked form, but both must stay readable.
 				if (reader.WireType == global::ProtoBuf.WireType.String) {
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
 						list.Add(reader.ReadInt32());
 					}
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -242,14 +242,14 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			using (global::System.Collections.Generic.List<int>.Enumerator enumerator = list.GetEnumerator()) {
 				while (enumerator.MoveNext()) {
 					int current = enumerator.Current;
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 					global::ProtoBuf.ProtoWriter.WriteInt32(current, writer);
 				}
 			}
 		}
 		int rewardSetId = instance.rewardSetId;
 		if (rewardSetId != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(rewardSetId, writer);
 		}
 		global::System.Collections.Generic.List<global::ClientServerCommon.LevelConfig.GiveMeFiveConfig.UrlSetting> urlSettings = instance.urlSettings;
@@ -270,7 +270,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		bool enable = instance.enable;
 		// Only true is written. False is the skipped default, just as 0 is for the ints.
 		if (enable) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteBoolean(enable, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -294,7 +294,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				// a run of separate field-1 headers.
 				if (reader.WireType == global::ProtoBuf.WireType.String) {
 					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader)) {
+					while (global::ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) {
 						list.Add(reader.ReadInt32());
 					}
 					global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
@@ -380,7 +380,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		}
 		int device = instance.device;
 		if (device != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(device, writer);
 		}
 		string value = instance.value;
@@ -520,12 +520,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		// fileSize and uncompressedFileSize are written only when nonzero, so a zero-length file
 		// records no size fields at all.
 		if (fileSize != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(fileSize, writer);
 		}
 		int uncompressedFileSize = instance.uncompressedFileSize;
 		if (uncompressedFileSize != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(uncompressedFileSize, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);
@@ -649,7 +649,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		int normalZoneActivityId = instance.normalZoneActivityId;
 		// Zero is skipped, so an id of 0 and an absent id are the same on the wire.
 		if (normalZoneActivityId != 0) {
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteInt32(normalZoneActivityId, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, writer);

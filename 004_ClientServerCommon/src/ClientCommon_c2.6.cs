@@ -153,17 +153,17 @@ return obj;
 		// bytes.
 		int val = obj.StageType;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		val = obj.StageIndex;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		val = obj.DialogueId;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		// Extension data is written after all known fields.
@@ -208,7 +208,7 @@ return obj;
 	if(((object)obj).GetType() != typeof(global::ClientServerCommon.CampaignConfig.RewardDesc)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig.RewardDesc), obj.GetType());
 		int val = obj.type;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		if(obj.subDescs != null) {
@@ -344,7 +344,7 @@ return obj;
 	if(((object)obj).GetType() != typeof(global::ClientServerCommon.AnimationConfig.Avatar)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig.Avatar), obj.GetType());
 		int val = obj.avatarTypeId;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		if(obj.animations != null) {
@@ -409,22 +409,22 @@ return obj;
 		}
 		int val = obj.startFrame;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		val = obj.endFrame;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		val = obj.moveStartFrame;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		val = obj.moveEndFrame;
 		if (val != default(int)) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(val, dest);
 		}
 		float val0 = obj.speed;

@@ -44,24 +44,24 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         // value it already had, which is 0 for a new object.
         if (obj.firstFactor != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.firstFactor, dest);
         }
         if (obj.chargeMaxAppleGoodId != 0)
         {
             // For example, chargeMaxAppleGoodId = 300 is encoded as 0x20 (field 4, varint), then
             // 0xAC 0x02. A negative int32 is sign-extended and always takes 10 bytes.
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.chargeMaxAppleGoodId, dest);
         }
         if (obj.rechargeType != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.rechargeType, dest);
         }
         if (obj.exchangeRate != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.exchangeRate, dest);
         }
         // Unknown fields go after the known ones. Their content survives a round trip, but their
@@ -153,18 +153,18 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(ClientServerCommon.AppleGoodConfig.AppleGood)) TypeModel.ThrowUnexpectedSubtype(typeof(ClientServerCommon.AppleGoodConfig.AppleGood), obj.GetType());
         if (obj.id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.id, dest);
         }
         if (obj.minDisplayVIPLevel != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.minDisplayVIPLevel, dest);
         }
         // A bool is written only when true, so false and absent read back the same.
         if (obj.hideInApple != false)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(obj.hideInApple, dest);
         }
         // Null and "" are both skipped, so each reads back as whatever the target already held.
@@ -175,17 +175,17 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         }
         if (obj.costRMB != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.costRMB, dest);
         }
         if (obj.realMoneyCount != 0)
         {
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.realMoneyCount, dest);
         }
         if (obj.realMoneyCountExtra != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.realMoneyCountExtra, dest);
         }
         if (obj.desc != null && obj.desc != "")
@@ -195,7 +195,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         }
         if (obj.isCentCost != false)
         {
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(obj.isCentCost, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);
@@ -318,22 +318,22 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         if(obj.GetType() != typeof(ClientServerCommon.LevelRewardConfig.UpgradeReward)) TypeModel.ThrowUnexpectedSubtype(typeof(ClientServerCommon.LevelRewardConfig.UpgradeReward), obj.GetType());
         if (obj.id != 0)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.id, dest);
         }
         if (obj.level != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.level, dest);
         }
         if (obj.rewardId != 0)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.rewardId, dest);
         }
         if (obj.iconId != 0)
         {
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.iconId, dest);
         }
         if (obj.title != null && obj.title != "")
@@ -348,7 +348,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         }
         if (obj.activityId != 0)
         {
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteInt32(obj.activityId, dest);
         }
         ProtoWriter.AppendExtensionData(obj, dest);

@@ -115,7 +115,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
         // byte 8 (field 1 shifted left 3, wire type 0), then varint bytes 0x96 0x01. A negative
         // value takes ten bytes.
         if (channelId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(channelId, dest);
         }
         string value = obj.value;
@@ -198,23 +198,23 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             foreach (var item in avatarResourceIds)
             {
             int avatarResourceId = item;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(avatarResourceId, dest);
         }
         }
         int selectPlayerAvatarTutorialId = obj.selectPlayerAvatarTutorialId;
         if (selectPlayerAvatarTutorialId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(selectPlayerAvatarTutorialId, dest);
         }
         int forceTutorialEndId = obj.forceTutorialEndId;
         if (forceTutorialEndId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(forceTutorialEndId, dest);
         }
         int tutorialAnimationId = obj.tutorialAnimationId;
         if (tutorialAnimationId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(tutorialAnimationId, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -248,7 +248,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
                 }
                 else {
                     var token = ProtoBuf.ProtoReader.StartSubItem(source);
-                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) {
+                    while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
                         int value = source.ReadInt32();
                         list.Add(value);
                     }
@@ -383,12 +383,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
         }
         int maxCountItemInUI = obj.maxCountItemInUI;
         if (maxCountItemInUI != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(maxCountItemInUI, dest);
         }
         int piecePageCount = obj.piecePageCount;
         if (piecePageCount != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(piecePageCount, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -455,7 +455,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
         }
         int count = obj.count;
         if (count != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(count, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -584,12 +584,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
         // value.
         int maxContinueCombatCount = obj.maxContinueCombatCount;
         if (maxContinueCombatCount != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(maxContinueCombatCount, dest);
         }
         int continueCombatOpenLevel = obj.continueCombatOpenLevel;
         if (continueCombatOpenLevel != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(continueCombatOpenLevel, dest);
         }
         var clearCoolDownCosts = obj.clearCoolDownCosts;
@@ -684,7 +684,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
         }
         int rewardSetId = obj.rewardSetId;
         if (rewardSetId != 0) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteInt32(rewardSetId, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);

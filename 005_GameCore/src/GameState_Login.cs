@@ -26,7 +26,7 @@ internal sealed class GameState_Login : GameStateBase
 	public override void OnEnter()
 	{
 		Platform.Instance.UploadCurrentState(false);
-		SysUIEnv.UIManager.LoadDialog(typeof(UIDlgRegister));
+		SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgRegister));
 		base.OnEnter();
 	}
 

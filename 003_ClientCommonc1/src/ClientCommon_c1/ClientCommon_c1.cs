@@ -1,8 +1,6 @@
 using System;
 using global::ProtoBuf.Meta;
 
-namespace ClientCommon_c1
-{
     public sealed partial class ClientCommon_c1 : TypeModel
     {
         /// <summary>
@@ -1612,4 +1610,3 @@ namespace ClientCommon_c1
             return null;
         }
     }
-}

@@ -1,6 +1,4 @@
 #pragma warning disable CS0612, CS0618, CS1591
-namespace ClientServerCommon
-{
   public sealed partial class ClientCommon_c2 : global::ProtoBuf.Meta.TypeModel
   {
     /// <summary>
@@ -21,20 +19,20 @@ namespace ClientServerCommon
       // scalar below.
       if (prop_type != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // Negative values go out as a 10-byte varint: -1 takes 10 bytes, while 300 takes 2.
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_type, dest);
       }
       int prop_modifyType = ((global::ClientServerCommon.PropertyModifier)obj).modifyType;
       if (prop_modifyType != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_modifyType, dest);
       }
       int prop_attributeType = ((global::ClientServerCommon.PropertyModifier)obj).attributeType;
       if (prop_attributeType != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_attributeType, dest);
       }
       float prop_attributeValue = ((global::ClientServerCommon.PropertyModifier)obj).attributeValue;
@@ -62,14 +60,14 @@ namespace ClientServerCommon
       int prop_abilityType = ((global::ClientServerCommon.PropertyModifier)obj).abilityType;
       if (prop_abilityType != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_abilityType, dest);
       }
       bool prop_abilityValue = ((global::ClientServerCommon.PropertyModifier)obj).abilityValue;
       // false is skipped. true goes out as varint 1, two bytes in all with the header 56.
       if (prop_abilityValue != default(bool))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(prop_abilityValue, dest);
       }
       // Unknown fields captured on read are emitted last, after all known fields. A round trip
@@ -167,7 +165,7 @@ namespace ClientServerCommon
       int prop_levelFilter = ((global::ClientServerCommon.PropertyModifierSet)obj).levelFilter;
       if (prop_levelFilter != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_levelFilter, dest);
       }
       {
@@ -262,13 +260,13 @@ namespace ClientServerCommon
       int prop_id = ((global::ClientServerCommon.RewardSet)obj).id;
       if (prop_id != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_id, dest);
       }
       bool prop_dropAll = ((global::ClientServerCommon.RewardSet)obj).dropAll;
       if (prop_dropAll != default(bool))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(prop_dropAll, dest);
       }
       {
@@ -430,7 +428,7 @@ namespace ClientServerCommon
       bool prop_rare = ((global::ClientServerCommon.RewardGroup)obj).rare;
       if (prop_rare != default(bool))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(prop_rare, dest);
       }
       float prop_delta = ((global::ClientServerCommon.RewardGroup)obj).delta;
@@ -442,13 +440,13 @@ namespace ClientServerCommon
       int prop_level = ((global::ClientServerCommon.RewardGroup)obj).level;
       if (prop_level != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_level, dest);
       }
       int prop_rewardGroupId = ((global::ClientServerCommon.RewardGroup)obj).rewardGroupId;
       if (prop_rewardGroupId != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_rewardGroupId, dest);
       }
       float prop_maxWeight = ((global::ClientServerCommon.RewardGroup)obj).maxWeight;
@@ -460,13 +458,13 @@ namespace ClientServerCommon
       int prop_displayCount = ((global::ClientServerCommon.RewardGroup)obj).displayCount;
       if (prop_displayCount != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_displayCount, dest);
       }
       int prop_fromTimes = ((global::ClientServerCommon.RewardGroup)obj).fromTimes;
       if (prop_fromTimes != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
         // Fields 10 and 11 still fit a one-byte header (80 and 88). Field numbers from 16 up would
         // need two bytes.
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_fromTimes, dest);
@@ -474,7 +472,7 @@ namespace ClientServerCommon
       int prop_dbId = ((global::ClientServerCommon.RewardGroup)obj).dbId;
       if (prop_dbId != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_dbId, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
@@ -606,7 +604,7 @@ namespace ClientServerCommon
       int prop_count = ((global::ClientServerCommon.RewardTypeCount)obj).count;
       if (prop_count != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_count, dest);
       }
       global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
@@ -652,13 +650,13 @@ namespace ClientServerCommon
       int prop_id = ((global::ClientServerCommon.CycleRewardSet)obj).id;
       if (prop_id != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_id, dest);
       }
       int prop_showId = ((global::ClientServerCommon.CycleRewardSet)obj).showId;
       if (prop_showId != default(int))
       {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_showId, dest);
       }
       string prop_desc = ((global::ClientServerCommon.CycleRewardSet)obj).desc;
@@ -745,6 +743,5 @@ namespace ClientServerCommon
     }
   }
 
-}
 
 #pragma warning restore CS0612, CS0618, CS1591

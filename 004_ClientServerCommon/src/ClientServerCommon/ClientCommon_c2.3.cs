@@ -4,8 +4,6 @@ using ClientServerCommon;
 using ProtoBuf;
 using ProtoBuf.Meta;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ClientServerCommon
-{
 
     public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
     {
@@ -115,7 +113,7 @@ namespace ClientServerCommon
                 // The header byte is (field << 3) | wire type, so field 1 as a varint gives 0x08.
                 // An id of 300 then takes two payload bytes, 0xAC 0x02, for three bytes in all. A
                 // negative id is sign-extended and takes ten payload bytes.
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
 
@@ -274,7 +272,7 @@ namespace ClientServerCommon
             long num = instance.resetTime;
             if (num != 0L)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 // resetTime is written as a plain varint, so a negative value costs ten payload
                 // bytes.
                 ProtoBuf.ProtoWriter.WriteInt64(num, dest);
@@ -339,7 +337,7 @@ namespace ClientServerCommon
             int num2 = instance.type;
             if (num2 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             }
 
@@ -514,7 +512,7 @@ namespace ClientServerCommon
             int num = instance.count;
             if (num != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
 
@@ -619,21 +617,21 @@ namespace ClientServerCommon
             int num = instance.playerMaxLevel;
             if (num != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
 
             int num2 = instance.avatarMaxLevel;
             if (num2 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             }
 
             int num3 = instance.equipmentMaxLevel;
             if (num3 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
             }
 
@@ -831,28 +829,28 @@ namespace ClientServerCommon
             int num = instance.playerExp;
             if (num != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num, dest);
             }
 
             int num2 = instance.avatarExp;
             if (num2 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
             }
 
             int num3 = instance.equipmentExp;
             if (num3 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
             }
 
             int num4 = instance.skillExp;
             if (num4 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num4, dest);
             }
 
@@ -861,7 +859,7 @@ namespace ClientServerCommon
             int num5 = instance.vipLevel;
             if (num5 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num5, dest);
             }
 
@@ -870,12 +868,11 @@ namespace ClientServerCommon
             int num6 = instance.equipmentUpgradeMoney;
             if (num6 != 0)
             {
-                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+                ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
                 ProtoBuf.ProtoWriter.WriteInt32(num6, dest);
             }
 
             ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -2,8 +2,6 @@ using System;
 
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ClientServerCommon
-{
     public sealed partial class ClientCommon_c2 : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -869,5 +867,4 @@ namespace ClientServerCommon
             return obj;
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

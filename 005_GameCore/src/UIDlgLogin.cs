@@ -1,0 +1,18 @@
+/// <summary>
+/// The login dialog: an account and a password, logged in with OK or registered.
+/// </summary>
+public class UIDlgLogin : UIModule
+{
+	public UITextField accountInputCtrl;
+	public UITextField passwordInputCtrl;
+
+	private void OnOkClick(UIButton btn)
+	{
+		SysGameStateMachine.Instance.GetGameState<GameState_Login>().ConnectWithCredentials(accountInputCtrl.Text, passwordInputCtrl.Text, true, 0);
+	}
+
+	private void OnRegisterClick(UIButton btn)
+	{
+		SysGameStateMachine.Instance.GetGameState<GameState_Login>().ConnectWithAuthToken(accountInputCtrl.Text, passwordInputCtrl.Text, true, 0);
+	}
+}

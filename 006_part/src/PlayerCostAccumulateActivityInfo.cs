@@ -1,0 +1,6 @@
+using ProtoBuf;
+namespace com.weldanix.corgi.protocol;
+[ProtoContract] public class PlayerCostAccumulateActivityInfo : IExtensible {
+    private IExtension extensionObject;
+    IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+}

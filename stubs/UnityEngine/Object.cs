@@ -1,0 +1,193 @@
+// Plain stand-in of the Unity engine (not the engine): the object model the game uses, with
+// GameObjects, their components and active flags, and a frame loop (EngineLoop) that the example
+// host drives. Prefabs are not here: a component added by the game gets blank placeholder objects
+// for its unset serialized GameObject/Component fields, standing in for the missing prefab data.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class Object
+	{
+		public string name;
+
+		public static void Destroy(Object obj)
+		{
+			GameObject go = obj as GameObject;
+			if (go != null)
+			{
+				go.destroyed = true;
+				go.transform.parent = null;
+				foreach (Component c in go.components)
+					EngineLoop.behaviours.Remove(c as MonoBehaviour);
+			}
+			Component comp = obj as Component;
+			if (comp != null)
+			{
+				comp.gameObject.components.Remove(comp);
+				EngineLoop.behaviours.Remove(comp as MonoBehaviour);
+			}
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public class SerializeField : Attribute
+	{
+	}
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public class HideInInspector : Attribute
+	{
+	}
+
+	public sealed class GameObject : Object
+	{
+		internal readonly List<Component> components = new List<Component>();
+		internal bool destroyed;
+		private bool active = true;
+		public readonly Transform transform;
+		public int layer;
+
+		public GameObject() : this("GameObject")
+		{
+		}
+
+		public GameObject(string name)
+		{
+			this.name = name;
+			transform = new Transform();
+			transform.gameObject = this;
+			components.Add(transform);
+		}
+
+		public GameObject gameObject
+		{
+			get { return this; }
+		}
+
+		public bool activeSelf
+		{
+			get { return active; }
+		}
+
+		public bool activeInHierarchy
+		{
+			get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+		}
+
+		public void SetActive(bool value)
+		{
+			active = value;
+		}
+
+		public T GetComponent<T>() where T : class
+		{
+			return GetComponent(typeof(T)) as T;
+		}
+
+		public Component GetComponent(Type type)
+		{
+			foreach (Component c in components)
+				if (type.IsInstanceOfType(c))
+					return c;
+			return null;
+		}
+
+		public T GetComponentInChildren<T>() where T : class
+		{
+			T found = GetComponent<T>();
+			for (int i = 0; found == null && i < transform.childCount; i++)
+				found = transform.GetChild(i).gameObject.GetComponentInChildren<T>();
+			return found;
+		}
+
+		public T AddComponent<T>() where T : Component
+		{
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type type)
+		{
+			Component c = (Component)Activator.CreateInstance(type, true);
+			c.gameObject = this;
+			components.Add(c);
+			Placeholders.Fill(c);
+			MonoBehaviour mb = c as MonoBehaviour;
+			if (mb != null)
+			{
+				EngineLoop.behaviours.Add(mb);
+				EngineLoop.Call(mb, "Awake");
+			}
+			return c;
+		}
+
+		public static GameObject Find(string name)
+		{
+			foreach (MonoBehaviour mb in EngineLoop.behaviours)
+				if (mb.gameObject.name == name && !mb.gameObject.destroyed)
+					return mb.gameObject;
+			return null;
+		}
+	}
+
+	public class Component : Object
+	{
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform
+		{
+			get { return gameObject.transform; }
+		}
+
+		public T GetComponent<T>() where T : class
+		{
+			return gameObject.GetComponent<T>();
+		}
+	}
+
+	public class Behaviour : Component
+	{
+		public bool enabled = true;
+	}
+
+	// Stands in for the prefab data: unset serialized fields of GameObject and Component types get
+	// blank objects, children of the component's GameObject, named after the field.
+	internal static class Placeholders
+	{
+		private static int depth;
+
+		internal static void Fill(Component owner)
+		{
+			if (depth > 3 || owner is Transform)
+				return;
+			depth++;
+			try
+			{
+				for (Type t = owner.GetType(); t != null && t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+				{
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						if ((!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) || f.IsInitOnly || f.GetValue(owner) != null)
+							continue;
+						if (f.FieldType == typeof(GameObject))
+							f.SetValue(owner, Child(owner, f.Name));
+						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && f.FieldType.Assembly != typeof(Object).Assembly)
+							f.SetValue(owner, Child(owner, f.Name).AddComponent(f.FieldType));
+					}
+				}
+			}
+			finally
+			{
+				depth--;
+			}
+		}
+
+		private static GameObject Child(Component owner, string name)
+		{
+			GameObject go = new GameObject(name);
+			go.transform.parent = owner.transform;
+			return go;
+		}
+	}
+}
