@@ -28,7 +28,7 @@ namespace ClientServerCommon
 
             public static bool Initialize()
             {
-                bool result = false;
+                bool result = true;
                 result &= RegisterType("PlayerLevel", PlayerLevel, "PlayerLevel");
                 result &= RegisterType("VipLevel", VipLevel, "VipLevel");
                 return result;
@@ -2102,7 +2102,7 @@ namespace ClientServerCommon
                 {
                     if (subNode.Tag != "Day")
                     {
-                        return;
+                        continue;
                     }
                     activity.days.Add(LoadDayFromXml(subNode));
                 }
@@ -2184,7 +2184,7 @@ namespace ClientServerCommon
 
             // Cost and purchase accumulations share one map. An Accumulation id must therefore be
             // unique across both activities, not only within one of them.
-            foreach (Accumulation acc in _costActivity.accumulations)
+            foreach (Accumulation acc in _costActivity == null ? new List<Accumulation>() : _costActivity.accumulations)
             {
                 if (acc == null) continue;
                 // Duplicates are logged in hex, the same way the activity ids are, and the first
@@ -2199,7 +2199,7 @@ namespace ClientServerCommon
                 }
             }
 
-            foreach (Accumulation acc in _purchaseActivity.accumulations)
+            foreach (Accumulation acc in _purchaseActivity == null ? new List<Accumulation>() : _purchaseActivity.accumulations)
             {
                 if (acc == null) continue;
                 if (id_AccumulationMap.ContainsKey(acc.id))

@@ -207,9 +207,7 @@ namespace ClientServerCommon
 		
 			public static bool Initialize()
 			{
-				// Starts at false, so the &= chain always returns false whatever RegisterType
-				// reports.
-				bool bResult = false;
+				bool bResult = true;
 			
 				bResult &=RegisterType(@"Buff", Buff);
 			
@@ -230,8 +228,7 @@ namespace ClientServerCommon
 		
 			public static bool Initialize()
 			{
-				// Same as _BuffType.Initialize: the result is always false.
-				bool bResult = false;
+				bool bResult = true;
 			
 				bResult &=RegisterType(@"Experience", Experience);
 			

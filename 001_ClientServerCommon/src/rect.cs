@@ -1,0 +1,21 @@
+using ProtoBuf;
+
+namespace ClientServerCommon
+{
+	[ProtoContract]
+	public class rect : IExtensible
+	{
+		[ProtoMember(1)]
+		public float x { get; set; }
+		[ProtoMember(2)]
+		public float y { get; set; }
+		[ProtoMember(3)]
+		public float xMax { get; set; }
+		[ProtoMember(4)]
+		public float yMax { get; set; }
+
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
