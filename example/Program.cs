@@ -18,6 +18,7 @@ public static class Program
 
 	public static void Run(TextReader input, TextWriter output)
 	{
+		Application.isQuitting = false;
 		GameObject root = new GameObject("Root");
 		root.AddComponent<GameMain>();
 		Frames(10);
@@ -40,6 +41,7 @@ public static class Program
 			}
 			Print(output);
 		}
+		UnityEngine.Object.Destroy(root);
 	}
 
 	private static bool Command(string[] words)
@@ -62,10 +64,11 @@ public static class Program
 				SysUIEnv.UIManager.ShowUIModule(typeof(UIModule).Assembly.GetType(words[1], true), args.ToArray());
 				break;
 			case "click":
-				Control(words[1]).GetComponent<AutoSpriteControlBase>().Tap(Module(words[1]), words.Length > 2 ? words[2] : null);
+				MonoBehaviour script;
+				((AutoSpriteControlBase)Control(words[1], out script)).Tap(script, words.Length > 2 ? words[2] : null);
 				break;
 			case "type":
-				Control(words[1]).GetComponent<AutoSpriteControlBase>().Text = words.Length > 2 ? words[2] : "";
+				((ControlBase)Control(words[1], out script)).Text = words.Length > 2 ? words[2] : "";
 				break;
 			default:
 				throw new ArgumentException("unknown command " + words[0]);
@@ -89,17 +92,36 @@ public static class Program
 		throw new ArgumentException("no module " + name + " on screen");
 	}
 
-	// The control a field names; a button wired only in the missing prefab gets a blank one.
-	private static Component Control(string path)
+	// The control a path names: fields, and list rows as list[i]; the script that holds the last
+	// field handles its clicks. A button wired only in the missing prefab gets a blank one.
+	private static Component Control(string path, out MonoBehaviour script)
 	{
-		UIModule module = Module(path);
-		string field = path.Substring(path.IndexOf('.') + 1);
-		foreach (FieldInfo f in Fields(module))
-			if (f.Name == field)
-				return (Component)f.GetValue(module);
-		GameObject blank = new GameObject(field);
-		blank.transform.parent = module.transform;
-		return blank.AddComponent<UIButton>();
+		script = Module(path);
+		Component control = null;
+		foreach (string part in path.Substring(path.IndexOf('.') + 1).Split('.'))
+		{
+			string name = part.Split('[')[0];
+			FieldInfo field = null;
+			foreach (FieldInfo f in Fields(script))
+				if (f.Name == name)
+					field = f;
+			control = field != null ? (Component)field.GetValue(script) : null;
+			if (control == null)
+			{
+				GameObject blank = new GameObject(name);
+				blank.transform.parent = script.transform;
+				control = blank.AddComponent<UIButton>();
+			}
+			if (part.EndsWith("]"))
+			{
+				IListItem row = ((UIScrollList)control).GetItem(int.Parse(part.Split('[')[1].TrimEnd(']')));
+				AutoSpriteControlBase rowControl;
+				control = row.Template.TryGetComponent(out rowControl) ? rowControl : (Component)row;
+				if (row.Data is MonoBehaviour)
+					script = (MonoBehaviour)row.Data;
+			}
+		}
+		return control;
 	}
 
 	private static List<UIModule> Modules()
@@ -124,20 +146,33 @@ public static class Program
 
 	private static void Print(TextWriter output)
 	{
-		output.WriteLine("--- screen ---");
+		output.WriteLine("--- screen (" + SysGameStateMachine.Instance.CurrentState.GetType().Name + ") ---");
 		foreach (UIModule m in Modules())
 		{
 			output.WriteLine("[" + m.GetType().Name + "]");
-			foreach (FieldInfo f in Fields(m))
-			{
-				Component c = f.GetValue(m) as Component;
-				string text = c is AutoSpriteControlBase ? ((AutoSpriteControlBase)c).Text : c is SpriteText ? ((SpriteText)c).Text : null;
-				if (text == null)
-					continue;
-				bool hidden = c is SpriteText ? ((SpriteText)c).IsHidden() : ((AutoSpriteControlBase)c).IsHidden();
-				output.WriteLine("  " + f.Name + " (" + c.GetType().Name + "): \"" + text + "\""
-					+ (hidden || !c.gameObject.activeSelf ? " [hidden]" : "")
+			PrintControls(output, m, "  ");
+		}
+	}
+
+	// Each control's text and state, and each list's rows with the controls of their scripts.
+	private static void PrintControls(TextWriter output, MonoBehaviour script, string prefix)
+	{
+		foreach (FieldInfo f in Fields(script))
+		{
+			ControlBase c = f.GetValue(script) as ControlBase;
+			if (c != null)
+				output.WriteLine(prefix + f.Name + " (" + c.GetType().Name + "): \"" + c.Text + "\""
+					+ (c.IsHidden() || !c.gameObject.activeInHierarchy ? " [hidden]" : "")
 					+ (c is AutoSpriteControlBase && !((AutoSpriteControlBase)c).controlIsEnabled ? " [disabled]" : ""));
+			UIScrollList list = f.GetValue(script) as UIScrollList;
+			for (int i = 0; list != null && i < list.Count; i++)
+			{
+				IListItem row = list.GetItem(i);
+				AutoSpriteControlBase rowButton;
+				ControlBase rowControl = row.Template.TryGetComponent(out rowButton) ? rowButton : (ControlBase)row;
+				output.WriteLine(prefix + f.Name + "[" + i + "]: \"" + rowControl.Text + "\"");
+				if (row.Data is MonoBehaviour)
+					PrintControls(output, (MonoBehaviour)row.Data, prefix + f.Name + "[" + i + "].");
 			}
 		}
 	}

@@ -25,6 +25,8 @@ namespace ClientServerCommon
 			public int id { get; set; }
 			[ProtoMember(2)]
 			public string name { get; set; } = "";
+			[ProtoMember(3)]
+			public string desc { get; set; } = "";
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -43,6 +43,16 @@ namespace ClientServerCommon
 			return null;
 		}
 
+		// The number of cheer positions, from the first on, that can be activated: each open, and its player level or VIP level reached.
+		public int GetCheerMaxNum(int playerLevel, int vipLevel)
+		{
+			int count = 0;
+			for (CheerPosition position = GetCheerPosition(count); position != null && position.isOpen
+				&& (playerLevel >= position.requirePlayerLevel || vipLevel >= position.requireVipLevel); position = GetCheerPosition(count))
+				count++;
+			return count;
+		}
+
 		// The number of line-up positions open at this player level.
 		public int GetAvatarSlotCountByLevel(int level)
 		{
@@ -61,6 +71,8 @@ namespace ClientServerCommon
 			private readonly List<Requirement> _requirements = new List<Requirement>();
 			[ProtoMember(2)]
 			public PropertyModifierSet modifierSet { get; set; }
+			[ProtoMember(3)]
+			public string name { get; set; } = "";
 
 			[ProtoContract]
 			public class Requirement : IExtensible

@@ -26,6 +26,24 @@ namespace ClientServerCommon
 			return null;
 		}
 
+		// The text of the reward desc whose type is this reward id (among the descs and their sub descs); "" when none.
+		public string GetRewardDescById(int id)
+		{
+			RewardDesc desc = FindRewardDesc(rewardDescs, id);
+			return desc == null || desc.titles.Count == 0 ? "" : desc.titles[0];
+		}
+
+		private static RewardDesc FindRewardDesc(List<RewardDesc> descs, int type)
+		{
+			foreach (var desc in descs)
+			{
+				RewardDesc found = desc.type == type ? desc : FindRewardDesc(desc.subDescs, type);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
 		[ProtoContract]
 		public class ActivityZone : IExtensible
 		{

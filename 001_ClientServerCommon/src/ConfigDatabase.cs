@@ -23,6 +23,8 @@ namespace ClientServerCommon
 			MineConfig.Initizlize();
 			_TimeDurationType.Initialize();
 			PropertyModifier._ValueModifyType.Initialize();
+			EquipmentConfig._Type.Initialize();
+			_ClientDynamicValueType.Initialize();
 		}
 
 		public ActionConfig ActionConfig { get; private set; }

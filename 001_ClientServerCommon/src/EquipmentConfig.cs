@@ -41,6 +41,23 @@ namespace ClientServerCommon
 						equipment.suite = suite;
 		}
 
+		public class _Type : TypeNameContainer<_Type>
+		{
+			public const int Unknown = 0;
+			public const int Weapon = 1;
+			public const int Armor = 2;
+			public const int Decoration = 3;
+
+			public static bool Initialize()
+			{
+				bool bResult = true;
+				bResult &= RegisterType(@"Weapon", Weapon);
+				bResult &= RegisterType(@"Armor", Armor);
+				bResult &= RegisterType(@"Decoration", Decoration);
+				return bResult;
+			}
+		}
+
 		[ProtoContract]
 		public class EquipScorll : IExtensible
 		{

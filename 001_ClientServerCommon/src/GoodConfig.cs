@@ -32,6 +32,16 @@ namespace ClientServerCommon
 		{
 			[ProtoMember(1)]
 			public int id { get; set; }
+			[ProtoMember(2)]
+			public int goodsType { get; set; }
+			[ProtoMember(3)]
+			public int itemId { get; set; }
+
+			// The item type of what the good sells.
+			public int GetGoodItemType()
+			{
+				return ItemConfig._Type.ToItemType(itemId);
+			}
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

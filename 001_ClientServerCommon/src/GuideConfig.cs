@@ -16,6 +16,11 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class MainType : IExtensible
 		{
+			[ProtoMember(1)]
+			public string name { get; set; } = "";
+			[ProtoMember(2)]
+			public List<SubType> subTypes { get { return _subTypes; } }
+			private readonly List<SubType> _subTypes = new List<SubType>();
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -25,6 +30,8 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class SubType : IExtensible
 		{
+			[ProtoMember(1)]
+			public string desc { get; set; } = "";
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

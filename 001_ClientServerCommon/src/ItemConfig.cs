@@ -28,9 +28,23 @@ namespace ClientServerCommon
 			return null;
 		}
 
+		// Item types: the second byte of an item's asset id.
+		public class _Type : TypeNameContainer<_Type>
+		{
+			public const int Unknown = 0;
+			public const int MONEY = 1;
+
+			public static int ToItemType(int id)
+			{
+				return (id >> 16) & 0xFF;
+			}
+		}
+
 		[ProtoContract]
 		public class Group : IExtensible
 		{
+			[ProtoMember(1)]
+			public Reward consumeReward { get; set; }
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -42,6 +56,9 @@ namespace ClientServerCommon
 		{
 			[ProtoMember(1)]
 			public int id { get; set; }
+			[ProtoMember(2)]
+			public List<Group> consumeRewardGroup { get { return _consumeRewardGroup; } }
+			private readonly List<Group> _consumeRewardGroup = new List<Group>();
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

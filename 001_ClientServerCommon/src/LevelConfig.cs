@@ -77,6 +77,8 @@ namespace ClientServerCommon
 			public int vipLevel { get; set; }
 			[ProtoMember(6)]
 			public int equipmentUpgradeMoney { get; set; }
+			[ProtoMember(7)]
+			public int avatarUpgradeMoney { get; set; }
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

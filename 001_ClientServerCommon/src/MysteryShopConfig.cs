@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using ProtoBuf;
 
@@ -78,6 +79,23 @@ namespace ClientServerCommon
 			private readonly List<MysteryGoodSet> _goodSets = new List<MysteryGoodSet>();
 			[ProtoMember(6)]
 			public int type { get; set; }
+
+			// resetTime (milliseconds from 1970-01-01, or from midnight) as a time.
+			public DateTime resetDateTime
+			{
+				get { return new DateTime(1970, 1, 1).AddMilliseconds(resetTime); }
+			}
+
+			// The cost of refreshing after times refreshes: from firstCosts (free refreshes) or secondCosts (paid). The entry
+			// with the greatest fromStep not above times, its count grown by increase per time past fromStep; null if none.
+			public Cost GetChangeCostByChangeTimes(int times, bool free)
+			{
+				Cost result = null;
+				foreach (var cost in free ? firstCosts : secondCosts)
+					if (cost.fromStep <= times && (result == null || cost.fromStep > result.fromStep))
+						result = cost;
+				return result == null ? null : new Cost { id = result.id, count = result.count + (times - result.fromStep) * result.increase };
+			}
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

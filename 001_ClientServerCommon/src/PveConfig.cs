@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ProtoBuf;
 
 namespace ClientServerCommon
@@ -5,6 +6,19 @@ namespace ClientServerCommon
 	[ProtoContract]
 	public class PveConfig : Configuration, IExtensible
 	{
+		[ProtoMember(1)]
+		public PveSetting pveSetting { get; set; } = new PveSetting();
+		[ProtoMember(2)]
+		public List<GridTutorial> gridTutorials { get { return _gridTutorials; } }
+		private readonly List<GridTutorial> _gridTutorials = new List<GridTutorial>();
+
+		public GridTutorial GetGridTutorialByPos(int pos)
+		{
+			foreach (var item in gridTutorials)
+				if (item.pos == pos)
+					return item;
+			return null;
+		}
 
 		[ProtoContract]
 		public class AddAttribute : IExtensible
@@ -27,6 +41,8 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class Game : IExtensible
 		{
+			[ProtoMember(1)]
+			public int addAttributePerBattleCount { get; set; }
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -72,6 +88,11 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class GridTutorial : IExtensible
 		{
+			[ProtoMember(1)]
+			public int pos { get; set; }
+			[ProtoMember(2)]
+			public List<GameTutorialAction> tutorialActions { get { return _tutorialActions; } }
+			private readonly List<GameTutorialAction> _tutorialActions = new List<GameTutorialAction>();
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -153,6 +174,10 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class PveSetting : IExtensible
 		{
+			[ProtoMember(1)]
+			public int exchange { get; set; }
+			[ProtoMember(2)]
+			public Game game { get; set; } = new Game();
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

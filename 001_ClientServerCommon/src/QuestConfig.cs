@@ -18,6 +18,12 @@ namespace ClientServerCommon
 			return null;
 		}
 
+		// A quest is finished once its reward is taken: phase 4 and on (3 is done, waiting for the reward).
+		public static bool IsFinished(int phase)
+		{
+			return phase >= 4;
+		}
+
 		[ProtoContract]
 		public class Quest : IExtensible
 		{
@@ -27,6 +33,9 @@ namespace ClientServerCommon
 			public int index { get; set; }
 			[ProtoMember(3)]
 			public int gotoUI { get; set; }
+			[ProtoMember(4)]
+			public List<Reward> rewards { get { return _rewards; } }
+			private readonly List<Reward> _rewards = new List<Reward>();
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

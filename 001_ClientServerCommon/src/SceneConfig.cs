@@ -27,6 +27,8 @@ namespace ClientServerCommon
 		{
 			[ProtoMember(1)]
 			public int id { get; set; }
+			[ProtoMember(2)]
+			public string levelName { get; set; } = "";
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -28,6 +28,8 @@ namespace ClientServerCommon
 			[ProtoMember(3)]
 			public List<int> skillScorllIds { get { return _skillScorllIds; } }
 			private readonly List<int> _skillScorllIds = new List<int>();
+			[ProtoMember(4)]
+			public int qualityLevel { get; set; }
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)

@@ -32,6 +32,57 @@ namespace ClientServerCommon
 			return null;
 		}
 
+		// The level whose totalIntegration is the greatest not above integration (next: the least above it); null if none.
+		private IntegrationWelfareLevel GetLevelByIntegration(int integration, bool next)
+		{
+			IntegrationWelfareLevel result = null;
+			foreach (var item in integrationWelfareLevels)
+				if ((next ? item.totalIntegration > integration : item.totalIntegration <= integration)
+					&& (result == null || (next ? item.totalIntegration < result.totalIntegration : item.totalIntegration > result.totalIntegration)))
+					result = item;
+			return result;
+		}
+
+		public int GetLevelByCurrentIntegration(int integration)
+		{
+			IntegrationWelfareLevel level = GetLevelByIntegration(integration, false);
+			return level == null ? 0 : level.level;
+		}
+
+		public string GetCurrentTitleByCurrentIntegration(int integration)
+		{
+			IntegrationWelfareLevel level = GetLevelByIntegration(integration, false);
+			return level == null ? "" : level.title;
+		}
+
+		// False at the top title.
+		public bool GetNextTitleByCurrentIntegration(int integration, ref string nextTitle)
+		{
+			IntegrationWelfareLevel level = GetLevelByIntegration(integration, true);
+			if (level == null)
+				return false;
+			nextTitle = level.title;
+			return true;
+		}
+
+		// The integration still needed for the next title; 0 at the top.
+		public int GetUpgradeRequiredIntegration(int integration)
+		{
+			IntegrationWelfareLevel level = GetLevelByIntegration(integration, true);
+			return level == null ? 0 : level.totalIntegration - integration;
+		}
+
+		// The welfare items of every level, in level order.
+		public List<IntegrationWelfareLevelItem> GetIntegrationWelfareItems()
+		{
+			var levels = new List<IntegrationWelfareLevel>(integrationWelfareLevels);
+			levels.Sort((a, b) => a.level.CompareTo(b.level));
+			var items = new List<IntegrationWelfareLevelItem>();
+			foreach (var level in levels)
+				items.AddRange(level.levelItems);
+			return items;
+		}
+
 		[ProtoContract]
 		public class IntegrationWelfareLevel : IExtensible
 		{

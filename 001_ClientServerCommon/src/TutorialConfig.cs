@@ -18,9 +18,21 @@ namespace ClientServerCommon
 		[ProtoMember(5)]
 		public int tavernGuidID { get; set; }
 
+		// The action of the combat-fail guide that opens the line-up module; null without that guide.
+		public Action OpenModuleAction
+		{
+			get { return combatFailGuid == null ? null : combatFailGuid.openModuleAction; }
+		}
+
 		[ProtoContract]
 		public class Action : IExtensible
 		{
+			[ProtoMember(1)]
+			public int value { get; set; }
+			[ProtoMember(2)]
+			public int value1 { get; set; }
+			[ProtoMember(3)]
+			public int value2 { get; set; }
 
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
@@ -48,6 +60,10 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class CombatFailGuid : IExtensible
 		{
+			[ProtoMember(1)]
+			public int guideAvatarPosition { get; set; }
+			[ProtoMember(2)]
+			public Action openModuleAction { get; set; }
 
 			[ProtoContract]
 			public class GuidSort : IExtensible

@@ -31,10 +31,13 @@ namespace ClientServerCommon
 			return type_NameMap.TryGetValue(type, out name) ? name : "";
 		}
 
+		// The display name's text in cfgDB's strings config, or the display name itself when it has none.
 		public static string GetDisplayNameByType(int type, ConfigDatabase cfgDB)
 		{
 			string name;
-			return type_DisplayNameMap.TryGetValue(type, out name) ? name : "";
+			if (!type_DisplayNameMap.TryGetValue(type, out name))
+				return "";
+			return cfgDB.StringsConfig.GetString(name) ?? name;
 		}
 	}
 }

@@ -28,7 +28,8 @@ internal sealed class GameState_RetriveGameData : GameStateBase
 
 	public override void OnEnter()
 	{
-		SysUIEnv.UIManager.LoadDialog(typeof(UIPnlGamePreamble));
+		SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlGamePreamble));
+		_StartLoadingProgress();
 		base.OnEnter();
 	}
 
@@ -81,7 +82,7 @@ internal sealed class GameState_RetriveGameData : GameStateBase
 
 	public IEnumerator LoadingProgress()
 	{
-		bool isResLoaded = SysUIEnv.UIManager.IsDialogLoaded(typeof(UIPnlLoginBackground));
+		bool isResLoaded = SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlLoginBackground));
 		// Local data is saved before the login scene load starts.
 		SysLocalDataBase.LocalDataBase.Save(false);
 

@@ -28,8 +28,8 @@ internal sealed partial class GameState_SelectArea : GameStateBase
 	public override void OnEnter()
 	{
 		// The activation code dialog is loaded before the area panel.
-		SysUIEnv.UIManager.LoadDialog(typeof(UIDlgActivationCode));
-		SysUIEnv.UIManager.LoadDialog(typeof(UIPnlSelectArea));
+		SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgActivationCode));
+		SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlSelectArea));
 		base.OnEnter();
 	}
 
@@ -39,7 +39,7 @@ internal sealed partial class GameState_SelectArea : GameStateBase
 		// and port with both area ids.
 		if (null != selectedArea)
 		{
-			GameContext.RequestSender.Send(new AreaLoginRequest(selectedArea.InterfaceServerIP, selectedArea.Port, NetType.Tcp, selectedArea.AreaID, selectedArea.SelteNorAreaId, _OnInterfaceServerConnectionSucceed, _OnInterfaceServerConnectionFailed));
+			GameContext.RequestSender.Send(new AreaLoginRequest(selectedArea.InterfaceServerIP, selectedArea.Port, NetType.Tcp, selectedArea.AreaID, selectedArea.SelteNorAreaId, _OnInterfaceServerConnectSucceed, _OnInterfaceServerConnectFailed));
 		}
 	}
 

@@ -97,7 +97,7 @@ public class GameState_ViewBossBattle : GameStateBase
 		}
 		else
 		{
-			bool resultHandler = SysUIEnv.UIManager.ShowUI(372, new object[] { battleResult });
+			bool resultHandler = SysUIEnv.UIManager.ShowUIModule(372, new object[] { battleResult });
 		}
 	}
 

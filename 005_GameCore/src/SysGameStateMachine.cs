@@ -35,6 +35,12 @@ public class SysGameStateMachine : MonoBehaviour
 	{
 		T state = GetGameState<T>();
 		currentState = state;
+		// A new state starts on a clear screen: the modules shown in the state left are hidden.
+		Transform modules = UIManager.Instance.transform;
+		for (int i = 0; i < modules.childCount; i++)
+		{
+			UIManager.Instance.HideUIModule(modules.GetChild(i).GetComponent<UIModule>().GetType());
+		}
 		if (request != null)
 		{
 			state.SetData(request);

@@ -25,9 +25,9 @@ public class UIDlgBattleSpecialReward : UIModule
 	{
 	}
 	
-	public override bool OnOpen( _UILayer _layer, params object[] param)
+	public override bool OnShow( _UILayer _layer, params object[] param)
 	{
-		if(!base.OnOpen(_layer, param))
+		if(!base.OnShow(_layer, param))
 		{
 			return false;
 		}
@@ -40,11 +40,11 @@ public class UIDlgBattleSpecialReward : UIModule
 		
 		SetGotoButtonsVisible(rewardID);
 
-		rewardIcon.SetItem(rewardID);
+		rewardIcon.SetData(rewardID);
 		
-		rewardItemLabel.Text = string.Format(LocalText.GetText("UIPnlBattleResult_SpecialReward"), AttributeTextHelper.GetAssetName(rewardID));
+		rewardItemLabel.Text = string.Format(LocalText.GetText("UIPnlBattleResult_SpecialReward"), AttributeTextHelper.GetName(rewardID));
 		string storyDesc = ConfigDatabase.DefaultCfg.CampaignConfig.GetRewardDescById(rewardID);
-		rewardStroyLabel.Text = LocalText.Format(storyDesc, new object[]{AttributeTextHelper.GetAssetName(storyID)});
+		rewardStroyLabel.Text = LocalText.GetText(storyDesc, new object[]{AttributeTextHelper.GetName(storyID)});
 		
 		rewardDescLabel.Text = AttributeTextHelper.GetSpecialDropDesc(rewardID);
 		
@@ -57,23 +57,23 @@ public class UIDlgBattleSpecialReward : UIModule
 		
 		// Only equipment packages are looked up in EquipmentConfig. Types 1, 2 and 3 select the
 		// equip, armor and decoration shortcuts.
-		bool isEquip = IDSeg.ToAssetType(rewardID) == (int)AssetType.EquipmentPackage
+		bool isEquip = IDSeg.ToAssetType(rewardID) == (int)AssetType.Equip
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 1;
-		bool isArmor =  IDSeg.ToAssetType(rewardID) == (int)AssetType.EquipmentPackage
+		bool isArmor =  IDSeg.ToAssetType(rewardID) == (int)AssetType.Equip
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 2;
-		bool isDecoration = IDSeg.ToAssetType(rewardID) == (int)AssetType.EquipmentPackage
+		bool isDecoration = IDSeg.ToAssetType(rewardID) == (int)AssetType.Equip
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 3;
 		bool isMoney = IDSeg.ToAssetType(rewardID) == (int)AssetType.ItemPackage && ItemConfig._Type.ToItemType(rewardID) == (int)ItemConfig._Type.MONEY;
 		bool isPiece = IDSeg.ToAssetType(rewardID) == (int)AssetType.Piece;
 		
 		// Each goto button gets the negated match for its reward kind, and okButton always gets
 		// false.
-		bool okButtonActive = childLayout.SetItemActive(okButton.gameObject, false);
-		bool gotoEquipOnButtonActive = childLayout.SetItemActive(gotoEquipOnButton.gameObject, !isEquip);
-		bool gotoArmorOnButtonActive = childLayout.SetItemActive(gotoArmorOnButton.gameObject, !isArmor);
-		bool gotoDecorationOnButtonActive = childLayout.SetItemActive(gotoDecorationOnButton.gameObject, !isDecoration);
-		bool gotoRobButtonActive = childLayout.SetItemActive(gotoRobButton.gameObject, !isMoney);
-		bool gotoSillButtonActive = childLayout.SetItemActive(gotoSillButton.gameObject, !isPiece);
+		bool okButtonActive = childLayout.HideChildObject(okButton.gameObject, false);
+		bool gotoEquipOnButtonActive = childLayout.HideChildObject(gotoEquipOnButton.gameObject, !isEquip);
+		bool gotoArmorOnButtonActive = childLayout.HideChildObject(gotoArmorOnButton.gameObject, !isArmor);
+		bool gotoDecorationOnButtonActive = childLayout.HideChildObject(gotoDecorationOnButton.gameObject, !isDecoration);
+		bool gotoRobButtonActive = childLayout.HideChildObject(gotoRobButton.gameObject, !isMoney);
+		bool gotoSillButtonActive = childLayout.HideChildObject(gotoSillButton.gameObject, !isPiece);
 	}
 
     private void OnClickQuit(UIButton btn)

@@ -15,9 +15,9 @@ public class UIDlgChangeName : UIModule
     private int playerNameIndex = 0;
     private List<string> playerNames = new List<string>();
 
-    public override bool OnOpen(_UILayer _layer, params object[] param)
+    public override bool OnShow(_UILayer _layer, params object[] param)
     {
-        if (!base.OnOpen(_layer, param))
+        if (!base.OnShow(_layer, param))
         {
             return false;
         }
@@ -87,13 +87,13 @@ public class UIDlgChangeName : UIModule
                 GameContext.RequestSender.Send(new ChangeNameRequest(textName.Text));
                 break;
             case 1:
-                SysUIEnv.UIManager.Instance.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameLength") });
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameLength") });
                 break;
             case 2:
-                bool tipBlank2 = SysUIEnv.UIManager.Instance.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
+                bool tipBlank2 = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
                 break;
             case 3:
-                bool tipRepeat = SysUIEnv.UIManager.Instance.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIDlgChangeName_NameRepeat") });
+                bool tipRepeat = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIDlgChangeName_NameRepeat") });
                 break;
         }
     }

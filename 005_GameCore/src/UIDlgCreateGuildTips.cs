@@ -21,9 +21,9 @@ public class UIDlgCreateGuildTips : UIModule
 
     private static Color TXT_NOT_DO = ColorTags.SoftRed;
     private static Color TXT_WHITYE = ColorTags.PureWhite;
-    public override bool OnOpen(_UILayer _layer, params object[] param)
+    public override bool OnShow(_UILayer _layer, params object[] param)
     {
-        if (!base.OnOpen(_layer, param))
+        if (!base.OnShow(_layer, param))
         {
             return false;
         }
@@ -48,12 +48,12 @@ public class UIDlgCreateGuildTips : UIModule
 
     void UpdateView()
     {
-        level.Text = LocalText.Format("UIDlgCreateGuildTips_level", new object[] { ClientServerCommon.ConfigDatabase.DefaultCfg.LevelConfig.GetPlayerLevelByOpenFunciton(ClientService.FunctionOpen.CREATE_GUILD) });
+        level.Text = LocalText.GetText("UIDlgCreateGuildTips_level", new object[] { ClientServerCommon.ConfigDatabase.DefaultCfg.LevelConfig.GetPlayerLevelByOpenFunciton(ClientService.FunctionOpen.CREATE_GUILD) });
 
         // createCosts must have at least one entry; only the first is used here and in
         // SetNeedColor.
         List<Cost> costs = ConfigDatabase.DefaultCfg.GuildConfig.createCosts;
-        createCost.SetItem(costs[0].id);
+        createCost.SetData(costs[0].id);
     }
 
     /// <summary>
@@ -72,16 +72,16 @@ public class UIDlgCreateGuildTips : UIModule
             if (SysLocalDataBase.LocalDataBase.LocalPlayer.GameMoney >= costs[0].count && !createCostCount.Text.Equals(costs[0].ToString()))
             {
                 createCostCount.Text = costs[0].count.ToString();
-                need.Text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_WHITYE.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
+                need.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_WHITYE.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
             }
             else
             {
                 // Rewrites the labels only when the red count is not already shown, so an
                 // unaffordable state is not reassigned every frame.
-                if (!createCostCount.Text.Equals(LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count })))
+                if (!createCostCount.Text.Equals(LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count })))
                 {
-                    need.Text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
-                    createCostCount.Text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count });                    
+                    need.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
+                    createCostCount.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count });                    
                 }
             }
         }
@@ -90,14 +90,14 @@ public class UIDlgCreateGuildTips : UIModule
             if (SysLocalDataBase.LocalDataBase.LocalPlayer.RealMoney >= costs[0].count && !createCostCount.Text.Equals(costs[0].ToString()))
             {
                 createCostCount.Text = costs[0].count.ToString();
-                need.Text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_WHITYE.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
+                need.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_WHITYE.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
             }
             else
             {
-                if (!createCostCount.Text.Equals(LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count })))
+                if (!createCostCount.Text.Equals(LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count })))
                 {
-                    need.Text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
-                    createCostCount.Text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count });
+                    need.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), LocalText.GetText("UIElemGuildTaskItem_Need") });
+                    createCostCount.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { TXT_NOT_DO.ToString(), costs[0].count });
                 }
             }
         }
@@ -105,7 +105,7 @@ public class UIDlgCreateGuildTips : UIModule
         {
             // Cost types other than game money and dollars get a single format argument and leave
             // the count label unchanged.
-            need.text = LocalText.Format("UIElemGuildTaskItem_TaskRequirementColor", new object[] { LocalText.GetText("UIElemGuildTaskItem_Need") });
+            need.Text = LocalText.GetText("UIElemGuildTaskItem_TaskRequirementColor", new object[] { LocalText.GetText("UIElemGuildTaskItem_Need") });
         }
     }
 

@@ -201,17 +201,17 @@ public class UIDlgGuildFoodDistribution : UIModule
             // Total handed out is per-member food times member count, summed over all ranks.
             allFood += foodNums[i] * roleNums[i];
         }
-        textTotalFood.Text = LocalText.Format("UIDlgGuildFoodDistribution_TotalFood", totalGuildMoney);
-        textdivFood.Text = LocalText.Format("UIDlgGuildFoodDistribution_DivFood", allFood);
-        textRestFood.Text = LocalText.Format("UIDlgGuildFoodDistribution_RestFood", totalGuildMoney - allFood);
+        textTotalFood.Text = LocalText.GetText("UIDlgGuildFoodDistribution_TotalFood", totalGuildMoney);
+        textdivFood.Text = LocalText.GetText("UIDlgGuildFoodDistribution_DivFood", allFood);
+        textRestFood.Text = LocalText.GetText("UIDlgGuildFoodDistribution_RestFood", totalGuildMoney - allFood);
     }
     private void RefreshUI()
     {
         for (int i = 0; i < roleIds.Length; ++i)
         {
-            textGuildPos[i].Text = LocalText.Format("UIDlgGuildFoodDistribution_Pos",
+            textGuildPos[i].Text = LocalText.GetText("UIDlgGuildFoodDistribution_Pos",
                 ConfigDatabase.DefaultCfg.GuildConfig.guildRoleConfig.GetGuildRoleById(roleIds[i]).name);
-            textRoleNum[i].Text = LocalText.Format("UIDlgGuildFoodDistribution_RoleNum",roleNums[i]);
+            textRoleNum[i].Text = LocalText.GetText("UIDlgGuildFoodDistribution_RoleNum",roleNums[i]);
             textFoodNum[i].Text = foodNums[i].ToString();
         }
         RefreshBottomFoodText();

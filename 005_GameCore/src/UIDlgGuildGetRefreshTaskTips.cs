@@ -27,8 +27,8 @@ public class UIDlgGuildGetRefreshTaskTips : UIModule
     void StopListTweener()
     {
         StopCoroutine("FillList");
-        playerNameList.Clear(false);
-        playerNameList.totalViewOffset = 0f;
+        playerNameList.ClearList(false);
+        playerNameList.ScrollPosition = 0f;
     }
     void UpdateView()
     {
@@ -38,7 +38,7 @@ public class UIDlgGuildGetRefreshTaskTips : UIModule
         GuildInfo guildInfo = SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo;
 
         List<PlayerRecord> players = guildInfo.RefreshPlayers;
-        refreshCount.Text = LocalText.Format("UIPnlGuildTaskListTab_RefreshTaskCount",
+        refreshCount.Text = LocalText.GetText("UIPnlGuildTaskListTab_RefreshTaskCount",
             guildInfo.RefreshTaskCount - guildminiInfo.TaskRefreshGotCount);//显示今日可领取数
 
         // Empties the list and resets scroll before refilling so items from an earlier show do not
@@ -48,9 +48,9 @@ public class UIDlgGuildGetRefreshTaskTips : UIModule
         {
             // Datas[0] is used as the player's guild role id.
             ClientServerCommon.GuildConfig.Role guildRoleCfg = ConfigDatabase.DefaultCfg.GuildConfig.guildRoleConfig.GetGuildRoleById(player.Datas[0]);
-            UIElemGuildTaskRefreshNameItem listItem = playerNamePool.Create().GetComponent<UIElemGuildTaskRefreshNameItem>();
-            listItem.SetData(guildRoleCfg.name, player.PlayerName);
-            playerNameList.AddItem(listItem.container);
+            UIElemGuildTaskRefreshNameItem listItem = playerNamePool.AllocateItem().GetComponent<UIElemGuildTaskRefreshNameItem>();
+            listItem.Bind(guildRoleCfg.name, player.PlayerName);
+            playerNameList.InsertItem(listItem.container);
         }
     }
 

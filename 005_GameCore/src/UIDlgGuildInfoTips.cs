@@ -43,27 +43,27 @@ public class UIDlgGuildInfoTips : UIModule
     public void ShowGuildInfo(GuildRecord record)
     {
         guildRecord = record;
-        boss_text.Text = LocalText.Format("UIDlgGuildInfoTips_BossName", record.GuildLeader.PlayerName);
-        name_text.Text = LocalText.Format("UIDlgGuildInfoTips_Name", record.GuildName);
-        count_text.Text = LocalText.Format("UIDlgGuildInfoTips_MembersCount", record.CurrentGuildMemberCount,
+        boss_text.Text = LocalText.GetText("UIDlgGuildInfoTips_BossName", record.GuildLeader.PlayerName);
+        name_text.Text = LocalText.GetText("UIDlgGuildInfoTips_Name", record.GuildName);
+        count_text.Text = LocalText.GetText("UIDlgGuildInfoTips_MembersCount", record.CurrentGuildMemberCount,
             ConfigDatabase.DefaultCfg.GuildConfig.guildLevelConfig.GetTotalRoleCountByGuildLevel(record.GuildLevel));
 
-        level_text.Text = LocalText.Format("UIDlgGuildInfoTips_Level", record.GuildLevel);
+        level_text.Text = LocalText.GetText("UIDlgGuildInfoTips_Level", record.GuildLevel);
         announcement.Text = record.OutsideAnnouncement;
 
-        guildIcon.Initialize(record.GuildIcon);                
+        guildIcon.SetIconId(record.GuildIcon);                
         // Either the badge base icon or the no-badge placeholder is shown, never both.
         if (guildIcon.showBot)
         {
-            guildIcon.botIcon.SetShow(true);
-            noBadge.SetShow(false);
-            noBadgeText.SetShow(false);
+            guildIcon.botIcon.Hide(false);
+            noBadge.SetVisible(false);
+            noBadgeText.SetVisible(false);
         }
         else
         {
-            guildIcon.botIcon.SetShow(false);
-            noBadge.SetShow(true);
-            noBadgeText.SetShow(true);
+            guildIcon.botIcon.Hide(true);
+            noBadge.SetVisible(true);
+            noBadgeText.SetVisible(true);
         }
 
 
@@ -71,18 +71,18 @@ public class UIDlgGuildInfoTips : UIModule
         // finish button.
         if (SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId != 0)//玩家有军团
         {
-            finishBtn.SetShow(false);
-            applyBtn.SetShow(true);
+            finishBtn.SetVisible(false);
+            applyBtn.SetVisible(true);
         }
         else
         {
-            finishBtn.SetShow(true);
-            applyBtn.SetShow(false);
+            finishBtn.SetVisible(true);
+            applyBtn.SetVisible(false);
         }
     }
     public void OnApplySuccess()
     {
-        bool res = SysUIEnv.UIManager.ModuleManager.ShowModule(typeof(UIPnlTipFlow), LocalText.Get("UIDlgGuildInfoTips_ApplySuccess"));
+        bool res = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIDlgGuildInfoTips_ApplySuccess"));
         HideSelf();
     }
     void OnCloseClick(UIButton btn)

@@ -78,7 +78,7 @@ public partial class UIDlgGuildLucyWheel : UIModule
     {
         for (int i = 0; i != ids.Length; ++i)
         {
-            grids[i].SetAsset(ids[i]);
+            grids[i].SetData(ids[i]);
         }
     }
     private void CloseSelf()
@@ -98,9 +98,9 @@ public partial class UIDlgGuildLucyWheel : UIModule
     public void ShowRewardResult(object sender)
     {
         if (costAndRewardAndSync == null || costAndRewardAndSync.Reward == null)
-            SysUIEnv.UIManager.ModuleManager.ShowModule(typeof(UIPnlTipFlow), LocalText.Format("UIPnlGuildLucyWheel_Tip1", guildMoneyReward));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildLucyWheel_Tip1", guildMoneyReward));
         else
-            SysUIEnv.UIManager.ModuleManager.ShowModule(typeof(UIPnlTipFlow), LocalText.Format("UIPnlGuildLucyWheel_Tip2", guildMoneyReward, SysLocalDataBase.ToString(costAndRewardAndSync.Reward, false)));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildLucyWheel_Tip2", guildMoneyReward, SysLocalDataBase.GetAssetString(costAndRewardAndSync.Reward, false)));
         // Closes 0.8 seconds after the tip so the result is seen first.
         Invoke("CloseSelf", 0.8f);
     }

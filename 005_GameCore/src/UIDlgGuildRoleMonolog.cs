@@ -37,7 +37,7 @@ public class UIDlgGuildRoleMonolog : UIModule
         // Places the bubble over the target: its world point goes through the main camera's
         // viewport into the UI camera's world space.
         this.CachedTransform.position = SysUIEnv.UIManager.ScreenCamera.ViewportToWorldPoint(
-            CameraManager.MainCamera.WorldToViewportPoint(
+            CameraComponent.MainCamera.WorldToViewportPoint(
             obj.TransformPoint(obj.localPosition + new UnityEngine.Vector3(-5, 10, 0))
             ));
         return true;

@@ -33,14 +33,14 @@ public class UIDlgGuildSetTime : UIModule
     {
         if (!base.OnShow(layer, args)) return false;
         // Prefills with the hour and minute of tomorrow's protection end time.
-        DateTime time1 = SysLocalDataBase.LocalDataBase.TimeSystem.ToDateTime(LocalText.TimeToString(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData.TomorrowInvinceTimeEnd));
+        DateTime time1 = SysLocalDataBase.LocalDataBase.ServerTime.ToDateTime(LocalText.TimeToString(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData.TomorrowInvinceTimeEnd));
         TextFieldChanged(time1.Hour, time1.Minute);
         return true;
     }
 
     public void OnSetTimeSuccess()
     {
-        bool res = SysUIEnv.UIManager.ModuleManager.ShowModule(typeof(UIPnlTipFlow), LocalText.Get("UIPnlGuildCombatTab_SetTimeSuccess"));
+        bool res = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatTab_SetTimeSuccess"));
         HideSelf();
     }
 
@@ -69,7 +69,7 @@ public class UIDlgGuildSetTime : UIModule
         int outputNum = 0;
         if (!int.TryParse(textField.Text, out outputNum))//重置输入框文本，重置结果显示框文本
         {
-            DateTime time = SysLocalDataBase.LocalDataBase.TimeSystem.ToDateTime(LocalText.TimeToString(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData.TomorrowInvinceTimeEnd));
+            DateTime time = SysLocalDataBase.LocalDataBase.ServerTime.ToDateTime(LocalText.TimeToString(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData.TomorrowInvinceTimeEnd));
             if (textField.Equals(inputTimeHour))
             {
                 inputTimeHourText.Text = time.Hour.ToString("D2");

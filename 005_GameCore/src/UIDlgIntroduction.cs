@@ -34,7 +34,7 @@ public class UIDlgIntroduction : UIModule
     {
         // Stops an earlier fill before clearing so two lists are not merged.
         StopCoroutine("FillList");
-        rulesList.Clear(false);
+        rulesList.ClearList(false);
         rulesList.ScrollListTo(0f);
         Coroutine listFillRoutine = StartCoroutine("FillList", data);
     }
@@ -47,10 +47,10 @@ public class UIDlgIntroduction : UIModule
         UIElemIntroduction ruleItem = null;
         for (int index = 0; index < data.Rules.Count; ++index)
         {
-            rule = rulePool.Create().GetComponent<UIListItemContainer>();
+            rule = rulePool.AllocateItem().GetComponent<UIListItemContainer>();
             ruleItem = rule.gameObject.GetComponent<UIElemIntroduction>();
-            ruleItem.SetData(data.TitleColor, data.Rules[index]);
-            rulesList.AddItem(rule);
+            ruleItem.SetRuleText(data.TitleColor, data.Rules[index]);
+            rulesList.InsertItem(rule);
         }
     }
     void OnCloseClick(UIButton btn)

@@ -65,9 +65,9 @@ public class UIDlgLineUpAvatars : UIModule
         }
     }
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (!base.Init())
+        if (!base.Initialize())
             return false;
 
         // Slot index maps to a grid cell. With maxColumnInFormation = 3, index 4 gives row 1, col
@@ -103,13 +103,13 @@ public class UIDlgLineUpAvatars : UIModule
     private void UpdateDlgView()
     {
         // == 更新视图按钮显示 == //
-        childLayout.DoActiveLayout(lineUpBase.gameObject, false);
+        childLayout.HideChildObject(lineUpBase.gameObject, false);
 
         // 鼓舞页面是否显示
-        childLayout.DoActiveLayout(cheerBase.gameObject, !isFunctionOpen);
+        childLayout.HideChildObject(cheerBase.gameObject, !isFunctionOpen);
 
         // 消息
-        childLayout.DoActiveLayout(messageLabel.gameObject, false);
+        childLayout.HideChildObject(messageLabel.gameObject, false);
 
         // 头像
         UpdateLineUpView();
@@ -127,7 +127,7 @@ public class UIDlgLineUpAvatars : UIModule
     /// </summary>
     private void UpdateLineUpView()
     {
-        List<Avatar> avatars = AttributeSource.GetAssistant(SysLocalDataBase.LocalDataBase.LocalPlayer);
+        List<Avatar> avatars = AttributeSource.GetLineUpAvatarsList(SysLocalDataBase.LocalDataBase.LocalPlayer);
         // Formation slots are never grayed. Each slot takes the first avatar whose BattlePosition
         // equals its Position. With no match, SetElem(null) clears the slot.
         foreach (UIElemLineUpAvatarItem avatarCtrl in lineUpAvatars)
@@ -152,7 +152,7 @@ public class UIDlgLineUpAvatars : UIModule
     /// </summary>
     private void UpdateCheerView()
     {
-        Dictionary<int, Avatar> avatars = AttributeSource.GetCheer(SysLocalDataBase.LocalDataBase.LocalPlayer);
+        Dictionary<int, Avatar> avatars = AttributeSource.GetCheerAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer);
         foreach (UIElemLineUpAvatarItem avatarCtrl in cheerAvatars)
         {
             // Positions up to and including ActiveCheerPosition are unlocked. For example,
@@ -180,10 +180,10 @@ public class UIDlgLineUpAvatars : UIModule
         encourageAP.Text = "0";
         encourageDP.Text = "0";
 
-        Dictionary<int, double> result = AttributeSource.GetCheerCount(SysLocalDataBase.LocalDataBase.LocalPlayer);
+        Dictionary<int, double> result = AttributeSource.GetCheeredAttribute(SysLocalDataBase.LocalDataBase.LocalPlayer);
         foreach (KeyValuePair<int, double> v in result)
         {
-            string val = AttributeTextHelper.FormatTotalAttribute(v.Key, v.Value);
+            string val = AttributeTextHelper.GetAttributeStringByType(v.Key, v.Value);
             switch (v.Key)
             {
                 case AttribHp:
@@ -209,7 +209,7 @@ public class UIDlgLineUpAvatars : UIModule
         // The Drop case looks the dragged slot up again from e.Source.
         UIElemLineUpAvatarItem item = GetLineUpAvatar(e.Source);
 
-        switch (e.Type)
+        switch (e.Action)
         {
             case DragAction.DragBegin:
                 item.IsDrag = true;
@@ -245,14 +245,14 @@ public class UIDlgLineUpAvatars : UIModule
                     {
                         if (item.LineUpType != target.LineUpType && !target.IsGray && !target.IsEmpty)
                         {
-                            SysUIEnv.UIManager.Instance.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIDlgLineUpAvatars_Tips1") });
+                            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIDlgLineUpAvatars_Tips1") });
                         }
                     }
                     if (item.LineUpType == CheerPosition)
                     {
                         if (item.LineUpType != target.LineUpType && !target.IsGray && !target.IsEmpty)
                         {
-                            SysUIEnv.UIManager.Instance.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIDlgLineUpAvatars_Tips2") });
+                            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIDlgLineUpAvatars_Tips2") });
                         }
                     }
                     #endregion

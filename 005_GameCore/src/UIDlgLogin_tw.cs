@@ -25,8 +25,8 @@ public class UIDlgLogin_tw : UIDlgLogin
 		}
 
         // The support button and its label are shown only when no account is saved.
-        btnForgot.SetActive(!SysPrefs.Inst.HavAccount);
-        wordForgot.SetActive(!SysPrefs.Inst.HavAccount);
+        btnForgot.SetVisible(!SysPrefs.Inst.HavAccount);
+        wordForgot.SetVisible(!SysPrefs.Inst.HavAccount);
         return true;
     }
 

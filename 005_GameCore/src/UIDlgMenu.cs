@@ -40,7 +40,7 @@ public class UIDlgMenu : UIModule
 
     public bool ShowMenu(MenuArgs menuData)
     {
-        return Show(menuData);
+        return SysUIEnv.UIManager.ShowUIModule(GetType(), menuData);
     }
 
     #endregion
@@ -55,7 +55,7 @@ public class UIDlgMenu : UIModule
         textTitle.Text = menuData.Title;
         tipLabel.Text = menuData.Tip;
         // 是否需要隐藏关闭按钮
-        btnClose.SetActive(!menuData.HideClose);
+        btnClose.SetVisible(!menuData.HideClose);
 
         ResetListView();
 
@@ -73,8 +73,8 @@ public class UIDlgMenu : UIModule
         // Stops a fill still running from an earlier show, so it cannot append old items into the
         // cleared list.
         StopCoroutine("FillList");
-        btnMenuList.Clear(false);
-        btnMenuList.ScrollY = 0;
+        btnMenuList.ClearList(false);
+        btnMenuList.ScrollPosition = 0;
     }
 
     /// <summary>
@@ -90,7 +90,7 @@ public class UIDlgMenu : UIModule
             UIElemDlgMenuItem item = btnMenuPool.AllocateItem().GetComponent<UIElemDlgMenuItem>();
             item.SetMenuData(menuItems[i]);
 
-            btnMenuList.AddItem(item.container);
+            btnMenuList.InsertItem(item.container);
         }
     }
 

@@ -46,12 +46,12 @@ public class UIDlgMessageWithRewardText : UIModule
         public RewardCallback Callback { get { return callback; } }
     }
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (false == base.Init())
+        if (false == base.Initialize())
             return false;
         // 设置关闭按钮的显示隐藏
-        closeBtn.SetActive(true);
+        closeBtn.SetVisible(true);
 
         return true;
     }
@@ -65,7 +65,7 @@ public class UIDlgMessageWithRewardText : UIModule
         RewardMessageArgs dlgData = param[0] as RewardMessageArgs;
 
         // 设置关闭按钮的显示隐藏
-        closeBtn.SetActive(!dlgData.HideClose);
+        closeBtn.SetVisible(!dlgData.HideClose);
 
         // 设置标题
         tittleLabel.Text = dlgData.Title;

@@ -60,7 +60,7 @@ public class UIDlgMineChooseFriend : UIModule
         // -1 marks a hidden dialog. OnShow sets both ids back to 0.
         oldFriendId = -1;
         newFriendId = -1;
-        friendList.Clear(false);
+        friendList.ClearList(false);
     }
 
 
@@ -87,11 +87,11 @@ public class UIDlgMineChooseFriend : UIModule
             friendItem.SetFriend(SysLocalDataBase.LocalDataBase.LocalPlayer.Friends[i], oldFriendId);
 
             container.Data = friendItem;
-            friendList.AddElemItem(container.gameObject);
+            friendList.InsertItem(container.gameObject);
         }
 
         // The empty tip is shown only when no friend was added.
-        emptyTip.Text = friendList.Count <= 0 ? LocalText.GetString("UIDlgMineChooseFriend_EmptyTip") : string.Empty;
+        emptyTip.Text = friendList.Count <= 0 ? LocalText.GetText("UIDlgMineChooseFriend_EmptyTip") : string.Empty;
     }
 
     public void SelectFriend(int playerId)

@@ -15,9 +15,9 @@ public class UIDlgMineFriend : UIModule
 
     #region UIModuleBase method override
 
-    public override bool Init(_UILayer layer, params object[] param )
+    public override bool OnShow(_UILayer layer, params object[] param )
 	{
-        if (!base.Init(layer, param))
+        if (!base.OnShow(layer, param))
         {
             return false;
         }
@@ -39,12 +39,12 @@ public class UIDlgMineFriend : UIModule
     void FillAssFriendsList()
     {
         // Clear first so that calling this again does not stack a second set of rows.
-        friendList.Clear(false);
+        friendList.ClearList(false);
 
         // assist friend info list
         for (int i = 0; (i < ConfigDatabase.DefaultCfg.MineConfig.maxAssistFriendsNum); i++)
         {
-            UIListItemContainer container = friendElemPool.Alloc().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = friendElemPool.AllocateItem().GetComponent<UIListItemContainer>();
             if (container == null)
             {
                 continue;
@@ -61,7 +61,7 @@ public class UIDlgMineFriend : UIModule
             // here.
             container.Data = elemFriend;
 
-            friendList.AddItem(container.gameObject);
+            friendList.InsertItem(container.gameObject);
         }
     }
 
@@ -71,7 +71,7 @@ public class UIDlgMineFriend : UIModule
     /// </summary>
     void FriendInfoUpdate(int assIndex, int friendId)
     {
-        for (int i = 0; i < friendList.CurItemCount; i++)
+        for (int i = 0; i < friendList.Count; i++)
         {
             UIListItemContainer _asscontainer = friendList.GetItem(i) as UIListItemContainer;
             if (_asscontainer == null)

@@ -61,9 +61,9 @@ public class UIDlgMineInfo : UIModule
 	int mineId;
     #region UIModuleBase method override
 
-    public override bool Init(_UILayer layer, params object[] param )
+    public override bool OnShow(_UILayer layer, params object[] param )
 	{
-        if (!base.Init(layer, param))
+        if (!base.OnShow(layer, param))
         {
             return false;
         }
@@ -94,9 +94,9 @@ public class UIDlgMineInfo : UIModule
         string effectstr = string.Empty;
         // Buff descriptions are joined with no separator.
         if(mineConfig.rewardBuffs.Count>0){
-            effectstr = LocalText.GetRewardBuffDesc(mineConfig.rewardBuffs[0]);
+            effectstr = LocalText.Format(mineConfig.rewardBuffs[0]);
             for(int i = 1;i<mineConfig.rewardBuffs.Count;i++){
-                effectstr += LocalText.GetRewardBuffDesc(mineConfig.rewardBuffs[i]);
+                effectstr += LocalText.Format(mineConfig.rewardBuffs[i]);
             }
         }
 
@@ -123,8 +123,8 @@ public class UIDlgMineInfo : UIModule
         }
 
         text_title.Text = AttributeTextHelper.GetName(mineId);
-        text_effect.Text = LocalText.Format("UIDlgMineInfo_InfoEffect",effectstr);
-        text_friendName.Text = LocalText.Format("UIDlgMineInfo_InfoFriends",friendNames);
+        text_effect.Text = LocalText.GetText("UIDlgMineInfo_InfoEffect",effectstr);
+        text_friendName.Text = LocalText.GetText("UIDlgMineInfo_InfoFriends",friendNames);
         text_addition.Text = LocalText.GetText("UIDlgMineInfo_InfoAddition");
 
         string resTypeStr = AttributeTextHelper.GetName(rewardBuff.type);
@@ -136,8 +136,8 @@ public class UIDlgMineInfo : UIModule
             text_hostName.Text = LocalText.GetText("UIDlgMineInfo_InfoHost");
             text_avatar.Text = AttributeTextHelper.GetName(mineId);
 
-            text_outputSilver.Text = LocalText.Format("UIDlgMineInfo_InfoOutputSilver",resTypeStr,"0");
-            text_restSilver.Text = LocalText.Format("UIDlgMineInfo_InfoRestSilver",resTypeStr,"0");
+            text_outputSilver.Text = LocalText.GetText("UIDlgMineInfo_InfoOutputSilver",resTypeStr,"0");
+            text_restSilver.Text = LocalText.GetText("UIDlgMineInfo_InfoRestSilver",resTypeStr,"0");
 
             // Stat bonus texts are blanked for an unowned mine.
             text_atkAdd.Text =
@@ -146,7 +146,7 @@ public class UIDlgMineInfo : UIModule
             
             text_time.Text = LocalText.GetText("UIDlgMineInfo_InfoTime");
 
-            icon_avatar.SetAvatar(mineId);
+            icon_avatar.SetData(mineId);
 
             text_robBtn.Text = LocalText.GetText("UIDlgMineInfo_InfoRob");
             robBtn.scriptWithMethodToInvoke = this;
@@ -165,21 +165,21 @@ public class UIDlgMineInfo : UIModule
             text_hostName.Text = LocalText.GetText("UIDlgMineInfo_InfoHost") + owner.PlayerName;
             text_avatar.Text = owner.PlayerName;
 
-            text_outputSilver.Text = LocalText.Format("UIDlgMineInfo_InfoOutputSilver",resTypeStr,timeout);
-            text_restSilver.Text = LocalText.Format("UIDlgMineInfo_InfoRestSilver",resTypeStr,resMoney);
+            text_outputSilver.Text = LocalText.GetText("UIDlgMineInfo_InfoOutputSilver",resTypeStr,timeout);
+            text_restSilver.Text = LocalText.GetText("UIDlgMineInfo_InfoRestSilver",resTypeStr,resMoney);
 
             // One value fills all three stat texts. The sign picks the buff or debuff text and the
             // magnitude is shown unsigned.
-            text_defAdd.Text = LocalText.Format(defAdd>=0 ? "UIPnlMine_BuffAttr" : "UIPnlMine_DeBuffAttr",Mathf.Abs((float)defAdd));
+            text_defAdd.Text = LocalText.GetText(defAdd>=0 ? "UIPnlMine_BuffAttr" : "UIPnlMine_DeBuffAttr",Mathf.Abs((float)defAdd));
             text_atkAdd.Text =
             text_hpAdd.Text = text_defAdd.Text;
             
             long startTimeDiff = mineData.Time - mineData.LastOccupyTime;
             // A negative elapsed time is shown as 0.
-            text_time.Text = LocalText.GetText("UIDlgMineInfo_InfoTime") + LocalText.GetTimePassStr(startTimeDiff<0 ? 0 : startTimeDiff);
+            text_time.Text = LocalText.GetText("UIDlgMineInfo_InfoTime") + LocalText.GetText(startTimeDiff<0 ? 0 : startTimeDiff);
 
 
-            icon_avatar.SetAvatar(owner.Datas[2]);
+            icon_avatar.SetData(owner.Datas[2]);
 
             // The owner is the local player, so the main button collects instead of robbing.
             if(owner.PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId){
@@ -213,12 +213,12 @@ public class UIDlgMineInfo : UIModule
     public void OnRobClick(UIButton btn){
         MineInfo mineData = SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.GetMineInfoById((int)btn.Data);
         // For an unowned mine the owner id sent is 0.
-        GameContext.RequestSender.RequestCGMsg(new RobMineRequest((mineData.Owner != null ? mineData.Owner.PlayerId : 0) , (int)btn.Data));
+        GameContext.RequestSender.Send(new RobMineRequest((mineData.Owner != null ? mineData.Owner.PlayerId : 0) , (int)btn.Data));
     }
 
     public void OnFetchClick(UIButton btn){
         // The request carries no mine id.
-        GameContext.RequestSender.RequestCGMsg(new FetchMineRequest());
+        GameContext.RequestSender.Send(new FetchMineRequest());
     }
 
     public void OnFormatBtn(UIButton btn)
@@ -231,7 +231,7 @@ public class UIDlgMineInfo : UIModule
         MineInfo mineData = SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.GetMineInfoById((int)btn.Data);
         // Only an owned mine has a lineup to request.
         if(mineData.Owner != null){
-            GameContext.RequestSender.RequestCGMsg(new LineupRequest(mineData.Owner.PlayerId, (int)btn.Data));
+            GameContext.RequestSender.Send(new LineupRequest(mineData.Owner.PlayerId, (int)btn.Data));
         }
     }
     #endregion

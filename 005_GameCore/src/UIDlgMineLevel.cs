@@ -18,9 +18,9 @@ public class UIDlgMineLevel : UIModule
 
     #region UIModuleBase method override
 
-    public override bool Init(_UILayer layer, params object[] param )
+    public override bool OnShow(_UILayer layer, params object[] param )
 	{
-        if (!base.Init(layer, param))
+        if (!base.OnShow(layer, param))
         {
             return false;
         }
@@ -50,8 +50,8 @@ public class UIDlgMineLevel : UIModule
     void ReleaseResources()
     {
         StopCoroutine("FillList");
-        levelList.Clear(false);
-        levelList.Position = 0;
+        levelList.ClearList(false);
+        levelList.ScrollPosition = 0;
     }
     #endregion
     #region logic method
@@ -65,15 +65,15 @@ public class UIDlgMineLevel : UIModule
         // An empty set only logs; the loop below then adds nothing.
         if (mineSetList == null || mineSetList.Count <= 0)
         {
-            Logger.LogError("mineConfig not valid data.");
+            GameCore.Logger.LogError("mineConfig not valid data.");
         }
         
 		foreach(MineConfig.MineSet mineset in mineSetList){
             // item common initial
-            UIElemMineLevelItem mineLevelItem = levelPool.Alloc().GetComponent<UIElemMineLevelItem>();
+            UIElemMineLevelItem mineLevelItem = levelPool.AllocateItem().GetComponent<UIElemMineLevelItem>();
 
             mineLevelItem.SetLevelSet(mineset, playerLevel);
-            levelList.AddItem(mineLevelItem.container);
+            levelList.InsertItem(mineLevelItem.container);
 		}
     }
     #endregion

@@ -17,9 +17,9 @@ public class UIDlgMonthCardRuleTips : UIModule
 	public UIButton returnBtn = null;
     #region UIModuleBase method override
 
-    public override bool Init(_UILayer layer, params object[] param )
+    public override bool OnShow(_UILayer layer, params object[] param )
 	{
-        if (!base.Init(layer, param))
+        if (!base.OnShow(layer, param))
         {
             return false;
         }
@@ -34,8 +34,8 @@ public class UIDlgMonthCardRuleTips : UIModule
     void InitList()
     {
         StopCoroutine("FillList");
-        rulesList.Clear(false);
-        rulesList.SetMinData(0);
+        rulesList.ClearList(false);
+        rulesList.ScrollListTo(0);
         StartCoroutine("FillList");
     }
 
@@ -50,12 +50,12 @@ public class UIDlgMonthCardRuleTips : UIModule
         List<string> stringList = ConfigDatabase.DefaultCfg.MonthCardConfig.monthCards[0].privilegeDescs;
         for(int i = 0;i<stringList.Count;++i)
         {
-            UIListItemContainer container = rulePool.Alloc().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = rulePool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemMonthCardRuleItem item = container.gameObject.GetComponent<UIElemMonthCardRuleItem>();
             item.SetRuleText(stringList[i]);
             // Data holds the rule element so a row's script can be read back from its container.
             container.Data = item;
-            rulesList.AddItem(container);
+            rulesList.InsertItem(container);
         }
     }
 

@@ -17,9 +17,9 @@ public class UIDlgPINCheck : UIModule
     static Color TXT_COLOR_PIN = ColorTags.PureWhite;
 	string pinCode;
     #region UIModuleBase method override
-    public override bool Init(_UILayer layer, params object[] param )
+    public override bool OnShow(_UILayer layer, params object[] param )
 	{
-        if (!base.Init(layer, param))
+        if (!base.OnShow(layer, param))
         {
             return false;
         }
@@ -27,7 +27,7 @@ public class UIDlgPINCheck : UIModule
 		if (param == null || param.Length <= 0)
 		{
 			// Without a PIN the dialog logs and hides, yet still reports a successful Init.
-			Logger.LogError( "no pin value");
+			GameCore.Logger.LogError( "no pin value");
 			OnHide();
 			return true;
 		}
@@ -36,7 +36,7 @@ public class UIDlgPINCheck : UIModule
 		
 		// The first argument is the normal text color. The second is the PIN color followed by the
 		// code itself.
-		tipLabel.Text = LocalText.Format(
+		tipLabel.Text = LocalText.GetText(
 			"DlgPinCheck_Tip",
 			TXT_COLOR_NORMAL.ToString(), TXT_COLOR_PIN.ToString() + pinCode);
 		
@@ -75,23 +75,23 @@ public class UIDlgPINCheck : UIModule
 			return;
 		}	
 		
-		GameContext.RequestSender.RequestCGMsg(new PinVerifyRequest(pinField.Text));
+		GameContext.RequestSender.Send(new PinVerifyRequest(pinField.Text));
 	}
 	#endregion
 	
 	#region other functions
 	public void SendPinReset()
 	{
-		GameContext.RequestSender.RequestCGMsg(new PinResetRequest());
+		GameContext.RequestSender.Send(new PinResetRequest());
 	}
 	
 	public void ShowPinError()
 	{
 		// The color order is swapped from the tip: PIN color first, then normal color plus the
 		// code.
-		SysUIEnv.UIManager.SubModules.ShowAsSubModule(
+		SysUIEnv.UIManager.ShowUIModule(
 			typeof(UIPnlTipFlow),
-			LocalText.Format(
+			LocalText.GetText(
 				"DlgPinCheck_ErrorMsg",
 				TXT_COLOR_PIN.ToString(),
 				TXT_COLOR_NORMAL.ToString() + pinCode));

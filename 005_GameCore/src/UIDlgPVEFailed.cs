@@ -12,9 +12,9 @@ public class UIDlgPVEFailed : UIModule
 	public SpriteText scoreLabel = null;
     #region UIModuleBase method override
 
-    public override bool Init(_UILayer layer, params object[] param )
+    public override bool OnShow(_UILayer layer, params object[] param )
 	{
-        if (!base.Init(layer, param))
+        if (!base.OnShow(layer, param))
         {
             return false;
         }

@@ -42,9 +42,9 @@ public class UIDlgPVEGuess : UIModule
 	private int selectedGuessType = -1;
 	private int serverGuessType = -1;
 	
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}
@@ -130,7 +130,7 @@ public class UIDlgPVEGuess : UIModule
 			lightEffectMarker.SetActive(true);
 			ObjectUtility.ResetChild(lightEffectMarker);
 			
-			GameObject lightEffect = lightEffeftPool.PoolSpawn();
+			GameObject lightEffect = lightEffeftPool.AllocateItem();
 			ObjectUtility.ResetChild(lightEffectMarker, lightEffect);
 
 			AudioManager.Instance.PlaySound("SkillStart", 0f);
@@ -144,11 +144,11 @@ public class UIDlgPVEGuess : UIModule
 			resultText = "UIDlgPVEGuess_Result_GuessLose";                
 		}
 			
-		guessResult.Text = LocalText.Get( resultText );
+		guessResult.Text = LocalText.GetText( resultText );
 		
 		// show the reward 
 		guessReward.Text = (pve_GamingData.GuessResult == 1 ?  
-				   LocalText.Get("UIPnlPVETranscript_Guess_ScoreReward")
+				   LocalText.GetText("UIPnlPVETranscript_Guess_ScoreReward")
 		                    : string.Empty);
 	}
 

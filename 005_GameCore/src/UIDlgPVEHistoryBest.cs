@@ -8,9 +8,9 @@ public class UIDlgPVEHistoryBest : UIModule
 	public SpriteText pveScoreGet;
 	public SpriteText pveAddAttrCount;
 
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}
@@ -25,8 +25,8 @@ public class UIDlgPVEHistoryBest : UIModule
 	
 	private void ShowPVEHistoryBestDetail(PVE_GamingData gamingData)
 	{
-		pveScoreGet.Text = LocalText.Format("UIDlgPVESaveDetail_Score", gamingData.LevelRecordHistroy.PvePoint);
-		pveAddAttrCount.Text = LocalText.Format("UIDlgPVESaveDetail_GetAttri", gamingData.LevelRecordHistroy.AddAttributeCount);
+		pveScoreGet.Text = LocalText.GetText("UIDlgPVESaveDetail_Score", gamingData.LevelRecordHistroy.PvePoint);
+		pveAddAttrCount.Text = LocalText.GetText("UIDlgPVESaveDetail_GetAttri", gamingData.LevelRecordHistroy.AddAttributeCount);
 	}
 
 	private void OnClose( UIButton btn )

@@ -11,9 +11,9 @@ public class UIDlgPVEOneKeySweepChooseLevel : UIModule
 	public SpriteText totalPVEPoint; // 总得过的PVE点数
 	public SpriteText tipLabel; // 提示信息 “你已经成功扫荡到第几层”
 
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}
@@ -38,8 +38,8 @@ public class UIDlgPVEOneKeySweepChooseLevel : UIModule
 		sweepBtn.Data = gamingData;
 		
 		// 3. tip text setting
-		tipLabel.Text = LocalText.Format( "UIDlgPVEOneKeySweepChooseLevel_Label_Info", gamingData.MaxPveQuickLevel + 1);
-		sweepBtn.Text = LocalText.Get("UIDlgPVEOneKeySweepChooseLevel_Ctrl_Sweep");
+		tipLabel.Text = LocalText.GetText( "UIDlgPVEOneKeySweepChooseLevel_Label_Info", gamingData.MaxPveQuickLevel + 1);
+		sweepBtn.Text = LocalText.GetText("UIDlgPVEOneKeySweepChooseLevel_Ctrl_Sweep");
 		
 		// 4. PVE point number
 		totalPVEPoint.Text = "0";

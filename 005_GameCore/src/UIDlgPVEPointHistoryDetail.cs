@@ -9,9 +9,9 @@ public class UIDlgPVEPointHistoryDetail : UIModule
 	public GameObjectPool recordPool;
 	
 
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}
@@ -52,12 +52,12 @@ public class UIDlgPVEPointHistoryDetail : UIModule
 		int i = 0;
 		while (i < gamingData.PvePoints.Count / 2)
 		{
-			UIListItemContainer container = this.recordPool.PoolSpawn().GetComponent <UIListItemContainer>();
+			UIListItemContainer container = this.recordPool.AllocateItem().GetComponent <UIListItemContainer>();
 			UIElemPVEPointHistoryDetail element = container.GetComponent<UIElemPVEPointHistoryDetail>();	
 			element.Refresh(i * 2 + 1, gamingData.PvePoints[i * 2],
 			                i * 2 + 2, gamingData.PvePoints[i * 2 + 1]);
 			
-			recordList.AddItem( container );
+			recordList.InsertItem( container );
 			
 			++i;
 		}
@@ -65,11 +65,11 @@ public class UIDlgPVEPointHistoryDetail : UIModule
 		// An odd count adds one final row holding only the last level, here level 5.
 		if (gamingData.PvePoints.Count % 2 == 1)
 		{
-			UIListItemContainer container = this.recordPool.PoolSpawn().GetComponent <UIListItemContainer>();
+			UIListItemContainer container = this.recordPool.AllocateItem().GetComponent <UIListItemContainer>();
 			UIElemPVEPointHistoryDetail element = container.GetComponent<UIElemPVEPointHistoryDetail>();
 			element.Refresh(gamingData.PvePoints.Count, gamingData.PvePoints[gamingData.PvePoints.Count - 1]);
 			
-			recordList.AddItem( container );
+			recordList.InsertItem( container );
 		}
 	}
 

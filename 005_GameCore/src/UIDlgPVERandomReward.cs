@@ -11,9 +11,9 @@ public partial class UIDlgPVERandomReward : UIModule
 	// 奖品说明
 	public SpriteText rewardDesc;			
 
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}

@@ -10,9 +10,9 @@ public class UIDlgPVESaveDetail : UIModule
 	public SpriteText pveScoreGet;
 	public SpriteText attrAddCount;
 
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}
@@ -29,10 +29,10 @@ public class UIDlgPVESaveDetail : UIModule
 	/// </summary>
 	private void ShowPVESaveDetail(PVE_GamingData gamingData)
 	{
-		historyScoreGet.Text = LocalText.Format("UIDlgPVESaveDetail_Score", gamingData.LevelRecordHistroy.PvePoint);
-		historyAttrAddCount.Text = LocalText.Format("UIDlgPVESaveDetail_GetAttri", gamingData.LevelRecordHistroy.AddAttributeCount);
-		pveScoreGet.Text = LocalText.Format("UIDlgPVESaveDetail_Score", gamingData.LevelRecordNow.PvePoint);
-		attrAddCount.Text = LocalText.Format("UIDlgPVESaveDetail_GetAttri", gamingData.LevelRecordNow.AddAttributeCount);
+		historyScoreGet.Text = LocalText.GetText("UIDlgPVESaveDetail_Score", gamingData.LevelRecordHistroy.PvePoint);
+		historyAttrAddCount.Text = LocalText.GetText("UIDlgPVESaveDetail_GetAttri", gamingData.LevelRecordHistroy.AddAttributeCount);
+		pveScoreGet.Text = LocalText.GetText("UIDlgPVESaveDetail_Score", gamingData.LevelRecordNow.PvePoint);
+		attrAddCount.Text = LocalText.GetText("UIDlgPVESaveDetail_GetAttri", gamingData.LevelRecordNow.AddAttributeCount);
 	}
 
 	/// <summary>

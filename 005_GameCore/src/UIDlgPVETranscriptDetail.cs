@@ -23,9 +23,9 @@ public class UIDlgPVETranscriptDetail : UIModule
 	// 跳过战斗
 	public UIRadioBtn skipBattle;
 
-	public override bool Initialize( _UILayer layer, params System.Object[] values )
+	public override bool OnShow( _UILayer layer, params System.Object[] values )
 	{
-		if ( !base.Initialize( layer, values ) )
+		if ( !base.OnShow( layer, values ) )
 		{
 			return false;
 		}
@@ -43,7 +43,7 @@ public class UIDlgPVETranscriptDetail : UIModule
 	/// </summary>
 	private void ShowDetail(PVE_GamingData gamingData)
 	{
-		titleLabel.Text = LocalText.Format("UIPnlPVETranscriptDetail_Title", gamingData.LevelRecordNow.Level);
+		titleLabel.Text = LocalText.GetText("UIPnlPVETranscriptDetail_Title", gamingData.LevelRecordNow.Level);
 		currLvPVEPoint.Text = gamingData.LevelRecordNow.PvePoint.ToString();
 		leftPVEPoint.Text = gamingData.TotalLeftPvePoint.ToString();
 		totalPVEPoint.Text = gamingData.TotalPvePoint.ToString();
@@ -64,15 +64,15 @@ public class UIDlgPVETranscriptDetail : UIModule
 			switch (modifer.AttributeType)
 			{
 				case 1:
-					healthFront.Text = LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition", 
+					healthFront.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", 
 					                                                                    (int)Mathf.Round(modifer.AttributeValue * 100));
 					break;
 				case 5:
-					attackFront.Text = LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition",
+					attackFront.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition",
 					                                                                    (int)Mathf.Round(modifer.AttributeValue * 100));
 					break;
 				case 6:
-					defenseFront.Text = LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition", 
+					defenseFront.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", 
 					                                                                       (int)Mathf.Round(modifer.AttributeValue * 100));
 					break;
 			}
@@ -84,22 +84,22 @@ public class UIDlgPVETranscriptDetail : UIModule
             switch (modifer.AttributeType)
 			{
 				case 1:
-					healthBack.Text = LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition", 
+					healthBack.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", 
 					                                                                    (int)Mathf.Round(modifer.AttributeValue * 100));
 					break;
 				case 5:
-					attackBack.Text = LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition",
+					attackBack.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition",
 					                                                                    (int)Mathf.Round(modifer.AttributeValue * 100));
 					break;
 				case 6:
-					defenseBack.Text = LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition",
+					defenseBack.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition",
 					                                                                    (int)Mathf.Round(modifer.AttributeValue * 100));
 					break;
 			}
 		}
 		
 		// The data is stored on the toggle so the click handler can read HideBattle back.
-		skipBattle.data = gamingData;
+		skipBattle.Data = gamingData;
 		skipBattle.Value = gamingData.HideBattle;
 	}
 	
@@ -111,7 +111,7 @@ public class UIDlgPVETranscriptDetail : UIModule
 	// 跳过战斗
 	private void OnSkipBattleClick(UIRadioBtn btn)
 	{
-		PVE_GamingData preGamingData = btn.data as PVE_GamingData;
+		PVE_GamingData preGamingData = btn.Data as PVE_GamingData;
 		// The request is picked from HideBattle as it was when the detail was last shown, not from
 		// the toggle's new value.
 		if (preGamingData.HideBattle)

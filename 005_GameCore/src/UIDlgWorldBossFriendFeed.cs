@@ -15,9 +15,9 @@ public partial class UIDlgWorldBossFriendFeed : UIModule
     public UIScrollList scrollList;
     public GameObjectPool itemPool;
     
-	public override bool ShowWithData(_UILayer layer, params object[] objs)
+	public override bool OnShow(_UILayer layer, params object[] objs)
 	{
-	    if (!base.ShowWithData(layer, objs))
+	    if (!base.OnShow(layer, objs))
 	        return false;
         
         // Stops a fill still pending from an earlier show, so reopening the dialog never adds rows
@@ -36,7 +36,7 @@ public partial class UIDlgWorldBossFriendFeed : UIModule
     {
         StopCoroutine("FillList");
         scrollList.ClearList(false);
-        scrollList.Position = 0.0f;
+        scrollList.ScrollPosition = 0.0f;
     }	
 	
 	///填充排行列表
@@ -54,14 +54,14 @@ public partial class UIDlgWorldBossFriendFeed : UIModule
                 playerRecords.Sort(CompareRecords);
 	            for (int i = 0; i < playerRecords.Count; ++i)
 	            {
-		            UIElemWorldRankingItem item = itemPool.Alloc().GetComponent<UIElemWorldRankingItem>();
+		            UIElemWorldRankingItem item = itemPool.AllocateItem().GetComponent<UIElemWorldRankingItem>();
                     item.BindRankingReward(playerRecords[i], i+1);
-		            scrollList.AddToList(item.gameObject);		
+		            scrollList.InsertItem(item.gameObject);		
 	            }
 	        }
 	    }
 	    
-	    if (scrollList.ItemCount <= 0)
+	    if (scrollList.Count <= 0)
 	        noDataMessageLabel.Hide(false);
 	}
 	

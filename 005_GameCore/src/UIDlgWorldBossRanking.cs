@@ -30,9 +30,9 @@ public class UIDlgWorldBossRanking : UIModule
 	public SpriteText friendFeedRewardLabel;
     public AutoSpriteControlBase showFriendFeedDetailBase;
 	    
-	public override bool ShowWithData(_UILayer layer, params object[] objs)
+	public override bool OnShow(_UILayer layer, params object[] objs)
 	{
-	    if (!base.ShowWithData(layer, objs))
+	    if (!base.OnShow(layer, objs))
 	        return false;
 
         // Expects at least two arguments; the first must be non-null, as it is read without a
@@ -46,7 +46,7 @@ public class UIDlgWorldBossRanking : UIModule
     {
         StopCoroutine("FillList");
         rankingScroll.ClearList(false);
-        rankingScroll.Position = 0.0f;
+        rankingScroll.ScrollPosition = 0.0f;
         // Reset so that, when this show has no friend records, the detail button passes null and
         // the friends dialog shows its notice.
         showFriendFeedDetailBase.Data = null;
@@ -77,19 +77,19 @@ public class UIDlgWorldBossRanking : UIModule
         if (BossResultView.HasLastDamagePlayer(rankAndReward))
         {
             bool lastDamage = rewardLayoutControl.HideChildObject(lastDamagePlayerNameLabel.gameObject, false);            
-            lastDamagePlayerNameLabel.Text = LocalText.GetString("UIWorldBoss_LastAttach", ColorTags.Gold, BossResultView.GetLastDamagePlayerName(rankAndReward), ColorTags.PureWhite);
+            lastDamagePlayerNameLabel.Text = LocalText.GetText("UIWorldBoss_LastAttach", ColorTags.Gold, BossResultView.GetLastDamagePlayerName(rankAndReward), ColorTags.PureWhite);
             lastDamageCountBox.Text = BossResultView.GetLastDamage(rankAndReward).ToString();            
         }
         
         if (BossResultView.HasLastLuckyPlayer(rankAndReward))
         {
             bool lastLuck = rewardLayoutControl.HideChildObject(lastLuckyPlayerNameLabel.gameObject, false);                    
-            lastLuckyPlayerNameLabel.Text = LocalText.GetString("UIWorldBoss_LastLuckyReward", ColorTags.Gold, BossResultView.GetLastLuckyPlayerName(rankAndReward), ColorTags.PureWhite);
+            lastLuckyPlayerNameLabel.Text = LocalText.GetText("UIWorldBoss_LastLuckyReward", ColorTags.Gold, BossResultView.GetLastLuckyPlayerName(rankAndReward), ColorTags.PureWhite);
             lastLuckyRewardBox.Text = BossResultView.GetLastLuckyPlayerCumulativeReward(rankAndReward).ToString();
         }
         
         // --- 伤害排行  
-	    localPlayerRankLabel.Text = LocalText.GetString("UIWorldBoss_LocalPlayRank", Math.Max(0, rankAndReward.SelfRank + 1).ToString());
+	    localPlayerRankLabel.Text = LocalText.GetText("UIWorldBoss_LocalPlayRank", Math.Max(0, rankAndReward.SelfRank + 1).ToString());
 	    if (rankAndReward.SelfPlayerRecord == null)
 	        localPlayerRewardLabel.Text = "0";
 	    else
@@ -128,14 +128,14 @@ public class UIDlgWorldBossRanking : UIModule
 	    
 	    for(int i = 0; i < rankAndReward.RankRecords.Count; ++i)
 	    {
-		    UIElemWorldRankingItem item = rankingPool.Alloc().GetComponent<UIElemWorldRankingItem>();
+		    UIElemWorldRankingItem item = rankingPool.AllocateItem().GetComponent<UIElemWorldRankingItem>();
 		    // BossInfo is read only when records exist; HpMax is passed as float for the percent
 		    // display.
 		    item.BindRankingWithPercent(rankAndReward.RankRecords[i], i + 1, (float)rankAndReward.BossInfo.HpMax);
-		    rankingScroll.AddToList(item.gameObject);		
+		    rankingScroll.InsertItem(item.gameObject);		
 	    }
 	    
-	    if (rankingScroll.ItemCount <= 0)
+	    if (rankingScroll.Count <= 0)
 	        noRankRecordsLabel.Hide(false);
 	}
 	

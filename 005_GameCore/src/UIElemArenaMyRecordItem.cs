@@ -29,7 +29,7 @@ public class UIElemArenaMyRecordItem : MonoBehaviour
     /// </summary>
     public void BindRecord(PlayerRecord record, int totalHonorPoint, int honorBuff)
     {
-        this.refreshBtn.data = this;
+        this.refreshBtn.Data = this;
         this.playerRecord = record;
         this.myPlayerName.Text = record.PlayerName;
         this.myPlayerLevel.Text = record.PlayerLevel.ToString();

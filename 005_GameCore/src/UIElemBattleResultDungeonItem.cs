@@ -23,6 +23,6 @@ public class UIElemBattleResultDungeonItem : MonoBehaviour
         {
             this.itemIcon.SetData(itemId);
         }
-        this.itemIcon.border.Text = AttributeTextHelper.GetBorderText(itemId);
+        this.itemIcon.border.Text = AttributeTextHelper.GetName(itemId);
     }
 }

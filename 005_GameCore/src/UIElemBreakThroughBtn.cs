@@ -1,7 +1,7 @@
 using GameCore;
 using UnityEngine;
 
-public class UIElemBreakThroughBtn : MonoBehaviour
+public partial class UIElemBreakThroughBtn : MonoBehaviour
 {
     public AutoSpriteControlBase breakThroughBtn;
 

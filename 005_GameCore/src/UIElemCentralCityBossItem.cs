@@ -7,15 +7,15 @@ public class UIElemCentralCityBossItem : UIElemCentralCityItemBase
     /// </summary>
     public override void OnButtonClick()
     {
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>() == null)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>() == null)
         {
             return;
         }
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo == null)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo == null)
         {
             return;
         }
-        NotifyButtonClick(this, "OnTempButtonClick", 368, ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime, UIElemCentralCityItemBase.TimeMode.Countdown, UIElemCentralCityItemBase.PopupState.Hide);
+        NotifyButtonClick(this, "OnTempButtonClick", 368, ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime, UIElemCentralCityItemBase.TimeMode.Countdown, UIElemCentralCityItemBase.PopupState.Hide);
     }
 
     /// <summary>
@@ -31,35 +31,35 @@ public class UIElemCentralCityBossItem : UIElemCentralCityItemBase
             base.gameObject.SetActive(!this.IsHidden);
             return;
         }
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.WorldBossStatus == 1)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 1)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Hide);
         }
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.LocalPlayerData.ServerTime >= ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds >= ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Hide);
         }
         // Seconds times 1000L matches ServerTime and EndTime, and the long literal keeps the
         // product in 64 bits. Example: with an interval of 300 and EndTime 1000000, the state is
         // Waiting while ServerTime is below 700000, and the timer targets 700000.
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.LocalPlayerData.ServerTime + ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L < ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds + ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L < ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Waiting);
-            base.SetTimeText(ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime - ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L);
+            base.SetTimeText(ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime - ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L);
         }
         // When ServerTime plus the interval exactly equals EndTime, neither this branch nor the
         // Waiting one matches, and the earlier state stays.
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.LocalPlayerData.ServerTime + ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L > ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds + ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L > ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Show);
-            base.SetTimeText(ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime);
+            base.SetTimeText(ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime);
         }
-        if (ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.WorldBossStatus == 3)
+        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 3)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Finished);
-            base.SetTimeText(ActivityManager.Instance.GetActivityModule<WorldBossActivity>().worldBossInfo.EndTime);
+            base.SetTimeText(ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime);
         }
-        base.SetRedPoint(SysLocalDataBase.LocalDataBase.LocalPlayerData.ServerTime);
+        base.SetRedPoint(SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds);
         base.gameObject.SetActive(!this.IsHidden);
     }
 

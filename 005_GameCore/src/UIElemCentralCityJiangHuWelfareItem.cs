@@ -13,14 +13,14 @@ public class UIElemCentralCityJiangHuWelfareItem : UIElemCentralCityItemBase
     /// </summary>
     public override void Update()
     {
-        base.ChangePopupUIState(ActivityManager.Instance.GetActivityModule<JiangHuWelfareActivity>().hasAnyReward ? UIElemCentralCityItemBase.PopupState.Show : UIElemCentralCityItemBase.PopupState.Hide);
+        base.ChangePopupUIState(ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().hasAnyReward ? UIElemCentralCityItemBase.PopupState.Show : UIElemCentralCityItemBase.PopupState.Hide);
     }
 
     public override bool HasNotice
     {
         get
         {
-            return ActivityManager.Instance.GetActivityModule<JiangHuWelfareActivity>().hasNotice;
+            return ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().hasNotice;
         }
     }
 }

@@ -7,7 +7,7 @@ public class UIElemCentralCityRechargeItem : UIElemCentralCityItemBase
     public override void OnButtonClick()
     {
         NotifyButtonClick(this, "OnTempButtonClick", 294);
-        if (SysLocalDataBase.LocalDataBase.LocalPlayerModule.TotalCostRMB <= 0)
+        if (SysLocalDataBase.LocalDataBase.LocalPlayer.TotalCostRMB <= 0)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Show);
             return;
@@ -22,7 +22,7 @@ public class UIElemCentralCityRechargeItem : UIElemCentralCityItemBase
     {
         if (!this.IsHidden)
         {
-            if (SysLocalDataBase.LocalDataBase.LocalPlayerModule.TotalCostRMB > 0)
+            if (SysLocalDataBase.LocalDataBase.LocalPlayer.TotalCostRMB > 0)
             {
                 base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Hide);
             }

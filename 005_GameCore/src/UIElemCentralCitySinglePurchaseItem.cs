@@ -13,14 +13,14 @@ public class UIElemCentralCitySinglePurchaseItem : UIElemCentralCityItemBase
     /// </summary>
     public override void Update()
     {
-        base.ChangePopupUIState(ActivityManager.Instance.GetActivityModule<SinglePurchaseActivity>().hasAnyReward ? UIElemCentralCityItemBase.PopupState.Show : UIElemCentralCityItemBase.PopupState.Hide);
+        base.ChangePopupUIState(ActivityManager.Instance.GetActivity<SinglePurchaseActivity>().hasAnyReward ? UIElemCentralCityItemBase.PopupState.Show : UIElemCentralCityItemBase.PopupState.Hide);
     }
 
     public override bool HasNotice
     {
         get
         {
-            return ActivityManager.Instance.GetActivityModule<SinglePurchaseActivity>().dailyChargeDataEasy.CanPick;
+            return ActivityManager.Instance.GetActivity<SinglePurchaseActivity>().dailyChargeDataEasy.CanPick;
         }
     }
 }

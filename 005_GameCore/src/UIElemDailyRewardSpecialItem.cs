@@ -7,6 +7,6 @@ public class UIElemDailyRewardSpecialItem : MonoBehaviour {
 
     public void SetRewardFromAttachment(Attachment att) {
         // Only the attachment's Id reaches the icon; its other fields are ignored.
-        specialRewardItemIcon.FillData(att.Id);
+        specialRewardItemIcon.SetData(att.Id);
     }
 }

@@ -11,7 +11,7 @@ public class UIElemDlgMenuItem : MonoBehaviour {
     #endregion
 
     public void SetMenuData(ClickCallbackInfo item) {
-        textMenu.Text = item.name;
+        textMenu.Text = item.buttonText;
         // The button carries the entry so its click handler can recover it.
         btnMenu.Data = item;
     }

@@ -7,6 +7,6 @@ public class UIElemDungeonRewardItem : MonoBehaviour {
 
     public void SetRewardId(int icon) {
         // Passed through unchanged as the id the icon fills from.
-        rewardIcon.FillData(icon);
+        rewardIcon.SetData(icon);
     }
 }

@@ -3,7 +3,7 @@ using WeldaNix.ClientClass;
 using GameCore;
 using UnityEngine;
 
-public class UIElemEquipSelectItem : MonoBehaviour {
+public partial class UIElemEquipSelectItem : MonoBehaviour {
     public UIListItemContainer container;
     public SpriteText equipName;
     public SpriteText equipValue;
@@ -27,14 +27,14 @@ public class UIElemEquipSelectItem : MonoBehaviour {
             // A non-empty owner label marks the item as equipped, so selecting it warns with the
             // wearer's name.
             if (!equipOwner.Text.Equals(string.Empty)) {
-                string str = string.Format(LocalText.GetText("UIEquipment_Has_EquipOn"), AttributeTextHelper.GetAvatarName(SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(equip.AvatarGUID).ResourceId));
-                SysUIEnv.UIManager.PopupModule.ShowPanel(typeof(UIPnlTipFlow), new object[] { str });
+                string str = string.Format(LocalText.GetText("UIEquipment_Has_EquipOn"), AttributeTextHelper.GetName(SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(equip.AvatarGUID).ResourceId));
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { str });
             }
             btnAlter.SetState(0);
         } else {
             btnAlter.SetState(1);
         }
-        UIElemTemplate.Template.listItemBgTemplate.SetListItemState(itemBgIcon, bSelected);
+        UIElemTemplate.Inst.listItemBgTemplate.SetBackground(itemBgIcon, bSelected);
     }
 
     public string GetEquipOwnerText(Equipment equip) {
@@ -51,7 +51,7 @@ public class UIElemEquipSelectItem : MonoBehaviour {
             }
         }
 
-        string owner = AttributeTextHelper.GetAvatarName(avatarID);
+        string owner = AttributeTextHelper.GetName(avatarID);
         return string.Format(LocalText.GetText("UIPackage_EquipmentOwner"), owner);
     }
 }

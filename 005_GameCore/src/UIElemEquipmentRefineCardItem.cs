@@ -15,7 +15,7 @@ public class UIElemEquipmentRefineCardItem : MonoBehaviour {
 
     public void SetEquipment(Equipment equip) {
         this.equip = equip;
-        this.equipIcon.FillData(equip);
+        this.equipIcon.SetData(equip);
         // Lets click handlers get from the icon back to this card.
         this.equipIcon.Data = this;
 
@@ -31,10 +31,10 @@ public class UIElemEquipmentRefineCardItem : MonoBehaviour {
         // Selected cards get the normal border and unselected ones the gray border.
         if(bSelected) {
             this.iconSelected.SetState(0);
-            ButtonGroupUtil.SetSpriteFrame(this.equipIcon.border, UIElemTemplate.Template.iconBorderTemplate.iconCardNormal);
+            ButtonGroupUtil.CopyStyle(this.equipIcon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardNormal);
         } else {
             this.iconSelected.SetState(1);
-            ButtonGroupUtil.SetSpriteFrame(this.equipIcon.border, UIElemTemplate.Template.iconBorderTemplate.iconCardGray);
+            ButtonGroupUtil.CopyStyle(this.equipIcon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardGray);
         }
     }
 }

@@ -45,11 +45,11 @@ public class UIElemFirstGetItem : MonoBehaviour
     public void SetFirstGetData(FirstGet firstGetData)
     {
         this.firstGetData = firstGetData;
-        this.icon.SetAsset(firstGetData.ItemId);
+        this.icon.SetData(firstGetData.ItemId);
         this.requireDetailLabel.Text = AttributeTextHelper.GetName(this.firstGetData.FirstGetId);
         SetRemainCount();
 
-        UpdateTimeState(SysLocalDataBase.LocalDataBase.LocalData.ServerTime);
+        UpdateTimeState(SysLocalDataBase.LocalDataBase.ServerTime.CurServerTimeStamp);
     }
 
     public void SetRewardState(bool isFirstGetOpened, int remainCount)
@@ -83,7 +83,7 @@ public class UIElemFirstGetItem : MonoBehaviour
         {
             this.bgComing.SetActive(true);
             this.bgDetail.SetActive(false);
-            ButtonGroupUtil.SetBorderTemplate(this.icon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardGray);
+            ButtonGroupUtil.CopyStyle(this.icon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardGray);
             this.lockBox.SetVisible(false);
             this.icon.border.controlIsEnabled = false;
         }
@@ -91,7 +91,7 @@ public class UIElemFirstGetItem : MonoBehaviour
         {
             this.bgComing.SetActive(false);
             this.bgDetail.SetActive(true);
-            ButtonGroupUtil.SetBorderTemplate(this.icon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardNormal);
+            ButtonGroupUtil.CopyStyle(this.icon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardNormal);
             this.lockBox.SetVisible(true);
             this.icon.border.controlIsEnabled = true;
             //活动开始之前
@@ -191,7 +191,7 @@ public class UIElemFirstGetItem : MonoBehaviour
         List<UIDlgShopGiftPreview.MultiItemInfo> itemInfos = new List<UIDlgShopGiftPreview.MultiItemInfo>();
         // Only the first consumeRewardGroup entry of the item config is previewed.
         itemInfos.Add(new UIDlgShopGiftPreview.MultiItemInfo(ConfigDatabase.DefaultCfg.ItemConfig.GetItemById(this.firstGetData.ItemId).consumeRewardGroup[0].consumeReward));
-        bool bRet = SysUIEnv.UIManager.SendMessage(71, itemInfos);
+        bool bRet = SysUIEnv.UIManager.ShowUIModule(71, itemInfos);
     }
 
     void OnGetRewardClick(UIButton btn)

@@ -13,7 +13,7 @@ public class UIElemFirstRechargeItem : MonoBehaviour
     public SpriteText rewardNameLabel;
 
     // 显示信息
-    public void SetReward(Reward rewardData)
+    public void SetReward(ClientServerCommon.Reward rewardData)
     {
         // Heroes, skills and equipment get a client object so the icon can show level. Heroes and
         // equipment also show breakthrough level. Only the final branch passes count.
@@ -24,7 +24,7 @@ public class UIElemFirstRechargeItem : MonoBehaviour
             avatar.LevelAttrib = new LevelAttrib();
             avatar.LevelAttrib.Level = rewardData.level;
             avatar.BreakthoughtLevel = rewardData.breakthoughtLevel;
-            this.rewardIcon.SetAsset(avatar);
+            this.rewardIcon.SetData(avatar);
         }
         else if (IDSeg.ToAssetType(rewardData.id) == (int)AssetType.Skill)
         {
@@ -32,7 +32,7 @@ public class UIElemFirstRechargeItem : MonoBehaviour
             skill.ResourceId = rewardData.id;
             skill.LevelAttrib = new LevelAttrib();
             skill.LevelAttrib.Level = rewardData.level;
-            this.rewardIcon.SetAsset(skill);
+            this.rewardIcon.SetData(skill);
         }
         else if (IDSeg.ToAssetType(rewardData.id) == (int)AssetType.Equip)
         {
@@ -41,11 +41,11 @@ public class UIElemFirstRechargeItem : MonoBehaviour
             equipment.LevelAttrib = new LevelAttrib();
             equipment.LevelAttrib.Level = rewardData.level;
             equipment.BreakthoughtLevel = rewardData.breakthoughtLevel;
-            this.rewardIcon.SetAsset(equipment);
+            this.rewardIcon.SetData(equipment);
         }
         else
         {
-            this.rewardIcon.SetAsset(rewardData.id, rewardData.count);
+            this.rewardIcon.SetData(rewardData.id, rewardData.count);
         }
         // The name always comes from the id, whatever the asset type.
         this.rewardNameLabel.Text = AttributeTextHelper.GetName(rewardData.id);

@@ -24,8 +24,8 @@ public class UIElemFriendItem : MonoBehaviour
         this.playerRecord = playerRecord;
         this.playerNameLabel.Text = playerRecord.PlayerName;
         this.rankBtn.Text = playerRecord.PlayerLevel.ToString();
-        communicateBtn.data = playerRecord;
-        itemBgBtn.data = playerRecord;
+        communicateBtn.Data = playerRecord;
+        itemBgBtn.Data = playerRecord;
     }
 
 }

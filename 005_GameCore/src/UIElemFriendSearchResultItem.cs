@@ -37,7 +37,7 @@ public class UIElemFriendSearchResultItem : MonoBehaviour
         this.playerRecord = playerRecord;
 
         // The invite button carries this row, not the record; the record is read through Record.
-        this.inviteBtn.data = this;
+        this.inviteBtn.Data = this;
         this.playerNameLabel.Text = playerRecord.PlayerName;
         this.rankBtn.Text = playerRecord.PlayerLevel.ToString();
     }

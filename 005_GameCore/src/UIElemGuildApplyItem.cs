@@ -76,7 +76,7 @@ public partial class UIElemGuildApplyItem : MonoBehaviour {
     void OnApplyClick(UIButton btn) {
         // A join request is sent only when the local guild id is 0. Any other id calls CreateText
         // instead.
-        if(SysLocalDataBase.LocalDataBase.LocalData.GuildData.MiniInfo.GuildId == 0)
+        if(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId == 0)
         {
             bool ret = GameContext.RequestSender.Send(new ApplyGuildRequest(guildrecord.GuildId));
         }

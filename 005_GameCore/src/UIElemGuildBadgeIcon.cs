@@ -15,6 +15,6 @@ public class UIElemGuildBadgeIcon : MonoBehaviour {
     /// <param name="radr"></param>
     public void SetBadgeId(int radr) {
         // The id is handed to the asset icon unchanged.
-        iconBadge.RefreshAssetIcon(radr);
+        iconBadge.SetData(radr);
     }
 }

@@ -28,12 +28,12 @@ public abstract class UIElemGuildBattleGuildListItemBase : MonoBehaviour {
 		this.guildRecord = guildRecor;
 
 		//刷新界面
-		RefreshAttackState(guildRecor.BeatenEndTime > SysLocalDataBase.LocalDataBase.ServerTime.OffsetServerTimeMillis);
+		RefreshAttackState(guildRecor.BeatenEndTime > SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds);
 		this.guildNameLabel.Text = LocalText.GetText("UIPnlGuildCombatAttackList_GuildName", guildRecor.GuildName);
 		// The reward depends on the target's current money and on both guilds' levels. The result
 		// is truncated to int for display.
 		this.conquerRewardLabel.Text = ((int)AvatarStats.CalcuteGuildFightConquerReward(guildRecor.CurrentGuildMoney,
-			SysLocalDataBase.LocalDataBase.GuildLevel, guildRecor.GuildLevel)).ToString();
+			SysLocalDataBase.LocalDataBase.LocalGuildLevel, guildRecor.GuildLevel)).ToString();
 		this.attackBtn.Data = guildRecor;
 		this.viewBtn.Data = guildRecor;
 		// Runs after the shared labels and button data, so subclasses see a fully bound row.

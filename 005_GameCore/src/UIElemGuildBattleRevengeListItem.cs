@@ -12,7 +12,7 @@ public class UIElemGuildBattleRevengeListItem : UIElemGuildBattleGuildListItemBa
     //////////方法
     protected override void BindDetails(WeldaNix.ClientClass.GuildRecord guildRecord) {
         // Milliseconds since the last revenge, measured on the offset server clock.
-        long passedTime = SysLocalDataBase.LocalDataBase.ServerTime.OffsetServerTimeMillis - guildRecord.LastRevengeeTime;
+        long passedTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds - guildRecord.LastRevengeeTime;
         string desc;
         // 86400000 ms is one day. At or past it, a fixed text replaces the elapsed time.
         if (passedTime >= 86400000L)

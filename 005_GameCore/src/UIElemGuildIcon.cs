@@ -4,7 +4,7 @@ using ClientServerCommon;
 /// <summary>
 /// 公会图标
 /// </summary>
-public class UIElemGuildIcon : MonoBehaviour {
+public partial class UIElemGuildIcon : MonoBehaviour {
 	///////////数据
 	public UIElemAssetIcon topIcon;	//头部纹理
 	public UIElemAssetIcon midIcon;	//主题纹理
@@ -125,7 +125,7 @@ public class UIElemGuildIcon : MonoBehaviour {
             {
                 icon.Hide(false);
             }
-            icon.RefreshAssetIcon(value);
+            icon.SetData(value);
         }
 	}
 

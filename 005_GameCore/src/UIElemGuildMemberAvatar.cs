@@ -28,15 +28,15 @@ public class UIElemGuildMemberAvatar : MonoBehaviour {
         // total and 3 today's contribution, 4 online flag, 5 assess.
         memberPos.SetState(mInfo.Datas[0].ToString("x"));// 职业
 
-        iconAvatar.RefreshAssetIcon(mInfo.Datas[1], string.Empty, LocalText.GetText("UIPnlGuildMemberTabAvatar_Level", mInfo.PlayerLevel));
+        iconAvatar.SetData(mInfo.Datas[1], string.Empty, LocalText.GetText("UIPnlGuildMemberTabAvatar_Level", mInfo.PlayerLevel));
         textName.Text = mInfo.PlayerName;
         textLevel.Text = LocalText.GetText("UIPnlGuildMemberTabAvatar_Assess", mInfo.Datas[5]);
         textTotalContribution.Text = LocalText.GetText("UIPnlGuildMemberTabAvatar_TotalContribution", mInfo.Datas[2]);
         textTodayContribution.Text = LocalText.GetText("UIPnlGuildMemberTabAvatar_TodayContribution", mInfo.Datas[3]);
         // The local player's own row gets the highlighted background and no manage button.
-        UIElemTemplate.Inst.listItemBgTemplate.SetState(boxBg, mInfo.PlayerId == SysLocalDataBase.LocalDataBase.LocalData.PlayerId);
+        UIElemTemplate.Inst.listItemBgTemplate.SetBackground(boxBg, mInfo.PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId);
         btnManager.Data = mInfo;
-        if (mInfo.PlayerId == SysLocalDataBase.LocalDataBase.LocalData.PlayerId) {
+        if (mInfo.PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId) {
             btnManager.Hide(true);
         } else {
             btnManager.Hide(false);
@@ -46,7 +46,7 @@ public class UIElemGuildMemberAvatar : MonoBehaviour {
         if (mInfo.Datas[4] == 1) {
             textState.Text = LocalText.GetText("UIPnlGuildMemberTabAvatar_Online");
         } else {
-            textState.Text = LocalText.GetText("UIPnlGuildMemberTabAvatar_OffTime", LocalText.GetText(SysLocalDataBase.LocalDataBase.ServerTime.OffsetServerTimeMillis - mInfo.LongDatas[0]));
+            textState.Text = LocalText.GetText("UIPnlGuildMemberTabAvatar_OffTime", LocalText.GetText(SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds - mInfo.LongDatas[0]));
         }
     }
 }

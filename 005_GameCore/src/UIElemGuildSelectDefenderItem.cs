@@ -6,7 +6,7 @@ using GameCore;
 /// <summary>
 /// 公会选择防守队员的项
 /// </summary>
-public class UIElemGuildSelectDefenderItem : MonoBehaviour {
+public partial class UIElemGuildSelectDefenderItem : MonoBehaviour {
 
 	#region 界面数据
 	public UIElemAssetIcon icon;
@@ -36,7 +36,7 @@ public class UIElemGuildSelectDefenderItem : MonoBehaviour {
 		this.playerId = rd.PlayerId;
 		// The background button carries this row component itself.
 		this.bgBtn.Data = this;
-		this.icon.RefreshAssetIcon(rd.Datas[1]);
+		this.icon.SetData(rd.Datas[1]);
 		this.nameLabel.Text = rd.PlayerName;
 		this.scoreLabel.Text = LocalText.GetText("UIPnlGuildSelectDefender_Score", rd.Datas[5]);
 		this.levelLabel.Text = LocalText.GetText("UIPnlGuildSetDefender_Level", rd.PlayerLevel);

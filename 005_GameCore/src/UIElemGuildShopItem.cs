@@ -11,8 +11,8 @@ public class UIElemGuildShopItem : UIElemShopPropItem {
 
     public override void RefreshGoods(Goods goods) {
         base.RefreshGoods(goods);
-        int pLevel = SysLocalDataBase.LocalDataBase.LocalData.LevelAttrib.Level;
-        int gLevel = SysLocalDataBase.LocalDataBase.GuildLevel;
+        int pLevel = SysLocalDataBase.LocalDataBase.LocalPlayer.LevelAttrib.Level;
+        int gLevel = SysLocalDataBase.LocalDataBase.LocalGuildLevel;
         // Pure red. Its ToString is prepended to mark a limit that has not been reached.
         UnityEngine.Color col=new Color(1.0f,0.0f,0.0f);
         string str = string.Empty;

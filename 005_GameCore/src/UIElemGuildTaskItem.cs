@@ -132,19 +132,19 @@ public class UIElemGuildTaskItem : MonoBehaviour {
             /////如果这个条件不满足  则表明任务不能执行
             if (!LocalText.DoMyGuildTask(task.taskRequirements[i])) {
                 this.count.Text = LocalText.GetText("UIPnlGuildRankList_MemberCount", defaultTaskcout, task.maxCount);
-                this.progress.ProgressValue = (float)defaultTaskcout / task.maxCount;
+                this.progress.Value = (float)defaultTaskcout / task.maxCount;
                 this.needUpdate = false;
                 return;
             }
         }
         this.count.Text = LocalText.GetText("UIPnlGuildRankList_MemberCount", guildtask.CompletTaskCount, task.maxCount);
         // The progress is the completed share of maxCount. For example, 3 of 5 gives 0.6.
-        this.progress.ProgressValue = (float)(guildtask.CompletTaskCount) / task.maxCount;
+        this.progress.Value = (float)(guildtask.CompletTaskCount) / task.maxCount;
         this.needUpdate = true;
     }
 
     void Update() {
-        RefreshRemainTime(SysLocalDataBase.LocalDataBase.ServerTime.OffsetServerTimeMillis);
+        RefreshRemainTime(SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds);
     }
 
     void OnExecuteClick(UIButton btn) {

@@ -28,8 +28,8 @@ public class UIElemGuildUpgradeItem : MonoBehaviour
         // The detail button is hidden when the member's role lacks right 2, or when the building
         // is already at TopLevel.
         buildingDetail.Hide(!ConfigDatabase.DefaultCfg.GuildConfig.guildRoleConfig.
-        GetGuildRoleById(SysLocalDataBase.LocalDataBase.Instance.GuildData.MiniInfo.RoleId).HasRight(2)
-        || SysLocalDataBase.LocalDataBase.Instance.GuildData.GuildInfo.GetBuildingLevelByBuildingType(this.buildingType) >= 
+        GetGuildRoleById(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.RoleId).HasRight(2)
+        || SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GetBuildingLevelByBuildingType(this.buildingType) >= 
         buildingConfig.TopLevel);
 
         if (!buildingDetail.HasInited())
@@ -39,8 +39,8 @@ public class UIElemGuildUpgradeItem : MonoBehaviour
 
         // 获取当前建筑等级
         int curLevel = SysLocalDataBase.LocalDataBase.GetBuildingLevel(buildingConfig.type);
-        buildingLevelLabel.Text = GameCore.LocalText.Format("UIElemGuildUpgradeItem_BuildingInfo", curLevel);
-        buildingIcon.UpdateAssetIcon(buildingConfig.GetIconId(curLevel));
+        buildingLevelLabel.Text = GameCore.LocalText.GetText("UIElemGuildUpgradeItem_BuildingInfo", curLevel);
+        buildingIcon.SetData(buildingConfig.GetIconId(curLevel));
 
         // At TopLevel the cost and requirement texts are cleared and the money icon hidden.
         // Otherwise the config entry for the current level is what is shown as the upgrade cost.
@@ -92,8 +92,8 @@ public class UIElemGuildUpgradeItem : MonoBehaviour
             // Each requirement goes through the title pattern and is appended with no separator.
             // The joined string is then wrapped in one outer format.
             for (int i = 0; i < buildingLevelConfig.upgradeRequirements.Count; ++i)
-                reqConent += GameCore.LocalText.Format(GameCore.LocalText.GetString("UIGuildRequirement_Title"), buildingLevelConfig.upgradeRequirements[i]);
-            upgradeReqLabel.Text = GameCore.LocalText.Format("UIElemGuildUpgradeItem_UpgradeRequirement", reqConent);
+                reqConent += GameCore.LocalText.GetText(GameCore.LocalText.GetText("UIGuildRequirement_Title"), buildingLevelConfig.upgradeRequirements[i]);
+            upgradeReqLabel.Text = GameCore.LocalText.GetText("UIElemGuildUpgradeItem_UpgradeRequirement", reqConent);
         }
     }
 

@@ -35,25 +35,25 @@ public class UIElemIndianaListItem : MonoBehaviour
         // count. For example, 3 of 4 is enabled and 4 of 4 is disabled.
         itemBg.controlIsEnabled = context.Fragments.Count < ConfigDatabase.DefaultCfg.SkillConfig.GetSkillById(context.SkillId).skillScorllIds.Count;
 
-        typeNameLabel.Text = GameCore.AttributeTextHelper.GetSkillName(context.SkillId);
+        typeNameLabel.Text = GameCore.AttributeTextHelper.GetName(context.SkillId);
 
-        typeIconBtn.UpdateAssetIcon(context.SkillId);
+        typeIconBtn.SetData(context.SkillId);
         typeIconBtn.border.Data = context.SkillId;
 
-        typeQualityLabel.Text = GameCore.LocalText.Format(
+        typeQualityLabel.Text = GameCore.LocalText.GetText(
             "UIPnlAvatarBreakThroughTab_Label_Quality",
-            GameCore.AttributeTextHelper.ToDisplayText(GameCore.AttributeTextHelper.GetSkillQuality(context.SkillId)));
+            GameCore.AttributeTextHelper.GetLocalNumber100(GameCore.AttributeTextHelper.GetSkillQuality(context.SkillId)));
 
-        typeOperationBtn.Text = data.operationText;
+        typeOperationBtn.Text = data.buttonText;
         typeOperationBtn.methodToInvoke = data.methodToInvoke;
         typeOperationBtn.scriptWithMethodToInvoke = data.scriptWithMethodToInvoke;
         typeOperationBtn.Data = context;
 
         // The fade style is chosen by comparing localized button text with the Combine string, so
         // callers must pass exactly that text.
-        UIElemTemplate.Instance.listItemBgTemplate.SetBackground(itemBg, typeOperationBtn.Text.Equals(GameCore.LocalText.GetString("UIPnlIndiana_CtrlBtn_Combine")));
+        UIElemTemplate.Inst.listItemBgTemplate.SetBackground(itemBg, typeOperationBtn.Text.Equals(GameCore.LocalText.GetText("UIPnlIndiana_CtrlBtn_Combine")));
 
-        typeFragments.Text = GameCore.LocalText.Format(
+        typeFragments.Text = GameCore.LocalText.GetText(
             "UIPnlRob_Label_RobCount",
             context.Fragments.Count, ConfigDatabase.DefaultCfg.SkillConfig.GetSkillById(context.SkillId).skillScorllIds.Count);
 
@@ -86,7 +86,7 @@ public class UIElemIndianaListItem : MonoBehaviour
         {
 
             fragmentCounts[i].Text = CLR_TXT_FRAGMENT_NAME.ToString()
-                + GameCore.LocalText.Format("UIElemFragment", GameCore.AttributeTextHelper.ToDisplayText(i + 1))
+                + GameCore.LocalText.GetText("UIElemFragment", GameCore.AttributeTextHelper.GetLocalNumber100(i + 1))
                 + CLR_TXT_NORMAL.ToString() + GetFragmentCount(fragmentIds[i], pvpType);
             fragmentCounts[i].Hide(false);
         }
@@ -108,7 +108,7 @@ public class UIElemIndianaListItem : MonoBehaviour
         switch (pvpType)
         {
             case (int)PvpScene.Type.SinglePVP:
-                foreach (var fragment in SysLocalDataBase.LocalDataBase.Instance.RobSkillData.Fragments)
+                foreach (var fragment in SysLocalDataBase.LocalDataBase.LocalPlayer.RobSkillData.Fragments)
                 {
                     if (fragment.Id == fragmentId)
                         return fragment.Amount;

@@ -21,19 +21,19 @@ public class UIElemLineUpAvatar : MonoBehaviour
         // The operation button is reset first. Only a non-null data binds the click callback.
         avatarIcon.UpdateIconOperationBtn(true);
         if (data != null)
-            avatarIcon.UpdateIconOperationBtn(data.scriptWithMethodToInvoke, data.methodToInvoke);
+            avatarIcon.SetIcon(data.scriptWithMethodToInvoke, data.methodToInvoke);
 
         // Order of precedence: avatar, then locked, then add, then plain. The lock text indexes
         // positionOpenRequireLevels by avatarPosition, so the position must be a valid index.
         if (avatar != null)
-            avatarIcon.UpdateAssetIcon(avatar.ResourceId);
+            avatarIcon.SetData(avatar.ResourceId);
         else if (isLock)
-            avatarIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconLockBgBtn),
-                GameCore.LocalText.Format("UIPnlSlotCantOpen_Text", ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[avatarPosition].requirePlayerLevel));
+            avatarIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconLockBgBtn),
+                GameCore.LocalText.GetText("UIPnlSlotCantOpen_Text", ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[avatarPosition].requirePlayerLevel));
         else if (isAddPos)
-            avatarIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconAddBgBtn), string.Empty);
+            avatarIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn), string.Empty);
         else
-            avatarIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconBgBtn), string.Empty);
+            avatarIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn), string.Empty);
     }
 
 	public WeldaNix.ClientClass.Avatar GetAvatar()

@@ -10,7 +10,7 @@ public class UIElemMineChooseFriend : MonoBehaviour {
     public bool IsSelected
     {
         // Selection state lives only in the sign's box index.
-        get { return selectedSign.boxIndex == (int)(AutoSpriteControlBase.AutoSpriteType.pic_selected); }
+        get { return selectedSign.CurState == (int)(AutoSpriteControlBase.AutoSpriteType.pic_selected); }
     }
 
     public int ChoiceId
@@ -27,7 +27,7 @@ public class UIElemMineChooseFriend : MonoBehaviour {
         choiceBg.Data = friend.PlayerId;
         friendLevel.Text = friend.PlayerLevel.ToString();
         friendName.Text = friend.PlayerName;
-        friendScore.Text = GameCore.LocalText.Format("UIDlgMineFriend_FriendScore", friend.Datas[(int)PlayerRecordDatas.Index.Score]);
+        friendScore.Text = GameCore.LocalText.GetText("UIDlgMineFriend_FriendScore", friend.Datas[(int)PlayerRecordDatas.Index.Score]);
 
         // RefreshSelection flips the state, so it is called only when the sign disagrees with
         // whether this friend is the chosen one. Calling it every time would invert rows that are
@@ -39,7 +39,7 @@ public class UIElemMineChooseFriend : MonoBehaviour {
 
     public void RefreshSelection()
     {
-        selectedSign.SetBoxIndex(IsSelected ? (int)(AutoSpriteControlBase.AutoSpriteType.pic_normal) : (int)(AutoSpriteControlBase.AutoSpriteType.pic_selected));
+        selectedSign.SetState(IsSelected ? (int)(AutoSpriteControlBase.AutoSpriteType.pic_normal) : (int)(AutoSpriteControlBase.AutoSpriteType.pic_selected));
         // IsSelected is read after the flip, so a selected row's button is disabled.
         choiceBg.controlIsEnabled = !IsSelected;
     }

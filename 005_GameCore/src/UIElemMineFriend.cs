@@ -26,17 +26,17 @@ public class UIElemMineFriend : MonoBehaviour
         if (friend != null)
         {
             friendName.Text = friend.PlayerName;
-            friendIcon.UpdateAssetIcon(friend.Datas[(int)(PlayerRecordDatas.Index.IconId)]);
+            friendIcon.SetData(friend.Datas[(int)(PlayerRecordDatas.Index.IconId)]);
             friendIcon.border.Data = friend.PlayerId;
-            friendScore.Text = GameCore.LocalText.Format("UIDlgMineFriend_FriendScore", friend.Datas[(int)(PlayerRecordDatas.Index.Score)]);
-            friendAttr.Text = GameCore.LocalText.GetString("UIDlgMineFriend_FriendAttr");
+            friendScore.Text = GameCore.LocalText.GetText("UIDlgMineFriend_FriendScore", friend.Datas[(int)(PlayerRecordDatas.Index.Score)]);
+            friendAttr.Text = GameCore.LocalText.GetText("UIDlgMineFriend_FriendAttr");
 
             // One percentage, derived from the friend's score, is shown for ATK, DEF and HP alike
             // with one decimal. For example, 12.345 displays as "12.3".
             double addtionPercent = GameCore.AvatarStats.GetMineAddition(friend.Datas[(int)PlayerRecordDatas.Index.Score]);
-            friendATKAttr.Text = GameCore.LocalText.Format("UIPnlMine_BuffAttr", addtionPercent.ToString("0.0"));
-            friendDEFAttr.Text = GameCore.LocalText.Format("UIPnlMine_BuffAttr", addtionPercent.ToString("0.0"));
-            friendHPAttr.Text = GameCore.LocalText.Format("UIPnlMine_BuffAttr", addtionPercent.ToString("0.0"));
+            friendATKAttr.Text = GameCore.LocalText.GetText("UIPnlMine_BuffAttr", addtionPercent.ToString("0.0"));
+            friendDEFAttr.Text = GameCore.LocalText.GetText("UIPnlMine_BuffAttr", addtionPercent.ToString("0.0"));
+            friendHPAttr.Text = GameCore.LocalText.GetText("UIPnlMine_BuffAttr", addtionPercent.ToString("0.0"));
         }
     }
 
@@ -52,8 +52,8 @@ public class UIElemMineFriend : MonoBehaviour
         friendIcon.border.Data = null;
         if (isAbsent)
         {
-            friendIcon.UpdateIconOperationBtn((AutoSpriteControlBase)(UIElemTemplate.Instance.iconBorderTemplate.iconAddBgBtn), string.Empty);
-            emptyLabel.Text = GameCore.LocalText.GetString("UIDlgMineFriend_EmptyTip");
+            friendIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn), string.Empty);
+            emptyLabel.Text = GameCore.LocalText.GetText("UIDlgMineFriend_EmptyTip");
         }
         else
         {

@@ -9,7 +9,7 @@ public class UIElemMineLevelItem : MonoBehaviour
 
     public void SetLevelSet(ClientServerCommon.MineConfig.MineSet mineSet, int level)
     {
-        textLevel.Text = GameCore.LocalText.Format("UIDlgMineLevel_LevelRank", mineSet.levelFrom, mineSet.levelTo);
+        textLevel.Text = GameCore.LocalText.GetText("UIDlgMineLevel_LevelRank", mineSet.levelFrom, mineSet.levelTo);
         btnLevel.Data = mineSet.levelFrom;
         // The marker shows when level is in [levelFrom, levelTo), so levelTo is excluded. A range
         // of 10–20 marks levels 10–19. The button carries levelFrom.

@@ -18,13 +18,13 @@ public class UIElemMineSet : MonoBehaviour
         // 1 maps to index 13. Slots past the end of the list get UpdateWithinMyMine(true) instead.
         for (int i = 0; i < mines.Count; ++i)
         {
-            if (SysLocalDataBase.LocalDataBase.Instance.MineData.MINES_PER_PAGE * page + i >= SysLocalDataBase.LocalDataBase.Instance.MineData.MineInfos.Count)
+            if (SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.MINES_PER_PAGE * page + i >= SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.MineInfos.Count)
             {
-                mines[i].UpdateWithinMyMine(true);
+                mines[i].ResetView(true);
                 continue;
             }
 
-            mines[i].UpdateMine(SysLocalDataBase.LocalDataBase.Instance.MineData.MineInfos[SysLocalDataBase.LocalDataBase.Instance.MineData.MINES_PER_PAGE * page + i]);
+            mines[i].ShowMine(SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.MineInfos[SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.MINES_PER_PAGE * page + i]);
         }
     }
     /// <summary>
@@ -35,13 +35,13 @@ public class UIElemMineSet : MonoBehaviour
     {
         for (int i = 0; i < mines.Count; ++i)
         {
-            if (mines[i].IsExplored)
+            if (mines[i].IsIconVisible)
                 continue;
             
-            if (mines[i].mineId != mineInfo.MineId)
+            if (mines[i].MineId != mineInfo.MineId)
                 continue;
 
-            mines[i].UpdateMine(mineInfo);
+            mines[i].ShowMine(mineInfo);
         }
     }
 };

@@ -33,10 +33,10 @@ public class UIElemPVEAttrSelectItem : MonoBehaviour {
         // Both the button and the icon link back to this item, so click handlers can find it.
         selectBtn.Data = this;
 
-		attributeIcon.UpdateAssetIcon(info.PveBuffId);
-        origionAttrAddition.Text = GameCore.LocalText.Format("UIPnlPVEAttrAddition_Label_AttrAddition", info.AddPercent);
+		attributeIcon.SetData(info.PveBuffId);
+        origionAttrAddition.Text = GameCore.LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", info.AddPercent);
         // Negative extra uses the reduction text. Zero and above use the addition text.
-        extraAttrAddition.Text = GameCore.LocalText.Format((extra>=0?"UIPnlPVEAttrAddition_Label_ExtraAttrAddition" : "UIPnlPVEAttrAddition_Label_ExtraAttrReduction"), extra);
+        extraAttrAddition.Text = GameCore.LocalText.GetText((extra>=0?"UIPnlPVEAttrAddition_Label_ExtraAttrAddition" : "UIPnlPVEAttrAddition_Label_ExtraAttrReduction"), extra);
 
         data = new KeyValuePair<PVE_AddAttributeDesc, int>(info, extra);
 

@@ -38,23 +38,23 @@ public class UIElemShopScoreWelfare : MonoBehaviour
             {
                 // Unity's Color string form is prefixed as an inline colour code, so the same
                 // localized text shows red while the score is still short.
-                itemBg1GetTips.Text = new Color(1f, 0.18f, 0.18f).ToString() + string.Format(LocalText.GetString("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level1.needLevel).title);
+                itemBg1GetTips.Text = new Color(1f, 0.18f, 0.18f).ToString() + string.Format(LocalText.GetText("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level1.needLevel).title);
             }
             else
             {
-                itemBg1GetTips.Text = Color.green.ToString() + string.Format(LocalText.GetString("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level1.needLevel).title);
+                itemBg1GetTips.Text = Color.green.ToString() + string.Format(LocalText.GetText("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level1.needLevel).title);
             }
 
             // The picked state is looked up by the item's id, so the player's info list must hold
             // an entry for it.
-            itemBg1AlreadyGot.SetDisplay(SysLocalDataBase.LocalDataBase.LocalPlayerExtInfo.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level1.id).IsPicked == 0);
+            itemBg1AlreadyGot.SetVisible(SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level1.id).IsPicked == 0);
         }
         else
         {
-            itemBg1.SetDisplay(true);
-            itemBg1Icon.SetDisplay(true);
-            itemBg1GetTips.SetDisplay(true);
-            itemBg1AlreadyGot.SetDisplay(true);
+            itemBg1.Hide(false);
+            itemBg1Icon.Hide(false);
+            itemBg1GetTips.SetVisible(true);
+            itemBg1AlreadyGot.SetVisible(true);
         }
 
         if (level2 != null)
@@ -66,21 +66,21 @@ public class UIElemShopScoreWelfare : MonoBehaviour
 
             if (ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level2.needLevel).totalIntegration > SysLocalDataBase.LocalDataBase.LocalPlayer.Integration)
             {
-                itemBg2GetTips.Text = new Color(1f, 0.18f, 0.18f).ToString() + string.Format(LocalText.GetString("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level2.needLevel).title);
+                itemBg2GetTips.Text = new Color(1f, 0.18f, 0.18f).ToString() + string.Format(LocalText.GetText("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level2.needLevel).title);
             }
             else
             {
-                itemBg2GetTips.Text = Color.green.ToString() + string.Format(LocalText.GetString("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level2.needLevel).title);
+                itemBg2GetTips.Text = Color.green.ToString() + string.Format(LocalText.GetText("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level2.needLevel).title);
             }
 
-            itemBg2AlreadyGot.SetDisplay(SysLocalDataBase.LocalDataBase.LocalPlayerExtInfo.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level2.id).IsPicked == 0);
+            itemBg2AlreadyGot.SetVisible(SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level2.id).IsPicked == 0);
         }
         else
         {
-            itemBg2.SetDisplay(true);
-            itemBg2Icon.SetDisplay(true);
-            itemBg2GetTips.SetDisplay(true);
-            itemBg2AlreadyGot.SetDisplay(true);
+            itemBg2.Hide(false);
+            itemBg2Icon.Hide(false);
+            itemBg2GetTips.SetVisible(true);
+            itemBg2AlreadyGot.SetVisible(true);
         }
     }
     /// <summary>

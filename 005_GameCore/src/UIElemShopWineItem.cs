@@ -58,7 +58,7 @@ public class UIElemShopWineItem : MonoBehaviour
         recruitIcon.SetSprites(tavernId);
         recruitIcon.border.Data = this;
 
-        goldRecruitIcon.SetDisplay(false);
+        goldRecruitIcon.Hide(true);
         goldRecruitIcon.SetSprites(info.notFreePriceCost.id);
         goldRecruitIcon.border.Text = info.notFreePriceCost.count.ToString();
 
@@ -69,7 +69,7 @@ public class UIElemShopWineItem : MonoBehaviour
 
         if (info.fixReward.Count > 1)
         {
-            integration.Text = LocalText.Format("UIPnlShopWine_ExtraReward", AttributeTextHelper.GetAssetName(info.fixReward[1].id), info.fixReward[1].count);
+            integration.Text = LocalText.GetText("UIPnlShopWine_ExtraReward", AttributeTextHelper.GetName(info.fixReward[1].id), info.fixReward[1].count);
         }
         else
         {
@@ -89,50 +89,50 @@ public class UIElemShopWineItem : MonoBehaviour
 
     public void RefreshRecruitState()
     {
-        TavernInfo userTavern = SysLocalDataBase.LocalDataBase.LocalPlayerExtInfo.TavernInfoList.GetTavernInfoById(tavernId);
+        TavernInfo userTavern = SysLocalDataBase.LocalDataBase.LocalPlayer.TavernInfoList.GetTavernInfoById(tavernId);
         TavernConfig.Tavern info = ConfigDatabase.DefaultCfg.TavernConfig.GetTavernById(userTavern.Id);
         bool display = userTavern.Free_LeftCount <= 0 && userTavern.NotFree_BuyCount <= 0;
         if (display && info.firstIcon != 0)
         {
-            firstRecruitIcon.SetDisplay(false);
+            firstRecruitIcon.Hide(true);
             firstRecruitIcon.SetSprites(info.firstIcon);
         }
         else
         {
-            firstRecruitIcon.SetDisplay(true);
+            firstRecruitIcon.Hide(false);
         }
 
         // MaxLuckyPoint above zero also keeps the width divisions below from dividing by zero.
         bool luckyDisplay = userTavern.MaxLuckyPoint > 0;
 
-        luckyPointLabel.SetDisplay(!luckyDisplay);
-        luckyPointBase.SetDisplay(!luckyDisplay);
-        luckyPointValueBase.SetDisplay(!luckyDisplay);
+        luckyPointLabel.SetVisible(!luckyDisplay);
+        luckyPointBase.SetVisible(!luckyDisplay);
+        luckyPointValueBase.SetVisible(!luckyDisplay);
 
         if (luckyDisplay)
         {
             // Below the maximum, the generic localized line is shown. At exactly the maximum, the
             // tavern's own luckyPointDesc is shown in saffron.
-            luckyPointLabel.Text = userTavern.CurrentLuckyPoint != userTavern.MaxLuckyPoint ? LocalText.Format("UIPnlShopWine_LuckyPoint", ColorTags.Beige) : string.Format("{0}{1}", ColorTags.Saffron.ToString(), info.luckyPointDesc);
+            luckyPointLabel.Text = userTavern.CurrentLuckyPoint != userTavern.MaxLuckyPoint ? LocalText.GetText("UIPnlShopWine_LuckyPoint", ColorTags.Beige) : string.Format("{0}{1}", ColorTags.Saffron.ToString(), info.luckyPointDesc);
 
             // The two bars split remaining and accumulated luck. With origin width 20, max 100 and
             // current 30, the value bar is 20*30/100*10 = 60 plus the border, and the base bar is
             // 20*70/100*10 = 140 plus the border.
-            luckyPointBase.SetWidthAndHeight(mLuckyBaseOriginWidth * (userTavern.MaxLuckyPoint - userTavern.CurrentLuckyPoint) / userTavern.MaxLuckyPoint * mPercentageValue + mLuckyBaseBorder, luckyPointBase.height);
-            luckyPointValueBase.SetWidthAndHeight(mLuckyBaseOriginWidth * userTavern.CurrentLuckyPoint / userTavern.MaxLuckyPoint * mPercentageValue + mLuckyBaseBorder, luckyPointValueBase.height);
+            luckyPointBase.SetSize(mLuckyBaseOriginWidth * (userTavern.MaxLuckyPoint - userTavern.CurrentLuckyPoint) / userTavern.MaxLuckyPoint * mPercentageValue + mLuckyBaseBorder, luckyPointBase.height);
+            luckyPointValueBase.SetSize(mLuckyBaseOriginWidth * userTavern.CurrentLuckyPoint / userTavern.MaxLuckyPoint * mPercentageValue + mLuckyBaseBorder, luckyPointValueBase.height);
         }
     }
 
     public void RefreshFreeRecruit()
     {
-        TavernInfo userTavern = SysLocalDataBase.LocalDataBase.LocalPlayerExtInfo.TavernInfoList.GetTavernInfoById(tavernId);
+        TavernInfo userTavern = SysLocalDataBase.LocalDataBase.LocalPlayer.TavernInfoList.GetTavernInfoById(tavernId);
         TavernConfig.Tavern info = ConfigDatabase.DefaultCfg.TavernConfig.GetTavernById(userTavern.Id);
 
         if (info.allowFree)
         {
             if (userTavern.Free_LastStartTime != 0)
             {
-                long now = SysLocalDataBase.LocalDataBase.Clock.ServerTimeInMillisecondUtc;
+                long now = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
                 // freeRestoreTimeSecond is in seconds and server time is in milliseconds, so 600
                 // seconds adds 600000 to the start time.
                 long finish = userTavern.Free_LastStartTime + 1000 * ConfigDatabase.DefaultCfg.TavernConfig.GetTavernById(tavernId).freeRestoreTimeSecond;
@@ -154,19 +154,19 @@ public class UIElemShopWineItem : MonoBehaviour
                 else
                 {
                     // The remaining time is finish - now in milliseconds, formatted by LocalText.
-                    freeRecruitCountDownLabel.Text = LocalText.Format("UIPnlShopWine_FreeRecruit_CountDown", ColorTags.Turquoise.ToString() + LocalText.Format(finish - now));
+                    freeRecruitCountDownLabel.Text = LocalText.GetText("UIPnlShopWine_FreeRecruit_CountDown", ColorTags.Turquoise.ToString() + LocalText.GetText(finish - now));
                 }
             }
 
             //设置金币图标的显示
             if (goldRecruitIcon.IsDisplay() != (userTavern.Free_LeftCount > 0))
             {
-                goldRecruitIcon.SetDisplay(userTavern.Free_LeftCount > 0);
+                goldRecruitIcon.Hide(userTavern.Free_LeftCount <= 0);
             }
 
             // Labels are reassigned only when the text differs, so repeated refreshes leave
             // unchanged sprite text alone.
-            string formatTimes = userTavern.Free_LeftCount != 0 ? string.Format(LocalText.GetString("UIPnlShopWine_FreeRecruit_Count"), userTavern.Free_LeftCount) : string.Empty;
+            string formatTimes = userTavern.Free_LeftCount != 0 ? string.Format(LocalText.GetText("UIPnlShopWine_FreeRecruit_Count"), userTavern.Free_LeftCount) : string.Empty;
             if (!freeRecruitTimesLabel.Text.Equals(formatTimes))
             {
                 freeRecruitTimesLabel.Text = formatTimes;

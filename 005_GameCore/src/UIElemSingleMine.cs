@@ -68,13 +68,13 @@ public class UIElemSingleMine : MonoBehaviour
             {
                 ownerNameColor = INVINCIBLE_NAME_COLOR;
                 ownerBuffColor = INVINCIBLE_BUFF_COLOR;
-                ownerBuffDesc = LocalText.GetString("UIPnlMine_InvincibleBuffDesc");
+                ownerBuffDesc = LocalText.GetText("UIPnlMine_InvincibleBuffDesc");
             }
             else
             {
                 ownerNameColor = NORMAL_NAME_COLOR;
 
-                double buff = AvatarStats.GetOwnerBuff(info);
+                double buff = AvatarStats.GetMineBuffAttr(info);
                 // Only a negative buff is shown as a debuff; zero uses the buff colour.
                 if (buff < 0)
                 {
@@ -87,9 +87,9 @@ public class UIElemSingleMine : MonoBehaviour
                 ownerBuffDesc = ConfigDatabase.DefaultCfg.MineConfig.GetBuffDescByBuffValue(buff);
             }
             // The buff text is nested into the owner-name format as its last argument.
-            ownerBuffDesc = LocalText.Format("UIPnlMine_OwnerBuff", ownerNameColor, ownerBuffColor, ownerBuffDesc);
+            ownerBuffDesc = LocalText.GetText("UIPnlMine_OwnerBuff", ownerNameColor, ownerBuffColor, ownerBuffDesc);
 
-            ownerLabel.Text = LocalText.Format("UIPnlMine_OwnerName", ownerNameColor, info.Owner.PlayerName, ownerBuffDesc);
+            ownerLabel.Text = LocalText.GetText("UIPnlMine_OwnerName", ownerNameColor, info.Owner.PlayerName, ownerBuffDesc);
         }
 
         //reward label
@@ -128,7 +128,7 @@ public class UIElemSingleMine : MonoBehaviour
     /// </summary>
     public void ResetView(bool display)
     {
-        mineIcon.SetDisplay(display);
+        mineIcon.Hide(!display);
         ownSign.gameObject.SetActive(false);
         ownerLabel.Text = string.Empty;
         buffLine1.Text = string.Empty;

@@ -34,9 +34,9 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
     public void Bind(SinglePurchaseInfo singlepurchaseinfo)
     {
         this.singlepurchaseinfo = singlepurchaseinfo;
-        this.canpickcountLabel.Text = LocalText.dek("UIPnlActivitySinglePurchaseTab_CanPickCount", new object[] { this.singlepurchaseinfo.CanPickCount });
-        UIElemTemplate.kte.listItemBgTemplate.gli(bgBoard, this.singlepurchaseinfo.CanPickCount > 0);
-        this.maxpickcountLabel.Text = LocalText.dek("UIPnlActivitySinglePurchaseTab_MaxPickCount", new object[] { this.singlepurchaseinfo.PickedCount, this.singlepurchaseinfo.MaxPickCount });
+        this.canpickcountLabel.Text = LocalText.GetText("UIPnlActivitySinglePurchaseTab_CanPickCount", new object[] { this.singlepurchaseinfo.CanPickCount });
+        UIElemTemplate.Inst.listItemBgTemplate.SetBackground(bgBoard, this.singlepurchaseinfo.CanPickCount > 0);
+        this.maxpickcountLabel.Text = LocalText.GetText("UIPnlActivitySinglePurchaseTab_MaxPickCount", new object[] { this.singlepurchaseinfo.PickedCount, this.singlepurchaseinfo.MaxPickCount });
      
         int selectitem;
         int amount = singlepurchaseinfo.MoneyAmount;
@@ -53,9 +53,9 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
                 selectitem = 0;
                 break;                        
         }
-        rechargeCoin.__n62c5e5f8411632eb7f39af42(selectitem);        
+        rechargeCoin.SetState(selectitem);        
         // rechargeRegionx and rechargeRegiony need at least two entries so that index 1 is valid.
-        rechargeCoin.__na8d5dd63fba471ebcb1f3e8f(rechargeRegionx[selectitem],rechargeRegiony[selectitem]);
+        rechargeCoin.SetTextOffset(rechargeRegionx[selectitem],rechargeRegiony[selectitem]);
         moneyamountLabel.Text = amount.ToString();
                 
         this.RefreshRewards();
@@ -64,13 +64,13 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
         // opposite flags from the still-pickable branch.
         if (this.singlepurchaseinfo.PickedCount >= this.singlepurchaseinfo.MaxPickCount)
         {
-            this.getflag.__ndbc1b4c900ffe48d575b5da5(false);
-            this.getrewardLabel.__ndbc1b4c900ffe48d575b5da5(true);
+            this.getflag.Hide(false);
+            this.getrewardLabel.Hide(true);
         }
         else
         {
-		    this.getflag.__ndbc1b4c900ffe48d575b5da5(true);
-            this.getrewardLabel.__ndbc1b4c900ffe48d575b5da5(false);
+		    this.getflag.Hide(true);
+            this.getrewardLabel.Hide(false);
         }
     }
 
@@ -81,9 +81,9 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
         // not shown.
         while ((unitindex < rewardItems.Count) && (unitindex < this.singlepurchaseinfo.Rewards.Count))
         {
-            this.rewardItems[unitindex].geg(this.singlepurchaseinfo.Rewards[unitindex].Id, this.singlepurchaseinfo.Rewards[unitindex].Amount);
+            this.rewardItems[unitindex].SetData(this.singlepurchaseinfo.Rewards[unitindex].Id, this.singlepurchaseinfo.Rewards[unitindex].Amount);
 			this.rewardItems[unitindex].border.Data = this.singlepurchaseinfo.Rewards[unitindex].Id;
-			rewardLayout.dri(rewardLayout.childLayoutControls[unitindex].gameObject, false);
+			rewardLayout.HideChildObject(rewardLayout.childLayoutControls[unitindex].gameObject, false);
             ++unitindex;
         }
 
@@ -91,14 +91,14 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
 		// least three entries. With more than three rewards this loop does nothing.
 		for (int index = singlepurchaseinfo.Rewards.Count; index < 3; ++index)
 		{
-			bool ret = rewardLayout.dri(rewardLayout.childLayoutControls[index].gameObject, true);
+			bool ret = rewardLayout.HideChildObject(rewardLayout.childLayoutControls[index].gameObject, true);
 		}
     }
     
     void OnGetPickClick(UIButton btn)
     {
         // Sends the raw MoneyAmount, not the exchange-rate amount shown in the label.
-        GameContext.RequestSender.cci(new GameCore.ga(
+        GameContext.RequestSender.Send(new GameCore.ga(
             this.singlepurchaseinfo.MoneyAmount));
     }
 }

@@ -14,34 +14,34 @@ public class UIElemSixDoorItem : MonoBehaviour
 	{
 		// The door state depends on where the local database time falls against the activity's
 		// DoingStartTime.
-		long startTime = ActivityManager.jmi.aso<GameCore.ad>().jnh.SixDoorsTimes.DoingStartTime;
-		long endTime = SysLocalDataBase.LocalDataBase.knb.jys;
+		long startTime = ActivityManager.Instance.GetActivity<GameCore.ad>().jnh.SixDoorsTimes.DoingStartTime;
+		long endTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
 
-		this.door.geg(door.DoorId);
+		this.door.SetData(door.DoorId);
 
 		// Every refresh resets doorState with false. Only a repaired door below full durability
 		// passes true.
-		doorState.__ndbc1b4c900ffe48d575b5da5(false);
+		doorState.Hide(false);
 		//活动还未开始
 		if (endTime < startTime)
 		{
 			// Before the start time, the door shows "unopened" whatever repaired says.
-			this.doorState.__n62c5e5f8411632eb7f39af42("unopened");
+			this.doorState.SetState("unopened");
 		}
 		else if (endTime >= startTime)
 		{
 			//未开始攻击
 			if (!repaired)
 			{
-				this.doorState.__n62c5e5f8411632eb7f39af42("unopened");
+				this.doorState.SetState("unopened");
 			}
 			else if (door.CurrentDurability == door.Durability)
 			{
-				this.doorState.__n62c5e5f8411632eb7f39af42("repaired");
+				this.doorState.SetState("repaired");
 			}
 			else
 			{
-				doorState.__ndbc1b4c900ffe48d575b5da5(true);
+				doorState.Hide(true);
 			}
 		}
 	}

@@ -26,7 +26,7 @@ public class UIElemSixDoorRankRewardDetailItem : MonoBehaviour
 		}
 		else
 		{
-			textRank.Text = LocalText.dek("UIElemSixDoorRankRewardItem_RankRange", new object[] { data.fromRank, data.toRank });
+			textRank.Text = LocalText.GetText("UIElemSixDoorRankRewardItem_RankRange", new object[] { data.fromRank, data.toRank });
 		}
 
 		//物品信息
@@ -37,23 +37,23 @@ public class UIElemSixDoorRankRewardDetailItem : MonoBehaviour
 			for (int index = 0; index != 3; ++index)
 			{
 				textReward[index].Text = string.Empty;
-				iconReward[index].__ndbc1b4c900ffe48d575b5da5(true);
+				iconReward[index].Hide(true);
 			}
 		}
 		else
 		{
 			for (int index = 0; index != 3; ++index)
 			{
-				textReward[index].Text = data.reward.Count <= index ? string.Empty : AttributeTextHelper.dgz(data.reward[index].id);
+				textReward[index].Text = data.reward.Count <= index ? string.Empty : AttributeTextHelper.GetName(data.reward[index].id);
 				if (data.reward.Count > index)
 				{
-					iconReward[index].__ndbc1b4c900ffe48d575b5da5(false);
-					iconReward[index].geg(data.reward[index].id, data.reward[index].count);
+					iconReward[index].Hide(false);
+					iconReward[index].SetData(data.reward[index].id, data.reward[index].count);
 					iconReward[index].border.Data = data.reward[index].id;
 				}
 				else
 				{
-					iconReward[index].__ndbc1b4c900ffe48d575b5da5(true);
+					iconReward[index].Hide(true);
 				}
 			}
 		}

@@ -38,27 +38,27 @@ public class UIElemSkillItem : MonoBehaviour
         bool isSelected,
         string methodIconToInvoke)
     {
-        this.skillQualityLabel.Text = LocalText.dek("UIPnlAvatarBreakThroughTab_Label_Quality",
-            new object[] { AttributeTextHelper.dhf(AttributeTextHelper.kzk(skillInfo.ResourceId)) });
-        this.skillWorthLabel.Text = LocalText.dek("UIPnlAvatarBreakThroughTab_Label_Score", new object[] { AvatarStats.dgt(skillInfo) });
+        this.skillQualityLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Quality",
+            new object[] { AttributeTextHelper.GetLocalNumber100(AttributeTextHelper.GetSkillQuality(skillInfo.ResourceId)) });
+        this.skillWorthLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Score", new object[] { AvatarStats.dgt(skillInfo) });
         listItemBgBtn.scriptWithMethodToInvoke = callScript;
         listItemBgBtn.methodToInvoke = methodToInvoke;
-        listItemBgBtn.data = this;
+        listItemBgBtn.Data = this;
         this.skillData = skillInfo;
-        iconBtn.kpv = skillInfo;
-        iconBtn.gef(callScript, methodIconToInvoke);
-        iconBtn.geg(skillInfo);
+        iconBtn.Data = skillInfo;
+        iconBtn.SetIcon(callScript, methodIconToInvoke);
+        iconBtn.SetData(skillInfo);
 		this.isSelected = isSelected;
-        skillNameLabel.Text = AttributeTextHelper.dgz(skillInfo.ResourceId);
+        skillNameLabel.Text = AttributeTextHelper.GetName(skillInfo.ResourceId);
         // This stays empty unless an owned avatar's Guid matches AvatarGUID. UpdateSelectionState
         // treats empty text as not equipped.
         skillEquipLabel.Text = string.Empty;
-        foreach (Avatar avtar in SysLocalDataBase.LocalDataBase.knc.Avatars)
+        foreach (Avatar avtar in SysLocalDataBase.LocalDataBase.LocalPlayer.Avatars)
         {
             if (avtar.Guid == skillInfo.AvatarGUID)
             {
-                skillEquipLabel.Text = string.Format(LocalText.del("UIElemSkillItem_Label_Equiped"),
-                    AttributeTextHelper.dgz(avtar.ResourceId));
+                skillEquipLabel.Text = string.Format(LocalText.GetText("UIElemSkillItem_Label_Equiped"),
+                    AttributeTextHelper.GetName(avtar.ResourceId));
                 break;
             }
         }
@@ -66,26 +66,26 @@ public class UIElemSkillItem : MonoBehaviour
         // All three bonus slots get true first, then each matching modifier passes false for its
         // own slot. Attack, defence and max HP map to children 0, 1 and 2, so the layout needs at
         // least three children.
-        bool activeGameObject_layoutControl = layout.dri(layout.childLayoutControls[0].gameObject, true);
-        bool activeGameObject_layoutControl2 = layout.dri(layout.childLayoutControls[1].gameObject, true);
-        bool activeGameObject_layoutControl3 = layout.dri(layout.childLayoutControls[2].gameObject, true);
+        bool activeGameObject_layoutControl = layout.HideChildObject(layout.childLayoutControls[0].gameObject, true);
+        bool activeGameObject_layoutControl2 = layout.HideChildObject(layout.childLayoutControls[1].gameObject, true);
+        bool activeGameObject_layoutControl3 = layout.HideChildObject(layout.childLayoutControls[2].gameObject, true);
         // Only matching modifiers write label text, and if two share a type the last one wins.
         foreach (PropertyModifier modifier in modifierSet.modifiers)
         {
             if (modifier.attributeType == (int)AvatarAttributeEnum.Attack)
             {
-                bool activeGameObject_atkAdditon = layout.dri(layout.childLayoutControls[0].gameObject, false);
-                this.atkAdditon.Text = AttributeTextHelper.dgy(modifier);
+                bool activeGameObject_atkAdditon = layout.HideChildObject(layout.childLayoutControls[0].gameObject, false);
+                this.atkAdditon.Text = AttributeTextHelper.GetAttributeStringByType(modifier);
             }
             else if (modifier.attributeType == (int)AvatarAttributeEnum.Defence)
             {
-                bool activeGameObject_defAdditon = layout.dri(layout.childLayoutControls[1].gameObject, false);
-                this.defAddition.Text = AttributeTextHelper.dgy(modifier);
+                bool activeGameObject_defAdditon = layout.HideChildObject(layout.childLayoutControls[1].gameObject, false);
+                this.defAddition.Text = AttributeTextHelper.GetAttributeStringByType(modifier);
             }
             else if (modifier.attributeType == (int)AvatarAttributeEnum.HpMax)
             {
-                bool activeGameObject_maxHpAddition = layout.dri(layout.childLayoutControls[2].gameObject, false);
-                this.maxHpAddition.Text = AttributeTextHelper.dgy(modifier);
+                bool activeGameObject_maxHpAddition = layout.HideChildObject(layout.childLayoutControls[2].gameObject, false);
+                this.maxHpAddition.Text = AttributeTextHelper.GetAttributeStringByType(modifier);
             }
         }
         SetSelected(false);
@@ -109,24 +109,24 @@ public class UIElemSkillItem : MonoBehaviour
             // SearchAvatar then looks up to name it in the tip.
             if (!skillEquipLabel.Text.Equals(string.Empty))
             {
-                string tipAlreadyEquiped = string.Format(LocalText.del("UISkill_Has_EquipOn"),
-                    AttributeTextHelper.dgz(SysLocalDataBase.LocalDataBase.knc.SearchAvatar(this.skillData.AvatarGUID).ResourceId));
-                bool visible = SysUIEnv.UIManager.kol.dbe(typeof(UIPnlTipFlow), new object[] { tipAlreadyEquiped });
+                string tipAlreadyEquiped = string.Format(LocalText.GetText("UISkill_Has_EquipOn"),
+                    AttributeTextHelper.GetName(SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(this.skillData.AvatarGUID).ResourceId));
+                bool visible = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { tipAlreadyEquiped });
             }
             // Selected uses state 0 and unselected uses 1.
-            skillToggleBtn.__n62c5e5f8411632eb7f39af42(0);
+            skillToggleBtn.SetState(0);
         }
         else
         {
-            skillToggleBtn.__n62c5e5f8411632eb7f39af42(1);
+            skillToggleBtn.SetState(1);
         }
-        UIElemTemplate.kte.listItemBgTemplate.gli(listItemBgBtn, isSelected);
+        UIElemTemplate.Inst.listItemBgTemplate.SetBackground(listItemBgBtn, isSelected);
     }
     /// <summary>
     /// Setup stores on the icon the same Skill it assigns to skillData.
     /// </summary>
     public Skill GetSkill()
     {
-        return iconBtn.kpv as Skill;
+        return iconBtn.Data as Skill;
     }
 }

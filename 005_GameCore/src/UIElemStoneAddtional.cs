@@ -38,8 +38,8 @@ public partial class UIElemStoneAddtional : MonoBehaviour
 			this.btnMinusStones[i].Data = stone.StoneId;
 			this.btnMinusStones[i].ClickData = stone.StoneId;
 			this.btnMinusStones[i].ClickDelegate = OnMinusStoneClick;
-			this.textStoneNames[i].Text = AttributeTextHelper.GetAttributeName(stone.StoneId);
-			this.textStoneNums[i].Text = LocalText.Format("UIElemStoneAddtional_StonePrecentageValue", new object[]
+			this.textStoneNames[i].Text = AttributeTextHelper.GetName(stone.StoneId);
+			this.textStoneNums[i].Text = LocalText.GetText("UIElemStoneAddtional_StonePrecentageValue", new object[]
 			{
 				stone.Percentage,
 				stone.Amount

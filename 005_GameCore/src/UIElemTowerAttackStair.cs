@@ -136,7 +136,7 @@ public class UIElemTowerAttackStair : MonoBehaviour
 				{
 					this.npcs[i].SetData(floorByLayer.icon);
 					this.npcs[i].border.Data = floorByLayer;
-					this.layers[i].Text = LocalText.Format("UIPnlTowerAttack_LayerName", new object[]
+					this.layers[i].Text = LocalText.GetText("UIPnlTowerAttack_LayerName", new object[]
 					{
 						firstLayer + i
 					});
@@ -175,21 +175,21 @@ public class UIElemTowerAttackStair : MonoBehaviour
 
 		this.currentPosIndex = layer - this.startLayer;
 		ObjectUtility.DestroyAllChildren(this.avatarDock);
-		ObjectUtility.AttachChild(this.avatarDock, this.moveObj);
-		ObjectUtility.AttachChild(this.moveObj, this.rotateObj);
+		ObjectUtility.SetParent(this.avatarDock, this.moveObj);
+		ObjectUtility.SetParent(this.moveObj, this.rotateObj);
 		this.moveObj.transform.localPosition = new Vector3(this.avatarPoses[this.currentPosIndex].transform.localPosition.x, this.avatarPoses[this.currentPosIndex].transform.localPosition.y, this.avatarPoses[this.currentPosIndex].transform.localPosition.z);
 
-		this.playerAvatar = Avatar.CreateAvatar(avatarId);
+		this.playerAvatar = Avatar.Create(avatarId);
 		AvatarConfig.Avatar avatarById = ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarId);
 		if (avatarById == null)
 		{
-			Logger.Error(string.Format("Miss Avatar Setting : Id({0:X})", avatarId));
+			GameCore.Logger.LogError(string.Format("Miss Avatar Setting : Id({0:X})", avatarId));
 			return;
 		}
 		this.playerAvatar.LoadAvatar(avatarById.avatarAssetId, false, false);
 		this.PlayAnimation(UIElemTowerAttackStair.IDLE_ANIM_NAME);
 
-		ObjectUtility.AttachChild(this.rotateObj, this.playerAvatar.gameObject);
+		ObjectUtility.SetParent(this.rotateObj, this.playerAvatar.gameObject);
 		this.playerAvatar.AvatarObject.transform.localScale = 40 * Vector3.one;
 		this.playerAvatar.gameObject.layer = 9;
 		// Layer 9 is copied to every descendant, one depth at a time, until a depth has no

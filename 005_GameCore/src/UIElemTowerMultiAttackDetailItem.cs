@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Holds only references for one result row and has no behaviour of its own.
+/// One result row of a multi-floor attack; SetItemData fills it.
 /// </summary>
-public class UIElemTowerMultiAttackDetailItem : MonoBehaviour
+public partial class UIElemTowerMultiAttackDetailItem : MonoBehaviour
 {
 	public SpriteText layerLabel;
 	public SpriteText rewardLabel;

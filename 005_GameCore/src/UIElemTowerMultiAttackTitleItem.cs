@@ -9,7 +9,7 @@ public class UIElemTowerMultiAttackTitleItem : MonoBehaviour
 
 	public void SetTitle(Int32 fromLayer, Int32 toLayer, Boolean won)
 	{
-		this.titleLabel.Text = LocalText.Format("UIPnlTowerMultiAttackBattleResult_Title", new object[]
+		this.titleLabel.Text = LocalText.GetText("UIPnlTowerMultiAttackBattleResult_Title", new object[]
 		{
 			fromLayer,
 			toLayer

@@ -20,15 +20,15 @@ public class UIElemTowerRankingListLastWeek : MonoBehaviour
 	/// </summary>
 	public void BindLastWeekRecord(PlayerRecord record, Int32 rank, Boolean isLocalPlayer)
 	{
-		UIElemTemplate.Instance.listItemBgTemplate.SetBackground(this.itemBg, isLocalPlayer);
+		UIElemTemplate.Inst.listItemBgTemplate.SetBackground(this.itemBg, isLocalPlayer);
 		this.lineupButton.Hide(isLocalPlayer);
 		if (!isLocalPlayer)
 		{
-			this.lineupButtonText.Text = LocalText.Get("UIPnlTowerRankingListThisWeek_Lineup");
+			this.lineupButtonText.Text = LocalText.GetText("UIPnlTowerRankingListThisWeek_Lineup");
 			this.lineupButton.Data = record.PlayerId;
 		}
 		this.playerName.Text = record.PlayerName;
-		this.playerReachedFloor.Text = LocalText.Format("UIPnlTowerRankingList_CurrentFloor", new object[]
+		this.playerReachedFloor.Text = LocalText.GetText("UIPnlTowerRankingList_CurrentFloor", new object[]
 		{
 			record.Datas[1]
 		});

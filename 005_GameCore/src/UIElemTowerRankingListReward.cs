@@ -19,7 +19,7 @@ public class UIElemTowerRankingListReward : MonoBehaviour
 		this.rankIcon.Hide(rankRewardSectionByStartRank[1] == 0);
 		if (rankRewardSectionByStartRank[1] > 0)
 		{
-			this.rankText.Text = LocalText.Format("UIPnlTowerRankingListReward_RankSection", new object[]
+			this.rankText.Text = LocalText.GetText("UIPnlTowerRankingListReward_RankSection", new object[]
 			{
 				rankRewardSectionByStartRank[0],
 				rankRewardSectionByStartRank[1]
@@ -27,14 +27,14 @@ public class UIElemTowerRankingListReward : MonoBehaviour
 		}
 		else if (rankRewardSectionByStartRank[1] == -1)
 		{
-			this.rankText.Text = LocalText.Format("UIPnlTowerRankingListReward_RankSingle", new object[]
+			this.rankText.Text = LocalText.GetText("UIPnlTowerRankingListReward_RankSingle", new object[]
 			{
 				rankRewardSectionByStartRank[0]
 			});
 		}
 		else if (rankRewardSectionByStartRank[1] == -2)
 		{
-			this.rankText.Text = LocalText.Format("UIPnlTowerRankingListReward_RankLast", new object[]
+			this.rankText.Text = LocalText.GetText("UIPnlTowerRankingListReward_RankLast", new object[]
 			{
 				rankRewardSectionByStartRank[0]
 			});

@@ -13,7 +13,7 @@ public class UIElemWonderlandLevelItem : MonoBehaviour
 
 	public void SetLevel(ClientServerCommon.MineConfig.MineSet mineSet, Int32 playerLevel)
 	{
-		this.textLevel.Text = LocalText.Format("UIDlgWonderlandLevel_LevelRank", new object[]
+		this.textLevel.Text = LocalText.GetText("UIDlgWonderlandLevel_LevelRank", new object[]
 		{
 			mineSet.levelFrom,
 			mineSet.levelTo

@@ -12,15 +12,15 @@ public class UIElemWorldBossAttactInfo : MonoBehaviour
 	public SpriteText playerAvatarDemageLabel;
 
 	/// <summary>
-	/// Damage passes through FormatLargeNumber before it is inserted into the localised text.
+	/// Damage passes through NumberToString before it is inserted into the localised text.
 	/// </summary>
 	public void SetAttackInfo(Int32 iconId, String playerName, Single damage)
 	{
 		this.playerDamageIcon.SetData(iconId);
 		this.playerAvatarNameLabel.Text = playerName;
-		this.playerAvatarDemageLabel.Text = LocalText.Format("UIWorldBoss_LocalPlayerDamage", new object[]
+		this.playerAvatarDemageLabel.Text = LocalText.GetText("UIWorldBoss_LocalPlayerDamage", new object[]
 		{
-			AngleMath.FormatLargeNumber(damage)
+			AttributeTextHelper.NumberToString(damage)
 		});
 	}
 

@@ -18,7 +18,7 @@ public class UIElemWorldRankingItem : MonoBehaviour
 	/// </summary>
 	public void BindRankingWithPercent(PlayerRecord record, Int32 rank, Single total)
 	{
-		Color color = (record.PlayerId != SysLocalDataBase.LocalDataBase.PlayerData.PlayerId) ? ColorTags.PureWhite : ColorTags.Tan;
+		Color color = (record.PlayerId != SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId) ? ColorTags.PureWhite : ColorTags.Tan;
 		this.rankingLvl.Text = rank.ToString();
 		this.rankingName.Text = color + record.PlayerName;
 		this.rankingValue.Text = color + string.Format("{0}({1})", record.Datas[0].ToString(), string.Format("{0:0.##}%", record.Datas[0] / total * 100f));

@@ -24,12 +24,12 @@ public class UIPnlActivityCycleTab : UIModule
         currentCycleLable.Visible = false;
         freeTimesBase.Visible = false;
 
-        CycleInfo cycleinfo = ActivityManager.Instance.GetActivityPhase<PeriodicActivity>().mActivityInfo.CycleInfo;
+        CycleInfo cycleinfo = ActivityManager.Instance.GetActivity<PeriodicActivity>().mActivityInfo.CycleInfo;
         // Cycle number shows as CurrentCycle + 1 while below the reward-set count, otherwise
         // unchanged. With 3 sets: cycle 1 shows 2, cycle 3 shows 3.
-        this.currentCycleLable.Text = LocalText.GetString("UIActivityCycle_CurrentCycle", new object[] { AttributeTextHelper.ToNumberText(cycleinfo.CurrentCycle < ConfigDatabase.DefaultCfg.ActivityConfig.cycleActivity.cycleDoneRewardSetIds.Count ? (cycleinfo.CurrentCycle + 1) : cycleinfo.CurrentCycle) });
+        this.currentCycleLable.Text = LocalText.GetText("UIActivityCycle_CurrentCycle", new object[] { AttributeTextHelper.GetLocalNumber100(cycleinfo.CurrentCycle < ConfigDatabase.DefaultCfg.ActivityConfig.cycleActivity.cycleDoneRewardSetIds.Count ? (cycleinfo.CurrentCycle + 1) : cycleinfo.CurrentCycle) });
 
-        this.freeTimesBase.Text = string.Format("x{0}",ActivityManager.Instance.GetActivityPhase<PeriodicActivity>().mActivityInfo.MiniInfo.LeftFreeTimes);
+        this.freeTimesBase.Text = string.Format("x{0}",ActivityManager.Instance.GetActivity<PeriodicActivity>().mActivityInfo.MiniInfo.LeftFreeTimes);
     }
 
     void OnClickJoinButton(UIButton btn)

@@ -8,6 +8,6 @@ public class UIPnlActivityDailyExchangeTab : UIPnlActivityExchangeTab
     /// </summary>
     public override BasicActivity GetExchangeData()
     {
-        return ActivityManager.Instance.GetActivityPhase<IExcitingActivity>();
+        return ActivityManager.Instance.GetActivity<IExcitingActivity>();
     }
 }

@@ -23,7 +23,7 @@ public class UIPnlActivityFirstGetTab : UIModule
         // Waits one frame, so the list is built only after the caller has returned.
         yield return null;
 
-        foreach (FirstGet firstGet in ActivityManager.Instance.GetActivityPhase<FirstGetActivity>().mActivityInfo.FirstGets)
+        foreach (FirstGet firstGet in ActivityManager.Instance.GetActivity<FirstGetActivity>().mActivityInfo.FirstGets)
         {
             // Skips entries whose ShowTime is later than OpenTime, and entries with an empty or
             // inverted window (OpenTime at or after EndTime).
@@ -32,12 +32,12 @@ public class UIPnlActivityFirstGetTab : UIModule
                 continue;
             }
 
-            UIListItemContainer container = firstGetPool.Allocate().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = firstGetPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemFirstGetItem elem = container.gameObject.GetComponent<UIElemFirstGetItem>();
 
             elem.SetFirstGetData(firstGet);
             container.Data = elem;
-            firstGetList.AddItem(container);
+            firstGetList.InsertItem(container);
         }
     }
 
@@ -45,15 +45,15 @@ public class UIPnlActivityFirstGetTab : UIModule
     {
         if (bResult)
         {
-            SysUIEnv.UIManager.Current.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlActivityFirstGetTab_RewardGot") });
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlActivityFirstGetTab_RewardGot") });
         }
         else
         {
-            SysUIEnv.UIManager.Current.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlActivityFirstGetTab_RewardNotGot") });
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlActivityFirstGetTab_RewardNotGot") });
         }
         
         // Every item with a matching id is updated, not just the first.
-        for (int i = 0; i < firstGetList.ItemCount; ++i)
+        for (int i = 0; i < firstGetList.Count; ++i)
         {
             UIListItemContainer container = firstGetList.GetItem(i) as UIListItemContainer;
             if (container == null)
@@ -74,11 +74,11 @@ public class UIPnlActivityFirstGetTab : UIModule
 
         firstGetList.ClearList(false);
 
-        if (ActivityManager.Instance.GetActivityPhase<FirstGetActivity>().mActivityInfo.FirstGets != null)
+        if (ActivityManager.Instance.GetActivity<FirstGetActivity>().mActivityInfo.FirstGets != null)
         {
             // Data is dropped on hide, so a later FillList adds nothing until FirstGets is filled
             // again.
-            ActivityManager.Instance.GetActivityPhase<FirstGetActivity>().mActivityInfo.FirstGets.Clear();
+            ActivityManager.Instance.GetActivity<FirstGetActivity>().mActivityInfo.FirstGets.Clear();
         }
 
         base.OnHide();
@@ -91,14 +91,14 @@ public class UIPnlActivityFirstGetTab : UIModule
         }
         // nextUpdateTime starts at DateTime.MinValue, so the first visible frame updates at once.
         // After that, countdowns refresh at most once per second of server time.
-        if (SysLocalDataBase.LocalDataBase.LocalData.CurServerTime < this.nextUpdateTime)
+        if (SysLocalDataBase.LocalDataBase.ServerTime.Now < this.nextUpdateTime)
         {
             return;
         }
 
-        long time = SysLocalDataBase.LocalDataBase.LocalData.CurServerTimeStamp;
+        long time = SysLocalDataBase.LocalDataBase.ServerTime.CurServerTimeStamp;
         
-        for (int i = 0; i < firstGetList.ItemCount; ++i)
+        for (int i = 0; i < firstGetList.Count; ++i)
         {
             UIListItemContainer container = firstGetList.GetItem(i) as UIListItemContainer;
             if (container == null)
@@ -109,6 +109,6 @@ public class UIPnlActivityFirstGetTab : UIModule
             elem.UpdateTimeState(time);
         }
 
-        this.nextUpdateTime = SysLocalDataBase.LocalDataBase.LocalData.CurServerTime.AddSeconds(1.0);
+        this.nextUpdateTime = SysLocalDataBase.LocalDataBase.ServerTime.Now.AddSeconds(1.0);
     }
 }

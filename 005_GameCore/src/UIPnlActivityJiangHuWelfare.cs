@@ -70,8 +70,8 @@ public class UIPnlActivityJiangHuWelfare : UIModule
 
     void UpdateJiangHuWelfare()
     {
-        long closeTime = ActivityManager.Instance.GetActivityPhase<JiangHuWelfareActivity>().mActivityInfo.CloseTime;
-        long currentTime = SysLocalDataBase.LocalDataBase.LocalData.CurServerTimeStamp;
+        long closeTime = ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mActivityInfo.CloseTime;
+        long currentTime = SysLocalDataBase.LocalDataBase.ServerTime.CurServerTimeStamp;
         // Past the activity's overall close time, only the closed tip shows, whatever the reward
         // data holds.
         if(closeTime < currentTime)
@@ -117,8 +117,8 @@ public class UIPnlActivityJiangHuWelfare : UIModule
            activityOpen.SetActive(true);
         }
 
-        JiangHuWelfareMiniInfo welfareMiniInfo = ActivityManager.Instance.GetActivityPhase<JiangHuWelfareActivity>().mActivityInfo;
-        this.textDailyRefreshTime.Text = LocalText.GetString("UIPnlActivityJiangHuWelfare_DailyRefresh", new object[] { LocalText.GetString(welfareMiniInfo.RefreshTime) });    //刷新;          
+        JiangHuWelfareMiniInfo welfareMiniInfo = ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mActivityInfo;
+        this.textDailyRefreshTime.Text = LocalText.GetText("UIPnlActivityJiangHuWelfare_DailyRefresh", new object[] { LocalText.GetText(welfareMiniInfo.RefreshTime) });    //刷新;          
       
         string strDesc = crtWelfareData.Description;
         // Turns literal backslash-n pairs in the data into real line breaks.
@@ -126,7 +126,7 @@ public class UIPnlActivityJiangHuWelfare : UIModule
         this.textActivityTime.Text = strDesc;
 
         // mGet picks between the claim button and the claimed flag.
-        if(!ActivityManager.Instance.GetActivityPhase<JiangHuWelfareActivity>().mGet)
+        if(!ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mGet)
         {
             btnGet.Visible = true;
             textBtnGet.Visible = true;
@@ -146,13 +146,13 @@ public class UIPnlActivityJiangHuWelfare : UIModule
         // consumables.
         for(int i=0;i<rewardsCount;++i)
         {
-            bool activeInHierarchy = rewardLayout.SetChildWidgetActive(rewards[i].gameObject,false);
-            rewards[i].SetIcon(rewardsContent[i].Id,rewardsContent[i].Amount);
+            bool activeInHierarchy = rewardLayout.HideChildObject(rewards[i].gameObject,false);
+            rewards[i].SetData(rewardsContent[i].Id,rewardsContent[i].Amount);
             rewards[i].border.Data = rewardsContent[i].Id;
         }
         for(int i=rewardsCount;i<4;++i)
         {
-            rewardLayout.SetChildWidgetActive(rewards[i].gameObject,true);
+            rewardLayout.HideChildObject(rewards[i].gameObject,true);
         }
         // OnClickBtnGet casts Data back to int, so the value stored here must stay an int.
         btnGet.Data = jiangHuWelfare.ClaimGoodId;
@@ -160,7 +160,7 @@ public class UIPnlActivityJiangHuWelfare : UIModule
 
     public void ShowRewardTip(Reward reward)
     {
-        SysUIEnv.UIManager.Current.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlActivityJiangHuWelfare_RewardDesc", new object[] { SysLocalDataBase.GetAssetString(reward, false) }) });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlActivityJiangHuWelfare_RewardDesc", new object[] { SysLocalDataBase.GetAssetString(reward, false) }) });
         // Refreshes the panel so the button and flag follow the new claim state.
         UpdateJiangHuWelfare();
     }

@@ -48,13 +48,13 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         // Only the first configured card is used, both for display here and for the purchase
         // request.
         ClientServerCommon.MonthCardConfig.MonthCard _monthCard = ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.monthCards[0];
-        costIcon.InitByAssetItemData(_monthCard.moneyCost.id);
-        halfmaxQuotaIcon.InitByAssetItemData(_monthCard.moneyCost.id);
-        maxQuotaIcon.InitByAssetItemData(_monthCard.moneyCost.id);
-        quotaIcon.InitByAssetItemData(_monthCard.moneyCost.id);
+        costIcon.SetData(_monthCard.moneyCost.id);
+        halfmaxQuotaIcon.SetData(_monthCard.moneyCost.id);
+        maxQuotaIcon.SetData(_monthCard.moneyCost.id);
+        quotaIcon.SetData(_monthCard.moneyCost.id);
         costValue.Text = _monthCard.moneyCost.count.ToString();
 
-        rewardIcon.InitByAssetItemData(_monthCard.dailyReward.id);
+        rewardIcon.SetData(_monthCard.dailyReward.id);
         rewardValue.Text = _monthCard.dailyReward.count.ToString();
 
         // Integer division: an odd maxQuota shows the lower half. For example, 601 shows 300.
@@ -63,12 +63,12 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         explainText.Text = ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.explain;
         RefreshProgressBar(num);
 
-        monthcardinfos = ActivityManager.Instance.GetModule<MonthCardActivity>().MonthCardDataInfo.OneMonthCardMiniInfos;
+        monthcardinfos = ActivityManager.Instance.GetActivity<MonthCardActivity>().MonthCardDataInfo.OneMonthCardMiniInfos;
         // With no card info the panel shows the buy state. Otherwise only the first entry drives
         // the display.
         if (monthcardinfos.Count <= 0)
         {
-            costText.Text = LocalText.GetStringById("UIPnlActivityMonthCard_Tip");
+            costText.Text = LocalText.GetText("UIPnlActivityMonthCard_Tip");
             title.SetActive(true);
             endTimeText.Hide(true);
 
@@ -91,30 +91,30 @@ public partial class UIPnlActivityMonthCardTab : UIModule
             // At or above the quota the bar is pinned to full and the text shows maxQuota, so
             // overspending never draws past the end. A maxQuota of 0 takes this branch for any
             // non-negative num.
-            rechargeProgress.Percent = (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
+            rechargeProgress.Value = (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
         }
         else
         {
             currentQuotaText.Text = num.ToString();
             // Here num is below maxQuota, so the ratio stays under 1. For example, num 300 with a
             // maxQuota of 600 gives 0.5.
-            rechargeProgress.Percent = (float)num / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
+            rechargeProgress.Value = (float)num / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
         }
     }
-    public override void OnInitialize()
+    public override void OnLoad()
     {
-        base.OnInitialize();
+        base.OnLoad();
         
         // Stamps the current time before the first refresh, so UpdateTime only fires after the day
         // changes.
-        refreshTime = SysLocalDataBase.LocalDataBase.LocalData.NowTime;
+        refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
         bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
     }
 
     public void UpdateMonthCardInfo(OneMonthCardMiniInfo info)
     {
-        monthcardinfos = ActivityManager.Instance.GetModule<MonthCardActivity>().MonthCardDataInfo.OneMonthCardMiniInfos;
+        monthcardinfos = ActivityManager.Instance.GetActivity<MonthCardActivity>().MonthCardDataInfo.OneMonthCardMiniInfos;
         for (int i = 0; i < monthcardinfos.Count; i++)
         {
             // An entry with the same id is replaced in place. Otherwise the info is appended, so
@@ -126,7 +126,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
                 
                 // Restamping refreshTime keeps UpdateTime from sending another refresh until the
                 // day changes. The append path below leaves the stamp unchanged.
-                refreshTime = SysLocalDataBase.LocalDataBase.LocalData.NowTime;
+                refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
                 return;
             }
         }
@@ -143,15 +143,15 @@ public partial class UIPnlActivityMonthCardTab : UIModule
     }
     public void OnPickRewardSuccess(OneMonthCardMiniInfo info)
     {
-        SysUIEnv.UIManager.PanelManager.ShowPanel(typeof(UIPnlTipFlow), LocalText.GetStringById("MONTHCARD_PICK_REWARD_SUCCESS"));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("MONTHCARD_PICK_REWARD_SUCCESS"));
         // The claim counts as a refresh for the day-change check.
-        refreshTime = SysLocalDataBase.LocalDataBase.LocalData.NowTime;
+        refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         SetMonthCardInfo(info);
     }
 
     bool CloseAwardPanel(object param)
     {
-        SysUIEnv.UIManager.UnLoadDialog(_UIType.UIPnlActivityMonthCard);
+        SysUIEnv.UIManager.HideUIModule(_UIType.UIPnlActivityMonthCard);
         return true;
     }
 
@@ -160,12 +160,12 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         monthCardMIniInfo = info;
         // A DeadTime of 0 is not treated as expired, so it falls through to the active-card
         // layout. Only a positive DeadTime at or before now shows the buy layout again.
-        if (monthCardMIniInfo.DeadTime <= SysLocalDataBase.LocalDataBase.LocalData.NowTime && monthCardMIniInfo.DeadTime > 0)
+        if (monthCardMIniInfo.DeadTime <= SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds && monthCardMIniInfo.DeadTime > 0)
         {
             buyBtn.Hide(false);
             getRewardBtn.Hide(true);
             received.Hide(true);
-            costText.Text = LocalText.GetStringById("UIPnlActivityMonthCard_Tip");
+            costText.Text = LocalText.GetText("UIPnlActivityMonthCard_Tip");
             title.SetActive(true);
             endTimeText.Hide(true);
             return;
@@ -176,11 +176,11 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         // Days left rounds up: remaining milliseconds / 86,400,000, plus 1. With 36 hours left, 36
         // / 24 = 1 (integer division), + 1 = 2 days. With 10 minutes left, the result is 1, so the
         // last partial day still shows as one day.
-        long endTimeDay = ((monthCardMIniInfo.DeadTime - SysLocalDataBase.LocalDataBase.LocalData.NowTime) / (1000) / 60 / 60 / 24) + 1 ;
-        endTimeText.Text = LocalText.GetStringById("UIPnlActivityMonthCard_DeadTime", endTimeDay);
+        long endTimeDay = ((monthCardMIniInfo.DeadTime - SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds) / (1000) / 60 / 60 / 24) + 1 ;
+        endTimeText.Text = LocalText.GetText("UIPnlActivityMonthCard_DeadTime", endTimeDay);
         // The reward button shows only when the last pick was on an earlier calendar day than now,
         // so the claim limit is once per date, not once per 24 hours.
-        bool getReward = SysLocalDataBase.LocalDataBase.LocalData.GetTimeStr(monthCardMIniInfo.LastPickTime).Date != SysLocalDataBase.LocalDataBase.LocalData.NowDateTime.Date;
+        bool getReward = SysLocalDataBase.LocalDataBase.ServerTime.ToDateTime(monthCardMIniInfo.LastPickTime).Date != SysLocalDataBase.LocalDataBase.ServerTime.Now.Date;
         if (getReward)
         {            
             buyBtn.Hide(true);
@@ -212,19 +212,19 @@ public partial class UIPnlActivityMonthCardTab : UIModule
 
     void UpdateTime()
     {
-        DateTime time = SysLocalDataBase.LocalDataBase.LocalData.GetTimeStr(refreshTime);
+        DateTime time = SysLocalDataBase.LocalDataBase.ServerTime.ToDateTime(refreshTime);
         // Compares only the day of month, not the full date. A refresh stamped on the same day
         // number of another month counts as the same day and sends no request.
-        if (time.Day == SysLocalDataBase.LocalDataBase.LocalData.NowDateTime.Day)
+        if (time.Day == SysLocalDataBase.LocalDataBase.ServerTime.Now.Day)
             return;
         bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
-        refreshTime = SysLocalDataBase.LocalDataBase.LocalData.NowTime;
+        refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
     }
 
     bool CloseMessageDialog(object param)
     {
-        SysUIEnv.UIManager.HideDialog(typeof(UIDlgMessage));
+        SysUIEnv.UIManager.HideUIModule(typeof(UIDlgMessage));
         return true;
     }
 
@@ -249,7 +249,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
 
     void OnGetRuleClick(UIButton btn)
     {
-        bool bSuccess = SysUIEnv.UIManager.ShowDialog(typeof(UIDlgMonthCardRuleTips));
+        bool bSuccess = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgMonthCardRuleTips));
     }
 
 }

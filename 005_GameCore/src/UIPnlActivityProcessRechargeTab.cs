@@ -20,12 +20,12 @@ public partial class UIPnlActivityProcessRechargeTab : UIPnlActivityProcessTabBa
 
     #region Override UIModule
 
-    public override bool Enter(_UILayer layer, params object[] param)
+    public override bool OnShow(_UILayer layer, params object[] param)
     {
-        if (!base.Enter(layer, param))
+        if (!base.OnShow(layer, param))
             return false;
 
-        tipLabel.Text = LocalText.GetString("UIPnlActivityProcessRechargeTab_Tip");
+        tipLabel.Text = LocalText.GetText("UIPnlActivityProcessRechargeTab_Tip");
 
         int rechargeType =  ConfigDatabase.DefaultCfg.AppleGoodConfig.rechargeType;
         int rechargeCoinFontIdx;
@@ -41,7 +41,7 @@ public partial class UIPnlActivityProcessRechargeTab : UIPnlActivityProcessTabBa
                 rechargeCoinFontIdx = 0;
                 break;
         }
-        rechargeCoin.SetFontIndex(rechargeCoinFontIdx);
+        rechargeCoin.SetState(rechargeCoinFontIdx);
         // Both offset arrays are indexed by font index, so each needs at least two entries, one
         // per recharge type.
         rechargeCoin.SetTextOffset(alreadyRechargeRegionx[rechargeCoinFontIdx], alreadyRechargeRegiony[rechargeCoinFontIdx]);
@@ -65,7 +65,7 @@ public partial class UIPnlActivityProcessRechargeTab : UIPnlActivityProcessTabBa
     {
         get
         {
-            return ActivityManager.Instance.GetActivityContent<SceneActivityAccumulate>().Data.Accumulates;
+            return ActivityManager.Instance.GetActivity<SceneActivityAccumulate>().Data.Accumulates;
         }
     }
 
@@ -73,7 +73,7 @@ public partial class UIPnlActivityProcessRechargeTab : UIPnlActivityProcessTabBa
     {
         get
         {
-            return ActivityManager.Instance.GetActivityContent<SceneActivityAccumulate>().Data.CloseTime;
+            return ActivityManager.Instance.GetActivity<SceneActivityAccumulate>().Data.CloseTime;
         }
     }
 

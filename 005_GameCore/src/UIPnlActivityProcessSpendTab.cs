@@ -9,12 +9,12 @@ public partial class UIPnlActivityProcessSpendTab : UIPnlActivityProcessTabBase
 {
     #region Override UIModule
 
-    public override bool Enter(_UILayer layer, params object[] param)
+    public override bool OnShow(_UILayer layer, params object[] param)
     {
-        if (!base.Enter(layer, param))
+        if (!base.OnShow(layer, param))
             return false;
 
-        tipLabel.Text = LocalText.GetString("UIPnlActivityProcessSpendTab_Tip");
+        tipLabel.Text = LocalText.GetText("UIPnlActivityProcessSpendTab_Tip");
         return true;
     }
 
@@ -37,7 +37,7 @@ public partial class UIPnlActivityProcessSpendTab : UIPnlActivityProcessTabBase
     {
         get
         {
-            return ActivityManager.Instance.GetActivityContent<SceneActivityConsume>().SceneActivityAccumulate.Accumulates;
+            return ActivityManager.Instance.GetActivity<SceneActivityConsume>().SceneActivityAccumulate.Accumulates;
         }
     }
 
@@ -45,7 +45,7 @@ public partial class UIPnlActivityProcessSpendTab : UIPnlActivityProcessTabBase
     {
         get
         {
-            return ActivityManager.Instance.GetActivityContent<SceneActivityConsume>().SceneActivityAccumulate.CloseTime;
+            return ActivityManager.Instance.GetActivity<SceneActivityConsume>().SceneActivityAccumulate.CloseTime;
         }
     }
 

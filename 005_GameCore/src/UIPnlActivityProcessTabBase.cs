@@ -8,7 +8,7 @@ using WeldaNix.ClientClass;
 using GameCore;
 
 /// <summary>
-/// Shared milestone tab: it requests data on Enter, redraws rows whenever UpdateDoneCount is
+/// Shared milestone tab: it requests data on OnShow, redraws rows whenever UpdateDoneCount is
 /// called, and refreshes the countdown once per server second.
 /// </summary>
 public abstract class UIPnlActivityProcessTabBase : UIModule
@@ -55,16 +55,16 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         return true;
     }
 
-    public override bool Enter(_UILayer layer, params object[] param)
+    public override bool OnShow(_UILayer layer, params object[] param)
     {
-        if (!base.Enter(layer, param))
+        if (!base.OnShow(layer, param))
             return false;
 
         InitTab();
 
         // Setting this to the current server time makes the first Update refresh the countdown at
         // once.
-        nextUpdateTime = SysLocalDataBase.LocalDataBase.LocalData.ServerTime;
+        nextUpdateTime = SysLocalDataBase.LocalDataBase.ServerTime.Now;
 
         OnReqActivityList();
 
@@ -77,9 +77,9 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         base.OnHide();
     }
 
-    public override void StartFillingList()
+    public override void OnShow()
     {
-        base.StartFillingList();
+        base.OnShow();
         StartCoroutine("FillList");
     }
 
@@ -91,7 +91,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
     protected void StopFillingList()
     {
         StopCoroutine("FillList");
-        itemList.Clear(false);
+        itemList.ClearList(false);
         // Resets the total so a later redraw cannot show the previous visit's progress.
         doneCount = 0;
         doneCountChanged = false;
@@ -104,7 +104,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         if (!IsLoaded)
             return;
 
-        UpdateWithTime(SysLocalDataBase.LocalDataBase.LocalData.ServerTime);
+        UpdateWithTime(SysLocalDataBase.LocalDataBase.ServerTime.Now);
 	}
 
     #endregion
@@ -114,7 +114,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
     protected void OnRechargeClick(UIButton btn)
     {
         //跳转到充值界面
-        SysUIEnv.UIManager.ShowPage(_UIType.UIPnlShop);
+        SysUIEnv.UIManager.ShowUIModule(_UIType.UIPnlShop);
     }
     #endregion
 
@@ -153,9 +153,9 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         
         RefreshCountDown();
 
-        doneAmountLabel.Text = AttributeTextHelper.ToNumberText(doneCount);
+        doneAmountLabel.Text = AttributeTextHelper.GetLocalNumber100(doneCount);
         // When hidden, only the label is updated; the list is rebuilt on the next
-        // StartFillingList.
+        // OnShow.
         if (IsHide) return;
 
         // The running fill is stopped first so two coroutines never add rows to the same list.
@@ -169,7 +169,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
     {
         yield return null;//yield this once or the list size setup in OnEnable() lost effect
 
-        itemList.Clear(false);
+        itemList.ClearList(false);
 
         // Each row gets the previous tier, its own tier and the next tier; for Money 100,300,600
         // the rows get (0,100,300), (100,300,600), (300,600,0).
@@ -178,7 +178,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         for (int i = 0; i < AccumulateList.Count; ++i)
         {
             // 显示金额
-            UIListItemContainer container = processItemPool.AddItem().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = processItemPool.AllocateItem().GetComponent<UIListItemContainer>();
             if (container == null)
                 continue;
 
@@ -211,7 +211,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
             }
             processItem.SetValues(currentNum, targetNum, nextNum, doneCount, GetTabType(), AccumulateList[i]);
             container.Data = processItem;
-            itemList.AddItem(container);
+            itemList.InsertItem(container);
         }
     }
 
@@ -232,7 +232,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
     {
         // Close time and server time are both in milliseconds; dividing by 1000 gives whole
         // seconds left.
-        long left = (ActivityCloseTime - SysLocalDataBase.LocalDataBase.LocalData.ServerTimeMillis) / 1000;
+        long left = (ActivityCloseTime - SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds) / 1000;
         //开启了就要显示倒计时
         countDownObject.SetActive(left > 0);
         //关闭了就要关闭自身
@@ -246,9 +246,9 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
 
         if (left <= 0)
         {
-            closeLabel.Text = LocalText.GetString("UIPnlActivityProcessRechargeTab_Closed");
+            closeLabel.Text = LocalText.GetText("UIPnlActivityProcessRechargeTab_Closed");
             // An ended event shows no rows, only the closed text.
-            itemList.Clear(false);
+            itemList.ClearList(false);
             return;
         }
         closeLabel.Text = "";
@@ -257,15 +257,15 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         {
             // With left 90061, this shows 1 day and 1 hour; exactly 86400 seconds falls through to
             // the hour format.
-            leftTimeStr = LocalText.Format(leftTimeStr, LocalText.Format("UIPnlActivityProcessBase_LeftTimeDH", left / 24 / 3600, left % (24 * 3600) / 3600), false);
+            leftTimeStr = LocalText.Format(leftTimeStr, LocalText.GetText("UIPnlActivityProcessBase_LeftTimeDH", left / 24 / 3600, left % (24 * 3600) / 3600), false);
         }
         else if (left > 3600) // hour
         {
-            leftTimeStr = LocalText.Format(leftTimeStr, LocalText.Format("UIPnlActivityProcessBase_LeftTimeHM", left / 3600, left % 3600 / 60), false);
+            leftTimeStr = LocalText.Format(leftTimeStr, LocalText.GetText("UIPnlActivityProcessBase_LeftTimeHM", left / 3600, left % 3600 / 60), false);
         }
         else
         {
-            leftTimeStr = LocalText.Format(leftTimeStr, LocalText.Format("UIPnlActivityProcessBase_LeftTimeMS", left / 60, left % 60), false);
+            leftTimeStr = LocalText.Format(leftTimeStr, LocalText.GetText("UIPnlActivityProcessBase_LeftTimeMS", left / 60, left % 60), false);
         }
 
         // The label is only reassigned when the text changes, so unchanged seconds do not redraw

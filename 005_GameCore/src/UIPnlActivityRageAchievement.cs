@@ -72,8 +72,8 @@ public class UIPnlActivityRageAchievement : UIModule
     void StopFillList()
     {
         StopCoroutine("FillList");
-        taskList.Clear(false);
-        taskList.ListPosition = 0;
+        taskList.ClearList(false);
+        taskList.ScrollPosition = 0;
     }
 
     /// <summary>
@@ -104,7 +104,7 @@ public class UIPnlActivityRageAchievement : UIModule
             UpdateBeanMask(true);
         }
 
-        textBaoDouValue.Text = LocalText.Format("UIPnlActivityRageAchievement_BeanBarValue", curScore, maxScore);
+        textBaoDouValue.Text = LocalText.GetText("UIPnlActivityRageAchievement_BeanBarValue", curScore, maxScore);
         // If maxRageValue is 0 this divides by zero and the bar value is not a number.
         barBeanValue.Value = (float)curScore / (float)maxScore;
     }
@@ -150,17 +150,17 @@ public class UIPnlActivityRageAchievement : UIModule
     /// </summary>
     void UpdateCloseTime()
     {
-        long closeTime = ActivityManager.Instance.GetActivityContent<SceneActivityRageActivity>().Data.CloseTime;
-        long curTime = SysLocalDataBase.LocalDataBase.LocalData.ServerTimeMillis;
+        long closeTime = ActivityManager.Instance.GetActivity<SceneActivityRageActivity>().Data.CloseTime;
+        long curTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         if (closeTime > curTime)
         {
 
-            textRestTime.Text = LocalText.Format(closeTime - curTime);
+            textRestTime.Text = LocalText.GetText(closeTime - curTime);
         }
         else
         {
             // An ended event shows zero instead of a negative time.
-            textRestTime.Text = LocalText.Format(0L);
+            textRestTime.Text = LocalText.GetText(0L);
         }
     }
 
@@ -185,9 +185,9 @@ public class UIPnlActivityRageAchievement : UIModule
         for (int i = 0; i < quests.Count; ++i)
         {
             // Items come from the pool; StopFillList clears the list before each new fill.
-            UIElemActivityRageAchievementItem item = taskPool.AddItem().GetComponent<UIElemActivityRageAchievementItem>();
+            UIElemActivityRageAchievementItem item = taskPool.AllocateItem().GetComponent<UIElemActivityRageAchievementItem>();
             item.UpdateData(quests[i]);
-            taskList.AddItem(item.container);
+            taskList.InsertItem(item.container);
         }
     }
 
@@ -208,29 +208,29 @@ public class UIPnlActivityRageAchievement : UIModule
 
     void OnBeanClick(UIButton btn)
     {
-        string title = LocalText.GetString("UIPnlActivityRageAchievement_BeanPreView_Title");
-        string tips = LocalText.GetString("UIPnlActivityRageAchievement_BeanPreView_Tips");
+        string title = LocalText.GetText("UIPnlActivityRageAchievement_BeanPreView_Title");
+        string tips = LocalText.GetText("UIPnlActivityRageAchievement_BeanPreView_Tips");
         List<UIDlgShopGiftPreview.sGiftData> giftDatas = new List<UIDlgShopGiftPreview.sGiftData>();
         giftDatas.Add(new UIDlgShopGiftPreview.sGiftData(ConfigDatabase.DefaultCfg.ActivityConfig.rageActivity.rewards));
-        SysUIEnv.UIManager.ShowPage(_UIType.UIDlgShopGiftPreview, giftDatas, title, tips, LocalText.GetString("UIPnlActivityRageAchievement_BeanPreView_BtnText"), this, "OnPreViewOKClick");
+        SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, giftDatas, title, tips, LocalText.GetText("UIPnlActivityRageAchievement_BeanPreView_BtnText"), this, "OnPreViewOKClick");
 
     }
 
     void OnItemClick(UIButton btn)
     {
-        string title = LocalText.GetString("UIPnlActivityRageAchievement_TaskPreView_Title");
-        string tips = LocalText.GetString("UIPnlActivityRageAchievement_TaskPreView_Tips");
+        string title = LocalText.GetText("UIPnlActivityRageAchievement_TaskPreView_Title");
+        string tips = LocalText.GetText("UIPnlActivityRageAchievement_TaskPreView_Tips");
         List<UIDlgShopGiftPreview.sGiftData> giftDatas = new List<UIDlgShopGiftPreview.sGiftData>();
         // Each task button must carry its reward list in Data for this cast to work.
         giftDatas.Add(new UIDlgShopGiftPreview.sGiftData((List<ClientServerCommon.Reward>)btn.Data));
-        bool result = SysUIEnv.UIManager.ShowPage(_UIType.UIDlgShopGiftPreview, giftDatas, title, tips, LocalText.GetString("UIPnlActivityRageAchievement_TaskPreView_BtnText"), this, "OnPreViewOKClick");
+        bool result = SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, giftDatas, title, tips, LocalText.GetText("UIPnlActivityRageAchievement_TaskPreView_BtnText"), this, "OnPreViewOKClick");
     }
 
     void OnPreViewOKClick(UIButton btn)
     {
-        if (SysUIEnv.UIManager.IsExist(typeof(UIDlgShopGiftPreview)))
+        if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgShopGiftPreview)))
         {
-            SysUIEnv.UIManager.HideDialog(typeof(UIDlgShopGiftPreview));
+            SysUIEnv.UIManager.HideUIModule(typeof(UIDlgShopGiftPreview));
         }
     }
 

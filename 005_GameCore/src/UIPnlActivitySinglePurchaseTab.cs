@@ -43,8 +43,8 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     public void ResetList()
     {
         StopCoroutine("FillList");
-        rewardlist.Clear(false);
-        rewardlist.ScrollToPosition(0f);
+        rewardlist.ClearList(false);
+        rewardlist.ScrollListTo(0f);
         StartCoroutine("FillList");
     }
 
@@ -54,14 +54,14 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     /// <param name="sinfo"></param>
     public void OnPurchaseSuccess(SinglePurchaseInfo sinfo)
     {
-        bool result = SysUIEnv.UIManager.TipLayer.Show(typeof(UIPnlTipFlow), LocalText.GetString("UIPnlActivitySinglePurchaseTab_Success"));
+        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlActivitySinglePurchaseTab_Success"));
 
         UpdateItem(sinfo);
     }
 
-    public override void StartFillingList()
+    public override void OnShow()
     {
-        base.StartFillingList();
+        base.OnShow();
 
         //刷新界面
         if (reset)
@@ -86,7 +86,7 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
             return;
         }
 
-        UpdateActivityTime(SysLocalDataBase.LocalDataBase.LocalData.ServerTimeMillis);
+        UpdateActivityTime(SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds);
         updateTime = DEFAULT_REFRESH_UI_DELTA;
     }
 
@@ -95,12 +95,12 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     /// </summary>
     void UpdateActivityTime(long cur)
     {
-        ActivitySinglePurchase activity = ActivityManager.Instance.GetActivityContent<ActivitySinglePurchase>();
+        ActivitySinglePurchase activity = ActivityManager.Instance.GetActivity<ActivitySinglePurchase>();
         // When CloseTime equals the current time, this shows a zero remaining time; after that the
         // text is cleared.
         if (activity.Data.CloseTime >= cur)
         {
-            endtime.Text = LocalText.Format("UIPnlActivitySinglePurchaseTab_EndTime", LocalText.Format(activity.Data.CloseTime - cur));
+            endtime.Text = LocalText.GetText("UIPnlActivitySinglePurchaseTab_EndTime", LocalText.GetText(activity.Data.CloseTime - cur));
         }
         else
         {
@@ -132,7 +132,7 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
                 
         }
 
-        for (int i = 0; i < rewardlist.ListItemCount; ++i )
+        for (int i = 0; i < rewardlist.Count; ++i )
         {
 
             UIListItemContainer container = rewardlist.GetItem(i) as UIListItemContainer;
@@ -142,7 +142,7 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
             // shows the bare number; only the first matching row is updated.
             if( temp.Equals((sinfo.MoneyAmount*result).ToString()))
             {
-                item.UpdateData(sinfo);
+                item.Bind(sinfo);
                 return;
             } 
 
@@ -154,14 +154,14 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     {
         yield return null;
 
-        List<SinglePurchaseInfo> cumulates = ActivityManager.Instance.GetActivityContent<ActivitySinglePurchase>().SingelPurchaseInfoList;
+        List<SinglePurchaseInfo> cumulates = ActivityManager.Instance.GetActivity<ActivitySinglePurchase>().SingelPurchaseInfoList;
         foreach (var cumulate in cumulates )
         {
-            UIListItemContainer container = RewardPool.AddItem().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = RewardPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemSinglePurchaseItem item = container.gameObject.GetComponent<UIElemSinglePurchaseItem>();
-            item.UpdateData(cumulate);
+            item.Bind(cumulate);
             container.Data = item;
-            rewardlist.AddItem(container);
+            rewardlist.InsertItem(container);
         }
     }
 
@@ -173,13 +173,13 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     {
         reset = true;
         //跳转到充值界面
-        bool result = SysUIEnv.UIManager.ShowPage(_UIType.UIPnlShop);
+        bool result = SysUIEnv.UIManager.ShowUIModule(_UIType.UIPnlShop);
     }
 
     void OnIconClick(UIButton btn)
     {
         // Icon buttons must carry an int id in Data.
-        bool result = LocalText.ShowIcon((int)btn.Data);
+        bool result = LocalText.ShowAssetTip((int)btn.Data);
     }
     #endregion
 }

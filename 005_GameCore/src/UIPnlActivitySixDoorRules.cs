@@ -33,7 +33,7 @@ public class UIPnlActivitySixDoorRules : UIModule
     void ClearList()
     {
         StopCoroutine("FillList");
-        rulelist.Clear(false);
+        rulelist.ClearList(false);
         rulelist.ScrollListTo(0f);
     }
 
@@ -49,7 +49,7 @@ public class UIPnlActivitySixDoorRules : UIModule
             UIListItemContainer item = pool.AllocateComponent<UIListItemContainer>();
             UIElemActivityRuleItem itemScript = item.gameObject.GetComponent<UIElemActivityRuleItem>();
             itemScript.ShowRuleDesc(config);
-            rulelist.Add(item);
+            rulelist.InsertItem(item);
         }
     }
 

@@ -34,7 +34,7 @@ public class UIPnlActivityTreasureBowlTab : UIModule
 
     void ClearList()
     {
-        recordList.Clear(false);
+        recordList.ClearList(false);
         recordList.ScrollListTo(0f);
     }
 
@@ -55,13 +55,13 @@ public class UIPnlActivityTreasureBowlTab : UIModule
 	
     private void Update()
     {
-        if (!IsLoaded() || ActivityManager.Instance == null)
+        if (!IsLoaded || ActivityManager.Instance == null)
         {
             return;
         }
         if (ActivityManager.Instance.GetActivity<TreasureBowlActivity>() != null)
         {
-            long time = SysLocalDataBase.LocalDataBase.LocalData.tick;
+            long time = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
             long endTime = ActivityManager.Instance.GetActivity<TreasureBowlActivity>().EntireData.CloseTime;
             if (time < endTime)
             {
@@ -75,8 +75,8 @@ public class UIPnlActivityTreasureBowlTab : UIModule
             	if (lastSec != (endTime - time) / 1000)
             	{
                     lastSec = (endTime - time) / 1000;
-                    activityTimeLabel.Text = LocalText.FormatString("UIActivityTreasureBowl_EndTime", 
-                        ColorTags.BrownYellow, LocalText.SecondToStr(endTime - time));
+                    activityTimeLabel.Text = LocalText.GetText("UIActivityTreasureBowl_EndTime", 
+                        ColorTags.BrownYellow, LocalText.GetText(endTime - time));
             	}
             }
             else 
@@ -92,7 +92,7 @@ public class UIPnlActivityTreasureBowlTab : UIModule
                 if (!closeSet)
                 {
                     closeSet = true;
-                    activityTimeLabel.Text = LocalText.FormatString("UIActivityTreasureBowl_Close", ColorTags.Red);
+                    activityTimeLabel.Text = LocalText.GetText("UIActivityTreasureBowl_Close", ColorTags.Red);
                 }
             }
         }
@@ -126,11 +126,11 @@ public class UIPnlActivityTreasureBowlTab : UIModule
         messageIndex %= recordMessages.Count;
         var item = recordPool.AllocateComponent<UIListItemContainer>();
         item.Text = recordMessages[messageIndex];
-        recordList.Add(item);
+        recordList.InsertItem(item);
         
         // Slides the new item in over 1.6 s (1 + 0.5 × 1.2), matching the minimum stay time used
         // below.
-        recordList.ScrollListTo(item, 1f + 0.5f * 1.2f, UIAlignment.AnchorType.Left, ADD_SPACE);
+        recordList.ScrollToItem(item, 1f + 0.5f * 1.2f, UIAlignment.AnchorType.Left, ADD_SPACE);
         ++messageIndex;
 
         // Holds the message for at least 4 s before it scrolls out.
@@ -139,12 +139,12 @@ public class UIPnlActivityTreasureBowlTab : UIModule
 
     private void ScrollMessage()
     {
-        if (!IsLoaded())
+        if (!IsLoaded)
         {
             return;
         }
         float scrollDis = 100f;
-        if (recordList.itemCount != 0)
+        if (recordList.Count != 0)
         {
           
             UIListItemContainer item = recordList.GetItem(0) as UIListItemContainer;
@@ -153,7 +153,7 @@ public class UIPnlActivityTreasureBowlTab : UIModule
                 // Scroll time grows with text width, e.g. a 400-wide message moves 708 units (400
                 // + 308) over 2 s at 200 units per second.
                 scrollDis = item.spriteText.CalculateTextWidth(item.Text);
-                recordList.ScrollListTo(item, scrollDis / SCROLL_SPEED, UIAlignment.AnchorType.Left,
+                recordList.ScrollToItem(item, scrollDis / SCROLL_SPEED, UIAlignment.AnchorType.Left,
                     scrollDis + LIST_WIDTH);
             }
         }
@@ -180,7 +180,7 @@ public class UIPnlActivityTreasureBowlTab : UIModule
         if (leftCount > 0)
         {
             activityPartInCountLabel.Text = string.Format(
-                LocalText.GetString("UIActivityTreasureBowl_LeftPartInCount"), leftCount);
+                LocalText.GetText("UIActivityTreasureBowl_LeftPartInCount"), leftCount);
             // Picks the pay tier for the next attempt from the number already used, e.g. 5 tiers
             // with 2 left gives tier 3, capped at the last tier.
             int left = Mathf.Min(ActivityManager.Instance.GetActivity<TreasureBowlActivity>().DrawSetting.payAndBenefits.Count - 1,
@@ -199,7 +199,7 @@ public class UIPnlActivityTreasureBowlTab : UIModule
         else                      //可参加次数为0
         {
             activityPartInCountLabel.Text =
-                LocalText.GetString("UIActivityTreasureBowl_LeftPartInCount_None");
+                LocalText.GetText("UIActivityTreasureBowl_LeftPartInCount_None");
             activityCostBtn.Visible = true;
             activityCostLabel.Visible = true;
             activityPartInBtn.controlIsEnabled = false;

@@ -123,7 +123,7 @@ public partial class UIPnlAvatar : UIModule
     /// <summary>
     /// 战斗失败打开战位界面数据
     /// </summary>
-    private CombatFailGuid combatFailGuidData = null;
+    private TutorialConfig.CombatFailGuid combatFailGuidData = null;
 
     public delegate void SkillHandler(Skill skill);
 #endregion // 新手引导
@@ -136,9 +136,9 @@ public partial class UIPnlAvatar : UIModule
     private HideHandler hideDelegate = null;
     #endregion
 
-    public override bool OnShowWithArgs(_UILayer layer, params object[] args)
+    public override bool OnShow(_UILayer layer, params object[] args)
     {
-        if(base.OnShowWithArgs(layer, args) == false)
+        if(base.OnShow(layer, args) == false)
         {
             return false;
         }
@@ -146,7 +146,7 @@ public partial class UIPnlAvatar : UIModule
         if(args != null && args.Length > 0)
         {
             //新手引导的时候，打开战位界面会传过来数据
-            combatFailGuidData = args[0] as CombatFailGuid;
+            combatFailGuidData = args[0] as TutorialConfig.CombatFailGuid;
         }
 
         InitPanel();
@@ -167,21 +167,21 @@ public partial class UIPnlAvatar : UIModule
         ClearAssembleInfo();
         cameraTranslate.TranslateToHome();
 
-        // Guide data lasts for one showing only. OnShowWithArgs sets it again when arguments are
+        // Guide data lasts for one showing only. OnShow sets it again when arguments are
         // passed.
         combatFailGuidData = null;
 
         base.OnHide();
     }
 
-    public override void OnDismissing()
+    public override void OnLeave()
     {
         if (hideDelegate != null)
         {
             hideDelegate();
         }
 
-        base.OnDismissing();
+        base.OnLeave();
     }
 
 #region 阵法相关
@@ -191,8 +191,8 @@ public partial class UIPnlAvatar : UIModule
     /// </summary>
     private void ClearAssembleInfo()
     {
-        avatarAssembelList.RemoveAll(false);
-        avatarAssembelList.SetScrollValue(0.0f);
+        avatarAssembelList.ClearList(false);
+        avatarAssembelList.ScrollListTo(0.0f);
     }
 
     /// <summary>
@@ -200,8 +200,8 @@ public partial class UIPnlAvatar : UIModule
     /// </summary>
     private void ClearLineUpAvatarInfo()
     {
-        avatarIconList.RemoveAll(false);
-        avatarIconList.PositionValue = 0.0f;
+        avatarIconList.ClearList(false);
+        avatarIconList.ScrollPosition = 0.0f;
     }
 
     private void IsOpenTipShow(bool isShow, bool isChangeLevel)
@@ -231,7 +231,7 @@ public partial class UIPnlAvatar : UIModule
             return;
         }
 
-        userElement.SetStateActive(isShow);
+        userElement.SetSelected(isShow);
 
         int avatarTotalCount = AttributeSource.GetPlayerAvatarCount(SysLocalDataBase.LocalDataBase.LocalPlayer);
 
@@ -246,7 +246,7 @@ public partial class UIPnlAvatar : UIModule
         {
             if (userElement.avatarIcon.GetComponent<UIButton>().Clipped || !userElement.gameObject.activeInHierarchy)
             {
-                avatarIconList.MoveToIndex(avatarIconList.Count - 1, 0.3f, UIAlignment.AnchorType.Left);
+                avatarIconList.ScrollToItem(avatarIconList.Count - 1, 0.3f, UIAlignment.AnchorType.Left);
             }
         }
 
@@ -271,7 +271,7 @@ public partial class UIPnlAvatar : UIModule
                 UIElemLineUpAvatar avatar = (UIElemLineUpAvatar)avatarItem.Data;
                 if (avatar != null)
                 {
-                    avatar.SetStateActive(false);
+                    avatar.SetSelected(false);
                 }
             }
         }
@@ -282,12 +282,12 @@ public partial class UIPnlAvatar : UIModule
             UIElemLineUpAvatar avatar = (UIElemLineUpAvatar)avatarItem.Data;
             if (avatar.avatarIcon.GetComponent<UIButton>().Clipped || !avatar.gameObject.activeInHierarchy)
             {
-                avatarIconList.MoveToIndex(avatarTotalCount - 1, 0.3f, UIAlignment.AnchorType.Left);
+                avatarIconList.ScrollToItem(avatarTotalCount - 1, 0.3f, UIAlignment.AnchorType.Left);
             }
             
             if (avatar != null)
             {
-                avatar.SetStateActive(true);
+                avatar.SetSelected(true);
             }
         }
     }
@@ -303,7 +303,7 @@ public partial class UIPnlAvatar : UIModule
     /// <param name="guid"></param>
     public void UpdateLineUpAvatarByGuid(Avatar select, string guid)
     {
-        if (!isInit)
+        if (!IsLoaded)
         {
             return;
         }
@@ -314,10 +314,10 @@ public partial class UIPnlAvatar : UIModule
         for(int i = 0; i < avatarIconList.Count; i++)
         {
             // The `as` cast gives null for items that are not UIElemLineUpAvatar, such as the
-            // support entry, and GetAvatarInfo is then called on null. Only lineup items are
+            // support entry, and GetAvatar is then called on null. Only lineup items are
             // expected to come before a matching guid.
             UIElemLineUpAvatar avatarElement = avatarIconList.GetItem(i).Data as UIElemLineUpAvatar;
-            Avatar element = avatarElement.GetAvatarInfo();
+            Avatar element = avatarElement.GetAvatar();
             if(element == null)
             {
                 continue;
@@ -325,15 +325,15 @@ public partial class UIPnlAvatar : UIModule
             if (element.Guid == guid)
             {
                 targetAvatar = element.ResourceId;
-                avatarElement.SetSlotInfo(select, false, i, true, null);
+                avatarElement.SetAvatar(select, false, i, true, null);
                 break;
             }
         }
             
         cameraTranslate.CameraTranslateToAnim(select.ResourceId, targetAvatar, isEncourageActived);
         // While a camera animation is playing, the selection is deferred to
-        // delaySelectedAvatarData. OnRefresh applies it afterwards.
-        if (!isPlayingAnim && isInit)
+        // delaySelectedAvatarData. OnShow applies it afterwards.
+        if (!isPlayingAnim && IsLoaded)
         {
             SetSelectedAvatar(select);
             if (!isCheerAvatarShow)
@@ -353,14 +353,14 @@ public partial class UIPnlAvatar : UIModule
     /// <param name="select"></param>
     public void UpdateAvatarSelectedInfo(Avatar select)
     {
-        if (!isInit)
+        if (!IsLoaded)
         {
             return;
         }
 
         ClickCallbackInfo handle = new ClickCallbackInfo();
-        handle.monoScript = this;
-        handle.methodName = "OnAvatarIconClick";
+        handle.scriptWithMethodToInvoke = this;
+        handle.methodToInvoke = "OnAvatarIconClick";
         for (int i = 0; i < avatarIconList.Count; ++i )
         {
             UIElemLineUpAvatar element = avatarIconList.GetItem(i).Data as UIElemLineUpAvatar;
@@ -373,7 +373,7 @@ public partial class UIPnlAvatar : UIModule
             // second update without a new click changes no icon.
             if (element == avatarItemToAdd)
             {
-                avatarItemToAdd.SetSlotInfo(select, false, i, true, handle);
+                avatarItemToAdd.SetAvatar(select, false, i, true, handle);
                 avatarItemToAdd = null;
                 break;
             }
@@ -403,7 +403,7 @@ public partial class UIPnlAvatar : UIModule
     public void RefreshLineUpIcons()
     {
         List<Avatar> userAvatarLst = AttributeSource.GetPlayerAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer);
-        userAvatarLst.Sort(AvatarComparer.CompareByLevel);
+        userAvatarLst.Sort(AvatarComparer.CompareAvatar);
 
         UIElemLineUpAvatar selectAvatar = null;
 
@@ -421,41 +421,41 @@ public partial class UIPnlAvatar : UIModule
 
             // Matches by reference against selectedAvatarData before the slot is rebound. The
             // re-highlight afterwards follows the old selection even if sorting moved it.
-            if (element.GetAvatarInfo() == selectedAvatarData)
+            if (element.GetAvatar() == selectedAvatarData)
             {
                 selectAvatar = element;
             }
 
             ClickCallbackInfo handle = new ClickCallbackInfo();
-            handle.monoScript = this;
+            handle.scriptWithMethodToInvoke = this;
 
             if (i < lineUpMaxCount)
             {
                 if (i < userAvatarLst.Count)
                 {
-                    handle.methodName = "OnAvatarIconClick";
-                    element.SetSlotInfo(userAvatarLst[i], false, i, true, handle);
+                    handle.methodToInvoke = "OnAvatarIconClick";
+                    element.SetAvatar(userAvatarLst[i], false, i, true, handle);
                 }
                 else
                 {
-                    handle.methodName = "OnAddLineupAvatarClick";
-                    element.SetSlotInfo(null, false, i, true, handle);
+                    handle.methodToInvoke = "OnAddLineupAvatarClick";
+                    element.SetAvatar(null, false, i, true, handle);
                 }
             }
             else
             {
                 //结点不可用的时候，传递过去的数据直接为true
-                element.SetSlotInfo(null, true, i, true, null);
+                element.SetAvatar(null, true, i, true, null);
             }
         }
 
         if (selectAvatar != null)
         {
-            SetSelectedAvatar(selectAvatar.GetAvatarInfo());
+            SetSelectedAvatar(selectAvatar.GetAvatar());
 
             if (!isCheerAvatarShow)
             {
-                HighlightAvatarIcon(selectAvatar.GetAvatarInfo().ResourceId);
+                HighlightAvatarIcon(selectAvatar.GetAvatar().ResourceId);
             }
         }
 
@@ -463,7 +463,7 @@ public partial class UIPnlAvatar : UIModule
 
         if (isCheerAvatarShow)
         {
-            if (isInit)
+            if (IsLoaded)
             {
                 ShowCheerAvatarList();
             }
@@ -473,9 +473,9 @@ public partial class UIPnlAvatar : UIModule
     /// <summary>
     /// 刷新选中武将的显示
     /// </summary>
-    public override void OnRefresh()
+    public override void OnShow()
     {
-        base.OnRefresh();
+        base.OnShow();
         // A selection that was deferred during camera animation takes priority. Otherwise the
         // current selection is redrawn, which may be null.
         if(delaySelectedAvatarData != null)
@@ -506,7 +506,7 @@ public partial class UIPnlAvatar : UIModule
     private void InitLineUpData()
     {
         List<Avatar> userAvatarLst = AttributeSource.GetPlayerAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer);
-        userAvatarLst.Sort(AvatarComparer.CompareByLevel);
+        userAvatarLst.Sort(AvatarComparer.CompareAvatar);
 
         // The list is built with one item per formation cell (columns × usable rows), whatever the
         // player's level. Example: 3 columns × 2 rows gives 6 items. Slots beyond
@@ -516,40 +516,40 @@ public partial class UIPnlAvatar : UIModule
 
         for (int i = 0; i < lineUpMaxCount; ++i)
         {
-            UIListItemContainer avatarItem = avatarIconObjectPool.GetGameObject().GetComponent<UIListItemContainer>();
+            UIListItemContainer avatarItem = avatarIconObjectPool.AllocateItem().GetComponent<UIListItemContainer>();
 
             UIElemLineUpAvatar avatar = avatarItem.gameObject.GetComponent<UIElemLineUpAvatar>();
 
             avatarItem.Data = avatar;
             ClickCallbackInfo handle = new ClickCallbackInfo();
-            handle.monoScript = this;
+            handle.scriptWithMethodToInvoke = this;
 
             if (i < avatarSlotCount)
             {
                 if (i < userAvatarLst.Count)
                 {
-                    handle.methodName = "OnAvatarIconClick";
-                    avatar.SetSlotInfo(userAvatarLst[i], false, i, true, handle);
+                    handle.methodToInvoke = "OnAvatarIconClick";
+                    avatar.SetAvatar(userAvatarLst[i], false, i, true, handle);
                 }
                 else
                 {
-                    handle.methodName = "OnAddLineupAvatarClick";
-                    avatar.SetSlotInfo(null, false, i, true, handle);
+                    handle.methodToInvoke = "OnAddLineupAvatarClick";
+                    avatar.SetAvatar(null, false, i, true, handle);
                 }
             }
             else
             {
-                handle.methodName = "OnOpenLvTipShow";
-                avatar.SetSlotInfo(null, true, i, true, handle);
+                handle.methodToInvoke = "OnOpenLvTipShow";
+                avatar.SetAvatar(null, true, i, true, handle);
             }
 
-            avatarIconList.AddItem(avatarItem);
+            avatarIconList.InsertItem(avatarItem);
         }
         // The support entry is appended after all lineup slots, which keeps it as the last list
         // item.
         if (isEncourageActived)
         {
-            avatarIconList.AddItem(encourageAvatarObjPool.GetGameObject().GetComponent<UIListItemContainer>());
+            avatarIconList.InsertItem(encourageAvatarObjPool.AllocateItem().GetComponent<UIListItemContainer>());
         }
 
         // The first hero after sorting by level is selected initially. With no heroes, nothing is
@@ -576,13 +576,13 @@ public partial class UIPnlAvatar : UIModule
 
         qualityBtn.SetQuality(avatar.ResourceId);
         avatar3d.data = avatar;
-        avatarNameLabel.Text = LocalText.SplitWithSeparator(AttributeTextHelper.GetAvatarName(avatar.ResourceId), 1, "\n");
+        avatarNameLabel.Text = LocalText.SplitWithSeparator(AttributeTextHelper.GetName(avatar.ResourceId), 1, "\n");
         breakThroughBtn.SetBreakThroughLevel(avatar.BreakthoughtLevel);
-        avatarDetailBtn.data = avatar;
+        avatarDetailBtn.Data = avatar;
         UpdateAvatarAttributes(avatar);
 
         levelLabel.Text = string.Format(LocalText.GetText("UIPnlAvatar_Label_SkillLevel"), avatar.LevelAttrib.Level);
-        expPersentPrgrsBar.Text = string.Format("{0}/{1}", avatar.LevelAttrib.Experience, AvatarStats.GetLevelUpExperience(avatar));
+        expPersentPrgrsBar.Text = string.Format("{0}/{1}", avatar.LevelAttrib.Experience, AvatarStats.GetAvatarMaxExp(avatar));
         // At max level the bar is shown full instead of dividing by the next level's requirement.
         if (avatar.LevelAttrib.Level == ConfigDatabase.DefaultCfg.LevelConfig.avatarMaxLevel)
         {
@@ -590,7 +590,7 @@ public partial class UIPnlAvatar : UIModule
         }
         else
         {
-            expPersentPrgrsBar.Value = (float)avatar.LevelAttrib.Experience / (float)AvatarStats.GetLevelUpExperience(avatar);
+            expPersentPrgrsBar.Value = (float)avatar.LevelAttrib.Experience / (float)AvatarStats.GetAvatarMaxExp(avatar);
         }
 
         Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
@@ -624,7 +624,7 @@ public partial class UIPnlAvatar : UIModule
             // Reparenting under the chosen position marker may change the local z, so z is saved
             // first and restored to keep the mark's depth.
             float markZ = battlePosMark.transform.localPosition.z;
-            ObjectUtility.AttachToParent(battlePosArray[battlePosIndex], battlePosMark);
+            ObjectUtility.SetParent(battlePosArray[battlePosIndex], battlePosMark);
             Vector3 markPosition = battlePosMark.transform.localPosition;
             battlePosMark.transform.localPosition = new Vector3(markPosition.x, markPosition.y, markZ);
         }
@@ -644,7 +644,7 @@ public partial class UIPnlAvatar : UIModule
         }
         else
         {
-            icon.SetIconLevelAndCount(equipment);
+            icon.SetData(equipment);
         }
 
         icon.Data = equipment;
@@ -658,7 +658,7 @@ public partial class UIPnlAvatar : UIModule
         }
         else
         {
-            icon.SetIconLevelAndCount(skill);
+            icon.SetData(skill);
         }
 
         icon.Data = skill;
@@ -677,15 +677,15 @@ public partial class UIPnlAvatar : UIModule
                 // Attribute type ids: 1 is shown as health, 5 as attack and 6 as defence. Other
                 // types are ignored here; ShowCheerAvatarList uses the same mapping.
                 case 1:
-                    healthLabel.Text = AttributeTextHelper.GetValueText(attribute.type, attribute.value);
+                    healthLabel.Text = AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value);
                     break;
 
                 case 5:
-                    attackLabel.Text = AttributeTextHelper.GetValueText(attribute.type, attribute.value);
+                    attackLabel.Text = AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value);
                     break;
 
                 case 6:
-                    defenceLabel.Text = AttributeTextHelper.GetValueText(attribute.type, attribute.value);
+                    defenceLabel.Text = AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value);
                     break;
             }
         }
@@ -722,7 +722,7 @@ public partial class UIPnlAvatar : UIModule
 
             if (avatarInConfig.ResourceId == resId)
             {
-                element.SetStateActive(true);
+                element.SetSelected(true);
 
                 // With easing, the list scrolls only when the icon is clipped. Without easing, it
                 // always jumps instantly to the item.
@@ -730,17 +730,17 @@ public partial class UIPnlAvatar : UIModule
                 {
                     if (element.avatarIcon.GetComponent<UIButton>().Clipped)
                     {
-                        avatarIconList.MoveToIndex(i, 0.3f, UIAlignment.AnchorType.Left);
+                        avatarIconList.ScrollToItem(i, 0.3f, UIAlignment.AnchorType.Left);
                     }
                 }
                 else
                 {
-                    avatarIconList.MoveToIndex(i, 0.0f, UIAlignment.AnchorType.Left);
+                    avatarIconList.ScrollToItem(i, 0.0f, UIAlignment.AnchorType.Left);
                 }
             }
             else
             {
-                element.SetStateActive(false);
+                element.SetSelected(false);
             }
         }
     }
@@ -762,7 +762,7 @@ public partial class UIPnlAvatar : UIModule
 
     private void OnAppearanceClick(UIButton btn)
     {
-        Avatar avatarInfo = btn.data as Avatar;
+        Avatar avatarInfo = btn.Data as Avatar;
 
         SysUIEnv.UIManager.ShowUIModule(
             _UIType.UIDlgAvatarBreakthroughAppearance,
@@ -803,7 +803,7 @@ public partial class UIPnlAvatar : UIModule
 
     private void OnChangeEquipment(UIButton btn, int type)
     {
-        UIElemAssetIcon assetIcon = btn.data as UIElemAssetIcon; 
+        UIElemAssetIcon assetIcon = btn.Data as UIElemAssetIcon; 
         Equipment equipment = assetIcon.Data as Equipment;
         if (equipment != null)
         {
@@ -890,7 +890,7 @@ public partial class UIPnlAvatar : UIModule
     /// <param name="btn"></param>
     private void OnAvatarDetailClick(UIButton btn)
     {
-        Avatar avatarInfo = btn.data as Avatar;
+        Avatar avatarInfo = btn.Data as Avatar;
         bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgAttributeDetailTip), AttributeSource.CalculateAvatarAttributeValue(avatarInfo, SysLocalDataBase.LocalDataBase.LocalPlayer));
     }
 
@@ -900,12 +900,12 @@ public partial class UIPnlAvatar : UIModule
     /// <param name="btn"></param>
     private void OnOpenLvTipShow(UIButton btn)
     {
-        UIElemAssetIcon assetIcon = btn.data as UIElemAssetIcon;
+        UIElemAssetIcon assetIcon = btn.Data as UIElemAssetIcon;
         // The slot index stored in Data also indexes positionOpenRequireLevels, so that table
         // needs an entry for every locked slot.
         int index = (int)assetIcon.Data;
         int requireLevel = ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[index].requirePlayerLevel;
-        bool result = SysUIEnv.UIManager.TipLayer.ShowModule(typeof(UIPnlTipFlow), LocalText.Format("UIPnlSlotCantOpen_Text", requireLevel));
+        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlSlotCantOpen_Text", requireLevel));
     }
 
     /// <summary>
@@ -1047,13 +1047,13 @@ public partial class UIPnlAvatar : UIModule
         List<AvatarConfig.AssembleSetting> assembleSettingLst = ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatar.ResourceId).assembleSettings;
         foreach (AvatarConfig.AssembleSetting assembleSetting in assembleSettingLst)
         {
-            UIListItemContainer assembleItem = avatarAssembleObjPool.GetGameObject().GetComponent<UIListItemContainer>();
+            UIListItemContainer assembleItem = avatarAssembleObjPool.AllocateItem().GetComponent<UIListItemContainer>();
 
             UIElemAvatarAssemble element = assembleItem.gameObject.GetComponent<UIElemAvatarAssemble>();
-            element.SetAvatarAssembleInfo(assembleSetting, avatar, SysLocalDataBase.LocalDataBase.LocalPlayer);
+            element.ShowAssemble(assembleSetting, avatar, SysLocalDataBase.LocalDataBase.LocalPlayer);
 
-            assembleItem.data = element;
-            avatarAssembelList.AddItem(assembleItem);
+            assembleItem.Data = element;
+            avatarAssembelList.InsertItem(assembleItem);
         }
     }
 #endregion
@@ -1115,8 +1115,8 @@ public partial class UIPnlAvatar : UIModule
     {
         if (isActive)
         {
-            GameObject effectObj = avatarCheeredEffectPool.GetGameObject();
-            ObjectUtility.AttachToParent(encourageOpenPosList[index].gameObject, effectObj);
+            GameObject effectObj = avatarCheeredEffectPool.AllocateItem();
+            ObjectUtility.SetParent(encourageOpenPosList[index].gameObject, effectObj);
             FXController fxController = effectObj.GetComponent<FXController>();
             if (fxController != null)
             {
@@ -1132,7 +1132,7 @@ public partial class UIPnlAvatar : UIModule
     /// </summary>
     public void ShowCheerActivateSuccess(bool isActive, int index)
     {
-        SysUIEnv.UIManager.TipLayer.ShowModule(typeof(UIPnlTipFlow), LocalText.Format("UIPnlAvatar_Cheer_Pos_Activate_Success"));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlAvatar_Cheer_Pos_Activate_Success"));
 
         PlayCheerPosOpenEffect(isActive, index);
     }
@@ -1163,7 +1163,7 @@ public partial class UIPnlAvatar : UIModule
             Avatar avatar = null;
             if (cheerAvatarDict.TryGetValue(i, out avatar))
             {
-                encourageAvatarList[i].SetIconLevelAndCount(avatar);
+                encourageAvatarList[i].SetData(avatar);
                 encourageAvatarList[i].Data = avatar;
                 encourageAvatarList[i].SetIcon(this, "OnChangeCheerAvatarClick");
                 encourageClosePosList[i].gameObject.SetActive(false);
@@ -1220,7 +1220,7 @@ public partial class UIPnlAvatar : UIModule
         UIElemTemplate.Inst.UpdateCenterTitleLabelText(encourageDP, 6, "0");
         foreach (var kv in AttributeSource.GetCheeredAttribute(SysLocalDataBase.LocalDataBase.LocalPlayer))
         {
-            string text = AttributeTextHelper.GetValueText(kv.Key, kv.Value);
+            string text = AttributeTextHelper.GetAttributeStringByType(kv.Key, kv.Value);
             switch (kv.Key)
             {
                 case 1:
@@ -1262,14 +1262,14 @@ public partial class UIPnlAvatar : UIModule
         // only that it is closed.
         if (ConfigDatabase.DefaultCfg.AvatarConfig.GetCheerPosition(index).isOpen)
         {            
-            text = LocalText.Format("UIPnlAvatar_Cheer_ActiveCondition", ConfigDatabase.DefaultCfg.AvatarConfig.GetCheerPosition(index).requirePlayerLevel, ConfigDatabase.DefaultCfg.AvatarConfig.GetCheerPosition(index).requireVipLevel);
+            text = LocalText.GetText("UIPnlAvatar_Cheer_ActiveCondition", ConfigDatabase.DefaultCfg.AvatarConfig.GetCheerPosition(index).requirePlayerLevel, ConfigDatabase.DefaultCfg.AvatarConfig.GetCheerPosition(index).requireVipLevel);
         }
         else
         {            
-            text = LocalText.Format("UIDlgMessage_Title_CheerPosClosed", AttributeTextHelper.GetValueText(index));
+            text = LocalText.GetText("UIDlgMessage_Title_CheerPosClosed", AttributeTextHelper.GetLocalNumber100(index));
         }
 
-        bool result = SysUIEnv.UIManager.TipLayer.ShowModule(typeof(UIPnlTipFlow), text);
+        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), text);
     }
 
     /// <summary>
@@ -1279,9 +1279,9 @@ public partial class UIPnlAvatar : UIModule
     {
         // Only opens the detail dialog when at least one support hero is set; otherwise a tip is
         // shown.
-        if (AttributeSource.GetCheeredAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer).Count == 0)
+        if (AttributeSource.GetCheerAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer).Count == 0)
         {
-            bool result = SysUIEnv.UIManager.TipLayer.ShowModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTipFlow_Tip_NoAvatarCheered"));
+            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTipFlow_Tip_NoAvatarCheered"));
             return;
         }
 
@@ -1316,7 +1316,7 @@ public partial class UIPnlAvatar : UIModule
 
         lineUpAvatarUIRoot.SetActive(!isEncourage);
         encourageAvatarUIRoot.SetActive(isEncourage);
-        ((UIListItem)avatarDetailListBtn).SetActive(isEncourage);
+        ((UIListItem)avatarDetailListBtn).SetVisible(isEncourage);
 
         // When leaving support mode, SetState(false) rebinds the six skill and equipment buttons
         // to their normal handlers. The open/closed slot markers are then restored from the
@@ -1704,7 +1704,7 @@ public partial class UIPnlAvatar : UIModule
             UpdateLineUpAvatarByGuid(list2[i], atBlockguids[i]);
         }
 
-        avatarList.Sort(AvatarComparer.CompareByLevel);
+        avatarList.Sort(AvatarComparer.CompareAvatar);
         EnableCheerAvatar(false);
 
         // The list is assumed non-empty here. The highest-level hero is selected, then all icons

@@ -62,10 +62,10 @@ public class UIPnlAvatarBreakThroughTab : UIModule
     private void UpdateCommonBreakThroughData()
     {
         avatarIconBtn.SetData(avatarLocalData);
-        avatarNameLabel.Text = AttributeTextHelper.GetLocalName(avatarLocalData.ResourceId);
-        avatarQualityLabel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_Quality", AttributeTextHelper.GetLocalNumber100(AttributeTextHelper.GetAvatarQualityLevel(avatarLocalData.ResourceId)));
-        avatarWorthLabel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_Score", AvatarStats.GetAvatarTotalScore(avatarLocalData));
-        avatarBreakLvLabel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_BreakLevel", AttributeTextHelper.GetLocalNumber100(avatarLocalData.BreakthoughtLevel));
+        avatarNameLabel.Text = AttributeTextHelper.GetName(avatarLocalData.ResourceId);
+        avatarQualityLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Quality", AttributeTextHelper.GetLocalNumber100(AttributeTextHelper.GetAvatarQualityLevel(avatarLocalData.ResourceId)));
+        avatarWorthLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Score", AvatarStats.GetTotalWorth(avatarLocalData));
+        avatarBreakLvLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_BreakLevel", AttributeTextHelper.GetLocalNumber100(avatarLocalData.BreakthoughtLevel));
 
         // A hero whose breakthrough level equals or exceeds the configured maximum has no next
         // step, so the growth bonus is left blank.
@@ -79,7 +79,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
             // factor for level 3 is read.
             int nextBreakLevel = avatarLocalData.BreakthoughtLevel + 1;
             BreakthroughSetting breakthroughSetting = ConfigDatabase.DefaultCfg.AvatarConfig.GetBreakThroughSettingByQualityLevel(AttributeTextHelper.GetAvatarQualityLevel(avatarLocalData.ResourceId));
-            benefitLabel.Text = breakthroughSetting == null ? string.Empty : LocalText.Format("Benifit_Attribute", LocalText.FloatToString(breakthroughSetting.GetBreakthoughtByTimes(nextBreakLevel).GetAttributeFactor(nextBreakLevel)));
+            benefitLabel.Text = breakthroughSetting == null ? string.Empty : LocalText.GetText("Benifit_Attribute", LocalText.FloatToString(breakthroughSetting.GetBreakthoughtByTimes(nextBreakLevel).GetAttributeFactor(nextBreakLevel)));
         }
     }
 
@@ -100,11 +100,11 @@ public class UIPnlAvatarBreakThroughTab : UIModule
             // message instead of the max-reached one.
             if (avatarLocalData.BreakthoughtLevel == 0)
             {
-                maxLevelLabel.Text = LocalText.GetLocalString("UIPnlAvatarBreakThroughTab_Label_CantBreakThrough");
+                maxLevelLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_CantBreakThrough");
             }
             else
             {
-                maxLevelLabel.Text = LocalText.GetLocalString("UIPnlAvatarBreakThroughTab_Label_MaxBreakThrough");
+                maxLevelLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_MaxBreakThrough");
             }
             breakThroughRoot.SetActive(false);
         }
@@ -131,7 +131,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         BreakthroughSetting breakthroughSetting = ConfigDatabase.DefaultCfg.AvatarConfig.GetBreakThroughSettingByQualityLevel(AttributeTextHelper.GetAvatarQualityLevel(avatarLocalData.ResourceId));
         // A missing setting shows a cost of zero rather than failing.
         int ingotCost = breakthroughSetting == null ? 0 : breakthroughSetting.GetBreakthoughtByTimes(avatarLocalData.BreakthoughtLevel).GetItemCostCountByTimes(avatarLocalData.BreakthoughtLevel);
-        ingotCostLabel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_IngotCost", ingotCost);
+        ingotCostLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_IngotCost", ingotCost);
 
 
         //2、更新玩家拥有的资源数据.
@@ -140,7 +140,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         int ingotAmount = ingotPack == null ? 0 : ingotPack.Amount;
         // The owned amount is coloured as short only when the cost exceeds it; equal amounts count
         // as enough.
-        ingotHaveLabel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_IngotHave", ingotCost > ingotAmount ? ColorTags.INSUFFICIENT_MATERIAL_COLOR : ColorTags.ItemEnoughColor, ingotAmount);
+        ingotHaveLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_IngotHave", ingotCost > ingotAmount ? ColorTags.INSUFFICIENT_MATERIAL_COLOR : ColorTags.ItemEnoughColor, ingotAmount);
     }
 
     private void UpdateCardCostAndHaveCountLabel()
@@ -148,9 +148,9 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         BreakthroughSetting breakthroughSetting = ConfigDatabase.DefaultCfg.AvatarConfig.GetBreakThroughSettingByQualityLevel(AttributeTextHelper.GetAvatarQualityLevel(avatarLocalData.ResourceId));
         int pieceCost = breakthroughSetting == null ? 0 : breakthroughSetting.GetBreakthoughtByTimes(avatarLocalData.BreakthoughtLevel).GetSameCostCountByTimes(avatarLocalData.BreakthoughtLevel);
         int pieceAmount = GetSelectedAvatars().Count;
-        cardCostLable.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_CardCost", pieceCost);
+        cardCostLable.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_CardCost", pieceCost);
         // Coloured as short while fewer duplicates are selected than the step needs.
-        cardSelectabel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_CardHave", pieceAmount < pieceCost ? ColorTags.INSUFFICIENT_MATERIAL_COLOR : ColorTags.ItemEnoughColor, pieceAmount);
+        cardSelectabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_CardHave", pieceAmount < pieceCost ? ColorTags.INSUFFICIENT_MATERIAL_COLOR : ColorTags.ItemEnoughColor, pieceAmount);
     }
 
     //获取已拥有的同名致灵，此处过滤掉当前致灵、已经上阵的致灵和订婚戒指激活的致灵
@@ -161,8 +161,8 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         foreach (Avatar ownerAvatarPiece in SysLocalDataBase.LocalDataBase.LocalPlayer.Avatars)
         {
             if (currentAvatar == ownerAvatarPiece ||
-               AttributeTextHelper.AvatarIsOnDefenceTeam(ownerAvatarPiece) ||
-               AttributeTextHelper.AvatarIsOnOfferRing(ownerAvatarPiece))
+               AttributeTextHelper.IsEquiped(ownerAvatarPiece) ||
+               AttributeTextHelper.IsEncourage(ownerAvatarPiece))
                 continue;
 
             if (ownerAvatarPiece.ResourceId == currentAvatar.ResourceId)
@@ -201,8 +201,8 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         StopCoroutine("FillAvatarList");
         // Clears items and selection state together, so GetSelectedAvatars reads nothing stale
         // after the panel is hidden or reshown.
-        avatarList.DelAllItem(false);
-        avatarList.PunchContentPosition(0.0f);
+        avatarList.ClearList(false);
+        avatarList.ScrollListTo(0.0f);
         emptyTip.Text = string.Empty;
     }
 
@@ -215,18 +215,18 @@ public class UIPnlAvatarBreakThroughTab : UIModule
 
         foreach (Avatar avatarData in avatars)
         {
-            UIListItemContainer avatarItemBtn = avatarObjectPool.Alloc().GetComponent<UIListItemContainer>();
+            UIListItemContainer avatarItemBtn = avatarObjectPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemAvatarSelectToggleItem avatarItemObject = avatarItemBtn.gameObject.GetComponent<UIElemAvatarSelectToggleItem>();
-            avatarItemBtn.data = avatarItemObject;
+            avatarItemBtn.Data = avatarItemObject;
             avatarItemObject.SetGray(false);
-            avatarItemObject.InitItemData(avatarData);
+            avatarItemObject.SetAvatar(avatarData);
 
-            avatarList.AddItem(avatarItemBtn);
+            avatarList.InsertItem(avatarItemBtn);
         }
 
-        if (avatarList.Count <= 0 && !emptyTip.Text.Equals(LocalText.GetLocalString("UIEmptyList_Avatar")))
+        if (avatarList.Count <= 0 && !emptyTip.Text.Equals(LocalText.GetText("UIEmptyList_Avatar")))
         {
-            emptyTip.Text = LocalText.GetLocalString("UIEmptyList_Avatar"); //显示列表无可用数据时的说明
+            emptyTip.Text = LocalText.GetText("UIEmptyList_Avatar"); //显示列表无可用数据时的说明
         }
         else if (avatarList.Count > 0)
         {
@@ -241,7 +241,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
     {
         // Sends the selected duplicates as they stand, even fewer than the cost; the last argument
         // is false here, while ShowPiecesEnoughTip sends true only after checking the count.
-        GameContext.RequestSender.SendRequest(new AvatarBreakthroughRequest(avatarLocalData.Guid, new List<string>(GetSelectedAvatars().ConvertAll(element => { return element.Guid; })), false));
+        GameContext.RequestSender.Send(new AvatarBreakthroughRequest(avatarLocalData.Guid, new List<string>(GetSelectedAvatars().ConvertAll(element => { return element.Guid; })), false));
     }
 
     private void ShowPiecesEnoughTip(List<Avatar> avatars)
@@ -254,8 +254,8 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         // cost, matching the cost label.
         if (avatars.Count < breakthroughSetting.GetBreakthoughtByTimes(avatarLocalData.BreakthoughtLevel).GetSameCostCountByTimes(avatarLocalData.BreakthoughtLevel))
         {
-            SysUIEnv.UIManager.Instance.ShowUIModule(typeof(UIPnlTipFlow),
-            LocalText.GetLocalString("UIPnlAvatarBreakThroughTab_Label_NOT_ENOUGH_AVATAR"));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
+            LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_NOT_ENOUGH_AVATAR"));
         }
         else
         {
@@ -265,7 +265,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
                 avatarGUID.Add(avatar.Guid);
             }
 
-            GameContext.RequestSender.SendRequest(new AvatarBreakthroughRequest(avatarLocalData.Guid, avatarGUID, true));
+            GameContext.RequestSender.Send(new AvatarBreakthroughRequest(avatarLocalData.Guid, avatarGUID, true));
         }
     }
 
@@ -278,10 +278,10 @@ public class UIPnlAvatarBreakThroughTab : UIModule
 
         // The clicked button carries the icon, and the icon's Data holds the toggle item; a
         // different data type here makes the casts return null.
-        UIElemAssetIcon avatarIcon = btn.data as UIElemAssetIcon;
+        UIElemAssetIcon avatarIcon = btn.Data as UIElemAssetIcon;
         UIElemAvatarSelectToggleItem avatarSelectToggleItem = avatarIcon.Data as UIElemAvatarSelectToggleItem;
 
-        avatarSelectToggleItem.changeToggleState();
+        avatarSelectToggleItem.OnStateChange();
 
         List<Avatar> selectedAvatars = GetSelectedAvatars();
         // The toggle has already been flipped, so the count includes this click. Picking past the
@@ -289,9 +289,9 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         // the cost. With a cost of 2, a third pick is rejected and two stay selected.
         if (selectedAvatars.Count > currentBreakNeedPieceQua)
         {
-            SysUIEnv.UIManager.Instance.ShowUIModule(typeof(UIPnlTipFlow),
-            LocalText.GetLocalString("UIPnlAvatarBreakThroughTab_Tip_SelectMore"));
-            avatarSelectToggleItem.changeToggleState();
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
+            LocalText.GetText("UIPnlAvatarBreakThroughTab_Tip_SelectMore"));
+            avatarSelectToggleItem.OnStateChange();
             return;
         }
 
@@ -306,15 +306,15 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         {
             // Every row is expected to be a UIElemAvatarSelectToggleItem, as FillAvatarList sets
             // each container's data to it; any other row type makes elem null.
-            var elem = avatarList.GetElemAt(i).Data as UIElemAvatarSelectToggleItem;
+            var elem = avatarList.GetItem(i).Data as UIElemAvatarSelectToggleItem;
 
-            if (!elem.IsSelected)
+            if (!elem.isChecked)
                 continue;
 
-            if (elem.Avatar == null)
+            if (elem.avatarData == null)
                 continue;
 
-            selectedAvatars.Add(elem.Avatar);
+            selectedAvatars.Add(elem.avatarData);
         }
 
         return selectedAvatars;
@@ -354,36 +354,36 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         double afterHealthAttr = 0f;
         double afterDefendAttr = 0f;
 
-        originalBreakLevel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_BreakLevelBefore", AttributeTextHelper.GetLocalNumber100(preAvatar.BreakthoughtLevel));
-        originalSkillLabel.Text = LocalText.Format("UIPnlBreakThroughResultTab_Label_SkillName",
-                                                 AttributeTextHelper.GetLocalName(oriSkill.ResourceId),
+        originalBreakLevel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_BreakLevelBefore", AttributeTextHelper.GetLocalNumber100(preAvatar.BreakthoughtLevel));
+        originalSkillLabel.Text = LocalText.GetText("UIPnlBreakThroughResultTab_Label_SkillName",
+                                                 AttributeTextHelper.GetName(oriSkill.ResourceId),
                                                  ColorTags.ItemEnoughColorFalse,
                                                  oriSkill.LevelAttrib.Level);
         // Only types 1, 5 and 6 are read; any other attribute type from the calculator is ignored.
-        foreach (var attribute in AttributeSource.CalcAvatarTotalAttributes(preAvatar, SysLocalDataBase.LocalDataBase.LocalPlayer))
+        foreach (var attribute in AttributeSource.CalculateAvatarAttributeValue(preAvatar, SysLocalDataBase.LocalDataBase.LocalPlayer))
         {
             switch (attribute.type)
             {
                 case HealthTotalType:
                     afterHealthAttr = attribute.value;
-                    originalAvatarHealth.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_HealthBefore", AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value));
+                    originalAvatarHealth.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_HealthBefore", AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value));
                     break;
                 case AttackTotalType:
                     afterAttackAttr = attribute.value;
-                    originalAvatarAttack.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_AttackBefore", AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value));
+                    originalAvatarAttack.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttackBefore", AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value));
                     break;
                 case DefenseTotalType:
                     afterDefendAttr = attribute.value;
-                    originalAvatarDefence.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_DefenseBefore", AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value));
+                    originalAvatarDefence.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_DefenseBefore", AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value));
                     break;
             }
         }
-        originalAttributePoint.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_AttrPointBefore", preAvatar.AttributePoint);
+        originalAttributePoint.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttrPointBefore", preAvatar.AttributePoint);
 
         //突破后
-        powerUpBreakLevel.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_BreakLevelAfter", ColorTags.ItemEnoughColor,  AttributeTextHelper.GetLocalNumber100(avatar.BreakthoughtLevel));
-        powerUpSkillLabel.Text = string.Format(LocalText.GetLocalString("UIPnlBreakThroughResultTab_Label_SkillName"), AttributeTextHelper.GetLocalName(skill.ResourceId), ColorTags.ItemEnoughColor, skill.LevelAttrib.Level);
-        foreach (var attribute in AttributeSource.CalcAvatarTotalAttributes(avatar, SysLocalDataBase.LocalDataBase.LocalPlayer))
+        powerUpBreakLevel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_BreakLevelAfter", ColorTags.ItemEnoughColor,  AttributeTextHelper.GetLocalNumber100(avatar.BreakthoughtLevel));
+        powerUpSkillLabel.Text = string.Format(LocalText.GetText("UIPnlBreakThroughResultTab_Label_SkillName"), AttributeTextHelper.GetName(skill.ResourceId), ColorTags.ItemEnoughColor, skill.LevelAttrib.Level);
+        foreach (var attribute in AttributeSource.CalculateAvatarAttributeValue(avatar, SysLocalDataBase.LocalDataBase.LocalPlayer))
         {
             switch (attribute.type)
             {
@@ -391,47 +391,47 @@ public class UIPnlAvatarBreakThroughTab : UIModule
                     afterHealthAttr = attribute.value - afterHealthAttr;
                     // A gain that rounds to zero uses the no-gain text, so tiny floating-point
                     // differences are not shown as an increase.
-                    if (AngleMath.RoundToLong(afterHealthAttr) == 0L)
+                    if (AngleMath.RoundToInt(afterHealthAttr) == 0L)
                     {
-                        powerUpAvatarHealth.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_HealthAfterZero", AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value));
+                        powerUpAvatarHealth.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_HealthAfterZero", AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value));
                     }
                     else
                     {
-                        powerUpAvatarHealth.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_HealthAfter",
-                                                                 AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value),
+                        powerUpAvatarHealth.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_HealthAfter",
+                                                                 AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value),
                                                                  ColorTags.ItemEnoughColor,
-                                                                 AttributeTextHelper.GetLocalStringByPropType(attribute.type, afterHealthAttr),
+                                                                 AttributeTextHelper.GetAttributeStringByType(attribute.type, afterHealthAttr),
                                                                  ColorTags.ItemEnoughColorFalse);
                     }
                     break;
                 case AttackTotalType:
                     afterAttackAttr = attribute.value - afterAttackAttr;
-                    if (AngleMath.RoundToLong(afterAttackAttr) == 0L)
+                    if (AngleMath.RoundToInt(afterAttackAttr) == 0L)
                     {
-                        powerUpAvatarAttack.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_AttackAfterZero", AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value));
+                        powerUpAvatarAttack.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttackAfterZero", AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value));
                     }
                     else
                     {
-                        powerUpAvatarAttack.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_AttackAfter",
-                                                               AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value),
+                        powerUpAvatarAttack.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttackAfter",
+                                                               AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value),
                                                                  ColorTags.ItemEnoughColor,
-                                                                 AttributeTextHelper.GetLocalStringByPropType(attribute.type, afterAttackAttr),
+                                                                 AttributeTextHelper.GetAttributeStringByType(attribute.type, afterAttackAttr),
                                                                  ColorTags.ItemEnoughColorFalse);
                     }
 
                     break;
                 case DefenseTotalType:
                     afterDefendAttr = attribute.value - afterDefendAttr;
-                    if (AngleMath.RoundToLong(afterDefendAttr) == 0L)
+                    if (AngleMath.RoundToInt(afterDefendAttr) == 0L)
                     {
-                        powerUpAvatarDefence.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_DefenseAfterZero", AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value));
+                        powerUpAvatarDefence.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_DefenseAfterZero", AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value));
                     }
                     else
                     {
-                        powerUpAvatarDefence.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_DefenseAfter",
-                                                                AttributeTextHelper.GetLocalStringByPropType(attribute.type, attribute.value),
+                        powerUpAvatarDefence.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_DefenseAfter",
+                                                                AttributeTextHelper.GetAttributeStringByType(attribute.type, attribute.value),
                                                                  ColorTags.ItemEnoughColor,
-                                                                 AttributeTextHelper.GetLocalStringByPropType(attribute.type, afterDefendAttr),
+                                                                 AttributeTextHelper.GetAttributeStringByType(attribute.type, afterDefendAttr),
                                                                  ColorTags.ItemEnoughColorFalse);
                     }
                     break;
@@ -443,7 +443,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         int increasedAttrPoint = avatar.AttributePoint - preAvatar.AttributePoint;
         if (UnityEngine.Mathf.CeilToInt(increasedAttrPoint) == 0)
         {
-            powerUpAttributePoint.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_AttrPointAfterZero",
+            powerUpAttributePoint.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttrPointAfterZero",
                                                        avatar.AttributePoint,
                                                        ColorTags.ItemEnoughColor,
                                                        ColorTags.ItemEnoughColor,
@@ -452,7 +452,7 @@ public class UIPnlAvatarBreakThroughTab : UIModule
         }
         else
         {
-            powerUpAttributePoint.Text = LocalText.Format("UIPnlAvatarBreakThroughTab_Label_AttrPointAfter",
+            powerUpAttributePoint.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttrPointAfter",
                                                         avatar.AttributePoint,
                                                         ColorTags.ItemEnoughColor,
                                                         ColorTags.ItemEnoughColor,

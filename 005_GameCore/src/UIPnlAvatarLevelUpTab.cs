@@ -3,8 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using ClientServerCommon;
 using GameCore;
-using SysLocalDataBase;
-using SysUIEnv;
+using static SysLocalDataBase;
+using static SysUIEnv;
 
 //魂石升级
 public class UIPnlAvatarLevelUpTab : UIModule
@@ -81,14 +81,14 @@ public class UIPnlAvatarLevelUpTab : UIModule
 
     private void UpdateMainInfo()
     {
-        avatarIconBtn.SetDisplayData (avatarLocalData);
-        avatarNameLabel.Text = AttributeTextHelper.GetAvatarName (avatarLocalData.ResourceId);
-        avatarQualityLabel.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_Quality", new object[]{AttributeTextHelper.GetChineseQualityString (AttributeTextHelper.GetAvatarQuality (avatarLocalData.ResourceId))});
+        avatarIconBtn.SetData (avatarLocalData);
+        avatarNameLabel.Text = AttributeTextHelper.GetName (avatarLocalData.ResourceId);
+        avatarQualityLabel.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_Quality", new object[]{AttributeTextHelper.GetLocalNumber100 (AttributeTextHelper.GetAvatarQualityLevel (avatarLocalData.ResourceId))});
 
-        avatarWorthLabel.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_Score", new object[]{AvatarStats.GetAvatarWorth (avatarLocalData)});
+        avatarWorthLabel.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_Score", new object[]{AvatarStats.GetTotalWorth (avatarLocalData)});
 
         //血 攻 防
-        foreach (var attribute in AttributeSource.CalcAvatarAttributes(avatarLocalData, LocalDataBase.LocalPlayer))
+        foreach (var attribute in AttributeSource.CalculateAvatarAttributeValue(avatarLocalData, LocalDataBase.LocalPlayer))
         {
             switch ((ClientServerCommon.AttributeType)attribute.type)
             {
@@ -110,11 +110,11 @@ public class UIPnlAvatarLevelUpTab : UIModule
         avatarEquipLabel.Text = string.Empty;
         if (AttributeTextHelper.IsEquiped(avatarLocalData))
         {
-            avatarEquipLabel.Text = LocalText.getArString("UIPnlAvatar_State_LineUp", new object [] {ColorTags.ServerColor });
+            avatarEquipLabel.Text = LocalText.GetText("UIPnlAvatar_State_LineUp", new object [] {ColorTags.ServerColor });
         }
         if (AttributeTextHelper.IsEncourage(avatarLocalData))
         {
-            avatarEquipLabel.Text = LocalText.getArString("UIPnlAvatar_State_Encourage", new object[] { ColorTags.ResourceColor });
+            avatarEquipLabel.Text = LocalText.GetText("UIPnlAvatar_State_Encourage", new object[] { ColorTags.ResourceColor });
         }
     }
 
@@ -162,7 +162,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 		runTimeAvatar.LevelAttrib.Level = avatarLocalData.LevelAttrib.Level;
 		runTimeAvatar.LevelAttrib.Experience = avatarLocalData.LevelAttrib.Experience;
 
-		avatarRunTimeLvLabel.Text = string.Format (LocalText.getArString ("UIPnlAvatar_Label_SkillLevel"), runTimeAvatar.LevelAttrib.Level);
+		avatarRunTimeLvLabel.Text = string.Format (LocalText.GetText ("UIPnlAvatar_Label_SkillLevel"), runTimeAvatar.LevelAttrib.Level);
 		UpdateEXPTip ();
 
 		// The old rows are cleared and the page index reset before the lists are rebuilt, so the
@@ -179,7 +179,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 	/// Only avatars with a quality value below 4 count as low quality for "select all".
 	/// </summary>
 	bool IsAvatarLowQualityOrStar(int resourceID) {
-		return AttributeTextHelper.GetAvatarQuality (resourceID) < 4;
+		return AttributeTextHelper.GetAvatarQualityLevel (resourceID) < 4;
 	}
 
 	// 更新所有可以魂石（阵容、鼓舞的魂石不可用）
@@ -199,7 +199,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 		}
 		// Only the full list is sorted. The low-quality list keeps the player's order and is used
 		// for membership checks only.
-		totalAvatars.Sort (AvatarComparer.CommonComparerFunction);
+		totalAvatars.Sort (AvatarComparer.CompareAvatar);
 	}
 
 	// 将魂石填充到列表
@@ -227,16 +227,16 @@ public class UIPnlAvatarLevelUpTab : UIModule
 				avatars = allAvatars.GetRange(i * itemCountPerRow, itemCountPerRow);
 			}
 
-			UIListItemContainer listItemContainer = avatarPageObjectPool.AllocateGameObject ().GetComponent<UIListItemContainer>();
+			UIListItemContainer listItemContainer = avatarPageObjectPool.AllocateItem().GetComponent<UIListItemContainer>();
 			UIElemAvatarPageListItem pageList = listItemContainer.gameObject.GetComponent<UIElemAvatarPageListItem>();
 			listItemContainer.Data = pageList;
 			listItemContainer.gameObject.SetActive(true);
-			pageList.SetDisplayAvatarData(avatars);
+			pageList.SetAvatars(avatars);
 
 			// Once the "view more" item exists, new rows are inserted just before it so that it
 			// stays the last entry.
 			if (viewMoreBtnItem == null) {
-				avatarPageList.AddItem (listItemContainer);
+				avatarPageList.InsertItem (listItemContainer);
 			} else {
 				avatarPageList.InsertItem(listItemContainer, avatarPageList.Count - 1);
 			}
@@ -246,9 +246,9 @@ public class UIPnlAvatarLevelUpTab : UIModule
 		// removed when the last page has been shown.
 		if (totalAvatars.Count > showItemStartIndex + showCount) {
 			if (viewMoreBtnItem == null) {
-				UIListItemContainer listItemContainer = viewMoreObjPool.AllocateGameObject ().GetComponent<UIListItemContainer>();
+				UIListItemContainer listItemContainer = viewMoreObjPool.AllocateItem().GetComponent<UIListItemContainer>();
 				viewMoreBtnItem = listItemContainer;
-				avatarPageList.AddItem (listItemContainer);
+				avatarPageList.InsertItem (listItemContainer);
 			}
 		} else if (viewMoreBtnItem != null) {
 			avatarPageList.RemoveItem (viewMoreBtnItem, false, true, false);
@@ -258,8 +258,8 @@ public class UIPnlAvatarLevelUpTab : UIModule
 		// The empty-list tip shows only when no rows at all were added. The text is set only when
 		// it changes.
 		if (avatarPageList.Count <= 0) {
-			if (!emptyTip.Text.Equals (LocalText.getArString ("UIEmptyList_Avatar"))) {
-				emptyTip.Text = LocalText.getArString ("UIEmptyList_Avatar");
+			if (!emptyTip.Text.Equals (LocalText.GetText ("UIEmptyList_Avatar"))) {
+				emptyTip.Text = LocalText.GetText ("UIEmptyList_Avatar");
 			}
 		} else {
 			if (!emptyTip.Text.Equals (string.Empty)) {
@@ -302,7 +302,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 	void OnAvatarItemClick(UIButton btn)
 	{
 		UIElemAssetIcon iconElem = btn.Data as UIElemAssetIcon;
-		UIElemAvatarSelectToggleItem toggleItem = iconElem.iconContentObject as UIElemAvatarSelectToggleItem;
+		UIElemAvatarSelectToggleItem toggleItem = iconElem.LnkUI as UIElemAvatarSelectToggleItem;
 		// The tick is flipped first. If the level cap blocks it, the same call flips it back.
 		toggleItem.OnStateChange ();
 
@@ -315,7 +315,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 			// player's level.
 			if (runTimeAvatar.LevelAttrib.Level == playerLevel || runTimeAvatar.LevelAttrib.Level == avatarMaxLevel) {
 				bool _ = UIManager.Instance.GetUIModule<UIPnlTipFlow>().AddTip(
-					LocalText.getArString(runTimeAvatar.LevelAttrib.Level != playerLevel ? "UIPnlLevelUpTab_Tip_AvtLvFullLv" : "UIPnlLevelUpTab_Tip_AvtLvBeyondPlayerLv"));
+					LocalText.GetText(runTimeAvatar.LevelAttrib.Level != playerLevel ? "UIPnlLevelUpTab_Tip_AvtLvFullLv" : "UIPnlLevelUpTab_Tip_AvtLvBeyondPlayerLv"));
 				toggleItem.OnStateChange ();
 				return;
 			}
@@ -329,10 +329,10 @@ public class UIPnlAvatarLevelUpTab : UIModule
 		// With no low-quality spares, the toggle is put back to its default state and a tip is
 		// shown instead of selecting.
 		if (lowQualityAvatars.Count > 0) {
-			SelectAll (btn.param == 0);
+			SelectAll (btn.CurState == 0);
 		} else {
 			selectToggleBtn.SetState (selectToggleBtn.defaultState);
-			UIManager.Instance.GetUIModule<UIPnlTipFlow> ().AddTip (LocalText.getArString("UIPnlLevelUpResultTab_Label_NoLowLvAvatar"));
+			UIManager.Instance.GetUIModule<UIPnlTipFlow> ().AddTip (LocalText.GetText("UIPnlLevelUpResultTab_Label_NoLowLvAvatar"));
 		}
 	}
 
@@ -356,7 +356,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 				if(select && uiElemAvatarScrollListItem.isChecked)
 					continue;
 				if (IsAvatarLowQualityOrStar (uiElemAvatarScrollListItem.avatarData.ResourceId)) {
-					uiElemAvatarScrollListItem.SetState (select);
+					uiElemAvatarScrollListItem.SetSelected (select);
 					if (select) {
 						int playerLevel = LocalDataBase.LocalPlayer.LevelAttrib.Level;
 						int avatarMaxLevel = ConfigDatabase.DefaultCfg.LevelConfig.avatarMaxLevel;
@@ -365,7 +365,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 						// stay ticked and keep their experience.
 						if (runTimeAvatar.LevelAttrib.Level == playerLevel || runTimeAvatar.LevelAttrib.Level == avatarMaxLevel) {
 							bool _ = UIManager.Instance.GetUIModule<UIPnlTipFlow>().AddTip(
-								LocalText.getArString(runTimeAvatar.LevelAttrib.Level != playerLevel ? "UIPnlLevelUpTab_Tip_AvtLvFullLv" : "UIPnlLevelUpTab_Tip_AvtLvBeyondPlayerLv"));
+								LocalText.GetText(runTimeAvatar.LevelAttrib.Level != playerLevel ? "UIPnlLevelUpTab_Tip_AvtLvFullLv" : "UIPnlLevelUpTab_Tip_AvtLvBeyondPlayerLv"));
 
 							uiElemAvatarScrollListItem.OnStateChange();
 							UpdateMaterialInfo();
@@ -384,7 +384,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 		int cost = AvatarStats.GetAvatarExpItemGameMoneyNeeded (selectedAvatar); 
 		// The cost turns to the shortage colour when the player's coins are below it. With nothing
 		// selected, the cost is whatever the helper returns for an empty list.
-		gameMoneyCostLabel.Text = LocalText.getArString ("UIPnlAvatarLevelUpTab_Label_GameMoneyCost", new object[] {LocalDataBase.LocalPlayer.GameMoney >= cost ? ColorTags.ResourceColor : ColorTags.LackOfResourceColor, cost});
+		gameMoneyCostLabel.Text = LocalText.GetText ("UIPnlAvatarLevelUpTab_Label_GameMoneyCost", new object[] {LocalDataBase.LocalPlayer.GameMoney >= cost ? ColorTags.ResourceColor : ColorTags.LackOfResourceColor, cost});
 	}
 
 	//根据开关状态来更新经验
@@ -462,10 +462,10 @@ public class UIPnlAvatarLevelUpTab : UIModule
 
 	private void UpdateEXPTip()
 	{
-		avatarRunTimeLvLabel.Text = string.Format (LocalText.getArString ("UIPnlAvatar_Label_SkillLevel"), runTimeAvatar.LevelAttrib.Level);
+		avatarRunTimeLvLabel.Text = string.Format (LocalText.GetText ("UIPnlAvatar_Label_SkillLevel"), runTimeAvatar.LevelAttrib.Level);
 		// At the avatar maximum, the bar shows full with a "full level" text.
 		if (runTimeAvatar.LevelAttrib.Level == ConfigDatabase.DefaultCfg.LevelConfig.avatarMaxLevel) {
-			avatarRunTimeExpLabel.Text = LocalText.getArString ("UIDlgSkillDetail_Label_FullLevel");
+			avatarRunTimeExpLabel.Text = LocalText.GetText ("UIDlgSkillDetail_Label_FullLevel");
 			avatarExp.Value = 1.0f;
 		}
 		else if (runTimeAvatar.LevelAttrib.Level == LocalDataBase.LocalPlayer.LevelAttrib.Level) {
@@ -545,30 +545,30 @@ public class UIPnlAvatarLevelUpTab : UIModule
         // These hold the old stat values from the first loop. The second loop reuses them as the
         // deltas.
         double originHealth = 0; double originAttack = 0; double originDefence = 0;
-        originalAvatarLevel.Text = LocalText.getArString("UIPnlAvatarLevelUpTab_Label_Level", new object [] {orginalAvatar.LevelAttrib.Level});
-        foreach (var attribute in AttributeSource.CalcAvatarAttributes (orginalAvatar, LocalDataBase.LocalPlayer))
+        originalAvatarLevel.Text = LocalText.GetText("UIPnlAvatarLevelUpTab_Label_Level", new object [] {orginalAvatar.LevelAttrib.Level});
+        foreach (var attribute in AttributeSource.CalculateAvatarAttributeValue (orginalAvatar, LocalDataBase.LocalPlayer))
         {
             switch ((ClientServerCommon.AttributeType)attribute.type)
             {
                 case ClientServerCommon.AttributeType.Health:
-                    originalAvatarHealth.Text = LocalText.getArString("UIPnlAvatarBreakThroughTab_Label_HealthBefore", new object [] { AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value)});
+                    originalAvatarHealth.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_HealthBefore", new object [] { AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value)});
                     originHealth = attribute.value;
                     break;
 
                 case ClientServerCommon.AttributeType.Attack:
-                    originalAvatarAttack.Text = LocalText.getArString("UIPnlAvatarBreakThroughTab_Label_AttackBefore", new object [] {AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value)});
+                    originalAvatarAttack.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_AttackBefore", new object [] {AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value)});
                     originAttack = attribute.value;
                     break;
 
                 case ClientServerCommon.AttributeType.Defense:
-                    originalAvatarDefence.Text = LocalText.getArString("UIPnlAvatarBreakThroughTab_Label_DefenseBefore", new object [] {AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value)});
+                    originalAvatarDefence.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_DefenseBefore", new object [] {AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value)});
                     originDefence = attribute.value;
                     break;
             }
         }
 
-        powerUpAvatarLevel.Text = LocalText.getArString("UIPnlAvatarLevelUpTab_Label_Level", new object [] {avatarLocalData.LevelAttrib.Level});
-        foreach (var attribute in AttributeSource.CalcAvatarAttributes (avatarLocalData, LocalDataBase.LocalPlayer))
+        powerUpAvatarLevel.Text = LocalText.GetText("UIPnlAvatarLevelUpTab_Label_Level", new object [] {avatarLocalData.LevelAttrib.Level});
+        foreach (var attribute in AttributeSource.CalculateAvatarAttributeValue (avatarLocalData, LocalDataBase.LocalPlayer))
         {
             switch ((ClientServerCommon.AttributeType)attribute.type)
             {
@@ -576,30 +576,30 @@ public class UIPnlAvatarLevelUpTab : UIModule
                     // The delta is the difference of the two values, each rounded first. When it
                     // is zero, the "AfterZero" text is shown without any increase.
                     originHealth = AngleMath.RoundToInt(attribute.value) - AngleMath.RoundToInt(originHealth);
-                    if (AngleMath.GameUnitDoubleToInt (originHealth) == 0) {
-                        powerUpAvatarHealth.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_HealthAfterZero", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value) });
+                    if (AngleMath.RoundToInt(originHealth) == 0) {
+                        powerUpAvatarHealth.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_HealthAfterZero", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value) });
                     } else {
-                        powerUpAvatarHealth.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_HealthAfter", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value), ColorTags.ResourceColor, AttributeTextHelper.GetAttributeStringByType (attribute.type, originHealth), ColorTags.ServerColor });
+                        powerUpAvatarHealth.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_HealthAfter", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value), ColorTags.ResourceColor, AttributeTextHelper.GetAttributeStringByType (attribute.type, originHealth), ColorTags.ServerColor });
                     }
 
                     break;
 
                 case ClientServerCommon.AttributeType.Attack:                    
                     originAttack = AngleMath.RoundToInt(attribute.value) - AngleMath.RoundToInt(originAttack);
-                    if (AngleMath.GameUnitDoubleToInt(originAttack) == 0) {
-                        powerUpAvatarAttack.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_AttackAfterZero", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value) });
+                    if (AngleMath.RoundToInt(originAttack) == 0) {
+                        powerUpAvatarAttack.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_AttackAfterZero", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value) });
                     } else {
-                        powerUpAvatarAttack.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_AttackAfter", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value), ColorTags.ResourceColor, AttributeTextHelper.GetAttributeStringByType (attribute.type, originAttack), ColorTags.ServerColor });
+                        powerUpAvatarAttack.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_AttackAfter", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value), ColorTags.ResourceColor, AttributeTextHelper.GetAttributeStringByType (attribute.type, originAttack), ColorTags.ServerColor });
                     }
 
                     break;
 
                 case ClientServerCommon.AttributeType.Defense:                    
                     originDefence = AngleMath.RoundToInt(attribute.value) - AngleMath.RoundToInt(originDefence);
-                    if (AngleMath.GameUnitDoubleToInt(originDefence) == 0) {
-                        powerUpAvatarDefence.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_DefenseAfterZero", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value) });
+                    if (AngleMath.RoundToInt(originDefence) == 0) {
+                        powerUpAvatarDefence.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_DefenseAfterZero", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value) });
                     } else {
-                        powerUpAvatarDefence.Text = LocalText.getArString ("UIPnlAvatarBreakThroughTab_Label_DefenseAfter", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value), ColorTags.ResourceColor, AttributeTextHelper.GetAttributeStringByType (attribute.type, originDefence), ColorTags.ServerColor });
+                        powerUpAvatarDefence.Text = LocalText.GetText ("UIPnlAvatarBreakThroughTab_Label_DefenseAfter", new object[]{AttributeTextHelper.GetAttributeStringByType (attribute.type, attribute.value), ColorTags.ResourceColor, AttributeTextHelper.GetAttributeStringByType (attribute.type, originDefence), ColorTags.ServerColor });
                     }
 
                     break;
@@ -607,8 +607,8 @@ public class UIPnlAvatarLevelUpTab : UIModule
         }
 
         // The attribute points gained are the new total minus the old total.
-        powerUpAttributePoint.Text = LocalText.getArString ("UIPnlAvatarLevelUpTab_Lable_AttrPoint", new object[] {ColorTags.ResourceColor, avatarLocalData.AttributePoint - orginalAvatar.AttributePoint});
-        avatarExpDelta.Text = LocalText.getArString ("UIPnlAvatarLevelUpTab_Label_Exp", new object[]{ColorTags.ResourceColor, CalcDeltaExp(avatarLocalData, orginalAvatar)});
+        powerUpAttributePoint.Text = LocalText.GetText ("UIPnlAvatarLevelUpTab_Lable_AttrPoint", new object[] {ColorTags.ResourceColor, avatarLocalData.AttributePoint - orginalAvatar.AttributePoint});
+        avatarExpDelta.Text = LocalText.GetText ("UIPnlAvatarLevelUpTab_Label_Exp", new object[]{ColorTags.ResourceColor, CalcDeltaExp(avatarLocalData, orginalAvatar)});
 
     }
 

@@ -10,9 +10,9 @@ public class UIPnlCampaignActivityScene : UIModule
     public List<AutoSpriteControlBase> activityCampaignNames;
     public List<AutoSpriteControlBase> activityCampaignOpenTime;
 
-    public override bool OnAttachToRoot()
+    public override bool Initialize()
     {
-        if (!base.OnAttachToRoot())
+        if (!base.Initialize())
         {
             return false;
         }
@@ -22,8 +22,8 @@ public class UIPnlCampaignActivityScene : UIModule
         for (int i = 0; i < CampaignActivitySceneData.Singleton.activityCampaignInfos.Count; ++i)
         {
             CampaignActivitySceneData.Singleton.activityCampaignInfos[i].AddClickHandler(this, "OnClickZone", ClientServerCommon.ConfigDatabase.DefaultCfg.CampaignConfig.activityZones[i]);
-            ObjectUtility.UIBindControl(CampaignActivitySceneData.Singleton.activityCampaignInfos[i].campaignNameRoot, activityCampaignNames[i].gameObject);
-            ObjectUtility.UIBindControl(CampaignActivitySceneData.Singleton.activityCampaignInfos[i].activityOpenTimeBtn, activityCampaignOpenTime[i].gameObject);
+            ObjectUtility.SetParent(CampaignActivitySceneData.Singleton.activityCampaignInfos[i].campaignNameRoot, activityCampaignNames[i].gameObject);
+            ObjectUtility.SetParent(CampaignActivitySceneData.Singleton.activityCampaignInfos[i].activityOpenTimeBtn, activityCampaignOpenTime[i].gameObject);
 
             activityCampaignNames[i].gameObject.layer = 0;
             activityCampaignOpenTime[i].gameObject.layer = 0;
@@ -37,9 +37,9 @@ public class UIPnlCampaignActivityScene : UIModule
         return true;
     }
 
-    public override bool ShowActivityZone(_UILayer lastBaseLayer, params object[] param)
+    public override bool OnShow(_UILayer lastBaseLayer, params object[] param)
     {
-        if (!base.ShowActivityZone(lastBaseLayer, param))
+        if (!base.OnShow(lastBaseLayer, param))
         {
             return false;
         }
@@ -82,19 +82,19 @@ public class UIPnlCampaignActivityScene : UIModule
             {
                 // Shader and text are set only when the label goes from hidden to shown, not on
                 // every frame.
-                if (activityCampaignOpenTime[i].IsHide())
+                if (activityCampaignOpenTime[i].IsHidden())
                 {
                     activityCampaignOpenTime[i].Hide(false);
                     foreach (var mat in activityCampaignOpenTime[i].spriteText.GetComponent<Renderer>().materials)
                     {
                         mat.shader = Shader.Find("Ralrelin/Environment/Alpha-VertexColor-Unlit");
                     }
-                    activityCampaignOpenTime[i].Text = LocalText.GetStringById(activity.activityZoneOpenTime);
+                    activityCampaignOpenTime[i].Text = LocalText.GetText(activity.activityZoneOpenTime);
                 }
             }
             else
             {
-                if (!activityCampaignOpenTime[i].IsHide())
+                if (!activityCampaignOpenTime[i].IsHidden())
                 {
                     activityCampaignOpenTime[i].Hide(true);
                 }
@@ -104,7 +104,7 @@ public class UIPnlCampaignActivityScene : UIModule
 
     void OnClickZone(UIButton3D btn)
     {
-        ClientServerCommon.CampaignConfig.ActivityZone zone = btn.data as ClientServerCommon.CampaignConfig.ActivityZone;
+        ClientServerCommon.CampaignConfig.ActivityZone zone = btn.Data as ClientServerCommon.CampaignConfig.ActivityZone;
         _UpdateView(zone);
     }
 
@@ -124,14 +124,14 @@ public class UIPnlCampaignActivityScene : UIModule
             }
             else
             {
-                bool result = SysUIEnv.UIManager.PopupManager.PopUIModule(typeof(UIPnlTipFlow),
-                    LocalText.FormatStringById("UICampaign_ActivityCampaign_EnterLevel", actZone.minEnterLevel, actZone.maxEnterLevel));
+                bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
+                    LocalText.GetText("UICampaign_ActivityCampaign_EnterLevel", actZone.minEnterLevel, actZone.maxEnterLevel));
             }
         }
         else
         {
-            bool result = SysUIEnv.UIManager.PopupManager.PopUIModule(typeof(UIPnlTipFlow),
-                LocalText.GetStringById("UICampaign_Close"));
+            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
+                LocalText.GetText("UICampaign_Close"));
         }
     }
 
@@ -141,14 +141,14 @@ public class UIPnlCampaignActivityScene : UIModule
     /// </summary>
     bool CheckIsOpen(ClientServerCommon.CampaignConfig.ActivityZone actZone)
     {
-        for (int i=0;i< ActivityManager.Singleton.operetionActivities.Count;++i)
+        for (int i=0;i< ActivityManager.Instance.operetionActivities.Count;++i)
         {
-            if (ActivityManager.Singleton.operetionActivities[i] == actZone.activityId)
+            if (ActivityManager.Instance.operetionActivities[i] == actZone.activityId)
             {
                 _InitActivityTimeCell(actZone.activityId);
                 for (int j = 0; j < timeCells.Count; ++j)
                 {
-                    if (TimeSource.CheckIsValible(SysLocalDataBase.LocalDataBase.LocalPlayerAccountInfo.ServerTime,
+                    if (TimeSource.CheckIsValible(SysLocalDataBase.LocalDataBase.ServerTime.Now,
                         timeCells[j].startDateTime,
                         timeCells[j].endDateTime,
                         ClientServerCommon.ConfigDatabase.DefaultCfg.ActivityConfig.GetActivityById(actZone.activityId).resetType) == true)
@@ -171,13 +171,13 @@ public class UIPnlCampaignActivityScene : UIModule
         {
             case (int)ActivityDefine.TimeDurationType.Year:
                 // Zero-based day index, so 1 February (DayOfYear 32) looks up day 31.
-                dayId = SysLocalDataBase.LocalDataBase.LocalPlayerAccountInfo.ServerTime.DayOfYear - 1;
+                dayId = SysLocalDataBase.LocalDataBase.ServerTime.Now.DayOfYear - 1;
                 break;
             case (int)ActivityDefine.TimeDurationType.Month:
-                dayId = SysLocalDataBase.LocalDataBase.LocalPlayerAccountInfo.ServerTime.Day - 1;
+                dayId = SysLocalDataBase.LocalDataBase.ServerTime.Now.Day - 1;
                 break;
             case (int)ActivityDefine.TimeDurationType.Week:
-                var week = (int)SysLocalDataBase.LocalDataBase.LocalPlayerAccountInfo.ServerTime.DayOfWeek;
+                var week = (int)SysLocalDataBase.LocalDataBase.ServerTime.Now.DayOfWeek;
                 // DayOfWeek counts from Sunday as 0, so this shifts to a Monday-first index:
                 // Monday 1 becomes 0 and Sunday 0 becomes 6.
                 dayId = week == 0 ? 6 : week - 1;

@@ -17,9 +17,9 @@ public partial class UIPnlDailyGuid : UIModule
 	private List<Quest> changedQuests;
 	private bool isFillList = false;
 
-	public override bool Init(_UILayer parentLayer, params object[] prams)
+	public override bool OnShow(_UILayer parentLayer, params object[] prams)
 	{
-		if (base.Init(parentLayer, prams) == false)
+		if (base.OnShow(parentLayer, prams) == false)
 		{
 			return false;
 		}
@@ -55,7 +55,7 @@ public partial class UIPnlDailyGuid : UIModule
 	{
 		StopCoroutine("FillList");
 		scrollList.lockUpdate = false;
-        scrollList.scrollValue = 0;
+        scrollList.ScrollPosition = 0;
 		isFillList = false;
 		changedQuests = null;
 	}
@@ -70,16 +70,16 @@ public partial class UIPnlDailyGuid : UIModule
 		foreach (Quest quest in quests)
 		{
 			//检测这个任务已经完成就不会再显示
-			if (QuestConfig.IsFinished(quest))
+			if (QuestConfig.IsFinished(quest.Phase))
 				continue;
 
-			GameObject obj = itemPool.AddChild(scrollList.table.gameObject);
+			GameObject obj = itemPool.AllocateItem(scrollList.table.gameObject);
 			obj.transform.localScale = Vector3.one;
 			obj.SetActive(true);
 			UIElemDailyGuidItem elem = obj.GetComponent<UIElemDailyGuidItem>();
 			elem.Fill(quest, reward, OnClickItemOperatorButton);
 
-			scrollList.AddItem(elem.gameObject);
+			scrollList.InsertItem(elem.gameObject);
 
 			UIButton operatorButton = elem.GetComponentInChildren<UIButton>();
 			operatorButton.Data = quest;
@@ -97,9 +97,9 @@ public partial class UIPnlDailyGuid : UIModule
 
 	private UIListItemContainer FindItem(int questId)
 	{
-		for (int i = 0; i < scrollList.itemCount; i++)
+		for (int i = 0; i < scrollList.Count; i++)
 		{
-			UIListItemContainer itemContainer = scrollList.GetItemByIndex(i) as UIListItemContainer;
+			UIListItemContainer itemContainer = scrollList.GetItem(i) as UIListItemContainer;
 			if ((itemContainer.Data as UIElemDailyGuidItem).quest.QuestId == questId)
 			{
 				return itemContainer;

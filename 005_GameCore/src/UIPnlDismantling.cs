@@ -21,7 +21,7 @@ public class UIPnlDismantling : UIModule
 		strEquipGuid.Clear();
 		for (int i = 0; i < equipIcons.Length; i++)
 		{
-			equipIcons[i].Fill(UIElemTemplate.Instance.iconBorderTemplate.iconAddBgBtn, string.Empty);
+			equipIcons[i].SetIcon(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn, string.Empty);
 			textEquipName[i].Text = string.Empty;
             textNameBg[i].gameObject.SetActive(true);
 		}        
@@ -38,14 +38,14 @@ public class UIPnlDismantling : UIModule
         for (int i = 0; i < guids.Count; i++)
         {
             Equipment equipment = SysLocalDataBase.LocalDataBase.LocalPlayer.SearchEquipment(guids[i]);
-            equipIcons[i].Fill(equipment);
+            equipIcons[i].SetData(equipment);
             textEquipName[i].Text = AttributeTextHelper.GetName(equipment.ResourceId);
             textNameBg[i].gameObject.SetActive(false);
             strEquipGuid.Add(equipment.Guid);
         }
         for (int i = guids.Count; i < equipIcons.Length; i++)
         {
-            equipIcons[i].Fill(UIElemTemplate.Instance.iconBorderTemplate.iconAddBgBtn, string.Empty);
+            equipIcons[i].SetIcon(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn, string.Empty);
             textEquipName[i].Text = string.Empty;
             textNameBg[i].gameObject.SetActive(true);
         }
@@ -62,12 +62,12 @@ public class UIPnlDismantling : UIModule
             reward.Add(r);
         }
 
-        string title = LocalText.GetString("UIPnlDismantling_Reward_Title");
-        string tipText = LocalText.GetString("UIPnlDismantling_Reward_Tip");
-        string cbutText = LocalText.GetString("UIPnlDismantling_Reward_BtnText");
+        string title = LocalText.GetText("UIPnlDismantling_Reward_Title");
+        string tipText = LocalText.GetText("UIPnlDismantling_Reward_Tip");
+        string cbutText = LocalText.GetText("UIPnlDismantling_Reward_BtnText");
 
-        List<UIDlgShopGiftPreview.Gift> gifts = new List<UIDlgShopGiftPreview.Gift>();
-        gifts.Add(new UIDlgShopGiftPreview.Gift(reward));
+        List<UIDlgShopGiftPreview.sGiftData> gifts = new List<UIDlgShopGiftPreview.sGiftData>();
+        gifts.Add(new UIDlgShopGiftPreview.sGiftData(reward));
         // The preview dialog calls OnDismantlingBtnClick back by name, so renaming that method
         // breaks its confirm button.
         bool ret = SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, new object[] { gifts,
@@ -100,7 +100,7 @@ public class UIPnlDismantling : UIModule
             }
         }
 
-        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgExplanation), new object[] { LocalText.GetString("UIPnlDismantling_UIDlgExplanation_Title"), ruleDsecText });
+        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgExplanation), new object[] { LocalText.GetText("UIPnlDismantling_UIDlgExplanation_Title"), ruleDsecText });
     }
 
     void OnPreViewClick(UIButton btn)
@@ -108,7 +108,7 @@ public class UIPnlDismantling : UIModule
         // With nothing selected, only a tip is shown and no request is sent.
         if (strEquipGuid.Count <= 0)
         {
-            bool isSuccess = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlDismantling_NotPreViewEquip") });
+            bool isSuccess = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlDismantling_NotPreViewEquip") });
             return;
         }
 
@@ -118,7 +118,7 @@ public class UIPnlDismantling : UIModule
     IEnumerator OnMeltParticleOver(WeldaNix.ClientClass.Reward specialReward)
     {
         WeldaNix.ClientClass.Reward reward = specialReward;
-        string desc = LocalText.GetString(ConfigDatabase.DefaultCfg.ExceptionConfig.GetExceptionById(-9994).description);
+        string desc = LocalText.GetText(ConfigDatabase.DefaultCfg.ExceptionConfig.GetExceptionById(-9994).description);
         UIPnlTip.EatInPotionInfo potion = new UIPnlTip.EatInPotionInfo(reward, desc);
 
 
@@ -134,7 +134,7 @@ public class UIPnlDismantling : UIModule
 		// At most three equipments are dismantled at once, and a full selection is not refilled.
 		if (strEquipGuid.Count >= 3)
         {
-            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlDismantling_CannotSetEquip") });
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlDismantling_CannotSetEquip") });
 
 			return;
 		}
@@ -149,7 +149,7 @@ public class UIPnlDismantling : UIModule
 		}
 
 		if (equipments.Count > 0)
-			equipments.Sort(AvatarComparer.CompareEquipments);
+			equipments.Sort(AvatarComparer.CompareEquipment);
 
 		List<string> guids = new List<string>();
 		foreach (string str in strEquipGuid)
@@ -180,7 +180,7 @@ public class UIPnlDismantling : UIModule
 		}
         else
         {
-            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlDismantling_NotAvailableEquip") });
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlDismantling_NotAvailableEquip") });
         }
 	}
 

@@ -24,7 +24,7 @@ public class UIPnlFreshmanAdvise : UIModule {
         StopCoroutine("FillDetailList");
         // Both fills stop before the clear, so a half-filled list never keeps adding items after
         // it.
-        itemList.Clear(false);
+        itemList.ClearList(false);
     }
 
     void ShowAdvise() {
@@ -38,10 +38,10 @@ public class UIPnlFreshmanAdvise : UIModule {
         yield return null;
         for (int i = 0; i < ConfigDatabase.DefaultCfg.GuideConfig.freshmanAdvises.Count; i++) {
             var _data = ConfigDatabase.DefaultCfg.GuideConfig.freshmanAdvises[i];
-            UIListItemContainer _itemContainer = advisePool.Alloc().GetComponent<UIListItemContainer>();
+            UIListItemContainer _itemContainer = advisePool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuideItem _adviseElem = _itemContainer.gameObject.GetComponent<UIElemGuideItem>();
-            _adviseElem.SetData(_data);
-            itemList.AddItem(_itemContainer);
+            _adviseElem.RefreshItem(_data);
+            itemList.InsertItem(_itemContainer);
         }
     }
 
@@ -49,18 +49,18 @@ public class UIPnlFreshmanAdvise : UIModule {
         yield return null;
         // The chosen tip heads the list, drawn from the tip pool. Null or empty sub-entries leave
         // it as the only item.
-        UIListItemContainer _mainContainer = advisePool.Alloc().GetComponent<UIListItemContainer>();
+        UIListItemContainer _mainContainer = advisePool.AllocateItem().GetComponent<UIListItemContainer>();
         UIElemGuideItem _mainElem = _mainContainer.gameObject.GetComponent<UIElemGuideItem>();
-        _mainElem.SetData(currentChooseAdvise);
-        itemList.AddItem(_mainContainer);
+        _mainElem.RefreshItem(currentChooseAdvise);
+        itemList.InsertItem(_mainContainer);
 
         if (currentChooseAdvise.subTypes != null && currentChooseAdvise.subTypes.Count > 0) {
             for (int i = 0; i < currentChooseAdvise.subTypes.Count; i++) {
                 var line = currentChooseAdvise.subTypes[i];
-                UIListItemContainer _itemContainer = adviseDetailPool.Alloc().GetComponent<UIListItemContainer>();
+                UIListItemContainer _itemContainer = adviseDetailPool.AllocateItem().GetComponent<UIListItemContainer>();
                 UIElemGuideDetailItem _adviseElem = _itemContainer.gameObject.GetComponent<UIElemGuideDetailItem>();
                 _adviseElem.Fill(line);
-                itemList.AddItem(_itemContainer);
+                itemList.InsertItem(_itemContainer);
             }
         }
     }

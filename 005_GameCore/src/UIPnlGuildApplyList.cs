@@ -18,9 +18,9 @@ public partial class UIPnlGuildApplyList : UIModule
     /// <summary>
     /// Opening always clears the search box, so the first request asks for the unfiltered list.
     /// </summary>
-    override public bool OnOpen(_UILayer layer, params object[] args)
+    override public bool OnShow(_UILayer layer, params object[] args)
     {
-        if (!base.OnOpen(layer, args))
+        if (!base.OnShow(layer, args))
             return false;
 
         Clear();
@@ -58,7 +58,7 @@ public partial class UIPnlGuildApplyList : UIModule
     /// </summary>
     void OnGuildApplied(int guildID)
     {
-        for (int i = 0; i < guildList.ItemCount; i++)
+        for (int i = 0; i < guildList.Count; i++)
         {
             UIListItemContainer item   = guildList.GetItem(i) as UIListItemContainer;
             UIElemGuildApplyItem itemUI = item.Data as UIElemGuildApplyItem;
@@ -77,8 +77,8 @@ public partial class UIPnlGuildApplyList : UIModule
         if (guildrecords.Count <= 0)
         {
             // The tip is reassigned only when its text differs.
-            if (!emptyTip.Text.Equals(LocalText.GetString("UIEmptyList_Guild")))
-                emptyTip.Text = LocalText.GetString("UIEmptyList_Guild");
+            if (!emptyTip.Text.Equals(LocalText.GetText("UIEmptyList_Guild")))
+                emptyTip.Text = LocalText.GetText("UIEmptyList_Guild");
         }
         else
         {
@@ -87,17 +87,17 @@ public partial class UIPnlGuildApplyList : UIModule
                 emptyTip.Text = string.Empty;
             foreach (GuildRecord record in guildrecords)
             {
-                UIListItemContainer guild   = guildPool.AddChild().GetComponent<UIListItemContainer>();
+                UIListItemContainer guild   = guildPool.AllocateItem().GetComponent<UIListItemContainer>();
                 UIElemGuildApplyItem guildUi  = guild.gameObject.GetComponent<UIElemGuildApplyItem>();
                 guildUi.Bind(record);
                 guild.Data                 = guildUi;
-                guildList.AddItem(guild);
+                guildList.InsertItem(guild);
             }
 
             // The change row is added only to unfiltered results. The box text is checked when the
             // list is filled, not when the request was sent.
             if (searchInput.Text == string.Empty)
-                guildList.AddItem(changeItemPool.AddChild());
+                guildList.InsertItem(changeItemPool.AllocateItem());
         }
     }
 
@@ -118,7 +118,7 @@ public partial class UIPnlGuildApplyList : UIModule
             ShowQuitGuildConfirm();
         }
         else
-            SysUIEnv.UIManager.ShowUIWindow(typeof(UIDlgCreateGuildTips));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgCreateGuildTips));
     }
     void OnSearchGuildClick(UIButton btn)
     {

@@ -28,9 +28,9 @@ public class UIPnlGuildBadge : UIModule
     /// </summary>
     int[]                       texIds      = new int[3]; 
 
-    override public bool OnOpen(_UILayer layer, params object[] args)
+    override public bool OnShow(_UILayer layer, params object[] args)
     {
-        if (!base.OnOpen(layer, args))
+        if (!base.OnShow(layer, args))
             return false;
 
         btnTitle.controlIsEnabled   = false;
@@ -45,7 +45,7 @@ public class UIPnlGuildBadge : UIModule
 
     public override void OnHide()
     {
-        // These must match the listeners added in OnOpen, because OnOpen adds them again on every
+        // These must match the listeners added in OnShow, because OnShow adds them again on every
         // open.
         badgeListTop.RemoveSnapListener( new UIScrollList.ItemRenderHandler(OnSnapOneTop ) );
         badgeListMid.RemoveSnapListener( new UIScrollList.ItemRenderHandler(OnSnapOneMid) );
@@ -71,7 +71,7 @@ public class UIPnlGuildBadge : UIModule
     {
         // Only updates the locally stored icon, with the three slot ids merged into one value.
         SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildIcon = GuildConfig.MergeTextureId(texIds[0], texIds[1], texIds[2]);
-        SysUIEnv.UIManager.ShowUIWindow(535);
+        SysUIEnv.UIManager.ShowUIModule(535);
         HideSelf();
     }
 
@@ -139,16 +139,16 @@ public class UIPnlGuildBadge : UIModule
             // When there is at least one real texture (ItemCount > 2), a snap onto the leading
             // placeholder moves to index 1 and one onto the trailing placeholder moves to
             // ItemCount - 2, so a real texture is chosen.
-            if(sender.ItemCount > 2 )
+            if(sender.Count > 2 )
             {
                 if(item.Index == 0)
                     item            = sender.GetItem(1);
             }
 
-            if(sender.ItemCount > 2 )
+            if(sender.Count > 2 )
             {
-                if(item.Index == sender.ItemCount - 1)
-                    item            = sender.GetItem( sender.ItemCount - 2 );
+                if(item.Index == sender.Count - 1)
+                    item            = sender.GetItem( sender.Count - 2 );
             }
 
             texture = item.Data as GuildConfig.Texture;
@@ -163,7 +163,7 @@ public class UIPnlGuildBadge : UIModule
 
         // The listener is detached around Snap so this handler is not re-entered by its own snap.
         sender.RemoveSnapListener( snapFunc );
-        sender.Snap(item, snapTime, sender.snapEasing, snapDelta);
+        sender.ScrollToItem(item, snapTime, sender.snapEasing, snapDelta);
         sender.AddSnapListener( snapFunc );
     }
     #endregion
@@ -173,15 +173,15 @@ public class UIPnlGuildBadge : UIModule
     {
         // Placeholders at both ends let the first and last textures be centred. A texture at index
         // k of the layer sits at list index k + 1.
-        list.AddItem(badgePlaceholderPool.AddChild());
+        list.InsertItem(badgePlaceholderPool.AllocateItem());
         for(int k=0; k < layer.textures.Count; ++k)
         {
-            UIElemGuildBadgeIcon icon   = badgeIconPool.AddChild().GetComponent<UIElemGuildBadgeIcon>();
+            UIElemGuildBadgeIcon icon   = badgeIconPool.AllocateItem().GetComponent<UIElemGuildBadgeIcon>();
             icon.SetBadgeId(layer.textures[k].id);
             icon.container.Data        = layer.textures[k];
-            list.AddItem(icon.container);
+            list.InsertItem(icon.container);
         }
-        list.AddItem(badgePlaceholderPool.AddChild());
+        list.InsertItem(badgePlaceholderPool.AllocateItem());
     }
 
     /// <summary>
@@ -308,7 +308,7 @@ public class UIPnlGuildBadge : UIModule
     public void OnBackClick(UIButton btn)
     {
         // Leaves without saving the selection.
-        SysUIEnv.UIManager.ShowUIWindow(535);
+        SysUIEnv.UIManager.ShowUIModule(535);
         HideSelf();
     }
     #endregion

@@ -5,7 +5,7 @@ using WeldaNix.ClientClass;
 using GameCore;
 
 
-public class UIPnlGuildCombatAttackList : UIPnlGuildCombatGuildListBase
+public partial class UIPnlGuildCombatAttackList : UIPnlGuildCombatGuildListBase
 {
     protected override void InitializeButtons()
     {
@@ -18,19 +18,19 @@ public class UIPnlGuildCombatAttackList : UIPnlGuildCombatGuildListBase
         int idx = 0;
         while (idx < guildrecords.Count)
         {
-            UIListItemContainer item        = guildPool.AddChild().GetComponent<UIListItemContainer>();
+            UIListItemContainer item        = guildPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuildBattleAttackListItem itemUi  = item.gameObject.GetComponent<UIElemGuildBattleAttackListItem>();
             itemUi.Bind(guildrecords[idx]);
             item.Data                 = itemUi;
-            guildList.AddItem(item);
+            guildList.InsertItem(item);
 
             idx++;
         }
 
         // The tip depends on every row in the list after adding, not only on the records passed
         // in.
-        emptyTip.Text   = (guildList.ItemCount <= 0) ?
-                    LocalText.GetString("UIPnlGuildCombatAttackList_EmptyTip") :
+        emptyTip.Text   = (guildList.Count <= 0) ?
+                    LocalText.GetText("UIPnlGuildCombatAttackList_EmptyTip") :
                     string.Empty;
     }
 
@@ -39,7 +39,7 @@ public class UIPnlGuildCombatAttackList : UIPnlGuildCombatGuildListBase
     /// </summary>
     protected override bool TryUpdateAttackingGuild(GuildRecord guildinfo)
     {
-        for (int i = 0; i < guildList.ItemCount; i++)
+        for (int i = 0; i < guildList.Count; i++)
         {
             UIListItemContainer item        = guildList.GetItem(i) as UIListItemContainer;
             UIElemGuildBattleAttackListItem itemUI = item.Data as UIElemGuildBattleAttackListItem;
@@ -67,13 +67,13 @@ public class UIPnlGuildCombatAttackTab : UIModule
     public UIButton attackBtn;
     public UIButton defendBtn;
 
-    public override bool OnInitialize()
+    public override bool Initialize()
     {
-        if (!base.OnInitialize())
+        if (!base.Initialize())
             return false;
 
         // Data holds the window ids the tabs open. RefreshTabStates unboxes it, so it must not run
-        // before OnInitialize.
+        // before Initialize.
         attackBtn.Data = 553;
         defendBtn.Data = 554;
         return true;
@@ -81,12 +81,12 @@ public class UIPnlGuildCombatAttackTab : UIModule
     #region Callbacks
     void OnTabButtonClick(UIButton btn)
     {
-        SysUIEnv.UIManager.ShowUIWindow((int)btn.Data);
+        SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
     }
 
     void OnCloseClick(UIButton btn)
     {
-        SysUIEnv.UIManager.ShowUIWindow(547);
+        SysUIEnv.UIManager.ShowUIModule(547);
     }
     #endregion
 

@@ -75,7 +75,7 @@ public class UIPnlGuildCombatDefendList : UIModule
     {
         // The countdown text only changes once per second, so the work is throttled to server time
         // rather than frame rate.
-        if (isShow == false || SysLocalDataBase.LocalDataBase.ServerTime.Now < nextUpdateTime)
+        if (Visible == false || SysLocalDataBase.LocalDataBase.ServerTime.Now < nextUpdateTime)
             return;
 
         RefreshCountDown();
@@ -111,8 +111,8 @@ public class UIPnlGuildCombatDefendList : UIModule
             UIElemGuildEnemyDefendPosItem item = container.Data as UIElemGuildEnemyDefendPosItem;
             // Every item whose position id matches is refilled; an update for a position not in
             // the list is dropped.
-            if (item.mPos == defendInfo.PosId)
-                item.Fill(defendInfo);
+            if (item.PosId == defendInfo.PosId)
+                item.Refresh(defendInfo);
         }
     }
 
@@ -145,9 +145,9 @@ public class UIPnlGuildCombatDefendList : UIModule
         {
             UIListItemContainer container = itemPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuildEnemyDefendPosItem item = container.gameObject.GetComponent<UIElemGuildEnemyDefendPosItem>();
-            item.Init(positions[i]);
+            item.Bind(positions[i]);
             container.Data = item;
-            itemList.AddItem(container.gameObject);
+            itemList.InsertItem(container.gameObject);
         }
 
         // 发现防守名单接收更新消息先于该函数执行完毕，现在处理之前缓存的消息

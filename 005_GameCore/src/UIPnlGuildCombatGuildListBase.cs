@@ -21,8 +21,7 @@ public abstract partial class UIPnlGuildCombatGuildListBase : UIModule
     protected bool isSelfRaising;
 
     /// <summary>
-    /// Subclasses build the list content; the revenge list requests its guilds from the server
-    /// here.
+    /// Subclasses prepare the list before InitializeButtons requests its guilds from the server.
     /// </summary>
     protected abstract void InitializeList();
 
@@ -159,7 +158,7 @@ public abstract partial class UIPnlGuildCombatGuildListBase : UIModule
                 // At MAX the delegate stays null, so the confirm box below still opens but
                 // confirming does nothing beyond closing it.
                 case GuildConfig.GuildBattleCostStat.MAX:
-                    SysUIEnv.UIManager.ModuleInvoker.InvokeModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatAttackList_Max"));
+                    SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatAttackList_Max"));
                     break;
             }
         }
@@ -190,7 +189,7 @@ public abstract partial class UIPnlGuildCombatGuildListBase : UIModule
                 @delegate = data => OnCostAttackConfirm(index);
                 break;
             case GuildConfig.GuildBattleCostStat.MAX:
-                SysUIEnv.UIManager.ModuleInvoker.InvokeModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatAttackList_Max"));
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatAttackList_Max"));
                 break;
             default:
                 GameCore.Logger.LogError("unexpected battle cost stat");
@@ -226,8 +225,8 @@ public abstract partial class UIPnlGuildCombatGuildListBase : UIModule
         UIDlgRewardMessage.PdeStruct pde = new UIDlgRewardMessage.PdeStruct();
         ClickCallbackInfo btnAttack = new ClickCallbackInfo();
 
-        btnAttack.onButtonClickCallback = data => SendExceedCostAttack(index);
-        btnAttack.callbackParam = index;
+        btnAttack.onClick = data => SendExceedCostAttack(index);
+        btnAttack.param = index;
         btnAttack.buttonText = LocalText.GetText("UICtrl_Btn_OK");
 
         pde.InitEx(LocalText.GetText("UIPnlGuildCombatAttackList_DlgTitle"),

@@ -30,9 +30,9 @@ public partial class UIPnlGuildCombatRevengeList : UIPnlGuildCombatGuildListBase
                 continue;
 
             // Stops at the first guild with the same id, so only one entry is refreshed.
-            if (item.mUID == record.GuildId)
+            if (item.GuildId == record.GuildId)
             {
-                item.Fill(record);
+                item.Bind(record);
                 return true;
             }
         }
@@ -45,11 +45,11 @@ public partial class UIPnlGuildCombatRevengeList : UIPnlGuildCombatGuildListBase
         {
             UIListItemContainer container = guildPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuildBattleAttackListItem item = container.gameObject.GetComponent<UIElemGuildBattleAttackListItem>();
-            item.Fill(guilds[i]);
+            item.Bind(guilds[i]);
             container.Data = item;
             // The empty tip is evaluated after adding, so an empty reply shows the tip and any
             // guild clears it.
-            guildList.AddItemLogicPos(container);
+            guildList.InsertItem(container);
         }
 
         emptyTip.Text = (guildList.Count <= 0) ? LocalText.GetText("UIPnlGuildCombatRevengeList_EmptyTip") : string.Empty;

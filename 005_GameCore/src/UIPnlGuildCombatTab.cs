@@ -29,16 +29,16 @@ public class UIPnlGuildCombatTab : UIModule
     // 每日进攻次数刷新的时间
     private DateTime nextUpdateTime;
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (!base.Init())
+        if (!base.Initialize())
         {
             return false;
         }
 
-        attackIcon.Init(ClientServerCommon.ConfigDatabase.DefaultCfg.GuildConfig.guildBattleConfig.attackIconId);
-        defendIcon.Init(ClientServerCommon.ConfigDatabase.DefaultCfg.GuildConfig.guildBattleConfig.defendIconId);
-        invinceIcon.Init(ClientServerCommon.ConfigDatabase.DefaultCfg.GuildConfig.guildBattleConfig.invinceIconId);
+        attackIcon.SetData(ClientServerCommon.ConfigDatabase.DefaultCfg.GuildConfig.guildBattleConfig.attackIconId);
+        defendIcon.SetData(ClientServerCommon.ConfigDatabase.DefaultCfg.GuildConfig.guildBattleConfig.defendIconId);
+        invinceIcon.SetData(ClientServerCommon.ConfigDatabase.DefaultCfg.GuildConfig.guildBattleConfig.invinceIconId);
 
         return true;
     }
@@ -79,13 +79,13 @@ public class UIPnlGuildCombatTab : UIModule
         //设置每日刷新进攻次数的记时器
         DateTime lastFreshTime = SysLocalDataBase.LocalDataBase.ServerTime.ToDateTime(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData.LastCombatCountResetTime);
         // Next reset is computed from the last reset time with 4 as the passed value.
-        nextUpdateTime = AccountDateTimeCalculator.GetNextTime(lastFreshTime, lastFreshTime, 4);
+        nextUpdateTime = TimeSource.ComputeNextTime(lastFreshTime, lastFreshTime, 4);
         return true;
     }
 
     void Update()
     {
-        if (isShow == false || SysLocalDataBase.LocalDataBase.ServerTime.Now < nextUpdateTime)
+        if (Visible == false || SysLocalDataBase.LocalDataBase.ServerTime.Now < nextUpdateTime)
             return;
 
         // The reset is applied locally at the reset time instead of waiting for the server, so the

@@ -15,9 +15,9 @@ public class UIPnlGuildMainBase : UIModule
     public UIButton infoBtn;
     public UIButton upgrageBtn;
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (!base.Init())
+        if (!base.Initialize())
         {
             return false;
         }

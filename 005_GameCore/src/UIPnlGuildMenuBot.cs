@@ -13,19 +13,19 @@ public class UIPnlGuildMenuBot : UIModule
     //521忍者
     int[] MenuItem = { 21,57,521};
     
-    public override bool OnOpen(_UILayer layer, params object[] userDatas)
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
     {
-        if (!base.OnOpen(layer, userDatas))
+        if (!base.OnShow(layer, userDatas))
             return false;
 
         if (menuList.sceneItems.Length <= 0)
             return true;
 
-        // Slots pair with MenuItem by index; extra slots keep their own FunID and extra ids get no
+        // Slots pair with MenuItem by index; extra slots keep their own LinkedUi and extra ids get no
         // slot.
         for (int i = 0; i < menuList.sceneItems.Length && i < MenuItem.Length; i++)
         {
-            menuList.sceneItems[i].GetComponent<UIElemMainMenuBotItem>().FunID = MenuItem[i];
+            menuList.sceneItems[i].GetComponent<UIElemMainMenuBotItem>().LinkedUi = MenuItem[i];
         }
         
         UpdateMemberTip();
@@ -94,7 +94,7 @@ public class UIPnlGuildMenuBot : UIModule
         if (SysUIEnv.UIManager.IsUIModuleShown(296))
             SysUIEnv.UIManager.HideUIModule(296);
 
-        // Marks the item whose FunID is 0, so the index entry must carry FunID 0 to appear
+        // Marks the item whose LinkedUi is 0, so the index entry must carry LinkedUi 0 to appear
         // selected.
         SelectMenuItem(0);
 
@@ -110,17 +110,17 @@ public class UIPnlGuildMenuBot : UIModule
 
     public void SelectMenuItem(int funId)
     {
-        if (menuList.ItemCount <= 0)
+        if (menuList.Count <= 0)
             return;
 
-        // Exactly one item is selected when one FunID matches, none when no FunID matches.
-        for (int i = 0; i < menuList.ItemCount; i++)
+        // Exactly one item is selected when one LinkedUi matches, none when no LinkedUi matches.
+        for (int i = 0; i < menuList.Count; i++)
         {
             UIElemMainMenuBotItem temp = menuList.GetItem(i).Template.GetComponent<UIElemMainMenuBotItem>();
             if (temp == null)
                 continue;
 
-            temp.SelectMenuItem(temp.FunID == funId);
+            temp.SetSelected(temp.LinkedUi == funId);
         }
     }
 }

@@ -41,9 +41,9 @@ public class UIPnlGuildRankList : UIModule
     /// </summary>
     private int rank = 1;
 
-    public override bool OnOpen(_UILayer layer, params object[] userDatas)
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
     {
-        if (!base.OnOpen(layer, userDatas))
+        if (!base.OnShow(layer, userDatas))
             return false;
 
         //每页显示数量
@@ -111,7 +111,7 @@ public class UIPnlGuildRankList : UIModule
     void StopFillList()
     {
         StopCoroutine("FillList");
-        guildList.UnselectAll(false);
+        guildList.ClearList(false);
         // Scrolls back to the top so the refilled list begins at the first row.
         guildList.ScrollListTo(0.0f);
     }
@@ -125,8 +125,8 @@ public class UIPnlGuildRankList : UIModule
         // differs.
         if (guildrecords.Count <= 0)
         {
-            if (!emptyTip.Text.Equals(LocalText.Get("UIEmptyList_Guild")))
-                emptyTip.Text = LocalText.Get("UIEmptyList_Guild");
+            if (!emptyTip.Text.Equals(LocalText.GetText("UIEmptyList_Guild")))
+                emptyTip.Text = LocalText.GetText("UIEmptyList_Guild");
         }
         else
         {
@@ -135,9 +135,9 @@ public class UIPnlGuildRankList : UIModule
 
             for (int i = 0; i < guildrecords.Count; ++i)
             {
-                UIListItemContainer container = guildPool.Alloc().GetComponent<UIListItemContainer>();
+                UIListItemContainer container = guildPool.AllocateItem().GetComponent<UIListItemContainer>();
                 UIElemGuildRankElem guildRank = container.gameObject.GetComponent<UIElemGuildRankElem>();
-                guildRank.SetInfo(guildrecords[i]);
+                guildRank.Bind(guildrecords[i]);
 
                 // Odd rows hide the highlight and even rows show it, giving alternating row
                 // shading.
@@ -148,7 +148,7 @@ public class UIPnlGuildRankList : UIModule
 
                 container.Data = guildRank;
                 //add container to guildList
-                guildList.AddItem(container);
+                guildList.InsertItem(container);
             }
         }
     }
@@ -180,7 +180,7 @@ public class UIPnlGuildRankList : UIModule
         //如果工会殿堂未开放
         if (!ConfigDatabase.DefaultCfg.GuildConfig.guildBuildingConfig.GetGuildBuildingByType((int)GuildBuildingType.GBT_HALL).open)
         {
-            bool tipShown = SysUIEnv.UIManager.ShowUIModule(149, LocalText.Get("UIPnlGuildScene_BuildingUnOpen"));
+            bool tipShown = SysUIEnv.UIManager.ShowUIModule(149, LocalText.GetText("UIPnlGuildScene_BuildingUnOpen"));
             return;
         }
 

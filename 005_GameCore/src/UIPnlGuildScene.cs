@@ -55,8 +55,8 @@ public class UIPnlGuildScene : UIModule
         GuildSceneData guildSceneData = GuildSceneData.Instance;
         // The name buttons are moved under the scene's 3D anchors so they follow the hall objects
         // rather than the UI layer.
-        ObjectUtility.SetTransParent(guildSceneData.announcementNameButton.gameObject, announcementNameBtn.gameObject);
-        ObjectUtility.SetTransParent(guildSceneData.shopNameButton.gameObject, shopNameBtn.gameObject);
+        ObjectUtility.SetParent(guildSceneData.announcementNameButton.gameObject, announcementNameBtn.gameObject);
+        ObjectUtility.SetParent(guildSceneData.shopNameButton.gameObject, shopNameBtn.gameObject);
 
 
         // Announcement and shop buttons are fixed scene objects, so they are wired once here;
@@ -66,10 +66,10 @@ public class UIPnlGuildScene : UIModule
         return true;
     }
 
-    public override void OnSuspend()
+    public override void SuspendSceneBehaviour()
     {
         Platform.Instance.SetGuildScenceObjVisable(false);
-        base.OnSuspend();
+        base.SuspendSceneBehaviour();
     }
 
     public override bool OnShow(_UILayer layer, params object[] param)
@@ -103,13 +103,13 @@ public class UIPnlGuildScene : UIModule
         base.OnLeave();
     }
 
-    public override void OnResume()
+    public override void ResumeSceneBehaviour()
     {
         CameraComponent.MainCamera.enabled = true;
         Platform.Instance.SetGuildScenceObjVisable(true);
         UpdateScroller();
         UpdateBuilding();
-        base.OnResume();
+        base.ResumeSceneBehaviour();
     }
 
     private void Update()
@@ -132,7 +132,7 @@ public class UIPnlGuildScene : UIModule
         if (SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.LastInsideAnnouncementChangeTime > 
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.LastViewInsideAnnouncementTime)
         {
-            bool ret = SysUIEnv.UIManager.ShowUI((int)UIManager.EUIID.DlgGuildAnnouncement);
+            bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildAnnouncement);
         }
     }
 
@@ -230,7 +230,7 @@ public class UIPnlGuildScene : UIModule
             return;
         }
         //and create model
-        ObjectUtility.DestroyChildImmediate(mainBuildingTran.gameObject);
+        ObjectUtility.DestroyAllChildren(mainBuildingTran.gameObject);
         Avatar avatar = Avatar.Create(buildingType);
         ClientServerCommon.AvatarConfig.Avatar avatarConfig = ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(buildingType);
         if (avatarConfig == null)
@@ -238,17 +238,17 @@ public class UIPnlGuildScene : UIModule
             GameCore.Logger.LogError(string.Format("Miss Avatar Setting : Id({0:X})", buildingType));
             return;
         }
-        avatar.ChangeBody(avatarConfig.avatarAssetId, false, false);
+        avatar.LoadAvatar(avatarConfig.avatarAssetId, false, false);
 
 
         bool hasIdleClip = avatar.rawModelComponent.IsClipExist("Guild_leader_Idle");
-        Animation ani = avatar.Model.animation;
+        Animation ani = avatar.AvatarObject.animation;
         ani.clip = ani["Guild_leader_Idle"].clip;
         ani.playAutomatically = true;
 
-        ObjectUtility.SetTransParent(mainBuildingTran.gameObject, avatar.gameObject);
+        ObjectUtility.SetParent(mainBuildingTran.gameObject, avatar.gameObject);
         // The leader avatar is scaled to 5 times its size.
-        avatar.Model.transform.localScale = 5f * Vector3.one;
+        avatar.AvatarObject.transform.localScale = 5f * Vector3.one;
 
         avatar.gameObject.AddComponent<GuildAvatarAction>();
 
@@ -284,7 +284,7 @@ public class UIPnlGuildScene : UIModule
         // Cleared first so repeated calls never stack more than one particle effect.
         ClearMissionEffect();
         GameObject freeImage = ResourceManager.Instance.LoadAssetFromBundle<GameObject>(PathBuilder.Combine(new string[] { "objects/particle", "p_FuBenNew" }));
-        ObjectUtility.AttachChild(missionBuildingTran.gameObject, freeImage);
+        ObjectUtility.SetParent(missionBuildingTran.gameObject, freeImage);
     }
     
 
@@ -296,12 +296,12 @@ public class UIPnlGuildScene : UIModule
         {
             return;
         }
-        ObjectUtility.DestroyChildImmediate(missionBuildingTran.gameObject);
+        ObjectUtility.DestroyAllChildren(missionBuildingTran.gameObject);
     }
     
     public void SetTaskNameVisible(bool newVisit)
     {
-        taskNameState.ActiveControl(newVisit);
+        taskNameState.SetVisible(newVisit);
     }
 	
     private void UpdateBuildingNameButtonState(int buildingType)
@@ -310,13 +310,13 @@ public class UIPnlGuildScene : UIModule
             // The name button is pulled back under this module before the old building is
             // destroyed, so it is not destroyed along with the model it was parented to.
             battleNameBtn.transform.parent = this.transform;
-            ObjectUtility.DestroyChildImmediate(GuildSceneData.Instance.battleRoot);
+            ObjectUtility.DestroyAllChildren(GuildSceneData.Instance.battleRoot);
         } else if(buildingType == (int)GameDefines.BuildingType.MAIN) {
             mainNameBtn.transform.parent = this.transform;
-            ObjectUtility.DestroyChildImmediate(GuildSceneData.Instance.mainRoot);
+            ObjectUtility.DestroyAllChildren(GuildSceneData.Instance.mainRoot);
         } else if(buildingType == (int)GameDefines.BuildingType.TASK) {
             taskNameBtn.transform.parent = this.transform;
-            ObjectUtility.DestroyChildImmediate(GuildSceneData.Instance.taskRoot);
+            ObjectUtility.DestroyAllChildren(GuildSceneData.Instance.taskRoot);
         }
     }
        
@@ -337,8 +337,8 @@ public class UIPnlGuildScene : UIModule
             {
                 return;
             }
-            ObjectUtility.AttachChild(guildSceneData.battleRoot, buildingGo);            
-            ObjectUtility.SetTransParent(building.nameGo, battleNameBtn.gameObject);
+            ObjectUtility.SetParent(guildSceneData.battleRoot, buildingGo);            
+            ObjectUtility.SetParent(building.nameGo, battleNameBtn.gameObject);
             AddButtons3DEvent(building.buildingButtons, "On3DBtnClick", (int)UIManager.EUIID.DlgGuildRectify);
 
             if (currentBattleBuildingInfo == null)
@@ -352,8 +352,8 @@ public class UIPnlGuildScene : UIModule
             {
                 return;
             }
-            ObjectUtility.AttachChild(guildSceneData.mainRoot, buildingGo);
-            ObjectUtility.SetTransParent(building.nameGo, mainNameBtn.gameObject);
+            ObjectUtility.SetParent(guildSceneData.mainRoot, buildingGo);
+            ObjectUtility.SetParent(building.nameGo, mainNameBtn.gameObject);
             AddButtons3DEvent(building.buildingButtons, "On3DBtnClick", (int)UIManager.EUIID.PnlGuildMainTab);
 
             // Set before the leader avatar is created because that call returns early while
@@ -375,8 +375,8 @@ public class UIPnlGuildScene : UIModule
             {
                 return;
             }
-            ObjectUtility.AttachChild(guildSceneData.taskRoot, buildingGo);
-            ObjectUtility.SetTransParent(building.nameGo, taskNameBtn.gameObject);
+            ObjectUtility.SetParent(guildSceneData.taskRoot, buildingGo);
+            ObjectUtility.SetParent(building.nameGo, taskNameBtn.gameObject);
             AddButtons3DEvent(building.buildingButtons, "On3DBtnClick", (int)UIManager.EUIID.PnlGuildTaskMain);
             missionBuildingTran = building.leaderPos;
             if (currentTaskBuildingInfo == null)
@@ -398,7 +398,7 @@ public class UIPnlGuildScene : UIModule
 
     void On3DBtnClick(UIButton3D btn)
     {
-        bool ret = SysUIEnv.UIManager.ShowUI((int)btn.Data);
+        bool ret = SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
     }
 
 }

@@ -33,7 +33,7 @@ public class UIPnlGuildSelectDefender : UIModule
     public override void OnHide()
     {
         base.OnHide();
-        itemList.Clear(false);
+        itemList.ClearList(false);
         // Reset so a stale selection cannot be sent the next time the panel opens.
         this.defendPosId = 0;
         this.defenderId = 0;
@@ -52,11 +52,11 @@ public class UIPnlGuildSelectDefender : UIModule
         yield return null;
         for (int i = 0; i < playerRecords.Count; i++)
         {
-            UIListItemContainer container = this.itemPool.Create().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = this.itemPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuildSelectDefenderItem item = container.gameObject.GetComponent<UIElemGuildSelectDefenderItem>();
-            item.UpdateUI(playerRecords[i],this.defenderId);
+            item.Bind(playerRecords[i],this.defenderId);
             container.Data = item;
-            this.itemList.AddItem(container.gameObject);
+            this.itemList.InsertItem(container.gameObject);
         }
         this.emptyTip.Text = this.itemList.Count <= 0 ? LocalText.GetText("UIPnlGuildSetDefender_EmptyTip") : string.Empty;
     }
@@ -84,7 +84,7 @@ public class UIPnlGuildSelectDefender : UIModule
 		{
             UIListItemContainer container = this.itemList.GetItem(i) as UIListItemContainer;
             UIElemGuildSelectDefenderItem item = container.Data as UIElemGuildSelectDefenderItem;
-            item.UpdateSelectedUI(this.defenderId);
+            item.UpdateSelection(this.defenderId);
 		}
     }
     

@@ -26,7 +26,7 @@ public class UIPnlGuildSetDefender : UIModule
     public override void OnHide()
     {
         base.OnHide();
-        this.itemList.Clear(false);
+        this.itemList.ClearList(false);
     }
     
     public void FillDefendPositions(List<GuildDefendPositionInfo> guildDefendPositionInfos)
@@ -35,11 +35,11 @@ public class UIPnlGuildSetDefender : UIModule
        
         for (int i = 0; i < guildDefendPositionInfos.Count; i++)
         {
-            UIListItemContainer container = this.itemPool.Create().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = this.itemPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuildSetDefenderItem item = container.gameObject.GetComponent<UIElemGuildSetDefenderItem>();
-            item.UpdateUI(guildDefendPositionInfos[i], isSetGuildDefenderPower);
+            item.Bind(guildDefendPositionInfos[i], isSetGuildDefenderPower);
             container.Data = item;
-            this.itemList.AddItem(container.gameObject);
+            this.itemList.InsertItem(container.gameObject);
         }
     }
 
@@ -51,7 +51,7 @@ public class UIPnlGuildSetDefender : UIModule
             // The button data is (defend position id, current defender id), matching the order
             // UIPnlGuildSelectDefender.OnShow reads.
             KeyValuePair<int, int> data = (KeyValuePair<int, int>)btn.Data;
-            bool ret = SysUIEnv.UIManager.ShowUI((int)UIManager.EUIID.PnlGuildSelectDefender, data.Key, data.Value);
+            bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.PnlGuildSelectDefender, data.Key, data.Value);
         }
     }
 
@@ -74,15 +74,15 @@ public class UIPnlGuildSetDefender : UIModule
         {
             UIListItemContainer container = this.itemList.GetItem(i) as UIListItemContainer;
             UIElemGuildSetDefenderItem item = container.Data as UIElemGuildSetDefenderItem;
-            if (item.DefendPosId == posInfo.PosId)
+            if (item.DefendPositionId == posInfo.PosId)
             {
-                item.UpdatePlayerInfoUI(posInfo.DefenderRecord);
+                item.SetDefender(posInfo.DefenderRecord);
             }
         }
     }
 
     private void OnCancleClick(UIButton btn)
     {
-        bool ret = SysUIEnv.UIManager.ShowUI((int)UIManager.EUIID.DlgGuildRectify);
+        bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildRectify);
     }
 }

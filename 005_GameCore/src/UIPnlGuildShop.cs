@@ -33,7 +33,7 @@ public class UIPnlGuildShop : UIPnlShopPageBase
     void DoOnShow()
     {
         // Clearing before the fill stops goods being listed twice when the panel is shown again.
-        Clear();
+        ClearItems();
         StartCoroutine("FillData");
     }
 
@@ -41,7 +41,7 @@ public class UIPnlGuildShop : UIPnlShopPageBase
     {
         yield return null;
 
-        foreach (Goods goods in SysLocalDataBase.LocalDataBase.ShopData.Goods)
+        foreach (Goods goods in SysLocalDataBase.LocalDataBase.GoodsAttrib.Goods)
         {
             //Should remove from server.
             if (goods.Status == 5)
@@ -57,9 +57,9 @@ public class UIPnlGuildShop : UIPnlShopPageBase
                 continue;
             }
 
-            UIElemGuildShopItem item = goodsItemPool.Create().GetComponent<UIElemGuildShopItem>();
-            item.UpdateUI(goods);
-            scrollList.AddItem(item.gameObject);
+            UIElemGuildShopItem item = goodsItemPool.AllocateItem().GetComponent<UIElemGuildShopItem>();
+            item.InitComponent(goods);
+            scrollList.InsertItem(item.gameObject);
         }
     }
 }

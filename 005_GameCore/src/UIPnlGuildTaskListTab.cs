@@ -31,7 +31,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
 
         GameContext.RequestSender.Send(new TaskListRequest());
         // Time the tab was opened, in local time.
-        showTime = SysLocalDataBase.LocalDataBase.TimeInfo.LocalTime;
+        showTime = SysLocalDataBase.LocalDataBase.ServerTime.Now;
         
         return true;
     }
@@ -63,11 +63,11 @@ public partial class UIPnlGuildTaskListTab : UIModule
             {
                 continue;
             }
-            UIListItemContainer container = taskpool.Create().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = taskpool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemGuildTaskItem taskitem = container.gameObject.GetComponent<UIElemGuildTaskItem>();
-            taskitem.UpdateUI(task, taskconfig);
+            taskitem.Bind(task, taskconfig);
             container.Data = taskitem;
-            guildTaskList.AddItemWithInitDrag(container);
+            guildTaskList.InsertItem(container);
         }
     }
 
@@ -81,28 +81,28 @@ public partial class UIPnlGuildTaskListTab : UIModule
     private void Clear()
 	{
         StopCoroutine ("FillList");
-        this.guildTaskList.Clear(false);
-		this.guildTaskList.SetPosition (0f);
+        this.guildTaskList.ClearList(false);
+		this.guildTaskList.ScrollListTo (0f);
 	}
 
     public void RefreshHeader()
     {
         GuildInfo guildInfo = SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo;
         GuildMiniInfo miniInfo = SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo;
-        int maxRefresh = ConfigDatabase.DefaultCfg.GuildConfig.guildLevelConfig.GetGuildLevelByLevel(SysLocalDataBase.LocalDataBase.GuildLevel).maxRefreshTaskCount;
-        level.Text = LocalText.GetTextFormat("UIPnlGuildTaskListTab_GuildLevel", guildInfo.GetBuildingLevelByBuildingType((int)GameDefines.BuildingType.TASK));
-        refresh.Text = LocalText.GetTextFormat("UIPnlGuildTaskListTab_TaskRefreshTaskCount", guildInfo.RefreshTaskCount, maxRefresh);
+        int maxRefresh = ConfigDatabase.DefaultCfg.GuildConfig.guildLevelConfig.GetGuildLevelByLevel(SysLocalDataBase.LocalDataBase.LocalGuildLevel).maxRefreshTaskCount;
+        level.Text = LocalText.GetText("UIPnlGuildTaskListTab_GuildLevel", guildInfo.GetBuildingLevelByBuildingType((int)GameDefines.BuildingType.TASK));
+        refresh.Text = LocalText.GetText("UIPnlGuildTaskListTab_TaskRefreshTaskCount", guildInfo.RefreshTaskCount, maxRefresh);
         // With no free refreshes left the ball and count are shown; with free ones left both are
         // hidden even though the count text is still updated, e.g. 3 total and 1 got sets "2".
         if(guildInfo.RefreshTaskCount - miniInfo.TaskRefreshGotCount <= 0)
         {
-            ball.ActiveControl (true);
-            overplusRefreshCount.ActiveControl(true);
+            ball.SetVisible (true);
+            overplusRefreshCount.SetVisible(true);
         }
         else
         {
-            ball.ActiveControl (false);
-            overplusRefreshCount.ActiveControl(false);
+            ball.SetVisible (false);
+            overplusRefreshCount.SetVisible(false);
             overplusRefreshCount.Text = (guildInfo.RefreshTaskCount - miniInfo.TaskRefreshGotCount).ToString();
         }
     }
@@ -114,9 +114,9 @@ public partial class UIPnlGuildTaskListTab : UIModule
             UIListItemContainer container = this.guildTaskList.GetItem(i) as UIListItemContainer;
             UIElemGuildTaskItem item = container.Data as UIElemGuildTaskItem;
             // Only the first item with the same task id is updated.
-            if( item.TaskInfo.TaskId == task.TaskId )
+            if( item.GuildTaskData.TaskId == task.TaskId )
             {
-                item.UpdateTask(task);
+                item.ApplyTask(task);
                 break;
             }
         }
@@ -133,9 +133,9 @@ public partial class UIPnlGuildTaskListTab : UIModule
         {
             UIListItemContainer container = this.guildTaskList.GetItem(i) as UIListItemContainer;
             UIElemGuildTaskItem item = container.Data as UIElemGuildTaskItem;
-            item.TaskInfo.Reset();
+            item.GuildTaskData.Reset();
             // Passing null config makes the item redraw from its reset task info only.
-            item.UpdateUI( item.TaskInfo, null );
+            item.Bind( item.GuildTaskData, null );
         }
         
         RefreshHeader();
@@ -147,7 +147,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         // behind it.
         RefreshTask(task);
 
-        bool ret = SysUIEnv.UIManager.ShowUI(typeof(UIDlgGuildLucyWheel), excuteTimes, 
+        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildLucyWheel), excuteTimes, 
                                             task.RewardIds.ToArray(), costAndRewardAndSync, task.TaskId);
     }
 
@@ -183,7 +183,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         }
         else
         {
-            bool result = SysUIEnv.UIManager.ShowUI(typeof(UIDlgGuildGetRefreshTaskTips));
+            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildGetRefreshTaskTips));
         }
     }
 

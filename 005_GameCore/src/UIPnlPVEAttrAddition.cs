@@ -32,9 +32,9 @@ public class UIPnlPVEAttrAddition : UIModule
 
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
-        pveBattleCount.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_BattleNum"), ColorTags.Value, pve_GamingData.TotalBattleCount, ColorTags.Key);
-        pveScoreGet.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_GotScore", pve_GamingData.TotalPvePoint);
-        pveScoreCost.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_Cost", pve_GamingData.TotalLeftPvePoint);
+        pveBattleCount.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_BattleNum"), ColorTags.Value, pve_GamingData.TotalBattleCount, ColorTags.Key);
+        pveScoreGet.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_GotScore", pve_GamingData.TotalPvePoint);
+        pveScoreCost.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_Cost", pve_GamingData.TotalLeftPvePoint);
 
         // Slot index comes from the item's position in AddAttributes. Positions 0, 1 and 2 map to
         // the HP, ATK and DF labels, and attrIconBtns must hold at least as many entries as the
@@ -42,27 +42,27 @@ public class UIPnlPVEAttrAddition : UIModule
         foreach (var attribute in pve_GamingData.AddAttributes)
         {
             var index = pve_GamingData.AddAttributes.IndexOf(attribute);
-            attrIconBtns[index].SetDataWithoutLevelInfo(attribute.PveBuffId);
+            attrIconBtns[index].SetData(attribute.PveBuffId);
             // The three extra labels are filled from the same AttributeExtra value, so the last
             // pass through the loop wins. Zero counts as an addition, not a reduction.
-            pveExtraAdditionOne.Text = LocalText.Get(pve_GamingData.AttributeExtra >= 0 ? "UIPnlPVEAttrAddition_Label_ExtraAttrAddition" : "UIPnlPVEAttrAddition_Label_ExtraAttrReduction", pve_GamingData.AttributeExtra);
+            pveExtraAdditionOne.Text = LocalText.GetText(pve_GamingData.AttributeExtra >= 0 ? "UIPnlPVEAttrAddition_Label_ExtraAttrAddition" : "UIPnlPVEAttrAddition_Label_ExtraAttrReduction", pve_GamingData.AttributeExtra);
 
-            pveExtraAdditionTwo.Text = LocalText.Get(pve_GamingData.AttributeExtra < 0 ? "UIPnlPVEAttrAddition_Label_ExtraAttrReduction" : "UIPnlPVEAttrAddition_Label_ExtraAttrAddition", pve_GamingData.AttributeExtra);
-            pveExtraAdditionThree.Text = LocalText.Get(pve_GamingData.AttributeExtra < 0 ? "UIPnlPVEAttrAddition_Label_ExtraAttrReduction" : "UIPnlPVEAttrAddition_Label_ExtraAttrAddition", pve_GamingData.AttributeExtra);
+            pveExtraAdditionTwo.Text = LocalText.GetText(pve_GamingData.AttributeExtra < 0 ? "UIPnlPVEAttrAddition_Label_ExtraAttrReduction" : "UIPnlPVEAttrAddition_Label_ExtraAttrAddition", pve_GamingData.AttributeExtra);
+            pveExtraAdditionThree.Text = LocalText.GetText(pve_GamingData.AttributeExtra < 0 ? "UIPnlPVEAttrAddition_Label_ExtraAttrReduction" : "UIPnlPVEAttrAddition_Label_ExtraAttrAddition", pve_GamingData.AttributeExtra);
 
             switch (index)
             {
                 case 0:
-                    pveAdditionHP.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition"), attribute.AddPercent);
-                    pveScoreCostHP.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_CostScore"), ColorTags.Value, attribute.CostPvePoint, ColorTags.Key);
+                    pveAdditionHP.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition"), attribute.AddPercent);
+                    pveScoreCostHP.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_CostScore"), ColorTags.Value, attribute.CostPvePoint, ColorTags.Key);
                     break;
                 case 1:
-                    pveAdditionATK.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition"), attribute.AddPercent);
-                    pveScoreCostATK.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_CostScore"), ColorTags.Value, attribute.CostPvePoint, ColorTags.Key);
+                    pveAdditionATK.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition"), attribute.AddPercent);
+                    pveScoreCostATK.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_CostScore"), ColorTags.Value, attribute.CostPvePoint, ColorTags.Key);
                     break;
                 case 2:
-                    pveAdditonDF.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition"), attribute.AddPercent);
-                    pveScoreCostDF.Text = string.Format(LocalText.Get("UIPnlPVEAttrAddition_Label_CostScore"), ColorTags.Value, attribute.CostPvePoint, ColorTags.Key);
+                    pveAdditonDF.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition"), attribute.AddPercent);
+                    pveScoreCostDF.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_CostScore"), ColorTags.Value, attribute.CostPvePoint, ColorTags.Key);
                     break;
             }
         }

@@ -1,6 +1,6 @@
 using WeldaNix;
 using WeldaNix.ClientClass;
-using ClientServerCommon.ConfigDatabase;
+using static ClientServerCommon.ConfigDatabase;
 using GameCore;
 
 /// <summary>
@@ -41,7 +41,7 @@ public class UIPnlPVEBattleResult : UIPnlBattleResultBase
         // give null and fail here.
         pve_GamingData = (battleResultData as BattleResultData).GamingData;
 
-        (closeBtn as UIButton).data = pve_GamingData;
+        (closeBtn as UIButton).Data = pve_GamingData;
 
         return true;
     }
@@ -50,25 +50,25 @@ public class UIPnlPVEBattleResult : UIPnlBattleResultBase
     {
         base.RefreshView();
 
-        topRewardExpOrOtherText.SetHidden(!battleResultData.IsWin());
-        topRewardGoldOrOtherText.SetHidden(!battleResultData.IsWin());
+        topRewardExpOrOtherText.Hide(!battleResultData.IsWin());
+        topRewardGoldOrOtherText.Hide(!battleResultData.IsWin());
         battleRewardBg.gameObject.SetActive(battleResultData.IsWin());
         battleFailBg.gameObject.SetActive(!battleResultData.IsWin());
 
         if (battleResultData.IsWin())
         {
-            pveEncourage.Text = LocalText.Get("UIPnlPVEBattleResult_Label_Congratulations");
+            pveEncourage.Text = LocalText.GetText("UIPnlPVEBattleResult_Label_Congratulations");
             
             var leftBattleCountForAttribute = (battleResultData as BattleResultData).GamingData.LeftBattleCountForAttribute;
             // The counter equals the per-battle threshold just after a bonus becomes available, so
             // the exchange message is shown instead of a countdown.
             if (leftBattleCountForAttribute == DefaultCfg.PveConfig.pveSetting.game.addAttributePerBattleCount)
             {
-                pveBattleDetail.Text = LocalText.Get("UIPnlPVEBattleResult_Lable_CanExchange");
+                pveBattleDetail.Text = LocalText.GetText("UIPnlPVEBattleResult_Lable_CanExchange");
             }
             else
             {
-                pveBattleDetail.Text = string.Format(LocalText.Get("UIPnlPVEBattleResult_Lable_FightTimeToExchange"),
+                pveBattleDetail.Text = string.Format(LocalText.GetText("UIPnlPVEBattleResult_Lable_FightTimeToExchange"),
                 ColorTags.Value,
                 (battleResultData as BattleResultData).GamingData.LeftBattleCountForAttribute,
                 ColorTags.Key);
@@ -78,7 +78,7 @@ public class UIPnlPVEBattleResult : UIPnlBattleResultBase
         }
         else
         {
-            battleFailMessage.Text = LocalText.Get("UIPnlPVEBattleResult_Label_FailMessage");
+            battleFailMessage.Text = LocalText.GetText("UIPnlPVEBattleResult_Label_FailMessage");
         }
     }
 

@@ -17,8 +17,8 @@ public class UIPnlPVELastAddition : UIModule
     {
         // The score is read from the local player's stored data, not from the gaming data passed
         // in.
-        lastScoreLabel.Text = LocalText.Get("UIPnlPVELastAddition_Label_Score", SysLocalDataBase.LocalDataBase.LocalPlayer.PVEData.PVEPlayerData.PrevDayTopPvePoint);
-        attrAdditionLabel.Text = LocalText.Get("UIPnlPVELastAddition_Label_Addition", pve_GamingData.PreparePercent);
+        lastScoreLabel.Text = LocalText.GetText("UIPnlPVELastAddition_Label_Score", SysLocalDataBase.LocalDataBase.LocalPlayer.PVEData.PVEPlayerData.PrevDayTopPvePoint);
+        attrAdditionLabel.Text = LocalText.GetText("UIPnlPVELastAddition_Label_Addition", pve_GamingData.PreparePercent);
     }
 
     private void OnHealthClick(UIButton btn)

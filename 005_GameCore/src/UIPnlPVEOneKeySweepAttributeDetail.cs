@@ -34,13 +34,13 @@ public class UIPnlPVEOneKeySweepAttributeDetail : UIModule
 
     private void Close_OneRewardList()
     {
-        rewardList.Clear(false);
-        rewardList.scrollToPosition(0);
+        rewardList.ClearList(false);
+        rewardList.ScrollListTo(0);
     }
 
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
-        sweepPVEPointReward.Text = LocalText.Get("UIPnlPVEOneKeySweepAttributeDetail_Label_SweepReward",
+        sweepPVEPointReward.Text = LocalText.GetText("UIPnlPVEOneKeySweepAttributeDetail_Label_SweepReward",
            ColorTags.Highlight, 
            ColorTags.Key, 
            pve_GamingData.SweepFinishLevel,
@@ -65,13 +65,13 @@ public class UIPnlPVEOneKeySweepAttributeDetail : UIModule
                 case PropertyAffectionType.MaxHP:
                     // Modifier values are fractions turned into whole percents. For example, 0.125
                     // × 100 = 12.5, and Mathf.Round rounds halves to the even number, giving 12.
-                    attrHPFront.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
+                    attrHPFront.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
                     break;
                 case PropertyAffectionType.ATK:
-                    attrAPFront.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
+                    attrAPFront.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
                     break;
                 case PropertyAffectionType.DEF:
-                    attrDPFront.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
+                    attrDPFront.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
                     break;
             }
         }
@@ -81,13 +81,13 @@ public class UIPnlPVEOneKeySweepAttributeDetail : UIModule
             switch (property.AttributeType)
             {
                 case PropertyAffectionType.MaxHP:
-                    attrHPBack.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
+                    attrHPBack.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
                     break;
                 case PropertyAffectionType.ATK:
-                    attrAPBack.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
+                    attrAPBack.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
                     break;
                 case PropertyAffectionType.DEF:
-                    attrDPBack.Text = LocalText.Get("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
+                    attrDPBack.Text = LocalText.GetText("UIPnlPVEAttrAddition_Label_AttrAddition", (int)Mathf.Round(property.AttributeValue * 100));
                     break;
             }
         }
@@ -106,13 +106,13 @@ public class UIPnlPVEOneKeySweepAttributeDetail : UIModule
     {
         foreach (var rewardItem in pve_GamingData.SweepRewards)
         {
-            UIListItemContainer rewardItemContainer = rewardObjPool.AllocateOne().GetComponent<UIListItemContainer>();
+            UIListItemContainer rewardItemContainer = rewardObjPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemRewardItem rewardItemElem = rewardItemContainer.gameObject.GetComponent<UIElemRewardItem>();
 
             rewardItemElem.SetData(rewardItem.first);
             rewardItemElem.SetCount(rewardItem.second);
 
-            rewardList.AddItem(rewardItemContainer);
+            rewardList.InsertItem(rewardItemContainer);
             yield return null;
         }
     }

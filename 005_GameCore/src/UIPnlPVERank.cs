@@ -49,13 +49,13 @@ public class UIPnlPVERank : UIModule
         {
             myRankLabel.Text = rank.ToString();
 
-            myRankLabel.SetHidden(false);
-            noRankLabel.SetHidden(true);
+            myRankLabel.Hide(false);
+            noRankLabel.Hide(true);
         }
         else
         {
-            myRankLabel.SetHidden(true);
-            noRankLabel.SetHidden(false);
+            myRankLabel.Hide(true);
+            noRankLabel.Hide(false);
         }
 
         // Stop any fill still running before clearing, so entries from an older ranking cannot
@@ -71,28 +71,28 @@ public class UIPnlPVERank : UIModule
 
         foreach (var item in rankItems)
         {
-            UIListItemContainer rankItem = rankObjPool.AllocateOne().GetComponent<UIListItemContainer>();
+            UIListItemContainer rankItem = rankObjPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemPVERankItem rankElemt = rankItem.gameObject.GetComponent<UIElemPVERankItem>();
             // IndexOf returns the first match, so a record that appears twice would get the
             // earlier rank.
             rankElemt.SetPlayerRankItemInfo(item, rankItems.IndexOf(item) + 1);
 
-            rankList.AddItem(rankItem);
+            rankList.InsertItem(rankItem);
         }
     }
 
     private void CloseRankList()
     {
         StopCoroutine("FillList");
-        rankList.Clear(false);
-        rankList.scrollToPosition(0);
+        rankList.ClearList(false);
+        rankList.ScrollListTo(0);
     }
 
     private void OnViewLineUpClick(UIButton btn)
     {
         // The button's data must hold a PlayerRecord. Anything else makes playerData null and
         // fails on PlayerId.
-        var playerData = btn.data as PlayerRecord;
+        var playerData = btn.Data as PlayerRecord;
         GameContext.RequestSender.Send(new LineupRequest(playerData.PlayerId));
     }
 

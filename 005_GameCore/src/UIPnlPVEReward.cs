@@ -5,8 +5,9 @@ using WeldaNix;
 using WeldaNix.ClientClass;
 
 using System.Collections.Generic;
-using ClientServerCommon.ConfigDatabase;
+using static ClientServerCommon.ConfigDatabase;
 using GameCore;
+using Reward = WeldaNix.ClientClass.Reward;
 
 /// <summary>
 /// Level reward panel. It shows the score exchange rate and the level's points, then lists the
@@ -32,26 +33,26 @@ public class UIPnlPVEReward : UIModule
     private void Close_OneRewardList()
     {
         StopCoroutine("FillList");
-        pveRewardList.Clear(false);
-        pveRewardList.scrollToPosition(0);
+        pveRewardList.ClearList(false);
+        pveRewardList.ScrollListTo(0);
     }
 
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
-        pveScoreGameMoney.Text = LocalText.Get("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);
+        pveScoreGameMoney.Text = LocalText.GetText("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);
 
         // A level of zero or below is the tutorial level, which shows points without a level
         // number. The skip-combat tip below is also shown only for real levels.
         if (pve_GamingData.LevelRecordNow.Level <= 0)
         {
-            pveLevelTotalScore.Text = LocalText.Get("UIPnlPVEReward_Label_TutorialLevelScore",
+            pveLevelTotalScore.Text = LocalText.GetText("UIPnlPVEReward_Label_TutorialLevelScore",
                 ColorTags.Highlight,
                 ColorTags.Key,
                 pve_GamingData.LevelRecordNow.PvePoint);
         }
         else
         {
-            pveLevelTotalScore.Text = LocalText.Get("UIPnlPVEReward_Label_LevelScore",
+            pveLevelTotalScore.Text = LocalText.GetText("UIPnlPVEReward_Label_LevelScore",
                 ColorTags.Highlight,
                 ColorTags.Key,
                 pve_GamingData.LevelRecordNow.Level,
@@ -66,13 +67,13 @@ public class UIPnlPVEReward : UIModule
             switch (pve_GamingData.ShowTipType)
             {
                 case PVE_GamingData.OpenSkipTipFlag.ShowOpenTip:
-                    pveSkipCombatLabel.Text = LocalText.Get("UIPnlPVEReward_SkipCombat_Open");
+                    pveSkipCombatLabel.Text = LocalText.GetText("UIPnlPVEReward_SkipCombat_Open");
                     break;
                 case PVE_GamingData.OpenSkipTipFlag.ShowFailedOpenTip:
-                    pveSkipCombatLabel.Text = LocalText.Get("UIPnlPVEReward_SkipCombat_FailOpen");
+                    pveSkipCombatLabel.Text = LocalText.GetText("UIPnlPVEReward_SkipCombat_FailOpen");
                     break;
                 case PVE_GamingData.OpenSkipTipFlag.ShowNotOpenTip:
-                    pveSkipCombatLabel.Text = LocalText.Get("UIPnlPVEReward_SkipCombat_NotOpen");
+                    pveSkipCombatLabel.Text = LocalText.GetText("UIPnlPVEReward_SkipCombat_NotOpen");
                     break;
                 default:
                     break;
@@ -99,13 +100,13 @@ public class UIPnlPVEReward : UIModule
 
         foreach (var rewardItem in rewardItems)
         {
-            UIListItemContainer rewardItemContainer = pveRewardObjPool.AllocateOne().GetComponent<UIListItemContainer>();
+            UIListItemContainer rewardItemContainer = pveRewardObjPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemRewardItem rewardItemElem = rewardItemContainer.gameObject.GetComponent<UIElemRewardItem>();
 
             rewardItemElem.SetData(rewardItem.first);
             rewardItemElem.SetCount(rewardItem.second);
 
-            pveRewardList.AddItem(rewardItemContainer);
+            pveRewardList.InsertItem(rewardItemContainer);
             yield return 0;
         }
     }

@@ -3,7 +3,7 @@ using System.Collections;
 using WeldaNix;
 using WeldaNix.ClientClass;
 using ClientServerCommon;
-using ClientServerCommon.ConfigDatabase;
+using static ClientServerCommon.ConfigDatabase;
 using GameCore;
 
 /// <summary>
@@ -34,20 +34,20 @@ public class UIPnlPVERodomReward : UIModule
         // running fill would keep adding to the cleared lists.
         StopCoroutine("FillRewardLists");
 
-        pveRandomRewardList.Clear(false);
-        pveRandomRewardList.scrollToPosition(0);
+        pveRandomRewardList.ClearList(false);
+        pveRandomRewardList.ScrollListTo(0);
 
-        pveThroughLevelRewardList.Clear(false);
-        pveThroughLevelRewardList.scrollToPosition(0);
+        pveThroughLevelRewardList.ClearList(false);
+        pveThroughLevelRewardList.ScrollListTo(0);
     }
 
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
-        pveScoreGameMoneyExchange.Text = LocalText.Get("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);
+        pveScoreGameMoneyExchange.Text = LocalText.GetText("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);
 
         // Uses the level label with no tutorial branch, unlike the plain reward panel, so a
         // tutorial level shows its raw level number.
-        pveLeveGetScore.Text = LocalText.Get("UIPnlPVEReward_Label_LevelScore",
+        pveLeveGetScore.Text = LocalText.GetText("UIPnlPVEReward_Label_LevelScore",
             ColorTags.Highlight,
             ColorTags.Key,
             pve_GamingData.LevelRecordNow.Level,
@@ -65,13 +65,13 @@ public class UIPnlPVERodomReward : UIModule
 
         foreach (var levelRewardExpandId in rewardExpandIds)
         {
-            UIListItemContainer rewardItemContainer = pveRandomRewardObjPool.AllocateOne().GetComponent<UIListItemContainer>();
+            UIListItemContainer rewardItemContainer = pveRandomRewardObjPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemRewardItem rewardItemElem = rewardItemContainer.gameObject.GetComponent<UIElemRewardItem>();
 
             rewardItemElem.SetData(levelRewardExpandId.first);
             rewardItemElem.SetCount(levelRewardExpandId.second);
 
-            pveRandomRewardList.AddItem(rewardItemContainer);
+            pveRandomRewardList.InsertItem(rewardItemContainer);
             yield return 0;
         }
 
@@ -79,13 +79,13 @@ public class UIPnlPVERodomReward : UIModule
         // frame.
         foreach (var ThroughLevelReward in pve_GamingData.ThroughLevelReward.Rewards)
         {
-            UIListItemContainer rewardItemContainer = pveThroughLevelRewardObjPool.AllocateOne().GetComponent<UIListItemContainer>();
+            UIListItemContainer rewardItemContainer = pveThroughLevelRewardObjPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemRewardItem rewardItemElem = rewardItemContainer.gameObject.GetComponent<UIElemRewardItem>();
 
             rewardItemElem.SetData(ThroughLevelReward.first);
             rewardItemElem.SetCount(ThroughLevelReward.second);
 
-            pveThroughLevelRewardList.AddItem(rewardItemContainer);
+            pveThroughLevelRewardList.InsertItem(rewardItemContainer);
             yield return 0;
         }
     }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using WeldaNix.ClientClass;
 using ClientServerCommon;
-using ClientServerCommon.PveConfig;
+using static ClientServerCommon.PveConfig;
 using GameCore;
 
 /// <summary>
@@ -55,7 +55,7 @@ public partial class UIPnlPVETranscript : UIModule
 	//接剧情.
 	public void PlayBattle(PVE_GamingData pve_GamingData)
 	{
-		if(IsOpen)
+		if(Visible)
 		{
 		 	RefreshBattleView(pve_GamingData);
 		}
@@ -98,11 +98,11 @@ public partial class UIPnlPVETranscript : UIModule
 			}
 			if (isWin)
 			{
-				SysUIEnv.UIManager.HudManager.ShowModule(typeof(UIPnlTipFlow), new object[]{ LocalText.GetText("UIPnlPVEBattleResult_Tip_BattleWin") });
+				SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[]{ LocalText.GetText("UIPnlPVEBattleResult_Tip_BattleWin") });
 			}
 			else
 			{
-				SysUIEnv.UIManager.HudManager.ShowModule(typeof(UIPnlTipFlow), new object[]{ LocalText.GetText("UIPnlPVEBattleResult_Tip_BattleLose") });
+				SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[]{ LocalText.GetText("UIPnlPVEBattleResult_Tip_BattleLose") });
 			}
 			// Sub state 9 sends the win action; every other sub state sends the lose action,
 			// whatever the shown tip said.
@@ -134,15 +134,15 @@ public partial class UIPnlPVETranscript : UIModule
 		{
 			pveLevelLabel.Text = LocalText.GetText("UIPnlPVETranscript_Label_NewPlayer");
 		}else{
-			pveLevelLabel.Text = LocalText.Format("UIPnlPVETranscript_Label_Level", new object[]{ pve_GamingData.LevelRecordNow.Level });
+			pveLevelLabel.Text = LocalText.GetText("UIPnlPVETranscript_Label_Level", new object[]{ pve_GamingData.LevelRecordNow.Level });
 		}
 		//显示剩余步数
-		pveLeftStep.Text = LocalText.Format("UIPnlPVETranscript_Label_LeftStep", new object[]{ pve_GamingData.MaxStep - pve_GamingData.CurStep });
+		pveLeftStep.Text = LocalText.GetText("UIPnlPVETranscript_Label_LeftStep", new object[]{ pve_GamingData.MaxStep - pve_GamingData.CurStep });
 		//显示剩余验证战斗次数
-		pveRemainingTime.Text = LocalText.Format("UIPnlPVETranscript_Label_AttrExchange", new object[]{ pve_GamingData.LeftBattleCountForAttribute });
+		pveRemainingTime.Text = LocalText.GetText("UIPnlPVETranscript_Label_AttrExchange", new object[]{ pve_GamingData.LeftBattleCountForAttribute });
 		
 		pveTotalScore.Text = pve_GamingData.TotalPvePoint.ToString();
-		pveLeftScore.Text = LocalText.Format("UIPnlPVETranscript_Label_LeftScore", new object[]{ pve_GamingData.TotalLeftPvePoint });
+		pveLeftScore.Text = LocalText.GetText("UIPnlPVETranscript_Label_LeftScore", new object[]{ pve_GamingData.TotalLeftPvePoint });
 		viewDetailBtn.Data = pve_GamingData;
 	}
 	
@@ -223,7 +223,7 @@ public partial class UIPnlPVETranscript : UIModule
 		// type IdlePositionGridType are never offered as moves.
 		if(currentIndex - GridCountPerRow >= 0){
 			if(grids[currentIndex - GridCountPerRow].Grid_type != IdlePositionGridType){
-				GameObject newParent = chessGrids[currentIndex - GridCountPerRow].AddDirectionEffect(directionEffectPool.GetGameObject(), glow, combat);
+				GameObject newParent = chessGrids[currentIndex - GridCountPerRow].AddDirectionEffect(directionEffectPool.AllocateItem(), glow, combat);
 				enabledGrid.Add(chessGrids[currentIndex - GridCountPerRow]);
 				effectParents.Add(newParent);
 				// The map is keyed by PVE_Grid, so a neighbour that reaches this point twice as
@@ -233,7 +233,7 @@ public partial class UIPnlPVETranscript : UIModule
 		}
 		if(currentIndex + GridCountPerRow < grids.Count){
 			if(grids[currentIndex + GridCountPerRow].Grid_type != IdlePositionGridType){
-				GameObject newParent = chessGrids[currentIndex + GridCountPerRow].AddDirectionEffect(directionEffectPool.GetGameObject(), glow, combat);
+				GameObject newParent = chessGrids[currentIndex + GridCountPerRow].AddDirectionEffect(directionEffectPool.AllocateItem(), glow, combat);
 				enabledGrid.Add(chessGrids[currentIndex + GridCountPerRow]);
 				effectParents.Add(newParent);
 				map.Add(grids[currentIndex + GridCountPerRow], (int)GridDir.Down);
@@ -244,7 +244,7 @@ public partial class UIPnlPVETranscript : UIModule
 		// offered.
 		if(currentIndex - 1 >= 0 && (currentIndex % GridCountPerRow) - 1 >= 0){
 			if(grids[currentIndex - 1].Grid_type != IdlePositionGridType){
-				GameObject newParent = chessGrids[currentIndex - 1].AddDirectionEffect(directionEffectPool.GetGameObject(), glow, combat);
+				GameObject newParent = chessGrids[currentIndex - 1].AddDirectionEffect(directionEffectPool.AllocateItem(), glow, combat);
 				enabledGrid.Add(chessGrids[currentIndex - 1]);
 				effectParents.Add(newParent);
 				map.Add(grids[currentIndex - 1], (int)GridDir.Left);
@@ -254,7 +254,7 @@ public partial class UIPnlPVETranscript : UIModule
 		// per row, index 9 has column 4, so index 10 is not offered.
 		if(currentIndex + 1 < grids.Count && (currentIndex % GridCountPerRow) + 1 < GridCountPerRow){
 			if(grids[currentIndex + 1].Grid_type != IdlePositionGridType){
-				GameObject newParent = chessGrids[currentIndex + 1].AddDirectionEffect(directionEffectPool.GetGameObject(), glow, combat);
+				GameObject newParent = chessGrids[currentIndex + 1].AddDirectionEffect(directionEffectPool.AllocateItem(), glow, combat);
 				enabledGrid.Add(chessGrids[currentIndex + 1]);
 				effectParents.Add(newParent);
 				map.Add(grids[currentIndex + 1], (int)GridDir.Right);
@@ -278,7 +278,7 @@ public partial class UIPnlPVETranscript : UIModule
 		}
 		if(pve_GamingData.AttributeExtra != 0)
 		{
-			string msg = LocalText.Format(pve_GamingData.AttributeExtra < 0 ? "UIPnlTipFlow_Tip_PVEAttrDown" : "UIPnlTipFlow_Tip_PVEAttrUP", new object[]{ pve_GamingData.AttributeExtra });
+			string msg = LocalText.GetText(pve_GamingData.AttributeExtra < 0 ? "UIPnlTipFlow_Tip_PVEAttrDown" : "UIPnlTipFlow_Tip_PVEAttrUP", new object[]{ pve_GamingData.AttributeExtra });
 			SetAttrEventState(msg);
 		}else{
 			SetAttrEventState(string.Empty);
@@ -414,7 +414,7 @@ public partial class UIPnlPVETranscript : UIModule
 		if(tutorialObj != null) Destroy(tutorialObj);
 		
 		//Hide
-		if (SysUIEnv.UIManager.IsUIModuleExist(PnlTutorialUIID))
-			SysUIEnv.UIManager.DestroyUIModule(PnlTutorialUIID);
+		if (SysUIEnv.UIManager.IsUIModuleShown(PnlTutorialUIID))
+			SysUIEnv.UIManager.HideUIModule(PnlTutorialUIID);
 	}
 }

@@ -41,9 +41,9 @@ public partial class UIPnlPlayerInfos : UIModule
     /// </summary>
     private Condition lastCondition = Condition.None;
 
-    public override bool Open(_UILayer layer, params object[] args)
+    public override bool OnShow(_UILayer layer, params object[] args)
     {
-        if (!base.Open(layer, args)) { return false; }
+        if (!base.OnShow(layer, args)) { return false; }
 
         // Layout and values are set on open so the panel is correct before the first one-second
         // refresh in Update.
@@ -55,7 +55,7 @@ public partial class UIPnlPlayerInfos : UIModule
     private void Update()
     {
         // While hidden, neither the layout check nor the refresh timer advances.
-        if (isShown == false) { return; }
+        if (Visible == false) { return; }
 
         // Checked every frame, but children are only toggled when the condition changes.
         RepositionControls();
@@ -154,7 +154,7 @@ public partial class UIPnlPlayerInfos : UIModule
         if (playerHealth.Data == null || (int)playerHealth.Data != healthDisplayed)
         {
             playerHealth.Data = healthDisplayed;
-            playerHealth.Text = LocalText.GetLocalizedString("UIPnlPlayerInfos_CountWithMax",
+            playerHealth.Text = LocalText.GetText("UIPnlPlayerInfos_CountWithMax",
                 SysLocalDataBase.LocalDataBase.LocalPlayer.Stamina.Point.Value, SysLocalDataBase.LocalDataBase.LocalPlayer.Stamina.MaxPoint);
         }
 
@@ -162,7 +162,7 @@ public partial class UIPnlPlayerInfos : UIModule
         if (playerPower.Data == null || (int)playerPower.Data != powerDisplayed)
         {
             playerPower.Data = powerDisplayed;
-            playerPower.Text = LocalText.GetLocalizedString("UIPnlPlayerInfos_CountWithMax",
+            playerPower.Text = LocalText.GetText("UIPnlPlayerInfos_CountWithMax",
                 SysLocalDataBase.LocalDataBase.LocalPlayer.PVPStamina.Point.Value, SysLocalDataBase.LocalDataBase.LocalPlayer.PVPStamina.MaxPoint);
         }
 

@@ -6,9 +6,9 @@ public class UIPnlPveBlankBoard : UIModule
 {
 	private bool processShown = false;
 
-	public override bool Open(_UILayer layer, params object[] args)
+	public override bool OnShow(_UILayer layer, params object[] args)
 	{
-		if (!base.Open(layer, args)) { return false; }
+		if (!base.OnShow(layer, args)) { return false; }
 
 		processShown = true;
 
@@ -20,7 +20,7 @@ public class UIPnlPveBlankBoard : UIModule
 		// Without PVE player data, a battle-win action is queued and nothing is shown.
 		if (SysLocalDataBase.LocalDataBase.LocalPlayer.PVEData.PVEPlayerData == null)
 		{
-			var result = GameContext.RequestSender.DelayWork(new BattleWinAction());
+			var result = GameContext.RequestSender.Send(new BattleWinAction());
 			return;
 		}
 

@@ -16,9 +16,9 @@ public partial class UIPnlQuest : UIModule
 
     #region Button事件
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (!base.Init()) { return false; }
+        if (!base.Initialize()) { return false; }
         // These values are the tab types matched against currentTabType and passed on click; at
         // least three tab buttons and two count buttons are required.
         tabButtons[0].Data = 1;
@@ -29,9 +29,9 @@ public partial class UIPnlQuest : UIModule
         return true;
     }
 
-    public override bool Open(_UILayer layer, params object[] args)
+    public override bool OnShow(_UILayer layer, params object[] args)
     {
-        if (!base.Open(layer, args)) { return false; }
+        if (!base.OnShow(layer, args)) { return false; }
         if (args != null)
         {
             if (args.Length == 1)

@@ -37,9 +37,9 @@ public class UIPnlRankingTab : UIModule
         PlayerValue = 2,//总战力.
     }
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (!base.Init())
+        if (!base.Initialize())
         {
             return false;
         }
@@ -52,13 +52,13 @@ public class UIPnlRankingTab : UIModule
         typeChoose = RankingType.Superman;
         return true;
     }
-    public override bool OnLayerEnter(_UILayer nAddToLayer, params object[] userDatas)
+    public override bool OnShow(_UILayer nAddToLayer, params object[] userDatas)
     {
-        if (!base.OnLayerEnter(nAddToLayer, userDatas))
+        if (!base.OnShow(nAddToLayer, userDatas))
         {
             return false;
         }
-        bool ret = GameContext.RequestSender.NetMsg(new OpenRankingCommand());
+        bool ret = GameContext.RequestSender.Send(new OpenRankingCommand());
         return true;
     }
 
@@ -72,8 +72,8 @@ public class UIPnlRankingTab : UIModule
         // Stops any pending page fill so rows from the previous category cannot be added into the
         // cleared list.
         StopCoroutine("FillList");
-        listCtrlRank.ClearItems(false);
-        listCtrlRank.ContentPositionY = 0;
+        listCtrlRank.ClearList(false);
+        listCtrlRank.ScrollPosition = 0;
         showMore = null;
         currentPos = 0;
         // Cleared so the player's own row can be added again for the new category.
@@ -83,7 +83,7 @@ public class UIPnlRankingTab : UIModule
     private void RefreshRankList()
     {
         ResetList();
-        RankData rankData = SysLocalDataBase.LocalDataBase.Instance.RankData;
+        RankData rankData = SysLocalDataBase.LocalDataBase.LocalPlayer.RankData;
         for (int i = 0; i < activeBtns.Count; i++)
         {
             activeBtns[i].controlIsEnabled = true;
@@ -94,26 +94,26 @@ public class UIPnlRankingTab : UIModule
                 // The button of the selected category is disabled so it reads as the active tab
                 // and cannot reload itself.
                 activeBtns[(int)RankingType.Superman].controlIsEnabled = false;
-                txtTitlePlayer.Text = LocalText.GetString("UIRankingTab_Title_Owner");
-                txtTitleCriterion.Text = LocalText.GetString("UIRankingTab_Title_Fighter");
+                txtTitlePlayer.Text = LocalText.GetText("UIRankingTab_Title_Owner");
+                txtTitleCriterion.Text = LocalText.GetText("UIRankingTab_Title_Fighter");
                 // The stored self rank is zero-based, so +1 gives the displayed rank; a stored
                 // value of -1 or lower reaches GetDisplayString as zero or less and shows "200+".
                 txtUserRank.Text = GetDisplayString(rankData.SelfSupermanRank + 1);
-                txtUserValue.Text = string.Format(LocalText.GetString("UIRankingTab_Txt_YourFighterValue"), rankData.SelfPlayerRecord.Datas[1].ToString());
+                txtUserValue.Text = string.Format(LocalText.GetText("UIRankingTab_Txt_YourFighterValue"), rankData.SelfPlayerRecord.Datas[1].ToString());
                 break;
             case RankingType.Level:
                 activeBtns[(int)RankingType.Level].controlIsEnabled = false;
-                txtTitlePlayer.Text = LocalText.GetString("UIRankingTab_Title_Player");
-                txtTitleCriterion.Text = LocalText.GetString("UIRankingTab_Title_Level");
+                txtTitlePlayer.Text = LocalText.GetText("UIRankingTab_Title_Player");
+                txtTitleCriterion.Text = LocalText.GetText("UIRankingTab_Title_Level");
                 txtUserRank.Text = GetDisplayString(rankData.SelfLevelRank + 1);
-                txtUserValue.Text = string.Format(LocalText.GetString("UIRankingTab_Txt_YourLevel"), rankData.SelfPlayerRecord.PlayerLevel.ToString());
+                txtUserValue.Text = string.Format(LocalText.GetText("UIRankingTab_Txt_YourLevel"), rankData.SelfPlayerRecord.PlayerLevel.ToString());
                 break;
             case RankingType.PlayerValue:
                 activeBtns[(int)RankingType.PlayerValue].controlIsEnabled = false;
-                txtTitlePlayer.Text = LocalText.GetString("UIRankingTab_Title_Player");
-                txtTitleCriterion.Text = LocalText.GetString("UIRankingTab_Title_Level");
+                txtTitlePlayer.Text = LocalText.GetText("UIRankingTab_Title_Player");
+                txtTitleCriterion.Text = LocalText.GetText("UIRankingTab_Title_Level");
                 txtUserRank.Text = GetDisplayString(rankData.SelfPlayerValueRank + 1);
-                txtUserValue.Text = string.Format(LocalText.GetString("UIRankingTab_Txt_YourValue"), rankData.SelfPlayerRecord.Datas[0].ToString());
+                txtUserValue.Text = string.Format(LocalText.GetText("UIRankingTab_Txt_YourValue"), rankData.SelfPlayerRecord.Datas[0].ToString());
                 break;
             default:
                 return;
@@ -127,7 +127,7 @@ public class UIPnlRankingTab : UIModule
         // items are added.
         yield return null;
 
-        RankData rankData = SysLocalDataBase.LocalDataBase.Instance.RankData;
+        RankData rankData = SysLocalDataBase.LocalDataBase.LocalPlayer.RankData;
         List<PlayerRecord> playerRecords = null;
         switch (typeChoose)
         {
@@ -185,7 +185,7 @@ public class UIPnlRankingTab : UIModule
 
     private void OnPlayerInforClick(UIButton btn)
     {
-        GameContext.RequestSender.NetMsg(new LineupRequest((int)btn.Data));
+        GameContext.RequestSender.Send(new LineupRequest((int)btn.Data));
     }
 
     private int FilledList(int start, int numberDisplay, List<PlayerRecord> rankList)
@@ -204,11 +204,11 @@ public class UIPnlRankingTab : UIModule
 
     private void FilledList(int idx, PlayerRecord player)
     {
-        RankData rankData = SysLocalDataBase.LocalDataBase.Instance.RankData;
+        RankData rankData = SysLocalDataBase.LocalDataBase.LocalPlayer.RankData;
         string rank = string.Empty;
         // The local player's row uses the server rank instead of its list position, comes from
         // userPool, and has its details button disabled.
-        if (player.PlayerId == SysLocalDataBase.LocalDataBase.Instance.PlayerId)
+        if (player.PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId)
         {
             switch (typeChoose)
             {
@@ -239,7 +239,7 @@ public class UIPnlRankingTab : UIModule
             item.RefreshPlayerInfo(typeChoose, player, rank);
             item.playerInforBtn.controlIsEnabled = false;
             container.Data = item;
-            listCtrlRank.AddItem(container, idx);
+            listCtrlRank.InsertItem(container, idx);
 
             localPlayerRankAdded = true;
         }
@@ -263,7 +263,7 @@ public class UIPnlRankingTab : UIModule
             }
             item.RefreshPlayerInfo(typeChoose, player, rank);
             container.Data = item;
-            listCtrlRank.AddItem(container, idx);
+            listCtrlRank.InsertItem(container, idx);
         }
     }
 
@@ -275,7 +275,7 @@ public class UIPnlRankingTab : UIModule
         if (showMore == null)
         {
             showMore = showMorePoolData.AllocateItem().GetComponent<UIListItemContainer>();
-            listCtrlRank.ShowMoreRegisterItem(showMore);
+            listCtrlRank.InsertItem(showMore);
         }
     }
 
@@ -284,8 +284,8 @@ public class UIPnlRankingTab : UIModule
     {
         if (showMore != null)
         {
-            // The entry is handed back to the list in its hidden form rather than destroyed.
-            listCtrlRank.AddItem(showMore, false);
+            // The entry is taken out of the list but not destroyed.
+            listCtrlRank.RemoveItem(showMore, false);
         }
     }
 

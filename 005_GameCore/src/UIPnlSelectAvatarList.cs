@@ -30,9 +30,9 @@ public class UIPnlSelectAvatarList : UIModule
     private int maxRowsInPage;
     private int maxRows;
 
-    public override bool LoadUI()
+    public override bool Initialize()
     {
-        if (base.LoadUI() == false)
+        if (base.Initialize() == false)
         {
             return false;
         }
@@ -42,9 +42,9 @@ public class UIPnlSelectAvatarList : UIModule
         return true;
     }
 
-    public override bool Show(_UILayer layer, params object[] uiArguments)
+    public override bool OnShow(_UILayer layer, params object[] uiArguments)
     {
-        if (base.Show(layer, uiArguments) == false)
+        if (base.OnShow(layer, uiArguments) == false)
         {
             return false;
         }
@@ -72,7 +72,7 @@ public class UIPnlSelectAvatarList : UIModule
         // hero cannot be placed alongside them.
         List<int> selectedAvatarResIds = new List<int>();
         foreach (WeldaNix.ClientClass.Avatar avatar in 
-        AttributeSource.GetLineUpAvatars(SysLocalDataBase.LocalDataBase.LocalPlayer))
+        AttributeSource.GetLineUpAvatarsList(SysLocalDataBase.LocalDataBase.LocalPlayer))
         {
             if(avatarToOff != null)
             {
@@ -137,15 +137,15 @@ public class UIPnlSelectAvatarList : UIModule
         base.OnLoad();
     }
 
-    public override void OnUnload()
+    public override void Uninit()
     {
-        base.OnUnload();
+        base.Uninit();
     }
 
     private void InitUI()
     {
         StopCoroutine("FillList");
-        avatarList.ClearItem(false);
+        avatarList.ClearList(false);
         avatarList.ScrollListTo(0.0f);
 
         avatarToFillList.Clear();
@@ -165,7 +165,7 @@ public class UIPnlSelectAvatarList : UIModule
         }
 
         int count = avatarList.Count;
-        if(avatarList.GetAvatar(0).Data == null)
+        if(avatarList.GetItem(0).Data == null)
         {
             count--;
         }
@@ -177,7 +177,7 @@ public class UIPnlSelectAvatarList : UIModule
             return count;
         }
 
-        if (avatarList.GetAvatar(avatarList.Count - 1).Data == null)
+        if (avatarList.GetItem(avatarList.Count - 1).Data == null)
         {
             count--;
         }
@@ -199,10 +199,10 @@ public class UIPnlSelectAvatarList : UIModule
             }
             else
             {
-                if (avatarList.GetAvatar(0).Data != null)
+                if (avatarList.GetItem(0).Data != null)
                 {
-                    GameCore.Logger.Assert(avatarList.GetAvatar(0).Data is UIElemAvatarSelectListItem);
-                    return avatarList.GetAvatar(0).Data as UIElemAvatarSelectListItem;  
+                    GameCore.Logger.Assert(avatarList.GetItem(0).Data is UIElemAvatarSelectListItem);
+                    return avatarList.GetItem(0).Data as UIElemAvatarSelectListItem;  
                 }
                 else
                 {
@@ -210,9 +210,9 @@ public class UIPnlSelectAvatarList : UIModule
                     {
                         return null;
                     }
-                    if (avatarList.GetAvatar(1).Data is UIElemAvatarSelectListItem)
+                    if (avatarList.GetItem(1).Data is UIElemAvatarSelectListItem)
                     {
-                        return avatarList.GetAvatar(1).Data as UIElemAvatarSelectListItem;
+                        return avatarList.GetItem(1).Data as UIElemAvatarSelectListItem;
                     }
                     else
                     {
@@ -229,11 +229,11 @@ public class UIPnlSelectAvatarList : UIModule
             }
             else
             {
-                if (avatarList.GetAvatar(avatarList.Count - 1).Data != null)
+                if (avatarList.GetItem(avatarList.Count - 1).Data != null)
                 {
-                    GameCore.Logger.Assert(avatarList.GetAvatar(avatarList.Count - 1).Data is UIElemAvatarSelectListItem);
+                    GameCore.Logger.Assert(avatarList.GetItem(avatarList.Count - 1).Data is UIElemAvatarSelectListItem);
                     
-                    return avatarList.GetAvatar(avatarList.Count - 1).Data as UIElemAvatarSelectListItem; 
+                    return avatarList.GetItem(avatarList.Count - 1).Data as UIElemAvatarSelectListItem; 
                 }
                 else
                 {
@@ -242,9 +242,9 @@ public class UIPnlSelectAvatarList : UIModule
                         return null;
                     }
 
-                    if (avatarList.GetAvatar(avatarList.Count - 2).Data is UIElemAvatarSelectListItem)
+                    if (avatarList.GetItem(avatarList.Count - 2).Data is UIElemAvatarSelectListItem)
                     {
-                        return avatarList.GetAvatar(avatarList.Count - 2).Data as UIElemAvatarSelectListItem;
+                        return avatarList.GetItem(avatarList.Count - 2).Data as UIElemAvatarSelectListItem;
                     }
                     else
                     {
@@ -267,11 +267,11 @@ public class UIPnlSelectAvatarList : UIModule
 
         if (headNotTail)
         {
-            return avatarList.GetAvatar(0).Data == null;
+            return avatarList.GetItem(0).Data == null;
         }
         else
         {
-            return avatarList.GetAvatar(avatarList.Count - 1).Data == null;
+            return avatarList.GetItem(avatarList.Count - 1).Data == null;
         }
     }
 
@@ -283,13 +283,13 @@ public class UIPnlSelectAvatarList : UIModule
         if(headNotTail)
         {
             if (HasNotData(true)) return;
-            UIListItemContainer container = topItemPool.AddItem().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = topItemPool.AllocateItem().GetComponent<UIListItemContainer>();
             avatarList.InsertItem(container, 0, false, string.Empty, false);
         }
         else
         {
             if(HasNotData(false)) return;
-            UIListItemContainer container = bottomItemPool.AddItem().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = bottomItemPool.AllocateItem().GetComponent<UIListItemContainer>();
             avatarList.InsertItem(container, avatarList.Count, true, string.Empty, false);
         }
     }
@@ -373,9 +373,9 @@ public class UIPnlSelectAvatarList : UIModule
 
             for (int i = startIndex; i > startIndex - maxRowsInPage && i >= 0; --i)
             {
-                UIListItemContainer container = avatarObjectPool.AddItem().GetComponent<UIListItemContainer>();
+                UIListItemContainer container = avatarObjectPool.AllocateItem().GetComponent<UIListItemContainer>();
                 UIElemAvatarSelectListItem avatarItemData = container.gameObject.GetComponent<UIElemAvatarSelectListItem>();
-                container.data = avatarItemData;
+                container.Data = avatarItemData;
 
                 avatarItemData.InitItem(avatarToFillList[i], this, "OnItemSelected", "OnAvatarIconClick");
                 avatarItemData.indexInAvatarList = i;
@@ -403,9 +403,9 @@ public class UIPnlSelectAvatarList : UIModule
 
             for (int i = startIndex; i < startIndex + maxRowsInPage && i < avatarToFillList.Count; ++i)
             {
-                UIListItemContainer container = avatarObjectPool.AddItem().GetComponent<UIListItemContainer>();
+                UIListItemContainer container = avatarObjectPool.AllocateItem().GetComponent<UIListItemContainer>();
                 UIElemAvatarSelectListItem avatarItemData = container.gameObject.GetComponent<UIElemAvatarSelectListItem>();
-                container.data = avatarItemData;
+                container.Data = avatarItemData;
 
                 avatarItemData.InitItem(avatarToFillList[i], this, "OnItemSelected", "OnAvatarIconClick");
                 avatarItemData.indexInAvatarList = i;
@@ -466,9 +466,9 @@ public class UIPnlSelectAvatarList : UIModule
 
         if (avatarList.Count <= 0)
         {
-            if (!emptyTip.Text.Equals(LocalText.GetString("UIEmptyList_Avatar")))
+            if (!emptyTip.Text.Equals(LocalText.GetText("UIEmptyList_Avatar")))
             {
-                emptyTip.Text = LocalText.GetString("UIEmptyList_Avatar");
+                emptyTip.Text = LocalText.GetText("UIEmptyList_Avatar");
             }
         }
 
@@ -485,7 +485,7 @@ public class UIPnlSelectAvatarList : UIModule
     {
         for (int i = 0; i < avatarList.Count; ++i)
         {
-            UIElemAvatarSelectListItem listItemData = avatarList.GetAvatar(i).Data as UIElemAvatarSelectListItem;
+            UIElemAvatarSelectListItem listItemData = avatarList.GetItem(i).Data as UIElemAvatarSelectListItem;
             if (listItemData == null) continue;
             if (selectedAvatars.Contains(listItemData.avatarData))
             {
@@ -504,7 +504,7 @@ public class UIPnlSelectAvatarList : UIModule
     {
         for (int i = 0; i < avatarList.Count; ++i)
         {
-            UIElemAvatarSelectListItem listItemData = avatarList.GetAvatar(i).Data as UIElemAvatarSelectListItem;
+            UIElemAvatarSelectListItem listItemData = avatarList.GetItem(i).Data as UIElemAvatarSelectListItem;
             if(listItemData != null)
             {
                 if(listItemData.avatarData == avatar)
@@ -523,7 +523,7 @@ public class UIPnlSelectAvatarList : UIModule
     {
         for (int i = 0; i < avatarList.Count; ++i)
         {
-            UIElemAvatarSelectListItem listItemData = avatarList.GetAvatar(i).Data as UIElemAvatarSelectListItem;
+            UIElemAvatarSelectListItem listItemData = avatarList.GetItem(i).Data as UIElemAvatarSelectListItem;
             if (listItemData != null)
             {
                 if (listItemData.avatarData == avatar)
@@ -569,7 +569,7 @@ public class UIPnlSelectAvatarList : UIModule
 
     void OnItemSelected(UIButton btn)
     { 
-        UIElemAvatarSelectListItem listItemData = btn.data as UIElemAvatarSelectListItem;
+        UIElemAvatarSelectListItem listItemData = btn.Data as UIElemAvatarSelectListItem;
         listItemData.InverseSelectState();
 
         if (listItemData.isSelected)

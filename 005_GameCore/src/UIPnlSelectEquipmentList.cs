@@ -26,9 +26,9 @@ public class UIPnlSelectEquipmentList : UIModule
     private int equipType = 0;
     private int currentPosition = -1;
     
-    public override bool Show(_UILayer layer, params object[] uiArguments)
+    public override bool OnShow(_UILayer layer, params object[] uiArguments)
     {
-        if (base.Show(layer, uiArguments) == false)
+        if (base.OnShow(layer, uiArguments) == false)
         {
             return false;
         }
@@ -62,8 +62,8 @@ public class UIPnlSelectEquipmentList : UIModule
     {
         StopCoroutine("FillData");
         equipmentsToFillList.Clear();
-        scrollList.ClearItem(false);
-        scrollList.snapPosition = 0.0f;
+        scrollList.ClearList(false);
+        scrollList.ScrollPosition = 0.0f;
         this.currentPosition = -1;
         emptyTip.Text = string.Empty;
     }
@@ -86,9 +86,9 @@ public class UIPnlSelectEquipmentList : UIModule
 
         if (equipmentsToFillList.Count <= 0)
         {
-            if (!emptyTip.Text.Equals(LocalText.GetString("UIEmptyList_Equip")))
+            if (!emptyTip.Text.Equals(LocalText.GetText("UIEmptyList_Equip")))
             {
-                emptyTip.Text = LocalText.GetString("UIEmptyList_Equip");
+                emptyTip.Text = LocalText.GetText("UIEmptyList_Equip");
             }
         }
 
@@ -114,15 +114,15 @@ public class UIPnlSelectEquipmentList : UIModule
         // last so it stays at the end.
         for (i = this.currentPosition; i < this.currentPosition + sMaxRows && i < this.equipmentsToFillList.Count; ++i)
         {
-            UIElemEquipSelectItem itemData = objectPool.AddItem().GetComponent<UIElemEquipSelectItem>();
+            UIElemEquipSelectItem itemData = objectPool.AllocateItem().GetComponent<UIElemEquipSelectItem>();
             itemData.InitItem(this.equipmentsToFillList[i]);
             if (!HaveAlterItemData())
             {
-                scrollList.AddItem(itemData.container);
+                scrollList.InsertItem(itemData.container);
             }
             else
             {
-                scrollList.AddItem(itemData.container, scrollList.Count - 1);
+                scrollList.InsertItem(itemData.container, scrollList.Count - 1);
             }
         }
         // The cursor moves to the first entry not yet shown; equal to Count once everything is
@@ -148,12 +148,12 @@ public class UIPnlSelectEquipmentList : UIModule
     /// </summary>
     bool HaveAlterItemData()
     {
-        return scrollList.Count == 0 || !(scrollList.GetAvatar(scrollList.Count - 1).Data is UIElemEquipSelectItem);
+        return scrollList.Count == 0 || !(scrollList.GetItem(scrollList.Count - 1).Data is UIElemEquipSelectItem);
     }
 
     void AddAlterItem()
     {
-        scrollList.AddItem(moreItemPool.AddItem());
+        scrollList.InsertItem(moreItemPool.AllocateItem());
     }
 
     void RemoveAlterItem()
@@ -178,7 +178,7 @@ public class UIPnlSelectEquipmentList : UIModule
 
     void OnAlterClick(UIButton btn)
     {
-        UIElemEquipSelectItem itemData = btn.data as UIElemEquipSelectItem;
+        UIElemEquipSelectItem itemData = btn.Data as UIElemEquipSelectItem;
         this.HighlightEquipment(itemData.equip);
     }
 
@@ -189,18 +189,18 @@ public class UIPnlSelectEquipmentList : UIModule
     {
         for (int i = 0; i < this.scrollList.Count; i++)
         {
-            if (this.scrollList.GetAvatar(i).Data != null)
+            if (this.scrollList.GetItem(i).Data != null)
             {
-                UIElemEquipSelectItem equipItem = (this.scrollList.GetAvatar(i).Data as UIElemEquipSelectItem);
+                UIElemEquipSelectItem equipItem = (this.scrollList.GetItem(i).Data as UIElemEquipSelectItem);
                 // Assumes every row with Data is a gear row; the "more" row must carry no Data
                 // here.
                 if (equipItem.equip.Guid.Equals(equipment.Guid))
                 {
-                    equipItem.SetSelectState(!equipItem.GetSelectState());
+                    equipItem.SetSelected(!equipItem.IsSelected());
                 }
                 else
                 {
-                    equipItem.SetSelectState(false);
+                    equipItem.SetSelected(false);
                 }
             }
         }
@@ -210,10 +210,10 @@ public class UIPnlSelectEquipmentList : UIModule
     {
         for (int i = 0; i < this.scrollList.Count; ++i)
         {
-            if (this.scrollList.GetAvatar(i).Data != null)
+            if (this.scrollList.GetItem(i).Data != null)
             {
-                UIElemEquipSelectItem equipItem = (this.scrollList.GetAvatar(i).Data as UIElemEquipSelectItem);
-                if (equipItem.GetSelectState())
+                UIElemEquipSelectItem equipItem = (this.scrollList.GetItem(i).Data as UIElemEquipSelectItem);
+                if (equipItem.IsSelected())
                 {
                     return equipItem;
                 }

@@ -44,9 +44,9 @@ public class UIPnlSelectPlayerAvatar : UIModule
 
     private List<int> avatarIds;
 
-    public override bool InitModule()
+    public override bool Initialize()
     {
-        if (!base.InitModule())
+        if (!base.Initialize())
         {
             return false;
         }
@@ -151,7 +151,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
             }
             // Polls once per frame until the model's root exists; marker placement and parenting
             // need it.
-            while (avatarModel.avatarModel.AvatarRoot == null)
+            while (avatarModel.avatarModel.AvatarObject == null)
             {
                 yield return null;
             }
@@ -170,7 +170,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
     public void OnStoneDrag(DragEventArgs args)
     {
         // Acts only when the drag ends, and never while a scroll's tweens are still running.
-        if (args.Action != DragAction.End)
+        if (args.Action != DragAction.DragEnd)
             return;
         if (isScroll)
             return;
@@ -273,12 +273,12 @@ public class UIPnlSelectPlayerAvatar : UIModule
                 break;
             case cPlayerNameInValidLength:
                 {
-                    bool isShowFlow = SysUIEnv.UIManager.Instance.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetUIString("UITutorial_CreateAvatar_InValidNameLength") });
+                    bool isShowFlow = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameLength") });
                 }
                 break;
             case cPlayerNameInValidFormat:
                 {
-                    bool isShowFlow = SysUIEnv.UIManager.Instance.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetUIString("UITutorial_CreateAvatar_InValidNameFormat") });
+                    bool isShowFlow = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
                 }
                 break;
         }
@@ -375,7 +375,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
     private void UpdateSelectedAvatarInfo()
     {
         SelectPalyerAvatarData.Inst.selectAni.SetActive(true);
-        ObjectUtility.AttachChild(SelectPalyerAvatarData.Inst.avatarRoles[currentIndex], SelectPalyerAvatarData.Inst.selectAni);
+        ObjectUtility.SetParent(SelectPalyerAvatarData.Inst.avatarRoles[currentIndex], SelectPalyerAvatarData.Inst.selectAni);
 
         int avatarId = avatarIds[currentIndex];
         // Id 0 is shown as the default avatar: a load tip and empty labels, with no config
@@ -384,12 +384,12 @@ public class UIPnlSelectPlayerAvatar : UIModule
 
         selectAvatarIcon.ShowLoadTip(isDefAvatar);
 
-        selectAvatarIcon.SetAssetId(avatarId);
+        selectAvatarIcon.SetData(avatarId);
 
         selectAvatarNameLabel.Text = isDefAvatar ? string.Empty : AttributeTextHelper.GetName(avatarId);
 
-        selectAvatarSkillLabel.Text = isDefAvatar ? string.Empty : string.Format(LocalText.GetUIString("UISelectPlayerAvatar_DefaultSkill"), AttributeTextHelper.GetName(ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarId).avatarDefaultSkillId));
+        selectAvatarSkillLabel.Text = isDefAvatar ? string.Empty : string.Format(LocalText.GetText("UISelectPlayerAvatar_DefaultSkill"), AttributeTextHelper.GetName(ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarId).avatarDefaultSkillId));
 
-        selectAvatarDescLabel.Text = isDefAvatar ? string.Empty : string.Format(LocalText.GetUIString("UISelectPlayerAvatar_Desc"), ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarId).traitDesc);
+        selectAvatarDescLabel.Text = isDefAvatar ? string.Empty : string.Format(LocalText.GetText("UISelectPlayerAvatar_Desc"), ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarId).traitDesc);
     }
 }

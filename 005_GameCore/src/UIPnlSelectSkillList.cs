@@ -107,7 +107,7 @@ public class UIPnlSelectSkillList : UIModule
     private void Hide()
     {
         StopCoroutine("FillList");
-        skillList.Clear(false);
+        skillList.ClearList(false);
         skillList.ScrollListTo(0f);
         viewMoreBtnItem = null;
         emptyTip.Text = string.Empty;
@@ -123,14 +123,14 @@ public class UIPnlSelectSkillList : UIModule
 
         foreach (Skill skill in showSkillsThisPage)
         {
-            UIListItemContainer container = skillObjectPool.Alloc().GetComponent<UIListItemContainer>();
+            UIListItemContainer container = skillObjectPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemSkillItem item = container.gameObject.GetComponent<UIElemSkillItem>();
             container.Data = item;
             item.Setup(skill, this, "OnSkillItemSelected", offSkill == skill, "OnSkillIconClick");
 
             if (viewMoreBtnItem == null)
             {
-                skillList.AddItem(container);
+                skillList.InsertItem(container);
             }
             else
             {
@@ -145,9 +145,9 @@ public class UIPnlSelectSkillList : UIModule
         {
             if (viewMoreBtnItem == null)
             {
-                UIListItemContainer temp = viewMoreObjPool.Alloc().GetComponent<UIListItemContainer>();
+                UIListItemContainer temp = viewMoreObjPool.AllocateItem().GetComponent<UIListItemContainer>();
                 viewMoreBtnItem = temp;
-                skillList.AddItem(temp);
+                skillList.InsertItem(temp);
             }
         }
         else
@@ -161,9 +161,9 @@ public class UIPnlSelectSkillList : UIModule
 
         if (skillList.Count <= 0)
         {
-            if (!emptyTip.Text.Equals(LocalText.GetUIString("UIEmptyList_Skill")))
+            if (!emptyTip.Text.Equals(LocalText.GetText("UIEmptyList_Skill")))
             {
-                emptyTip.Text = LocalText.GetUIString("UIEmptyList_Skill");
+                emptyTip.Text = LocalText.GetText("UIEmptyList_Skill");
             }
         }
         else if (skillList.Count > 0)
@@ -230,18 +230,18 @@ public class UIPnlSelectSkillList : UIModule
     private void OnSkillIconClick(UIButton btn)
     {
         UIElemAssetIcon icon = btn.Data as UIElemAssetIcon;
-        Skill skill = icon.data as Skill;
+        Skill skill = icon.Data as Skill;
 
         // Selecting in the info panel calls back into SelectSkill, so this list's selection
         // follows it.
         UIPnlSkillInfo.OnSetSelectItemCallBack callBack = new UIPnlSkillInfo.OnSetSelectItemCallBack(SelectSkill);
 
-        SysUIEnv.UIManager.ShowUIModuleById(51, new object[] { skill, false, true, false, false, callBack, 0 });
+        SysUIEnv.UIManager.ShowUIModule(51, new object[] { skill, false, true, false, false, callBack, 0 });
     }
 
     private void OnSkillItemSelected(UIButton btn)
     {
-        UIElemSkillItem itemSelected = btn.data as UIElemSkillItem;
+        UIElemSkillItem itemSelected = btn.Data as UIElemSkillItem;
 
         UIElemSkillItem validItem = GetCurSelSkillItem();
         // Toggles first, then clears the previous selection only if this item became selected,

@@ -41,8 +41,8 @@ public abstract class UIPnlShopBase : UIModule
     {
         // A NextChangeTime of 0 or less never triggers an automatic refresh. Passing the daily
         // reset time also triggers one.
-        if ((nextAutoRefreshTime > 0 && nextAutoRefreshTime <= SysLocalDataBase.LocalDataBase.TimeInfo.NowMilliseconds)
-            || nextRefreshCountTime <= SysLocalDataBase.LocalDataBase.TimeInfo.Now)
+        if ((nextAutoRefreshTime > 0 && nextAutoRefreshTime <= SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds)
+            || nextRefreshCountTime <= SysLocalDataBase.LocalDataBase.ServerTime.Now)
         {
             // Both triggers are cleared before the request goes out, so later frames do not send
             // it again while the reply is pending. ApplyShopInfo sets them again.
@@ -50,11 +50,11 @@ public abstract class UIPnlShopBase : UIModule
             nextRefreshCountTime = DateTime.MaxValue;
             GameContext.RequestSender.Send(new RefreshShopRequest(ShopType));
         }
-        else if (nextRefreshUITime <= SysLocalDataBase.LocalDataBase.TimeInfo.Now)
+        else if (nextRefreshUITime <= SysLocalDataBase.LocalDataBase.ServerTime.Now)
         {
             RefreshCountdownLabel();
             // The countdown label is redrawn at most once per second.
-            nextRefreshUITime = SysLocalDataBase.LocalDataBase.TimeInfo.Now.AddSeconds(1);
+            nextRefreshUITime = SysLocalDataBase.LocalDataBase.ServerTime.Now.AddSeconds(1);
         }
     }
 
@@ -68,7 +68,7 @@ public abstract class UIPnlShopBase : UIModule
         ApplyShopInfo(shopInfo);
 
         // 显示刷新成功飘字
-        SysUIEnv.UIManager.ModuleManager.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlShopMystery_Tip_ChangeSuccess") });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlShopMystery_Tip_ChangeSuccess") });
     }
     /// <summary>
     /// After a purchase the existing rows are updated in place. The list is not rebuilt, and the
@@ -79,7 +79,7 @@ public abstract class UIPnlShopBase : UIModule
         RefreshGoodsItemInfo(shopInfo);
 
         // 显示购买成功飘字
-        SysUIEnv.UIManager.ModuleManager.ShowModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetString("UIPnlShopMystery_Tip_BuySuccess") });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlShopMystery_Tip_BuySuccess") });
     }
 
     //点击刷新按钮
@@ -91,7 +91,7 @@ public abstract class UIPnlShopBase : UIModule
     //点击查看物品信息
     public void OnGoodIconClick(UIButton btn)
     {
-        LocalText.ShowMysteryGoodInfo((int)btn.Data);
+        LocalText.ShowAssetTip((int)btn.Data);
     }
 
     //点击购买物品
@@ -116,7 +116,7 @@ public abstract class UIPnlShopBase : UIModule
             return LocalText.IsLocalPlay();
         }
 
-        Consumable targetConsumable = SysLocalDataBase.LocalDataBase.PlayerAttrib.SearchConsumable(mysShopCfg.reward.id);
+        Consumable targetConsumable = SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(mysShopCfg.reward.id);
         // Any other reward can be bought if the player already holds a consumable with the
         // reward's id. Otherwise it falls back on IsLocalPlay.
         if (targetConsumable == null)
@@ -133,9 +133,9 @@ public abstract class UIPnlShopBase : UIModule
     {
         currentShopInfo = shopInfo;
         // Setting this to now makes the next Update redraw the countdown at once.
-        nextRefreshUITime = SysLocalDataBase.LocalDataBase.TimeInfo.Now;
+        nextRefreshUITime = SysLocalDataBase.LocalDataBase.ServerTime.Now;
         nextAutoRefreshTime = currentShopInfo.NextChangeTime;
-        nextRefreshCountTime = TimeSource.ComputeNextTime(ConfigDatabase.DefaultCfg.MysteryShopConfig.GetShopConfigByType(ShopType).resetDateTime, SysLocalDataBase.LocalDataBase.TimeInfo.Now, 4);
+        nextRefreshCountTime = TimeSource.ComputeNextTime(ConfigDatabase.DefaultCfg.MysteryShopConfig.GetShopConfigByType(ShopType).resetDateTime, SysLocalDataBase.LocalDataBase.ServerTime.Now, 4);
 
         RefreshShopConfig();
         RefreshCountdownLabel();
@@ -166,7 +166,7 @@ public abstract class UIPnlShopBase : UIModule
     }
     private void RefreshUIGoodsWhetherShowConfirmationBox()
     {
-        itemList.RemoveAllListItem(false);
+        itemList.ClearList(false);
     }
     private void FillItems()
     {
@@ -179,7 +179,7 @@ public abstract class UIPnlShopBase : UIModule
             uiElem.ShowGoodInfo(currentShopInfo.Goods[i]);
 
             uiContainer.Data = uiElem;
-            itemList.AddItem(uiContainer);
+            itemList.InsertItem(uiContainer);
         }
     }
 
@@ -188,7 +188,7 @@ public abstract class UIPnlShopBase : UIModule
         // Whole seconds left. For example, 3,725,000 ms becomes 3725 s and shows "01:02:05". Hours
         // are not wrapped, so 90000 s shows "25:00:00". Once the time has passed, the label keeps
         // its last text.
-        long countdown = (nextAutoRefreshTime - SysLocalDataBase.LocalDataBase.TimeInfo.NowMilliseconds) / 1000;
+        long countdown = (nextAutoRefreshTime - SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds) / 1000;
         if (countdown < 0)
         {
             return;

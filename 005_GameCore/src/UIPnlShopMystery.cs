@@ -29,10 +29,10 @@ public class UIPnlShopMystery : UIPnlShopBase
         // shows how many are held.
         Cost cost = ConfigDatabase.DefaultCfg.MysteryShopConfig.GetShopConfigByType(ShopType).GetChangeCostByChangeTimes(currentShopInfo.FreeTimes, 
             true);
-        Consumable consumableInfo = SysLocalDataBase.LocalDataBase.PlayerAttrib.SearchConsumable(cost.id);
+        Consumable consumableInfo = SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(cost.id);
         if (consumableInfo != null && consumableInfo.Amount >= cost.count)
         {
-            resetCountLabel.Text = LocalText.Format("UIPnlShopMystery_WineCount", new object[] { consumableInfo.Amount });
+            resetCountLabel.Text = LocalText.GetText("UIPnlShopMystery_WineCount", new object[] { consumableInfo.Amount });
         }
         else
         {
@@ -40,11 +40,11 @@ public class UIPnlShopMystery : UIPnlShopBase
             // refreshes used. For example, a limit of 5 with 2 used shows 3.
             cost = ConfigDatabase.DefaultCfg.MysteryShopConfig.GetShopConfigByType(ShopType).GetChangeCostByChangeTimes(currentShopInfo.NotFreeTimes,
                 false);
-            int maxRefreshTimes =  ConfigDatabase.DefaultCfg.VipConfig.GetVipLimitByVipLevel(SysLocalDataBase.LocalDataBase.PlayerAttrib.VipLevel, 10);
-            resetCountLabel.Text = LocalText.Format("UIPnlShopMystery_ResetCount", new object[] { maxRefreshTimes - currentShopInfo.NotFreeTimes });
+            int maxRefreshTimes =  ConfigDatabase.DefaultCfg.VipConfig.GetVipLimitByVipLevel(SysLocalDataBase.LocalDataBase.LocalPlayer.VipLevel, 10);
+            resetCountLabel.Text = LocalText.GetText("UIPnlShopMystery_ResetCount", new object[] { maxRefreshTimes - currentShopInfo.NotFreeTimes });
         }
 
         // Shows whichever of the two costs was chosen above.
-        resetCostLabel.Text = LocalText.Format("UIPnlShopMystery_ResetCost", new object[] { cost.count, AttributeTextHelper.GetCostNameById(cost.id) });
+        resetCostLabel.Text = LocalText.GetText("UIPnlShopMystery_ResetCost", new object[] { cost.count, AttributeTextHelper.GetName(cost.id) });
     }
 }

@@ -32,11 +32,11 @@ public class UIPnlShopProp : UIPnlShopPageBase
         base.Update();
         // The levels are checked each frame. When either changes, the list is rebuilt so goods
         // that just became visible appear.
-        if (displayPlayerLevel != SysLocalDataBase.LocalDataBase.PlayerAttrib.LevelAttrib.Level || displayVipLevel != SysLocalDataBase.LocalDataBase.PlayerAttrib.VipLevel)
+        if (displayPlayerLevel != SysLocalDataBase.LocalDataBase.LocalPlayer.LevelAttrib.Level || displayVipLevel != SysLocalDataBase.LocalDataBase.LocalPlayer.VipLevel)
         {
-            displayPlayerLevel = SysLocalDataBase.LocalDataBase.PlayerAttrib.LevelAttrib.Level;
-            displayVipLevel = SysLocalDataBase.LocalDataBase.PlayerAttrib.VipLevel;
-            scrollList.RemoveAllListItem(false);
+            displayPlayerLevel = SysLocalDataBase.LocalDataBase.LocalPlayer.LevelAttrib.Level;
+            displayVipLevel = SysLocalDataBase.LocalDataBase.LocalPlayer.VipLevel;
+            scrollList.ClearList(false);
             // Stopping the running fill by name first keeps two fills from adding rows to the same
             // list.
             StopCoroutine("FillData");
@@ -74,7 +74,7 @@ public class UIPnlShopProp : UIPnlShopPageBase
             }
             UIElemShopPropItem uiElem = goodsItemPool.AllocateItem().GetComponent<UIElemShopPropItem>();
             uiElem.InitComponent(goodsInfo);
-            scrollList.AddItem(uiElem.uiContainer);
+            scrollList.InsertItem(uiElem.uiContainer);
         }
     }
 }

@@ -38,7 +38,7 @@ public class UIPnlShopScoreWelfare : UIModule
 
     private void RefreshCurrentTitle()
     {
-        int currentIntegration = SysLocalDataBase.LocalDataBase.PlayerAttrib.Integration;
+        int currentIntegration = SysLocalDataBase.LocalDataBase.LocalPlayer.Integration;
         currentTitle.Text = ConfigDatabase.DefaultCfg.TavernConfig.GetCurrentTitleByCurrentIntegration(currentIntegration);
 
         string nextTitle = string.Empty;
@@ -47,20 +47,20 @@ public class UIPnlShopScoreWelfare : UIModule
         {
             int upgradeIntegration = ConfigDatabase.DefaultCfg.TavernConfig.GetUpgradeRequiredIntegration(currentIntegration);
             // {0} is the points required and {1} is the next title's name.
-            upgradeTip.Text = string.Format(LocalText.GetString("UIPnlShopScoreWelfare_UpgradeTitle"), upgradeIntegration, nextTitle);
+            upgradeTip.Text = string.Format(LocalText.GetText("UIPnlShopScoreWelfare_UpgradeTitle"), upgradeIntegration, nextTitle);
         }
         else
         {
-            upgradeTip.Text = LocalText.GetString("UIPnlShopScoreWelfare_MaxLevelTitle");
+            upgradeTip.Text = LocalText.GetText("UIPnlShopScoreWelfare_MaxLevelTitle");
         }
     }
     private void RefreshWelfareList()
     {
         // A fill still running would otherwise add rows into the freshly cleared list.
         StopCoroutine("FillList");
-        welfareList.RemoveAllListItem(false);
+        welfareList.ClearList(false);
         // Scrolls back to the top so the rebuilt list starts at its first row.
-        welfareList.RefreshPosition(0f);
+        welfareList.ScrollListTo(0f);
         StartCoroutine("FillList");
     }
 
@@ -77,14 +77,14 @@ public class UIPnlShopScoreWelfare : UIModule
             UIElemShopScoreWelfare uiElem = uiContainer.gameObject.GetComponent<UIElemShopScoreWelfare>();
             if (i + 1 < welfareItems.Count)
             {
-                uiElem.InitComponent(welfareItems[i], welfareItems[i + 1]);
+                uiElem.SetItems(welfareItems[i], welfareItems[i + 1]);
             }
             else
             {
-                uiElem.InitComponent(welfareItems[i]);
+                uiElem.SetItems(welfareItems[i], null);
             }
             uiContainer.Data = uiElem;
-            welfareList.AddItem(uiContainer);
+            welfareList.InsertItem(uiContainer);
         }
     }
 
@@ -92,8 +92,8 @@ public class UIPnlShopScoreWelfare : UIModule
     //点击规则按钮
     private void RuleButtonOnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.ShowModule(typeof(UIDlgExplanation), new object[] {
-            LocalText.GetString("UIPnlShopScoreWelfare_IntegrationRule"),
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgExplanation), new object[] {
+            LocalText.GetText("UIPnlShopScoreWelfare_IntegrationRule"),
             LocalText.Format(ConfigDatabase.DefaultCfg.TavernConfig.integretionWelfareRuleDescs, true) });
     }
 
@@ -104,11 +104,11 @@ public class UIPnlShopScoreWelfare : UIModule
         TavernConfig.IntegrationWelfareLevelItem uiItem = (TavernConfig.IntegrationWelfareLevelItem)btn.Data;
         // This level is derived from integration points by the tavern config. It is not the
         // character's level.
-        int playerLevel = ConfigDatabase.DefaultCfg.TavernConfig.GetLevelByCurrentIntegration(SysLocalDataBase.LocalDataBase.PlayerAttrib.Integration);
+        int playerLevel = ConfigDatabase.DefaultCfg.TavernConfig.GetLevelByCurrentIntegration(SysLocalDataBase.LocalDataBase.LocalPlayer.Integration);
         int requiredPlayerLevel = uiItem.needLevel;
         int lessonId = uiItem.id;
 
-        SysUIEnv.UIManager.ShowModule(typeof(UIPnlScoreWelfareChooseCard), new object[] { uiItem.resourceIds, playerLevel, requiredPlayerLevel, lessonId });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlScoreWelfareChooseCard), new object[] { uiItem.resourceIds, playerLevel, requiredPlayerLevel, lessonId });
     }
     #endregion
 }

@@ -27,9 +27,9 @@ public class UIPnlTowerAttack : UIModule
     int oldLayer = -1;//扫荡上一层的Layer
     int newLayer = -1;//扫荡到达的Layer
 
-    public override bool Init()
+    public override bool Initialize()
     {
-        if (!base.Init())
+        if (!base.Initialize())
             return false;
 
         // Buttons are filled in config order until either the buttons or the challenges run out.
@@ -76,7 +76,7 @@ public class UIPnlTowerAttack : UIModule
         // The fill is stopped before the list is reset so it can't append items to the cleared
         // list.
         StopCoroutine("FillList");
-        scrollList.ResetList(false);
+        scrollList.ClearList(false);
         scrollList.ScrollListTo(0.0f);
         // Cleared so the next FillList picks the avatar again from the current line-up.
         avatarId = 0;
@@ -84,18 +84,18 @@ public class UIPnlTowerAttack : UIModule
         oldLayer = -1;
         newLayer = -1;
 
-        UIManager.Inst.EnableInputSystem();//ClimbFloors中有锁定屏幕的操作，如果没有走到DisableInputSystem就切走了，那么就会造成屏幕一直被锁定，这里统一做了解决处理
+        UIManager.Instance.EnableInputSystem();//ClimbFloors中有锁定屏幕的操作，如果没有走到DisableInputSystem就切走了，那么就会造成屏幕一直被锁定，这里统一做了解决处理
 
     }
 
     void OnBackBtnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule(577);
+        SysUIEnv.UIManager.ShowUIModule(577);
     }
 
     void OnLineUpBtnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule(265);
+        SysUIEnv.UIManager.ShowUIModule(265);
     }
 
     //显示初始的几楼
@@ -104,12 +104,12 @@ public class UIPnlTowerAttack : UIModule
         yield return null;
 
         //底层的假楼层
-        UIListItemContainer item = objectPool.AllocateGameObject().GetComponent<UIListItemContainer>();
+        UIListItemContainer item = objectPool.AllocateItem().GetComponent<UIListItemContainer>();
         UIElemTowerAttackStair stair = item.gameObject.GetComponent<UIElemTowerAttackStair>();
         // The fake bottom floor is at startLayer - 1 with no NPCs. The avatar spawns on it first.
-        stair.SetupStairs(UIElemTowerAttackStair.StairMode.EXPLORE, startLayer - 1, 0);
+        stair.SetupStairs(UIElemTowerAttackStair.StairMode.Clear, startLayer - 1, 0);
         item.Data = stair;
-        scrollList.AddItem(item);
+        scrollList.InsertItem(item);
 
         // i outlives the loop because the final item's count is derived from it. With
         // displayNpcCount 5, i is 1, 3, 5, giving layers startLayer+1, +3, +5 with counts 1, 2, 3;
@@ -117,18 +117,18 @@ public class UIPnlTowerAttack : UIModule
         int i = 1;
         for (; i <= ClientServerCommon.ConfigDatabase.DefaultCfg.TowerConfig.displayNpcCount; i += 2)
         {
-            UIListItemContainer npcItem = objectPool.AllocateGameObject().GetComponent<UIListItemContainer>();
+            UIListItemContainer npcItem = objectPool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemTowerAttackStair npcStair = npcItem.gameObject.GetComponent<UIElemTowerAttackStair>();
-            npcStair.SetupStairs(UIElemTowerAttackStair.StairMode.NPC, startLayer + i, (i + 1) / 2);
+            npcStair.SetupStairs(UIElemTowerAttackStair.StairMode.Populate, startLayer + i, (i + 1) / 2);
             npcItem.Data = npcStair;
-            scrollList.AddItem(npcItem);
+            scrollList.InsertItem(npcItem);
         }
 
-        UIListItemContainer finalItem = objectPool.AllocateGameObject().GetComponent<UIListItemContainer>();
+        UIListItemContainer finalItem = objectPool.AllocateItem().GetComponent<UIListItemContainer>();
         UIElemTowerAttackStair finalStair = finalItem.gameObject.GetComponent<UIElemTowerAttackStair>();
-        finalStair.SetupStairs(UIElemTowerAttackStair.StairMode.EXPLORE, 0, (i + 1) / 2);
+        finalStair.SetupStairs(UIElemTowerAttackStair.StairMode.Clear, 0, (i + 1) / 2);
         finalItem.Data = finalStair;
-        scrollList.AddItem(finalItem);
+        scrollList.InsertItem(finalItem);
 
         // There is no break, so the last avatar with BattlePosition 0 wins. If none matches,
         // avatarId stays 0.
@@ -150,18 +150,18 @@ public class UIPnlTowerAttack : UIModule
         // on every exit path.
         if (newLayer > oldLayer)
         {
-            UIManager.Inst.DisableInputSystem();
+            UIManager.Instance.DisableInputSystem();
             StartCoroutine("ClimbFloors", oldLayer);
         }
     }
 
     void AddList(UIElemTowerAttackStair.StairMode stairType, int layer, int npcNum)
     {
-        UIListItemContainer item = objectPool.AllocateGameObject().GetComponent<UIListItemContainer>();
+        UIListItemContainer item = objectPool.AllocateItem().GetComponent<UIListItemContainer>();
         UIElemTowerAttackStair stair = item.gameObject.GetComponent<UIElemTowerAttackStair>();
         stair.SetupStairs(stairType, layer, npcNum);
         item.Data = stair;
-        scrollList.AddItem(item);
+        scrollList.InsertItem(item);
     }
 
     /// <summary>
@@ -176,13 +176,13 @@ public class UIPnlTowerAttack : UIModule
         // Reaching newLayer ends the climb and releases the input lock.
         if (currentLayer >= newLayer)
         {
-            UIManager.Inst.EnableInputSystem();
+            UIManager.Instance.EnableInputSystem();
             yield break;
         }
 
         if (currentDockItem.HasNextFloor)
         {
-            scrollList.SmoothScrollTo(currentDockItem.container, 1.0f);
+            scrollList.ScrollToItem(currentDockItem.container, 1.0f);
 
             currentDockItem.StartClimb();
             // Waits for the stair's climb animation before advancing the layer.
@@ -194,9 +194,9 @@ public class UIPnlTowerAttack : UIModule
         {
             // When there is no item after the dock the climb stops here, even below newLayer, and
             // input is unlocked.
-            if (currentDockItem.ListIndex + 1 >= scrollList.ContainerCount)
+            if (currentDockItem.ListIndex + 1 >= scrollList.Count)
             {
-                UIManager.Inst.EnableInputSystem();
+                UIManager.Instance.EnableInputSystem();
                 yield break;
             }
 
@@ -225,7 +225,7 @@ public class UIPnlTowerAttack : UIModule
 
     void OnNPCIconClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule(582, btn.Data);
+        SysUIEnv.UIManager.ShowUIModule(582, btn.Data);
     }
 
     void SetAttackOptionConfig(int index, ClientServerCommon.TowerConfig.Challenge challenge)
@@ -238,8 +238,8 @@ public class UIPnlTowerAttack : UIModule
             attackOptions[index].gameObject.SetActive(true);
 
         attackOptions[index].Data = challenge;
-        attackOptions[index].Text = LocalText.GetString("UIPnlTowerAttack_AttackOption", AttributeTextHelper.GetLayersText(challenge.layers));
-        attackRewards[index].Text = LocalText.GetString("UIPnlTowerAttack_ChallengeReward", AttributeTextHelper.GetAssetName(challenge.reward.id), challenge.reward.count);
+        attackOptions[index].Text = LocalText.GetText("UIPnlTowerAttack_AttackOption", AttributeTextHelper.GetLocalNumber100(challenge.layers));
+        attackRewards[index].Text = LocalText.GetText("UIPnlTowerAttack_ChallengeReward", AttributeTextHelper.GetName(challenge.reward.id), challenge.reward.count);
     }
 
     void SetAttackOptionConfig(int index, bool b)

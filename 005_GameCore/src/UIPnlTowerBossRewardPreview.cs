@@ -27,7 +27,7 @@ public class UIPnlTowerBossRewardPreview : UIModule
 
         // args[0] must be a TowerConfig.Floor. It is kept because FillPreview compares its layer.
         floor = args[0] as ClientServerCommon.TowerConfig.Floor;
-        title.Text = LocalText.GetString("UIPnlTowerBossRewardPreview_Title", floor.layer);
+        title.Text = LocalText.GetText("UIPnlTowerBossRewardPreview_Title", floor.layer);
 
         GameContext.RequestSender.Send(new TowerBossRequest(floor.layer));
 
@@ -37,14 +37,14 @@ public class UIPnlTowerBossRewardPreview : UIModule
     public void FillPreview(List<WeldaNix.ClientClass.NpcInfo> avatarNpcs, WeldaNix.ClientClass.Reward completedReward, WeldaNix.ClientClass.Reward firstPassReward)
     {
         // completedReward needs at least one Consumable. Only the first amount is shown.
-        missionCompletedReward.Text = LocalText.GetString("UIPnlTowerBossRewardPreview_MissionCompletedReward", completedReward.Consumable[0].Amount);
+        missionCompletedReward.Text = LocalText.GetText("UIPnlTowerBossRewardPreview_MissionCompletedReward", completedReward.Consumable[0].Amount);
 
         // Fixed at six slots. avatarNpcs, avatars and avatarTypes each need at least six entries.
         for (int i = 0; i < 6; ++i)
         {
-            avatars[i].SetAvatar(avatarNpcs[i].NpcId);
-            avatars[i].assetNameLabel.Text = AttributeTextHelper.GetAssetName(avatarNpcs[i].NpcId);
-            avatarTypes[i].ChangeTo(ClientServerCommon.ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarNpcs[i].NpcId).traitType);
+            avatars[i].SetData(avatarNpcs[i].NpcId);
+            avatars[i].assetNameLabel.Text = AttributeTextHelper.GetName(avatarNpcs[i].NpcId);
+            avatarTypes[i].SetState(ClientServerCommon.ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarNpcs[i].NpcId).traitType);
             avatars[i].Hide(false);
             avatarTypes[i].Hide(false);
         }
@@ -55,7 +55,7 @@ public class UIPnlTowerBossRewardPreview : UIModule
         {
             if (i < firstPassReward.Consumable.Count)
             {
-                rewards[i].SetAsset(firstPassReward.Consumable[i].Id, firstPassReward.Consumable[i].Amount);
+                rewards[i].SetData(firstPassReward.Consumable[i].Id, firstPassReward.Consumable[i].Amount);
                 rewards[i].assetNameLabel.Text = ClientServerCommon.ConfigDatabase.DefaultCfg.AssetDescConfig.GetAssetDescById(firstPassReward.Consumable[i].Id).name;
                 rewards[i].Hide(false);
             }

@@ -29,26 +29,26 @@ public class UIPnlTowerIndex : UIModule
 
     void OnAttackBtnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule(578);
+        SysUIEnv.UIManager.ShowUIModule(578);
     }
 
     void OnRankBtnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule(573);
+        SysUIEnv.UIManager.ShowUIModule(573);
     }
 
     void OnShopBtnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule(579);
+        SysUIEnv.UIManager.ShowUIModule(579);
     }
 
     void OnRuleBtnClick(UIButton btn)
     {
         // The rules dialog text comes straight from TowerConfig.descriptions.
         UIDlgIntroduction.IntroductionData param = new UIDlgIntroduction.IntroductionData();
-        param.Title = LocalText.GetString("UIPnlTowerIndex_IntroductionTitle");
+        param.Title = LocalText.GetText("UIPnlTowerIndex_IntroductionTitle");
         param.Rules = ClientServerCommon.ConfigDatabase.DefaultCfg.TowerConfig.descriptions;
         param.TitleColor = ColorTags.PureWhite;
-        SysUIEnv.UIManager.GetUIModule(typeof(UIDlgIntroduction), param);
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgIntroduction), param);
     }
 }

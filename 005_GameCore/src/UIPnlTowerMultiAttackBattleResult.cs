@@ -20,7 +20,7 @@ public class UIPnlTowerMultiAttackBattleResult : UIPnlBattleResultBase
     {
         // Any running fill is stopped first so a previous result can't append to the reset list.
         StopCoroutine("FillList");
-        scrollList.ResetList(false);
+        scrollList.ClearList(false);
         scrollList.ScrollPosition = 0.0f;
     }
 
@@ -33,7 +33,7 @@ public class UIPnlTowerMultiAttackBattleResult : UIPnlBattleResultBase
         // battleResultData must be a MultiAttackResultData.
         MultiAttackResultData data = battleResultData as MultiAttackResultData;
 
-        reachLayerLabel.Text = LocalText.GetString("UIElemTowerMultiAttackDetailItem_ReachLayer", data.ReachLayer);
+        reachLayerLabel.Text = LocalText.GetText("UIElemTowerMultiAttackDetailItem_ReachLayer", data.ReachLayer);
         scoreLabel.Text = data.Score.ToString();
         
         ClearList();
@@ -63,31 +63,31 @@ public class UIPnlTowerMultiAttackBattleResult : UIPnlBattleResultBase
         // throws DivideByZeroException.
         if ((layer - data.BaseLayer) % data.GroupSize == 1)
         {
-            UIListItemContainer itemTitle = recordTitlePool.AllocateGameObject().GetComponent<UIListItemContainer>();
+            UIListItemContainer itemTitle = recordTitlePool.AllocateItem().GetComponent<UIListItemContainer>();
             UIElemTowerMultiAttackTitleItem titleItem = itemTitle.gameObject.GetComponent<UIElemTowerMultiAttackTitleItem>();
             titleItem.SetTitle(layer, layer + data.GroupSize - 1, data.GetFirstPassReward(layer));
-            scrollList.AddItem(itemTitle.gameObject);
+            scrollList.InsertItem(itemTitle.gameObject);
         }
 
-        UIListItemContainer itemDetail = recordDetailPool.AllocateGameObject().GetComponent<UIListItemContainer>();
+        UIListItemContainer itemDetail = recordDetailPool.AllocateItem().GetComponent<UIListItemContainer>();
         UIElemTowerMultiAttackDetailItem detailItem = itemDetail.gameObject.GetComponent<UIElemTowerMultiAttackDetailItem>();
 
         // layer - BaseLayer - 1 maps back to the record index i.
         detailItem.SetItemData(layer, data.Reward(layer - data.BaseLayer - 1), data.GetRewardSync(layer - data.BaseLayer - 1), data.HighlightedLayers.Contains(layer), showReward ? !data.GetFirstPassReward(layer) : false);
-        scrollList.AddItem(itemDetail.gameObject);
+        scrollList.InsertItem(itemDetail.gameObject);
     }
 
     void OnCloseClick(UIButton btn)
     {
         MultiAttackResultData data = battleResultData as MultiAttackResultData;
         // BaseLayer and ReachLayer are passed as the two args of module 578.
-        SysGameStateMachine.Inst.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, new object[] { data.BaseLayer, data.ReachLayer }));
+        SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, new object[] { data.BaseLayer, data.ReachLayer }));
     }
 
     void OnReplayClick(UIButton btn)
     {
         HideSelf();
-        SysGameStateMachine.Inst.GetGameState<GameState_Battle>().OnBattleReplay();
+        SysGameStateMachine.Instance.GetGameState<GameState_Battle>().BattleReplay();
     }
 
     #endregion
@@ -166,6 +166,24 @@ public class UIPnlTowerMultiAttackBattleResult : UIPnlBattleResultBase
         public int RecordCount
         {
             get { return combatResult.BattleRecords.Count; }
+        }
+
+        /// <summary>
+        /// True when the battle of this layer was won, that is the layer is not above ReachLayer.
+        /// </summary>
+        public bool GetFirstPassReward(int layer)
+        {
+            return layer <= reachLayer;
+        }
+
+        public CostAndRewardAndSync Reward(int index)
+        {
+            return rewards[index];
+        }
+
+        public CostAndRewardAndSync GetRewardSync(int index)
+        {
+            return costs[index];
         }
     }
 }

@@ -39,7 +39,7 @@ public class UIPnlTowerRankingList : UIModule
 
     void OnTabBtnClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule((int)btn.Data);
+        SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
     }
 
     void OnCloseClick(UIButton btn)

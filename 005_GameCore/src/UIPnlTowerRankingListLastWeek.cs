@@ -34,7 +34,7 @@ public class UIPnlTowerRankingListLastWeek : UIModule
         // the list at once.
         StopCoroutine("FillList");
 
-        rankList.EnableDeactivateItems(false);
+        rankList.ClearList(false);
         rankList.ScrollListTo(0f);
 
         this.rankInformation = rankInformation;
@@ -60,10 +60,10 @@ public class UIPnlTowerRankingListLastWeek : UIModule
             UIListItemContainer item = rankPool.AllocateItem().GetComponent<UIListItemContainer>();
 
             UIElemTowerRankingListLastWeek control = item.gameObject.GetComponent<UIElemTowerRankingListLastWeek>();
-            control.Initialize(rankInformation[i], i + 1, rankInformation[i].PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId);
+            control.BindLastWeekRecord(rankInformation[i], i + 1, rankInformation[i].PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId);
 
             item.Data = control;
-            rankList.AddItem(item);
+            rankList.InsertItem(item);
 
             counter++;
 
@@ -105,7 +105,7 @@ public class UIPnlTowerRankingListLastWeek : UIModule
         if (showMore == null)
         {
             showMore = showMorePool.AllocateItem().GetComponent<UIListItemContainer>();
-            rankList.AddItem(showMore);
+            rankList.InsertItem(showMore);
         }
     }
 
@@ -113,7 +113,7 @@ public class UIPnlTowerRankingListLastWeek : UIModule
     {
         if (showMore != null)
         {
-            rankList.DeleteItem(showMore, false);
+            rankList.RemoveItem(showMore, false);
         }
     }
 }

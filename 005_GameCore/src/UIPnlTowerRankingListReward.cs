@@ -44,7 +44,7 @@ public class UIPnlTowerRankingListReward : UIModule
             else
             {
                 pickRewardButton.Hide(false);
-                pickRewardText.Text = LocalText.GetString("UIPnlTowerRankingListReward_PickReward");
+                pickRewardText.Text = LocalText.GetText("UIPnlTowerRankingListReward_PickReward");
                 alreadyGot.Hide(true);
             }
         }
@@ -55,7 +55,7 @@ public class UIPnlTowerRankingListReward : UIModule
         StopCoroutine("FillList");
 
         // Unlike the ranking panels, this list is cleared with true.
-        rewardList.EnableDeactivateItems(true);
+        rewardList.ClearList(true);
         rewardList.ScrollListTo(0f);
 
         StartCoroutine("FillList");
@@ -73,10 +73,10 @@ public class UIPnlTowerRankingListReward : UIModule
             UIListItemContainer item = rewardPool.AllocateItem().GetComponent<UIListItemContainer>();
 
             UIElemTowerRankingListReward control = item.gameObject.GetComponent<UIElemTowerRankingListReward>();
-            control.Initialize(rewards[i]);
+            control.SetRankReward(rewards[i]);
 
             item.Data = control;
-            rewardList.AddItem(item);
+            rewardList.InsertItem(item);
         }
     }
 
@@ -93,11 +93,11 @@ public class UIPnlTowerRankingListReward : UIModule
     {
         if (alreadyGot)
         {
-            bool result = SysUIEnv.UIManager.Modules.ShowModule(typeof(UIPnlTipFlow), LocalText.GetString("UIPnlTowerRankingListReward_AlreadyGot"));
+            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTowerRankingListReward_AlreadyGot"));
         }
         else
         {
-            bool result = SysUIEnv.UIManager.Modules.ShowModule(typeof(UIPnlTipFlow), LocalText.GetString("UIPnlTowerRankingListReward_RewardGetSuccess"));
+            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTowerRankingListReward_RewardGetSuccess"));
         }
 
         UpdateTowerMiniInfo(SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MiniInfo);

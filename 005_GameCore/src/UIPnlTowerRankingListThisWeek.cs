@@ -36,10 +36,10 @@ public class UIPnlTowerRankingListThisWeek : UIModule
     /// </summary>
     public void ShowWeekSummary(int currentLayer, int currentScore, int currentWeekMaxScore, int currentRank, List<PlayerRecord> rankInformation)
     {
-        this.currentRank.Text = LocalText.Format("UIPnlTowerRankingListThisWeek_CurrentRank", currentRank);
-        this.currentFloor.Text = LocalText.Format("UIPnlTowerRankingListThisWeek_CurrentFloor", currentLayer);
-        this.thisWeekMaxScore.Text = LocalText.Format("UIPnlTowerRankingListThisWeek_CurrentWeekMaxScore", currentWeekMaxScore);
-        this.currentScore.Text = LocalText.Format("UIPnlTowerRankingListThisWeek_CurrentScore", currentScore);
+        this.currentRank.Text = LocalText.GetText("UIPnlTowerRankingListThisWeek_CurrentRank", currentRank);
+        this.currentFloor.Text = LocalText.GetText("UIPnlTowerRankingListThisWeek_CurrentFloor", currentLayer);
+        this.thisWeekMaxScore.Text = LocalText.GetText("UIPnlTowerRankingListThisWeek_CurrentWeekMaxScore", currentWeekMaxScore);
+        this.currentScore.Text = LocalText.GetText("UIPnlTowerRankingListThisWeek_CurrentScore", currentScore);
         this.rankInformation = rankInformation;
 
         UpdateRanking();
@@ -51,7 +51,7 @@ public class UIPnlTowerRankingListThisWeek : UIModule
         // is cleared.
         StopCoroutine("FillList");
 
-        rankList.EnableDeactivateItems(false);
+        rankList.ClearList(false);
         rankList.ScrollListTo(0f);
 
         // Drops the reference to the old "show more" row, so the next fill allocates a new one.
@@ -77,10 +77,10 @@ public class UIPnlTowerRankingListThisWeek : UIModule
             UIElemTowerRankingListThisWeek control = item.gameObject.GetComponent<UIElemTowerRankingListThisWeek>();
             // Rank shown is the list position plus one. The row is marked when it is the local
             // player's own record.
-            control.Initialize(rankInformation[i], i + 1, rankInformation[i].PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId);
+            control.BindThisWeekRecord(rankInformation[i], i + 1, rankInformation[i].PlayerId == SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId);
 
             item.Data = control;
-            rankList.AddItem(item);
+            rankList.InsertItem(item);
 
             counter++;
 
@@ -118,7 +118,7 @@ public class UIPnlTowerRankingListThisWeek : UIModule
         if (showMore == null)
         {
             showMore = showMorePool.AllocateItem().GetComponent<UIListItemContainer>();
-            rankList.AddItem(showMore);
+            rankList.InsertItem(showMore);
         }
     }
 
@@ -126,7 +126,7 @@ public class UIPnlTowerRankingListThisWeek : UIModule
     {
         if (showMore != null)
         {
-            rankList.DeleteItem(showMore, false);
+            rankList.RemoveItem(showMore, false);
         }
     }
 }

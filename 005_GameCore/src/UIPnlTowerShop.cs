@@ -11,7 +11,7 @@ public class UIPnlTowerShop : UIPnlShopBase
 
     public override int ShopType { get { return 2; } }
 
-    public override void RefreshCost()
+    public override void RefreshShopConfig()
     {
         // Tries the free-times cost first.
         Cost changeCost = ConfigDatabase.DefaultCfg.MysteryShopConfig.GetShopConfigByType(ShopType).GetChangeCostByChangeTimes(currentShopInfo.FreeTimes, true);
@@ -23,7 +23,7 @@ public class UIPnlTowerShop : UIPnlShopBase
             changeCost = ConfigDatabase.DefaultCfg.MysteryShopConfig.GetShopConfigByType(ShopType).GetChangeCostByChangeTimes(currentShopInfo.NotFreeTimes, false);
 
         costIcon.Hide(false);
-        costIcon.InitializeByAssetId(changeCost.id);
+        costIcon.SetData(changeCost.id);
         resetCostLabel.Text = changeCost.count.ToString();
     }
 

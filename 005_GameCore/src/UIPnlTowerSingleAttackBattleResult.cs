@@ -24,8 +24,8 @@ public class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
         // Stops any reward fill still running before the list is cleared.
         StopCoroutine("FillRewardList");
 
-        rewardList.EnableDeactivateItems(false);
-        rewardList.ScrollValue = 0;
+        rewardList.ClearList(false);
+        rewardList.ScrollPosition = 0;
     }
 
     public override void ApplyBattleResult()
@@ -48,7 +48,7 @@ public class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
 
         if (battleResultData.IsWin())
         {
-            battleTipLabel.Text = LocalText.Format("UIPnlTowerSingleAttackBattleResult_WinBattle", data.RoundIndex);
+            battleTipLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_WinBattle", data.RoundIndex);
             titleLabel.Text = string.Empty;
             lossTipLabel.Text = string.Empty;
 
@@ -60,7 +60,7 @@ public class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
                 {
                     // The title shows the first and last reward ids, so a single reward shows the
                     // same id twice.
-                    titleLabel.Text = LocalText.Format("UIPnlTowerSingleAttackBattleResult_WinTitle", data.RewardIds[0], data.RewardIds[data.RewardIds.Count-1]);
+                    titleLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_WinTitle", data.RewardIds[0], data.RewardIds[data.RewardIds.Count-1]);
                     // Rewards are listed only when the id list is non-null and non-empty.
                     // Otherwise the title stays empty.
                     Coroutine coroutine = StartCoroutine("FillRewardList");
@@ -69,10 +69,10 @@ public class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
         }
         else
         {
-            battleTipLabel.Text = LocalText.GetString("UIPnlTowerSingleAttackBattleResult_LoseBattle");
-            titleLabel.Text = LocalText.GetString("UIPnlTowerSingleAttackBattleResult_LoseTitle");
+            battleTipLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_LoseBattle");
+            titleLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_LoseTitle");
             // RoundIndex is shown plus one, so round index 0 appears as 1.
-            lossTipLabel.Text = LocalText.Format("UIPnlTowerSingleAttackBattleResult_LoseTip", data.RoundIndex + 1);
+            lossTipLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_LoseTip", data.RoundIndex + 1);
         }
     }
 
@@ -80,14 +80,14 @@ public class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
     {
         UIPnlTowerSingleAttackBattleResult.SingleAttackResultData data = battleResultData as UIPnlTowerSingleAttackBattleResult.SingleAttackResultData; 
         // Leaves the result by passing the challenge id and round index to the central city state.
-        GameState_CentralCity dungeon = SysGameStateMachine.Inst.DoGameState<GameState_CentralCity>(new SceneTransitionRequest(578, data.ChallengeId, data.RoundIndex));
+        GameState_CentralCity dungeon = SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, data.ChallengeId, data.RoundIndex));
     }
 
     private void OnReplayClick(UIButton btn)
     {
         // Hides this panel before starting the replay.
         this.HideSelf();
-        SysGameStateMachine.Inst.GetGameState<GameState_Battle>().BattleReplay();
+        SysGameStateMachine.Instance.GetGameState<GameState_Battle>().BattleReplay();
     }
 
     /// <summary>

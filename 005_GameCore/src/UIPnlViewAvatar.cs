@@ -62,9 +62,9 @@ public class UIPnlViewAvatar : UIModule
 	#endregion
 
 	#region 覆盖、继承UIModule
-	public override bool Open(_UILayer layer, params object[] userDatas)
+	public override bool OnShow(_UILayer layer, params object[] userDatas)
 	{
-		if (!base.Open(layer, userDatas))
+		if (!base.OnShow(layer, userDatas))
 		{
 			return false;
 		}
@@ -102,14 +102,14 @@ public class UIPnlViewAvatar : UIModule
 	private void ClearAvatarList()
 	{
 		base.StopCoroutine( "FillAvatarList" );
-		this.avatarList.dvm( false );
-		this.avatarList.dvf( 0f );
+		this.avatarList.ClearList( false );
+		this.avatarList.ScrollListTo( 0f );
 	}
 
 	private void ClearAssembleList()
 	{
-		this.avatarAssembelList.dvm( false );
-		this.avatarAssembelList.dvf( 0f );
+		this.avatarAssembelList.ClearList( false );
+		this.avatarAssembelList.ScrollListTo( 0f );
 	}
 
 	private void OnCameraAvatarChanged( Avatar modelAvatar )
@@ -123,7 +123,7 @@ public class UIPnlViewAvatar : UIModule
 		}
 		else
 		{
-			List<WeldaNix.ClientClass.Avatar> avatarList = AttributeSource.kzt( this.player );
+			List<WeldaNix.ClientClass.Avatar> avatarList = AttributeSource.GetPlayerAvatarList( this.player );
 			foreach ( WeldaNix.ClientClass.Avatar current in avatarList )
 			{
 				int resourceId = current.ResourceId;
@@ -142,7 +142,7 @@ public class UIPnlViewAvatar : UIModule
 	private void ClearAvatarModel()
 	{
 		base.StopCoroutine( "LoadingProgress" );
-		this.cameraTranslate.gdh();
+		this.cameraTranslate.TranslateToHome();
 		this.avatar3d.data = null;
 	}
 
@@ -164,12 +164,12 @@ public class UIPnlViewAvatar : UIModule
 
 	private void ShowAvatarInfo( WeldaNix.ClientClass.Avatar avatar )
 	{
-		this.avatarName.Text = AttributeTextHelper.dgy( avatar.ResourceId, this.owner.PlayerId );
+		this.avatarName.Text = AttributeTextHelper.GetName( avatar.ResourceId, this.owner.PlayerId );
 		breakThroughBtn.gfd( false );
-		breakThroughBtn.gfc( avatar.BreakthoughtLevel );
-		this.avatarQuilityBtn.gnq( avatar.ResourceId );
+		breakThroughBtn.SetBreakThroughLevel( avatar.BreakthoughtLevel );
+		this.avatarQuilityBtn.SetQuality( avatar.ResourceId );
 		this.avatarDetailBtn.gameObject.SetActive( true );
-		List<ClientServerCommon.AttributeCalculator.Attribute> list = AttributeSource.did( avatar, this.player, this.GetFriendModifierSet( this.mineId ), this.GetMineModifierSet( this.mineId ) );
+		List<ClientServerCommon.AttributeCalculator.Attribute> list = AttributeSource.CalculateAvatarAttributeValue( avatar, this.player, this.GetFriendModifierSet( this.mineId ), this.GetMineModifierSet( this.mineId ) );
 		using ( List<ClientServerCommon.AttributeCalculator.Attribute>.Enumerator enumerator = list.GetEnumerator() )
 		{
 			while ( enumerator.MoveNext() )
@@ -180,44 +180,44 @@ public class UIPnlViewAvatar : UIModule
 				switch ( current.type )
 				{
 				case 1:
-					this.healthLabel.Text = AttributeTextHelper.dgy( current.type, current.value );
+					this.healthLabel.Text = AttributeTextHelper.GetAttributeStringByType( current.type, current.value );
 					break;
 				case 5:
-					this.attackLabel.Text = AttributeTextHelper.dgy( current.type, current.value );
+					this.attackLabel.Text = AttributeTextHelper.GetAttributeStringByType( current.type, current.value );
 					break;
 				case 6:
-					this.defenseLabel.Text = AttributeTextHelper.dgy( current.type, current.value );
+					this.defenseLabel.Text = AttributeTextHelper.GetAttributeStringByType( current.type, current.value );
 					break;
 				}
 			}
 		}
-		this.levelLabel.Text = string.Format(LocalText.del("UIPnlAvatar_Label_SkillLevel"), avatar.LevelAttrib.Level);
-		this.avatarExp.Text = string.Format( "{0}/{1}", avatar.LevelAttrib.Experience, AvatarStats.dgv( avatar ) );
+		this.levelLabel.Text = string.Format(LocalText.GetText("UIPnlAvatar_Label_SkillLevel"), avatar.LevelAttrib.Level);
+		this.avatarExp.Text = string.Format( "{0}/{1}", avatar.LevelAttrib.Experience, AvatarStats.GetAvatarMaxExp( avatar ) );
 		// At max level the bar is shown full no matter what the experience is. Otherwise the ratio
 		// is clamped to 0..1, e.g. 450/600 gives 0.75.
 		if ( avatar.LevelAttrib.Level == ClientServerCommon.ConfigDatabase.DefaultCfg.LevelConfig.avatarMaxLevel )
 		{
-			this.avatarExp.kci = 1f;
+			this.avatarExp.Value = 1f;
 		}
 		else
 		{
-			this.avatarExp.kci = Mathf.Clamp( ( float )avatar.LevelAttrib.Experience / ( float )AvatarStats.dgv( avatar ), 0f, 1f );
+			this.avatarExp.Value = Mathf.Clamp( ( float )avatar.LevelAttrib.Experience / ( float )AvatarStats.GetAvatarMaxExp( avatar ), 0f, 1f );
 		}
-		Equipment selectEquip = AttributeSource.dib( this.player, avatar, 1 );
-		this.SetEquipIcon( this.weapon, selectEquip, UIElemTemplate.kte.iconBorderTemplate.iconBgBtn, 1 );
-		selectEquip = AttributeSource.dib( this.player, avatar, 2 );
-		this.SetEquipIcon( this.armor, selectEquip, UIElemTemplate.kte.iconBorderTemplate.iconBgBtn, 2 );
-		selectEquip = AttributeSource.dib( this.player, avatar, 3 );
-		this.SetEquipIcon( this.ornament, selectEquip, UIElemTemplate.kte.iconBorderTemplate.iconBgBtn, 3 );
-		List<Skill> list2 = AttributeSource.laa( this.player, avatar, 2 );
+		Equipment selectEquip = AttributeSource.GetAvatarEquipment( this.player, avatar, 1 );
+		this.SetEquipIcon( this.weapon, selectEquip, UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn, 1 );
+		selectEquip = AttributeSource.GetAvatarEquipment( this.player, avatar, 2 );
+		this.SetEquipIcon( this.armor, selectEquip, UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn, 2 );
+		selectEquip = AttributeSource.GetAvatarEquipment( this.player, avatar, 3 );
+		this.SetEquipIcon( this.ornament, selectEquip, UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn, 3 );
+		List<Skill> list2 = AttributeSource.GetAvatarSkills( this.player, avatar, 2 );
 		// Slot type 2 holds the active skill and type 1 the passive skills. Missing skills leave
 		// the icon empty rather than indexing past the list.
-		this.SetSkillIcon( this.activeSkill, ( list2.Count <= 0 ) ? null : list2[0], UIElemTemplate.kte.iconBorderTemplate.iconGoldenBtn );
-		List<Skill> list3 = AttributeSource.laa( this.player, avatar, 1 );
-		this.SetSkillIcon( this.passiveSkillTop, ( list3.Count <= 0 ) ? null : list3[0], UIElemTemplate.kte.iconBorderTemplate.iconBgBtn );
-		this.SetSkillIcon( this.passiveSkillMid, ( list3.Count <= 1 ) ? null : list3[1], UIElemTemplate.kte.iconBorderTemplate.iconBgBtn );
-		this.SetSkillIcon( this.passiveSkillBot, ( list3.Count <= 2 ) ? null : list3[2], UIElemTemplate.kte.iconBorderTemplate.iconBgBtn );
-		this.avatarTotalWorth.Text = AvatarStats.dgr( this.player, avatar ).ToString();
+		this.SetSkillIcon( this.activeSkill, ( list2.Count <= 0 ) ? null : list2[0], UIElemTemplate.Inst.iconBorderTemplate.iconGoldenBtn );
+		List<Skill> list3 = AttributeSource.GetAvatarSkills( this.player, avatar, 1 );
+		this.SetSkillIcon( this.passiveSkillTop, ( list3.Count <= 0 ) ? null : list3[0], UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn );
+		this.SetSkillIcon( this.passiveSkillMid, ( list3.Count <= 1 ) ? null : list3[1], UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn );
+		this.SetSkillIcon( this.passiveSkillBot, ( list3.Count <= 2 ) ? null : list3[2], UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn );
+		this.avatarTotalWorth.Text = AvatarStats.GetTotalWorth( this.player, avatar ).ToString();
 		// The returned index counts slots row by row over the usable rows. With 3 columns, row 1
 		// column 2 gives 1*3+2 = 5. A result of -1 means the position is outside the usable grid,
 		// so the marker root is hidden.
@@ -228,7 +228,7 @@ public class UIPnlViewAvatar : UIModule
 			// Reparenting under the slot changes the marker's local z. The old z is saved first
 			// and restored afterwards so the marker stays at the same depth.
 			float z = this.battlePosMark.transform.localPosition.z;
-			ObjectUtility.dqy( this.battlePosArray[num], this.battlePosMark );
+			ObjectUtility.SetParent( this.battlePosArray[num], this.battlePosMark );
 			Vector3 localPosition = this.battlePosMark.transform.localPosition;
 			this.battlePosMark.transform.localPosition = new Vector3( localPosition.x, localPosition.y, z );
 		}
@@ -243,13 +243,13 @@ public class UIPnlViewAvatar : UIModule
 	private ClientServerCommon.PropertyModifierSet GetFriendModifierSet( int mine )
 	{
 		// Both modifier sets are null when there is no mine data or no mine matches the id,
-		// including the default id 0 that Open uses when no id is passed.
-		if ( SysLocalDataBase.LocalDataBase.knc.MineData == null )
+		// including the default id 0 that OnShow uses when no id is passed.
+		if ( SysLocalDataBase.LocalDataBase.LocalPlayer.MineData == null )
 		{
 			return null;
 		}
 		ClientServerCommon.PropertyModifierSet result = null;
-		MineInfo mineInfoById = SysLocalDataBase.LocalDataBase.knc.MineData.GetMineInfoById( mine );
+		MineInfo mineInfoById = SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.GetMineInfoById( mine );
 		if ( mineInfoById != null )
 		{
 			result = ClientServerCommon.ConfigDatabase.DefaultCfg.MineConfig.friendModifierSet;
@@ -265,7 +265,7 @@ public class UIPnlViewAvatar : UIModule
 				while ( enumerator.MoveNext() )
 				{
 					PlayerRecord current = enumerator.Current;
-					num += AvatarStats.dgr( current.Datas[ 0 ] );
+					num += AvatarStats.GetMineAddition( current.Datas[ 0 ] );
 				}
 			}
 			using ( List<ClientServerCommon.PropertyModifier>.Enumerator enumerator2 = result.modifiers.GetEnumerator() )
@@ -286,12 +286,12 @@ public class UIPnlViewAvatar : UIModule
 
 	private ClientServerCommon.PropertyModifierSet GetMineModifierSet( int mine )
 	{
-		if ( SysLocalDataBase.LocalDataBase.knc.MineData == null )
+		if ( SysLocalDataBase.LocalDataBase.LocalPlayer.MineData == null )
 		{
 			return null;
 		}
 		ClientServerCommon.PropertyModifierSet result = null;
-		MineInfo mineInfoById = SysLocalDataBase.LocalDataBase.knc.MineData.GetMineInfoById( mine );
+		MineInfo mineInfoById = SysLocalDataBase.LocalDataBase.LocalPlayer.MineData.GetMineInfoById( mine );
 		if ( mineInfoById != null )
 		{
 			result = ClientServerCommon.ConfigDatabase.DefaultCfg.MineConfig.mineModifierSet;
@@ -300,7 +300,7 @@ public class UIPnlViewAvatar : UIModule
 				return result;
 			}
 			double num = 0.0;
-			num = AvatarStats.dgr( mineInfoById );
+			num = AvatarStats.GetMineBuffAttr( mineInfoById );
 			using ( List<ClientServerCommon.PropertyModifier>.Enumerator enumerator = result.modifiers.GetEnumerator() )
 			{
 				while ( enumerator.MoveNext() )
@@ -324,11 +324,11 @@ public class UIPnlViewAvatar : UIModule
 			while ( enumerator.MoveNext() )
 			{
 				ClientServerCommon.AvatarConfig.AssembleSetting current = enumerator.Current;
-				UIListItemContainer component = this.avatarAssembleObjPool.lbf().GetComponent<UIListItemContainer>();
+				UIListItemContainer component = this.avatarAssembleObjPool.AllocateItem().GetComponent<UIListItemContainer>();
 				UIElemAvatarAssemble component2 = component.gameObject.GetComponent<UIElemAvatarAssemble>();
-				component2.gei( current, avatar, this.player );
-				component.data = component2;
-				this.avatarAssembelList.dvg( component );
+				component2.ShowAssemble( current, avatar, this.player );
+				component.Data = component2;
+				this.avatarAssembelList.InsertItem( component );
 			}
 		}
 	}
@@ -367,61 +367,61 @@ public class UIPnlViewAvatar : UIModule
 	{
 		if ( equipment == null )
 		{
-			icon.gef( border, null );
+			icon.SetIcon( border, null );
 		}
 		else
 		{
-			icon.geg( equipment );
+			icon.SetData( equipment );
 		}
 		// The equipment is stored on the icon even when it is null, so click handlers read the
 		// current slot contents.
-		icon.kpv = equipment;
+		icon.Data = equipment;
 	}
 
 	private void SetSkillIcon( UIElemAssetIcon icon, Skill skill, AutoSpriteControlBase border )
 	{
 		if ( skill == null )
 		{
-			icon.gef( border, LocalText.del("EmptyIcon_PassiveSkill") );
+			icon.SetIcon( border, LocalText.GetText("EmptyIcon_PassiveSkill") );
 		}
 		else
 		{
-			icon.geg( skill );
+			icon.SetData( skill );
 		}
-		icon.kpv = skill;
+		icon.Data = skill;
 	}
 	#endregion
 	
 	private void ShowAvatarModel( WeldaNix.ClientClass.Avatar avatar )
 	{
 		this.avatar3d.data = avatar;
-		this.cameraTranslate.gdd( avatar.ResourceId );
+		this.cameraTranslate.CameraTranslateToAnim( avatar.ResourceId );
 	}
 
 	#region 协同操作
 	private IEnumerator FillAvatarList()
 	{
-		// Waiting one frame delays the list build until after Open has finished setting up the
+		// Waiting one frame delays the list build until after OnShow has finished setting up the
 		// camera and panels.
 		yield return null;
 
-		List<WeldaNix.ClientClass.Avatar> sortedAvatars = AttributeSource.kzt( this.player );
-		sortedAvatars.Sort( new Comparison<WeldaNix.ClientClass.Avatar>( AvatarComparer.cyk ) );
+		List<WeldaNix.ClientClass.Avatar> sortedAvatars = AttributeSource.GetPlayerAvatarList( this.player );
+		sortedAvatars.Sort( new Comparison<WeldaNix.ClientClass.Avatar>( AvatarComparer.CompareAvatar ) );
 		// One list item is made for every formation slot, not just for each avatar. Slots past the
 		// sorted avatar count get null and show as empty. The cheer entry, when added, is always
 		// the last item.
 		int totalSlots = ClientServerCommon.ConfigDatabase.DefaultCfg.GameConfig.maxColumnInFormation * ClientServerCommon.ConfigDatabase.DefaultCfg.GameConfig.maxRowInFormationCanUse;
 		for ( int slotIndex = 0; slotIndex < totalSlots; slotIndex++ )
 		{
-			UIListItemContainer itemContainer = this.avatarObjPool.lbf().GetComponent<UIListItemContainer>();
+			UIListItemContainer itemContainer = this.avatarObjPool.AllocateItem().GetComponent<UIListItemContainer>();
 			UIElemLineUpAvatar lineUpItem = itemContainer.gameObject.GetComponent<UIElemLineUpAvatar>();
 			itemContainer.Data = lineUpItem;
-			lineUpItem.gkx( ( slotIndex < sortedAvatars.Count ) ? sortedAvatars[slotIndex] : null, false, slotIndex, false, null );
-			this.avatarList.dvg( itemContainer );
+			lineUpItem.SetAvatar( ( slotIndex < sortedAvatars.Count ) ? sortedAvatars[slotIndex] : null, false, slotIndex, false, null );
+			this.avatarList.InsertItem( itemContainer );
 		}
 		if ( this.IsCheerOpen )
 		{
-			this.avatarList.dvg( this.encourageAvatarObjPool.lbf().GetComponent<UIListItemContainer>() );
+			this.avatarList.InsertItem( this.encourageAvatarObjPool.AllocateItem().GetComponent<UIListItemContainer>() );
 		}
 		if ( sortedAvatars.Count > 0 )
 		{
@@ -444,23 +444,23 @@ public class UIPnlViewAvatar : UIModule
 		this.ShowCheerPanel( false );
 		UIElemAssetIcon uIElemAssetIcon = btn.Data as UIElemAssetIcon;
 		// Empty lineup slots hold no avatar, so a click on one does nothing.
-		WeldaNix.ClientClass.Avatar avatar = uIElemAssetIcon.kpv as WeldaNix.ClientClass.Avatar;
+		WeldaNix.ClientClass.Avatar avatar = uIElemAssetIcon.Data as WeldaNix.ClientClass.Avatar;
 		if ( avatar == null )
 		{
 			return;
 		}
 		this.SelectListItem( false, false, avatar.ResourceId );
-		avatarDetailBtn.data = avatar;
+		avatarDetailBtn.Data = avatar;
 		this.SelectAvatar( avatar );
 	}
 
 	private void OnAvatarDetailClick(UIButton btn)
 	{
-		WeldaNix.ClientClass.Avatar avatar = btn.data as WeldaNix.ClientClass.Avatar;
+		WeldaNix.ClientClass.Avatar avatar = btn.Data as WeldaNix.ClientClass.Avatar;
 		if ( avatar != null )
 		{
-			List<ClientServerCommon.AttributeCalculator.Attribute> data = AttributeSource.dic( avatar, this.player );
-			bool flag = SysUIEnv.UIManager.fvn( typeof( UIDlgAttributeDetailTip ), new object[]
+			List<ClientServerCommon.AttributeCalculator.Attribute> data = AttributeSource.CalculateAvatarAttributeValue( avatar, this.player );
+			bool flag = SysUIEnv.UIManager.ShowUIModule( typeof( UIDlgAttributeDetailTip ), new object[]
 			{
 				data
 			} );
@@ -476,28 +476,28 @@ public class UIPnlViewAvatar : UIModule
 	#region 操作及其他
 	public void HighlightAvatar( int resourceId )
 	{
-		for ( int i = 0; i < this.avatarList.kda; i++ )
+		for ( int i = 0; i < this.avatarList.Count; i++ )
 		{
-			UIElemLineUpAvatar uIElemLineUpAvatar = ( UIElemLineUpAvatar )( ( UIListItemContainer )this.avatarList.lbw( i ) ).Data;
+			UIElemLineUpAvatar uIElemLineUpAvatar = ( UIElemLineUpAvatar )( ( UIListItemContainer )this.avatarList.GetItem( i ) ).Data;
 			// Items without a lineup component are skipped, such as the cheer entry when it has
 			// none.
 			if ( !( uIElemLineUpAvatar == null ) )
 			{
-				WeldaNix.ClientClass.Avatar avatar = uIElemLineUpAvatar.avatarIcon.kpv as WeldaNix.ClientClass.Avatar;
+				WeldaNix.ClientClass.Avatar avatar = uIElemLineUpAvatar.avatarIcon.Data as WeldaNix.ClientClass.Avatar;
 				if ( avatar != null )
 				{
 					if ( avatar.ResourceId == resourceId )
 					{
-						uIElemLineUpAvatar.gky( true );
+						uIElemLineUpAvatar.SetSelected( true );
 						// The list scrolls only when the highlighted icon is clipped out of view.
 						if ( uIElemLineUpAvatar.avatarIcon.GetComponent<UIButton>().Clipped )
 						{
-							this.avatarList.dve( i, 0.3f, UIAlignment.AnchorType.NotScroll );
+							this.avatarList.ScrollToItem( i, 0.3f, UIAlignment.AnchorType.NotScroll );
 						}
 					}
 					else
 					{
-						uIElemLineUpAvatar.gky( false );
+						uIElemLineUpAvatar.SetSelected( false );
 					}
 				}
 			}
@@ -518,14 +518,14 @@ public class UIPnlViewAvatar : UIModule
 	{
 		// The last list item is taken as the cheer entry. When cheering is locked there is no such
 		// entry, so this is the last lineup slot instead.
-		UIListItemContainer uIListItemContainer = this.avatarList.lbw( this.avatarList.kda - 1 ) as UIListItemContainer;
+		UIListItemContainer uIListItemContainer = this.avatarList.GetItem( this.avatarList.Count - 1 ) as UIListItemContainer;
 		if ( uIListItemContainer == null ) return;
 		UIElemLineUpAvatar component = uIListItemContainer.gameObject.GetComponent<UIElemLineUpAvatar>();
 		if ( component == null ) return;
-		component.gky( encourageSelected );
+		component.SetSelected( encourageSelected );
 		// When there are no avatars the method returns before indexing by avatar count, which
 		// would otherwise give -1.
-		if ( skipScroll || AttributeSource.kzt( this.player ).Count <= 0 )
+		if ( skipScroll || AttributeSource.GetPlayerAvatarList( this.player ).Count <= 0 )
 		{
 			return;
 		}
@@ -533,7 +533,7 @@ public class UIPnlViewAvatar : UIModule
 		{
 			if ( component.avatarIcon.GetComponent<UIButton>().Clipped || !component.gameObject.activeInHierarchy )
 			{
-				this.avatarList.dve( this.avatarList.kda - 1, 0.3f, UIAlignment.AnchorType.NotScroll );
+				this.avatarList.ScrollToItem( this.avatarList.Count - 1, 0.3f, UIAlignment.AnchorType.NotScroll );
 			}
 		}
 		if ( byResourceId )
@@ -543,18 +543,18 @@ public class UIPnlViewAvatar : UIModule
 		}
 		// The index is the avatar count minus one, i.e. the last filled lineup slot. This relies
 		// on the list holding avatars first, in sorted order, from index 0.
-		uIListItemContainer = this.avatarList.lbw( AttributeSource.kzt( this.player ).Count - 1 ) as UIListItemContainer;
+		uIListItemContainer = this.avatarList.GetItem( AttributeSource.GetPlayerAvatarList( this.player ).Count - 1 ) as UIListItemContainer;
 		UIElemLineUpAvatar uIElemLineUpAvatar = ( UIElemLineUpAvatar )uIListItemContainer.Data;
 		if ( !encourageSelected )
 		{
 			if ( uIElemLineUpAvatar.avatarIcon.GetComponent<UIButton>().Clipped || !uIElemLineUpAvatar.gameObject.activeInHierarchy )
 			{
-				this.avatarList.dve( AttributeSource.kzt( this.player ).Count - 1, 0.3f, UIAlignment.AnchorType.NotScroll );
+				this.avatarList.ScrollToItem( AttributeSource.GetPlayerAvatarList( this.player ).Count - 1, 0.3f, UIAlignment.AnchorType.NotScroll );
 			}
 		}
 		if ( uIElemLineUpAvatar != null )
 		{
-			uIElemLineUpAvatar.gky( !encourageSelected );
+			uIElemLineUpAvatar.SetSelected( !encourageSelected );
 		}
 	}
 	#endregion
@@ -570,7 +570,7 @@ public class UIPnlViewAvatar : UIModule
 	private void ShowCheerInfo()
 	{
 		this.UpdateEmptyLabels( true );
-		Dictionary<int, WeldaNix.ClientClass.Avatar> dictionary = AttributeSource.kzv( this.player );
+		Dictionary<int, WeldaNix.ClientClass.Avatar> dictionary = AttributeSource.GetCheerAvatarList( this.player );
 		for ( int i = 0; i < this.encourageAvatarList.Count; i++ )
 		{
 			WeldaNix.ClientClass.Avatar cheerAvatar = null;
@@ -578,7 +578,7 @@ public class UIPnlViewAvatar : UIModule
 			// marker and an empty icon.
 			if ( dictionary.TryGetValue( i, out cheerAvatar ) )
 			{
-				this.encourageAvatarList[ i ].geg( cheerAvatar );
+				this.encourageAvatarList[ i ].SetData( cheerAvatar );
 				this.encourageClosePosList[ i ].gameObject.SetActive( false );
 				this.encourageOpenPosList[ i ].gameObject.SetActive( true );
 				this.cheerActivedEffect[ i ].SetActive( true );
@@ -588,19 +588,19 @@ public class UIPnlViewAvatar : UIModule
 				this.encourageClosePosList[ i ].gameObject.SetActive( true );
 				this.encourageOpenPosList[ i ].gameObject.SetActive( false );
 				this.cheerActivedEffect[ i ].SetActive( false );
-				this.encourageAvatarList[ i ].gef( UIElemTemplate.kte.iconBorderTemplate.iconBgBtn, null );
+				this.encourageAvatarList[ i ].SetIcon( UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn, null );
 			}
 		}
 		// Labels are reset to "0" first so stats missing from the bonus map don't keep old text.
-		UIElemTemplate.kte.gql( this.encourageHP, 1, "0" );
-		UIElemTemplate.kte.gql( this.encourageAP, 5, "0" );
-		UIElemTemplate.kte.gql( this.encourageDP, 6, "0" );
-		using ( Dictionary<int, double>.Enumerator enumerator = AttributeSource.kzq( this.player ).GetEnumerator() )
+		UIElemTemplate.Inst.UpdateCenterTitleLabelText( this.encourageHP, 1, "0" );
+		UIElemTemplate.Inst.UpdateCenterTitleLabelText( this.encourageAP, 5, "0" );
+		UIElemTemplate.Inst.UpdateCenterTitleLabelText( this.encourageDP, 6, "0" );
+		using ( Dictionary<int, double>.Enumerator enumerator = AttributeSource.GetCheeredAttribute( this.player ).GetEnumerator() )
 		{
 			while ( enumerator.MoveNext() )
 			{
 				KeyValuePair<int, double> current = enumerator.Current;
-				string text = AttributeTextHelper.dgy( current.Key, current.Value );
+				string text = AttributeTextHelper.GetAttributeStringByType( current.Key, current.Value );
 				switch ( current.Key )
 				{
 				case 1:
@@ -637,17 +637,17 @@ public class UIPnlViewAvatar : UIModule
 		// back to the selected avatar before the roots are toggled.
 		if ( moveCamera && !this.lineUpAvatarUIRoot.activeInHierarchy && !showCheer && this.selectedAvatarData != null )
 		{
-			this.cameraTranslate.gdd( this.selectedAvatarData.ResourceId );
+			this.cameraTranslate.CameraTranslateToAnim( this.selectedAvatarData.ResourceId );
 		}
 		this.lineUpAvatarUIRoot.SetActive( !showCheer );
 		this.encourageAvatarUIRoot.SetActive( showCheer );
 		// The detail button list shows the cheer view state so it matches whichever root is
 		// active.
-		this.avatarDetailListBtn.__ndbc1b4c900ffe48d575b5da5( showCheer );
+		this.avatarDetailListBtn.Hide( showCheer );
 		if ( !showCheer )
 		{
 			this.UpdateEmptyLabels( false );
-			Dictionary<int, WeldaNix.ClientClass.Avatar> dictionary = AttributeSource.kzv( this.player );
+			Dictionary<int, WeldaNix.ClientClass.Avatar> dictionary = AttributeSource.GetCheerAvatarList( this.player );
 			for ( int i = 0; i < this.encourageAvatarList.Count; i++ )
 			{
 				WeldaNix.ClientClass.Avatar cheerAvatar = null;
@@ -662,26 +662,26 @@ public class UIPnlViewAvatar : UIModule
 					this.encourageOpenPosList[ i ].gameObject.SetActive( false );
 				}
 			}
-			this.cameraTranslate.gde();
+			this.cameraTranslate.FocusOnCenterAvatar();
 		}
 		else
 		{
 			this.ShowCheerInfo();
 			if ( moveCamera )
 			{
-				this.cameraTranslate.gdf();
+				this.cameraTranslate.MoveToLinkRange();
 			}
 		}
 	}
 
 	private void UpdateEmptyLabels( bool cheerMode )
 	{
-		this.passiveSkillTop.emptyLabel.Text = LocalText.del(cheerMode ? "UIPnlAvatar_Label_First" : "EmptyIcon_PassiveSkill");
-		this.passiveSkillMid.emptyLabel.Text = LocalText.del(cheerMode ? "UIPnlAvatar_Label_Third" : "EmptyIcon_PassiveSkill");
-		this.passiveSkillBot.emptyLabel.Text = LocalText.del(cheerMode ? "UIPnlAvatar_Label_Fifth" : "EmptyIcon_PassiveSkill");
-		this.weapon.emptyLabel.Text = LocalText.del(cheerMode ? "UIPnlAvatar_Label_Second" : "EmptyIcon_Weapon");
-		this.armor.emptyLabel.Text = LocalText.del(cheerMode ? "UIPnlAvatar_Label_Fourth" : "EmptyIcon_Armor");
-		this.ornament.emptyLabel.Text = LocalText.del(cheerMode ? "UIPnlAvatar_Label_Sixth" : "EmptyIcon_Ornament");
+		this.passiveSkillTop.emptyLabel.Text = LocalText.GetText(cheerMode ? "UIPnlAvatar_Label_First" : "EmptyIcon_PassiveSkill");
+		this.passiveSkillMid.emptyLabel.Text = LocalText.GetText(cheerMode ? "UIPnlAvatar_Label_Third" : "EmptyIcon_PassiveSkill");
+		this.passiveSkillBot.emptyLabel.Text = LocalText.GetText(cheerMode ? "UIPnlAvatar_Label_Fifth" : "EmptyIcon_PassiveSkill");
+		this.weapon.emptyLabel.Text = LocalText.GetText(cheerMode ? "UIPnlAvatar_Label_Second" : "EmptyIcon_Weapon");
+		this.armor.emptyLabel.Text = LocalText.GetText(cheerMode ? "UIPnlAvatar_Label_Fourth" : "EmptyIcon_Armor");
+		this.ornament.emptyLabel.Text = LocalText.GetText(cheerMode ? "UIPnlAvatar_Label_Sixth" : "EmptyIcon_Ornament");
 		using ( List<UIElemAssetIcon>.Enumerator enumerator = this.encourageAvatarList.GetEnumerator() )
 		{
 			while ( enumerator.MoveNext() )
@@ -689,21 +689,21 @@ public class UIPnlViewAvatar : UIModule
 				UIElemAssetIcon current = enumerator.Current;
 				// All cheer name labels are reset to the default color first. In cheer mode, only
 				// those that complete an active combination are recolored below.
-				encourageAvatarList[ this.encourageAvatarList.IndexOf( current ) ].assetNameLabel.esf( ColorTags.csh );
+				encourageAvatarList[ this.encourageAvatarList.IndexOf( current ) ].assetNameLabel.ChangeFontColor( ColorTags.ColorFont );
 			}
 		}
 		if ( !cheerMode )
 		{
 			return;
 		}
-		List<WeldaNix.ClientClass.Avatar> cheerAvatars = AttributeSource.kzy( this.player );
-		List<int> activeIds = AttributeSource.kzz( this.player );
-		using ( List<WeldaNix.ClientClass.Avatar>.Enumerator enumerator2 = AttributeSource.kzt( this.player ).GetEnumerator() )
+		List<WeldaNix.ClientClass.Avatar> cheerAvatars = AttributeSource.GetCheerAvatars( this.player );
+		List<int> activeIds = AttributeSource.GetGlobalAvatarCondition( this.player );
+		using ( List<WeldaNix.ClientClass.Avatar>.Enumerator enumerator2 = AttributeSource.GetPlayerAvatarList( this.player ).GetEnumerator() )
 		{
 			while ( enumerator2.MoveNext() )
 			{
 				WeldaNix.ClientClass.Avatar current2 = enumerator2.Current;
-				ClientServerCommon.AttributeCalculator.Avatar avatar = AttributeSource.dib( current2, this.player );
+				ClientServerCommon.AttributeCalculator.Avatar avatar = AttributeSource.GetAvatarAttribute( current2, this.player );
 				using ( List<ClientServerCommon.AvatarConfig.AssembleSetting>.Enumerator enumerator3 = ClientServerCommon.ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById( current2.ResourceId ).assembleSettings.GetEnumerator() )
 				{
 					while ( enumerator3.MoveNext() )
@@ -746,7 +746,7 @@ public class UIPnlViewAvatar : UIModule
 								{
 									// CheerPosition indexes encourageAvatarList, so it must lie
 									// within that list's range.
-									this.encourageAvatarList[ current5.CheerPosition ].assetNameLabel.esf( ColorTags.csi );
+									this.encourageAvatarList[ current5.CheerPosition ].assetNameLabel.ChangeFontColor( ColorTags.ColorFontWork );
 								}
 							}
 						}
@@ -762,7 +762,7 @@ public class UIPnlViewAvatar : UIModule
 		{
 			return;
 		}
-		Vector2 current = this.cameraTranslate.scroller.kdd;
+		Vector2 current = this.cameraTranslate.scroller.scrollValue;
 		// Effects are toggled only on frames where the horizontal scroll value has changed.
 		if ( Mathf.Approximately( current.x, this.cameraTranslate.oldScrollValue.x ) )
 		{
@@ -770,7 +770,7 @@ public class UIPnlViewAvatar : UIModule
 		}
 		// Particle renderers are hidden while the scroller is in either of these states and shown
 		// again otherwise.
-		if ( this.cameraTranslate.scroller.kdf || this.cameraTranslate.scroller.kdg )
+		if ( this.cameraTranslate.scroller.changedSomeRow || this.cameraTranslate.scroller.isTouched )
 		{
 			for ( int i = 0; i < this.particleEffects.Count; i++ )
 			{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using ProtoBuf;
 using ProtoBuf.Meta;
 
@@ -17,11 +18,26 @@ public sealed partial class Protocols_c : TypeModel {
     }
 
     protected override object Deserialize(int key, object value, ProtoReader source) {
+        return ClientServerCommon.ProtoFallback.Read(value, KeyType(key), source);
+    }
+
+    private static Type KeyType(int key) {
         if (keyTypes == null) {
             Type[] types = new Type[knownTypes.Count];
             foreach (KeyValuePair<Type, int> entry in knownTypes) types[entry.Value] = entry.Key;
             keyTypes = types;
         }
-        return ClientServerCommon.ProtoFallback.Read(value, keyTypes[key], source);
+        return key >= 0 && key < keyTypes.Length ? keyTypes[key] : null;
+    }
+
+    // A connection's framing: each message goes with its key (as field number key + 1) and length.
+    public void WriteMessage(Stream stream, object message) {
+        SerializeWithLengthPrefix(stream, message, message.GetType(), PrefixStyle.Base128, GetKeyImpl(message.GetType()) + 1);
+        stream.Flush();
+    }
+
+    // The next message on the stream, or null at its end.
+    public object ReadMessage(Stream stream) {
+        return DeserializeWithLengthPrefix(stream, null, null, PrefixStyle.Base128, 0, delegate(int field) { return KeyType(field - 1); });
     }
 }

@@ -7,32 +7,17 @@ using UnityEngine;
 
 public interface IUIObject
 {
+	Transform CachedTransform { get; }
+	IUIObject DropTarget { get; set; }
+	bool DropHandled { get; set; }
 }
 
-public class SpriteText : MonoBehaviour
-{
-	public string Text = "";
-	internal bool hidden;
-
-	public void Hide(bool hide)
-	{
-		hidden = hide;
-	}
-
-	public bool IsHidden()
-	{
-		return hidden;
-	}
-}
-
-public class AutoSpriteControlBase : MonoBehaviour, IUIObject
+// What every control and label holds: its text, its data and whether it is hidden.
+public abstract class ControlBase : MonoBehaviour, IUIObject
 {
 	private string text = "";
 	internal bool hidden;
-	public object Data;
-	public bool controlIsEnabled = true;
-	public MonoBehaviour scriptWithMethodToInvoke;
-	public string methodToInvoke = "";
+	public object Data { get; set; }
 
 	public virtual string Text
 	{
@@ -45,9 +30,125 @@ public class AutoSpriteControlBase : MonoBehaviour, IUIObject
 		hidden = hide;
 	}
 
+	public void SetVisible(bool visible)
+	{
+		hidden = !visible;
+	}
+
+	public bool Visible
+	{
+		get { return !hidden; }
+		set { hidden = !value; }
+	}
+
 	public bool IsHidden()
 	{
 		return hidden;
+	}
+
+	public bool IsVisible()
+	{
+		return !hidden;
+	}
+
+	public Transform CachedTransform
+	{
+		get { return transform; }
+	}
+
+	public IUIObject DropTarget { get; set; }
+	public bool DropHandled { get; set; }
+}
+
+// A text label; its size follows a fixed-width font of characterSize per character and per line.
+public class SpriteText : ControlBase
+{
+	public float characterSize = 1f;
+	public Color color = new Color(1f, 1f, 1f, 1f);
+
+	public void ChangeFontColor(Color color)
+	{
+		this.color = color;
+	}
+
+	public float CalculateTextWidth(string str)
+	{
+		return str.Length * characterSize;
+	}
+
+	public float TotalWidth
+	{
+		get
+		{
+			float width = 0f;
+			foreach (string line in Text.Split('\n'))
+				width = Mathf.Max(width, CalculateTextWidth(line));
+			return width;
+		}
+	}
+
+	public Vector2 TopLeft
+	{
+		get { return new Vector2(0f, 0f); }
+	}
+
+	public Vector2 BottomRight
+	{
+		get { return new Vector2(TotalWidth, -Text.Split('\n').Length * characterSize); }
+	}
+}
+
+public class AutoSpriteControlBase : ControlBase
+{
+	public enum AutoSpriteType { pic_normal, pic_selected }
+
+	internal bool started, grayFilter, white;
+	public bool controlIsEnabled = true;
+	public MonoBehaviour scriptWithMethodToInvoke;
+	public string methodToInvoke = "";
+	public SpriteText spriteText;
+	public float width, height, leftBorder;
+
+	public void Start()
+	{
+		started = true;
+	}
+
+	public bool HasInited()
+	{
+		return started;
+	}
+
+	public void SetControlEnabled(bool enabled)
+	{
+		controlIsEnabled = enabled;
+	}
+
+	public void SetGrayFilter(bool gray)
+	{
+		grayFilter = gray;
+	}
+
+	public void ShowAsWhite(bool asWhite)
+	{
+		white = asWhite;
+	}
+
+	public bool IsWithNumber()
+	{
+		int number;
+		return int.TryParse(Text, out number);
+	}
+
+	public void SetSize(float width, float height)
+	{
+		this.width = width;
+		this.height = height;
+	}
+
+	// What the control itself does on a tap, before its handler runs.
+	internal virtual void OnTap()
+	{
 	}
 
 	// Stands in for a touch: calls the handler (methodToInvoke, or the one named where prefab data
@@ -56,7 +157,10 @@ public class AutoSpriteControlBase : MonoBehaviour, IUIObject
 	{
 		script = scriptWithMethodToInvoke ?? script;
 		handler = string.IsNullOrEmpty(handler) ? methodToInvoke : handler;
-		if (script == null || string.IsNullOrEmpty(handler) || !controlIsEnabled || hidden)
+		if (!controlIsEnabled || hidden)
+			return false;
+		OnTap();
+		if (script == null || string.IsNullOrEmpty(handler))
 			return false;
 		for (Type t = script.GetType(); t != null; t = t.BaseType)
 		{
@@ -75,8 +179,109 @@ public class AutoSpriteControlBase : MonoBehaviour, IUIObject
 
 public class UIButton : AutoSpriteControlBase
 {
+	public bool Clipped;
+	public UIBox HighlightSprite;
+	public Action<UIButton> OnClick;
+	internal DragHandler dragDelegate;
+
+	public void AddDragDelegate(DragHandler del)
+	{
+		dragDelegate += del;
+	}
+
+	internal override void OnTap()
+	{
+		if (OnClick != null)
+			OnClick(this);
+	}
 }
 
-public class UITextField : AutoSpriteControlBase
+// A control showing one of its states; a state set by name gets the next index (the names come
+// from prefab data that is not here).
+public class UIStateToggleBtn : AutoSpriteControlBase
 {
+	private readonly System.Collections.Generic.List<string> stateNames = new System.Collections.Generic.List<string>();
+	public int defaultState;
+	public int CurState;
+
+	public void SetState(int index)
+	{
+		CurState = index;
+	}
+
+	public void SetState(string name)
+	{
+		if (!stateNames.Contains(name))
+			stateNames.Add(name);
+		CurState = stateNames.IndexOf(name);
+	}
+
+	public int GetStateIndex()
+	{
+		return CurState;
+	}
+
+	internal override void OnTap()
+	{
+		CurState = stateNames.Count > 1 ? (CurState + 1) % stateNames.Count : 1 - CurState;
+	}
+}
+
+public class UIBox : UIStateToggleBtn
+{
+	// The label sits at this offset inside the box.
+	public void SetTextOffset(float x, float y)
+	{
+		spriteText.transform.localPosition = new Vector3(x, y, spriteText.transform.localPosition.z);
+	}
+}
+
+public class UIProgressBar : AutoSpriteControlBase
+{
+	public float Value;
+}
+
+public class UIRadioBtn : AutoSpriteControlBase
+{
+	public bool Value;
+
+	internal override void OnTap()
+	{
+		Value = !Value;
+	}
+}
+
+public class UIButton3D : AutoSpriteControlBase
+{
+}
+
+public class UIListItem : UIButton
+{
+}
+
+public class UIListButton : UIListItem
+{
+}
+
+public class UIListButton3D : UIButton3D
+{
+	internal UIScroller scroller;
+
+	public void SetScroller(UIScroller scroller)
+	{
+		this.scroller = scroller;
+	}
+}
+
+// A button that hands its ClickData to its ClickDelegate.
+public class UIAccButton : AutoSpriteControlBase
+{
+	public int ClickData;
+	public Action<int> ClickDelegate;
+
+	internal override void OnTap()
+	{
+		if (ClickDelegate != null)
+			ClickDelegate(ClickData);
+	}
 }

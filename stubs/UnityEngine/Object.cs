@@ -12,6 +12,17 @@ namespace UnityEngine
 	{
 		public string name;
 
+		// A copy of a GameObject with the same kinds of components; a copy of a placeholder is one too.
+		public static GameObject Instantiate(GameObject original)
+		{
+			GameObject copy = new GameObject(original.name + "(Clone)");
+			copy.placeholder = original.placeholder;
+			foreach (Component c in original.components)
+				if (!(c is Transform))
+					copy.AddComponent(c.GetType());
+			return copy;
+		}
+
 		public static void Destroy(Object obj)
 		{
 			GameObject go = obj as GameObject;
@@ -21,6 +32,8 @@ namespace UnityEngine
 				go.transform.parent = null;
 				foreach (Component c in go.components)
 					EngineLoop.behaviours.Remove(c as MonoBehaviour);
+				while (go.transform.childCount > 0)
+					Destroy(go.transform.GetChild(0).gameObject);
 			}
 			Component comp = obj as Component;
 			if (comp != null)
@@ -45,6 +58,8 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool destroyed;
+		// Stands for missing prefab data: it supplies the game's and UI library's scripts asked of it.
+		internal bool placeholder;
 		private bool active = true;
 		public readonly Transform transform;
 		public int layer;
@@ -91,7 +106,19 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c))
 					return c;
+			if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != typeof(Object).Assembly)
+				return AddComponent(type);
 			return null;
+		}
+
+		// The component already there; unlike GetComponent, a placeholder supplies nothing.
+		public bool TryGetComponent<T>(out T component) where T : class
+		{
+			component = null;
+			foreach (Component c in components)
+				if (component == null)
+					component = c as T;
+			return component != null;
 		}
 
 		public T GetComponentInChildren<T>() where T : class
@@ -122,6 +149,12 @@ namespace UnityEngine
 			return c;
 		}
 
+		// The legacy shortcut; where the missing art would hold the component, a blank one is added.
+		public Animation animation
+		{
+			get { return GetComponent<Animation>() ?? AddComponent<Animation>(); }
+		}
+
 		public static GameObject Find(string name)
 		{
 			foreach (MonoBehaviour mb in EngineLoop.behaviours)
@@ -143,6 +176,21 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class
 		{
 			return gameObject.GetComponent<T>();
+		}
+
+		public T GetComponentInChildren<T>() where T : class
+		{
+			return gameObject.GetComponentInChildren<T>();
+		}
+
+		public Animation animation
+		{
+			get { return gameObject.animation; }
+		}
+
+		public Renderer renderer
+		{
+			get { return GetComponent<Renderer>() ?? gameObject.AddComponent<Renderer>(); }
 		}
 	}
 
@@ -172,6 +220,10 @@ namespace UnityEngine
 							continue;
 						if (f.FieldType == typeof(GameObject))
 							f.SetValue(owner, Child(owner, f.Name));
+						else if (f.FieldType.IsArray)
+							f.SetValue(owner, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+						else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+							f.SetValue(owner, Activator.CreateInstance(f.FieldType));
 						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && f.FieldType.Assembly != typeof(Object).Assembly)
 							f.SetValue(owner, Child(owner, f.Name).AddComponent(f.FieldType));
 					}
@@ -186,6 +238,7 @@ namespace UnityEngine
 		private static GameObject Child(Component owner, string name)
 		{
 			GameObject go = new GameObject(name);
+			go.placeholder = true;
 			go.transform.parent = owner.transform;
 			return go;
 		}

@@ -23,7 +23,7 @@ namespace GameCore
         /// </summary>
         public ActivityContinueRequest(int requestId, int errorCode, string errorMessage) : base(requestId, errorCode, errorMessage)
         {
-            Logger.Error(errorMessage);
+            Logger.LogError(errorMessage);
         }
     }
 }

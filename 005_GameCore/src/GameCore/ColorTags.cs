@@ -610,6 +610,23 @@ namespace GameCore
     /// 青绿色
     /// </summary>
     public static readonly Color Turquoise = new Color(0.32156864F, 0.96862745F, 1F, 1.0F);
+
+    #region 文本颜色
+    public static readonly Color Key = new Color(0.8117647F, 0.6627451F, 0.44705883F, 1.0F);
+    public static readonly Color Value = new Color(1F, 0.98039216F, 0F, 1.0F);
+    public static readonly Color Highlight = new Color(1F, 0.81960785F, 0F, 1.0F);
+    public static readonly Color RuleText = new Color(0.98039216F, 0.8039216F, 0.5372549F, 1.0F);
+    public static readonly Color ItemEnoughColor = new Color(0.44705883F, 0.9098039F, 0.4117647F, 1.0F);
+    public static readonly Color ItemEnoughColorFalse = new Color(0.8117647F, 0.6627451F, 0.44705883F, 1.0F);
+    public static readonly Color INSUFFICIENT_MATERIAL_COLOR = new Color(1.0F, 0.09803922F, 0.09803922F, 1.0F);
+    public static readonly Color ResourceColor = new Color(0.44705883F, 0.9098039F, 0.4117647F, 1.0F);
+    public static readonly Color LackOfResourceColor = new Color(1.0F, 0.09803922F, 0.09803922F, 1.0F);
+    public static readonly Color ServerColor = new Color(0.8117647F, 0.6627451F, 0.44705883F, 1.0F);
+    public static readonly Color YellowGreen = new Color(0.6039216F, 0.8039216F, 0.19607843F, 1.0F);
+    public static readonly Color BrownYellow = new Color(0.8F, 0.6F, 0.2F, 1.0F);
+    public static readonly Color ColorFont = new Color(0.5019608F, 0.5019608F, 0.5019608F, 1.0F);
+    public static readonly Color ColorFontWork = new Color(0.44705883F, 0.9098039F, 0.4117647F, 1.0F);
+    #endregion
     #endregion
     #endregion
 

@@ -9,7 +9,7 @@ namespace GameCore
   /// <summary>
   /// 命令基类
   /// </summary>
-  public abstract class DelayedAction
+  public abstract partial class DelayedAction
   {
     /// <summary>
     /// 命令结束回调的类型
@@ -237,7 +237,7 @@ namespace GameCore
   /// <summary>
   /// Boss战斗的上下文
   /// </summary>
-  public sealed class BossBattleContext
+  public sealed partial class BossBattleContext
   {
     /// <summary>
     /// 战斗阶段

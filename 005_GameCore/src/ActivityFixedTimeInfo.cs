@@ -1,0 +1,9 @@
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// The player's state in the fixed time activity.
+	/// </summary>
+	public class ActivityFixedTimeInfo
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Hands the events of an animation to the script that listens for them.
+/// </summary>
+public class AnimationEventHandler : MonoBehaviour
+{
+	public delegate void UserEventDelegate(string eventName, object param);
+
+	public UserEventDelegate userEventDelegate;
+}

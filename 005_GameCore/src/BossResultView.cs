@@ -1,0 +1,75 @@
+using GameCore;
+using WeldaNix.ClientClass;
+
+/// <summary>
+/// The world boss result: a result that arrives while the battle scene still loads waits here and
+/// is shown once the loading has passed; also reads the last-hit and lucky players of a ranking.
+/// </summary>
+public static class BossResultView
+{
+	private const int ResultUIId = 372;
+
+	private static WorldBoss_ActiveState_ViewResult pendingResult;
+
+	public static void ShowBattleResult(WorldBoss_ActiveState_ViewResult battleResult)
+	{
+		pendingResult = battleResult;
+	}
+
+	public static void SetIsWaitLoadingFinished()
+	{
+		if (pendingResult != null)
+			SysUIEnv.UIManager.ShowUIModule(ResultUIId, pendingResult);
+		pendingResult = null;
+	}
+
+	public static bool IsWorldBossOpen()
+	{
+		WorldBossActivity activity = ActivityManager.Instance.GetActivity<WorldBossActivity>();
+		return activity != null && activity.worldBossInfo != null;
+	}
+
+	// The ranking data holds no record of the last hit or of the lucky player (WorldBoss_RankAndReward
+	// has none to carry), so a ranking has neither.
+	private static PlayerRecord LastDamagePlayer(WorldBoss_RankAndReward rankAndReward)
+	{
+		return null;
+	}
+
+	private static PlayerRecord LastLuckyPlayer(WorldBoss_RankAndReward rankAndReward)
+	{
+		return null;
+	}
+
+	public static bool HasLastDamagePlayer(WorldBoss_RankAndReward rankAndReward)
+	{
+		return LastDamagePlayer(rankAndReward) != null;
+	}
+
+	public static string GetLastDamagePlayerName(WorldBoss_RankAndReward rankAndReward)
+	{
+		return LastDamagePlayer(rankAndReward).PlayerName;
+	}
+
+	// The damage of the last hit is the record's first value.
+	public static int GetLastDamage(WorldBoss_RankAndReward rankAndReward)
+	{
+		return LastDamagePlayer(rankAndReward).Datas[0];
+	}
+
+	public static bool HasLastLuckyPlayer(WorldBoss_RankAndReward rankAndReward)
+	{
+		return LastLuckyPlayer(rankAndReward) != null;
+	}
+
+	public static string GetLastLuckyPlayerName(WorldBoss_RankAndReward rankAndReward)
+	{
+		return LastLuckyPlayer(rankAndReward).PlayerName;
+	}
+
+	// The lucky player's reward so far is the record's first value.
+	public static int GetLastLuckyPlayerCumulativeReward(WorldBoss_RankAndReward rankAndReward)
+	{
+		return LastLuckyPlayer(rankAndReward).Datas[0];
+	}
+}

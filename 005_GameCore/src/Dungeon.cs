@@ -1,0 +1,9 @@
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// One dungeon of a campaign.
+	/// </summary>
+	public class Dungeon
+	{
+	}
+}

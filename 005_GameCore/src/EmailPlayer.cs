@@ -1,0 +1,9 @@
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// One mail to the player.
+	/// </summary>
+	public class EmailPlayer
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// One exchange of an activity.
+	/// </summary>
+	public class Exchange
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using ClientServerCommon;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Activity time kinds, with the values of the activity config.
+    /// </summary>
+    public static class ActivityDefine
+    {
+        public enum TimeDurationType
+        {
+            Week = _TimeDurationType.Week,
+            Month = _TimeDurationType.Month,
+            Year = _TimeDurationType.Year,
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class BattleLoseAction : RequestBase
+    {
+        public BattleLoseAction()
+            : base(0)
+        {
+        }
+    }
+}

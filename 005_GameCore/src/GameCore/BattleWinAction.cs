@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class BattleWinAction : RequestBase
+    {
+        public BattleWinAction()
+            : base(0)
+        {
+        }
+    }
+}

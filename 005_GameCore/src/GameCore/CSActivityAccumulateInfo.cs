@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class CSActivityAccumulateInfo : RequestBase
+    {
+        public CSActivityAccumulateInfo()
+            : base(0)
+        {
+        }
+    }
+}

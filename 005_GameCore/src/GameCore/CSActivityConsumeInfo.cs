@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class CSActivityConsumeInfo : RequestBase
+    {
+        public CSActivityConsumeInfo()
+            : base(0)
+        {
+        }
+    }
+}

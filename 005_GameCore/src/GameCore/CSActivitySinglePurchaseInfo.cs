@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class CSActivitySinglePurchaseInfo : RequestBase
+    {
+        public CSActivitySinglePurchaseInfo()
+            : base(0)
+        {
+        }
+    }
+}

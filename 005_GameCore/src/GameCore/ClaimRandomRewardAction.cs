@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class ClaimRandomRewardAction : RequestBase
+    {
+        public ClaimRandomRewardAction()
+            : base(0)
+        {
+        }
+    }
+}

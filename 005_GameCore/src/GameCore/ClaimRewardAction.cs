@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class ClaimRewardAction : RequestBase
+    {
+        public ClaimRewardAction()
+            : base(0)
+        {
+        }
+    }
+}

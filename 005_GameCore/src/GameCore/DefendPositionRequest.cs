@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class DefendPositionRequest : RequestBase
+    {
+        public DefendPositionRequest()
+            : base(0)
+        {
+        }
+    }
+}

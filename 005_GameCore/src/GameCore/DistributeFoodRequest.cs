@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class DistributeFoodRequest : RequestBase
+    {
+        public DistributeFoodRequest()
+            : base(0)
+        {
+        }
+    }
+}

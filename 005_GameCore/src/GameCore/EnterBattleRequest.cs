@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class EnterBattleRequest : RequestBase
+    {
+        public EnterBattleRequest()
+            : base(0)
+        {
+        }
+    }
+}

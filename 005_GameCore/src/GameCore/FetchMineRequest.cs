@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class FetchMineRequest : RequestBase
+    {
+        public FetchMineRequest()
+            : base(0)
+        {
+        }
+    }
+}

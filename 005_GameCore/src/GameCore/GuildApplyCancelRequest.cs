@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class GuildApplyCancelRequest : RequestBase
+    {
+        public GuildApplyCancelRequest()
+            : base(0)
+        {
+        }
+    }
+}

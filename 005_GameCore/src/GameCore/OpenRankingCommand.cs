@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class OpenRankingCommand : RequestBase
+    {
+        public OpenRankingCommand()
+            : base(0)
+        {
+        }
+    }
+}

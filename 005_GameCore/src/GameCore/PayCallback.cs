@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class PayCallback : RequestBase
+    {
+        public PayCallback()
+            : base(0)
+        {
+        }
+    }
+}

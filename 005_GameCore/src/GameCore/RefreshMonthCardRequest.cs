@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class RefreshMonthCardRequest : RequestBase
+    {
+        public RefreshMonthCardRequest()
+            : base(0)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class RefreshTaskRequest : RequestBase
+    {
+        public RefreshTaskRequest()
+            : base(0)
+        {
+        }
+    }
+}

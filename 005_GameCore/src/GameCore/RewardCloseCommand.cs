@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class RewardCloseCommand : RequestBase
+    {
+        public RewardCloseCommand()
+            : base(0)
+        {
+        }
+    }
+}

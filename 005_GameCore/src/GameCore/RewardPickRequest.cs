@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class RewardPickRequest : RequestBase
+    {
+        public RewardPickRequest()
+            : base(0)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GameCore
+{
+    public class SceneActivityRageActivity : BasicActivity
+    {
+        public ActivityData Data = new ActivityData();
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class SweepRewardAction : RequestBase
+    {
+        public SweepRewardAction()
+            : base(0)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class TaskListRequest : RequestBase
+    {
+        public TaskListRequest()
+            : base(0)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace GameCore
+{
+    public class TowerIndexRequest : RequestBase
+    {
+        public TowerIndexRequest()
+            : base(0)
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace GameCore
+{
+    /// <summary>
+    /// The six doors activity.
+    /// </summary>
+    public class ad : BasicActivity
+    {
+        public class Info
+        {
+            public Times SixDoorsTimes = new Times();
+        }
+
+        public class Times
+        {
+            public long DoingStartTime;
+        }
+
+        public Info jnh = new Info();
+    }
+}

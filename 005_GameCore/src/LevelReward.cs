@@ -1,0 +1,9 @@
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// One level reward.
+	/// </summary>
+	public class LevelReward
+	{
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Pages of the avatar main panel.
+/// </summary>
+public enum MainButtonType
+{
+	List,
+}

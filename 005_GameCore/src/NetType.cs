@@ -1,0 +1,7 @@
+/// <summary>
+/// The transport a server connection uses.
+/// </summary>
+public enum NetType
+{
+	Tcp,
+}

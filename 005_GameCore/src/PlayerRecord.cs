@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// A short record of a player as lists and rankings show it.
+	/// </summary>
+	public class PlayerRecord
+	{
+		public int PlayerId { get; set; }
+		public string PlayerName { get; set; }
+		public int PlayerLevel { get; set; }
+		public List<int> Datas { get; set; } = new List<int>();
+		public List<long> LongDatas { get; set; } = new List<long>();
+	}
+}

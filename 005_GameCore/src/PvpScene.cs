@@ -1,0 +1,10 @@
+/// <summary>
+/// Kinds of PVP scene.
+/// </summary>
+public class PvpScene
+{
+	public enum Type
+	{
+		SinglePVP = 1,
+	}
+}

@@ -1,0 +1,9 @@
+namespace WeldaNix.ClientClass
+{
+	/// <summary>
+	/// Quick counts of the taverns.
+	/// </summary>
+	public class TavernQuick
+	{
+	}
+}

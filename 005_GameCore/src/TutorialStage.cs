@@ -1,0 +1,7 @@
+/// <summary>
+/// Stages of the guide the player is led through.
+/// </summary>
+public enum TutorialStage
+{
+	FightInStoryAvatarPosition,
+}

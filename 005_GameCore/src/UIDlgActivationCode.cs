@@ -1,0 +1,6 @@
+/// <summary>
+/// The activation code dialog.
+/// </summary>
+public class UIDlgActivationCode : UIModule
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The details of the cheer positions.
+/// </summary>
+public class UIDlgAvatarCheerDetail : UIModule
+{
+}

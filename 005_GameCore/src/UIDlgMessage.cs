@@ -1,0 +1,6 @@
+/// <summary>
+/// A message box.
+/// </summary>
+public class UIDlgMessage : UIModule
+{
+}

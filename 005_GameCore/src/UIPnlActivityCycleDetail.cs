@@ -1,0 +1,6 @@
+/// <summary>
+/// The details of a cycle activity.
+/// </summary>
+public class UIPnlActivityCycleDetail : UIModule
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The chat panel.
+/// </summary>
+public class UIPnlChatTab : UIModule
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The background of the login screens.
+/// </summary>
+public class UIPnlLoginBackground : UIModule
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The dungeon panel.
+/// </summary>
+public class UIPnlPVE : UIModule
+{
+}

@@ -1,0 +1,94 @@
+// Plain stand-in of the game's server: the reply to each request, built from the request and the
+// world file, with no game rules.
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using com.weldanix.corgi.protocol;
+
+namespace GameServer
+{
+	public static class Handlers
+	{
+		private static readonly Random random = new Random();
+
+		public static void Register(Server server)
+		{
+			XElement world = server.World;
+			server.On<CA_LoginReq>(delegate(Session s, CA_LoginReq req)
+			{
+				AC_LoginRes res = new AC_LoginRes();
+				XElement account = world.Elements("Account").FirstOrDefault(a => (string)a.Attribute("name") == req.localLoginReq.account);
+				if (account == null || (string)account.Attribute("password") != req.localLoginReq.password)
+				{
+					res.result = 1;
+					res.errMsg = account == null ? "Unknown account" : "Wrong password";
+					return res;
+				}
+				res.token = Guid.NewGuid().ToString("N");
+				account.SetAttributeValue("token", res.token);
+				foreach (XElement area in world.Elements("Area"))
+				{
+					res.areas.Add(new Area { areaId = (int)area.Attribute("id"), areaName = (string)area.Attribute("name"), ip = (string)area.Attribute("ip"), port = (int)area.Attribute("port"),
+						playerCount = world.Elements("Player").Count(p => (string)p.Attribute("account") == req.localLoginReq.account && (int)p.Attribute("area") == (int)area.Attribute("id")) });
+				}
+				return res;
+			});
+			server.On<CA_CreateAccountReq>(delegate(Session s, CA_CreateAccountReq req)
+			{
+				if (world.Elements("Account").Any(a => (string)a.Attribute("name") == req.account))
+					return new AC_CreateAccountRes { result = 1, errMsg = "Account exists" };
+				world.Add(new XElement("Account", new XAttribute("name", req.account), new XAttribute("password", req.password)));
+				return new AC_CreateAccountRes();
+			});
+			server.On<CI_AuthTokenReq>(delegate(Session s, CI_AuthTokenReq req)
+			{
+				s.Account = world.Elements("Account").FirstOrDefault(a => req.token != null && (string)a.Attribute("token") == req.token);
+				s.AreaId = req.areaId;
+				return s.Account == null ? new IC_AuthTokenRes { result = 1, errMsg = "Invalid token" } : new IC_AuthTokenRes();
+			});
+			server.On<CG_GetAuthCodeReq>(delegate(Session s, CG_GetAuthCodeReq req)
+			{
+				if (string.IsNullOrEmpty(req.code))
+				{
+					// A PIN only for an account that the world file marks as needing one; made once.
+					if ((string)s.Account.Attribute("pin") == null)
+						return new GC_GetAuthCodeRes();
+					if ((string)s.Account.Attribute("pin") == "")
+						s.Account.SetAttributeValue("pin", random.Next(1000, 10000).ToString());
+					return new GC_GetAuthCodeRes { code = (string)s.Account.Attribute("pin") };
+				}
+				return req.code == (string)s.Account.Attribute("pin") ? new GC_GetAuthCodeRes() : new GC_GetAuthCodeRes { result = 1, errMsg = "Wrong PIN" };
+			});
+			server.On<CG_QueryInitInfoReq>(delegate(Session s, CG_QueryInitInfoReq req)
+			{
+				s.Player = world.Elements("Player").FirstOrDefault(p => (string)p.Attribute("account") == (string)s.Account.Attribute("name") && (int)p.Attribute("area") == s.AreaId);
+				return new GC_QueryInitInfoRes { player = ToPlayer(s.Player) };
+			});
+			server.On<CF_FetchRandomPlayerNamesReq>(delegate(Session s, CF_FetchRandomPlayerNamesReq req)
+			{
+				FC_FetchRandomPlayerNamesRes res = new FC_FetchRandomPlayerNamesRes();
+				string[] names = ((string)world.Element("Names")).Split(new char[] { ' ', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+				res.names.AddRange(names.OrderBy(n => random.Next()).Take(3));
+				return res;
+			});
+			server.On<CG_GetTutorialAvatarAndSetPlayerNameReq>(delegate(Session s, CG_GetTutorialAvatarAndSetPlayerNameReq req)
+			{
+				int id = world.Elements("Player").Select(p => (int)p.Attribute("id")).DefaultIfEmpty(0).Max() + 1;
+				s.Player = new XElement("Player", new XAttribute("account", (string)s.Account.Attribute("name")), new XAttribute("area", s.AreaId),
+					new XAttribute("id", id), new XAttribute("name", req.playerName), new XAttribute("level", 1), new XAttribute("avatar", req.avatarResourceId));
+				world.Add(s.Player);
+				return new GC_GetTutorialAvatarAndSetPlayerNameRes { player = ToPlayer(s.Player) };
+			});
+			server.On<CF_ChangeNameReq>(delegate(Session s, CF_ChangeNameReq req)
+			{
+				s.Player.SetAttributeValue("name", req.name);
+				return new FC_ChangeNameRes();
+			});
+		}
+
+		private static Player ToPlayer(XElement p)
+		{
+			return p == null ? null : new Player { playerId = (int)p.Attribute("id"), name = (string)p.Attribute("name"), level = (int)p.Attribute("level") };
+		}
+	}
+}

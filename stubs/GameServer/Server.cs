@@ -1,0 +1,88 @@
+// Plain stand-in of the game's server (not the server): listens on loopback, decodes each request
+// with the game's own Protocols_c and answers it with a reply built from the request and from the
+// world file given at its start. It has no game rules; what a request changes is kept in the
+// in-memory world for later replies of the same run. Purchases with real money answer unpaid.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace GameServer
+{
+	public class Server
+	{
+		public readonly XElement World;
+		private readonly TcpListener listener;
+		private readonly Dictionary<Type, Func<Session, object, object>> handlers = new Dictionary<Type, Func<Session, object, object>>();
+
+		public Server(XElement world)
+		{
+			World = world;
+			listener = new TcpListener(IPAddress.Loopback, (int)world.Attribute("port"));
+			Handlers.Register(this);
+		}
+
+		public void On<TRequest>(Func<Session, TRequest, object> handler)
+		{
+			handlers[typeof(TRequest)] = delegate(Session s, object req) { return handler(s, (TRequest)req); };
+		}
+
+		public void Start()
+		{
+			listener.Start();
+			new Thread(Accept) { IsBackground = true }.Start();
+		}
+
+		private void Accept()
+		{
+			while (true)
+			{
+				TcpClient client = listener.AcceptTcpClient();
+				new Thread(delegate() { Serve(client); }) { IsBackground = true }.Start();
+			}
+		}
+
+		private void Serve(TcpClient client)
+		{
+			Protocols_c protocol = new Protocols_c();
+			Session session = new Session();
+			using (Stream stream = client.GetStream())
+			{
+				object request;
+				while ((request = protocol.ReadMessage(stream)) != null)
+				{
+					Func<Session, object, object> handler;
+					if (!handlers.TryGetValue(request.GetType(), out handler))
+					{
+						Console.WriteLine("no reply for " + request.GetType().Name);
+						break;
+					}
+					object reply;
+					lock (World)
+						reply = handler(session, request);
+					Console.WriteLine(request.GetType().Name + " -> " + reply.GetType().Name);
+					protocol.WriteMessage(stream, reply);
+				}
+			}
+		}
+
+		public static void Main(string[] args)
+		{
+			Server server = new Server(XElement.Load(args[0]));
+			server.Start();
+			Console.WriteLine("listening on 127.0.0.1:" + server.World.Attribute("port").Value);
+			Thread.Sleep(Timeout.Infinite);
+		}
+	}
+
+	// What one connection has said so far: its account, area and player.
+	public class Session
+	{
+		public XElement Account;
+		public XElement Player;
+		public int AreaId;
+	}
+}

@@ -1,0 +1,72 @@
+using System.Linq;
+using Xunit;
+
+namespace Game.Tests
+{
+	// The state chain from the login to the central city, through the server stand-in.
+	public class LoginTests
+	{
+		[Fact]
+		public void LoginListsTheAreas()
+		{
+			string text = GameHost.Run("type UIDlgRegister.accountInputCtrl hero\ntype UIDlgRegister.passwordInputCtrl secret\nclick UIDlgRegister.okButton OnOkClick");
+			Assert.Contains("--- screen (GameState_SelectArea) ---", text);
+			Assert.Contains("areaList[0]: \"East\"\n  areaList[1]: \"West\"", text);
+		}
+
+		[Fact]
+		public void WrongPasswordIsRefused()
+		{
+			string text = GameHost.Run("type UIDlgRegister.accountInputCtrl hero\ntype UIDlgRegister.passwordInputCtrl guess\nclick UIDlgRegister.okButton OnOkClick");
+			Assert.Contains("tipLabel (SpriteText): \"Wrong password\"", text);
+			Assert.DoesNotContain("GameState_SelectArea", text);
+		}
+
+		[Fact]
+		public void RegisterCreatesTheAccountAndLogsIn()
+		{
+			string text = GameHost.Run("type UIDlgRegister.accountInputCtrl rookie\ntype UIDlgRegister.passwordInputCtrl pw\nclick UIDlgRegister.registerButton OnRegisterClick");
+			Assert.Contains("--- screen (GameState_SelectArea) ---", text);
+			Assert.Contains(GameHost.World.Elements("Account"), a => (string)a.Attribute("name") == "rookie");
+		}
+
+		[Fact]
+		public void NewPlayerTakesARandomNameAndReachesTheCentralCity()
+		{
+			string text = GameHost.Login("newbie", "secret", 1, "click UIPnlSelectPlayerAvatar.selectAvatarButton OnClickStartGame");
+			Assert.Contains("--- screen (GameState_SelectPlayerAvatar) ---", text);
+			string name = (string)GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == "newbie").Attribute("name");
+			Assert.Contains("playerNameLabel (UITextField): \"" + name + "\"", text);
+			Assert.Contains("report CREATEROLE role=" + name, text);
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+		}
+
+		[Fact]
+		public void NameWithASpaceIsRejectedByTheScreen()
+		{
+			string text = GameHost.Login("spacey", "secret", 0, "type UIPnlSelectPlayerAvatar.playerNameLabel Two Words\nclick UIPnlSelectPlayerAvatar.selectAvatarButton OnClickStartGame");
+			Assert.Contains("tipLabel (SpriteText): \"A name cannot contain spaces.\"", text);
+			Assert.DoesNotContain("CG_GetTutorialAvatarAndSetPlayerNameReq", text);
+		}
+
+		[Fact]
+		public void PlayerChangesNameInTheCentralCity()
+		{
+			string text = GameHost.Login("elder", "secret", 0, "open UIDlgChangeName\ntype UIDlgChangeName.textName Sage\nclick UIDlgChangeName.okButton OnOKClick");
+			Assert.Contains("textName (UITextField): \"Elder\"", text);
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			Assert.Equal("Sage", SysLocalDataBase.LocalDataBase.LocalPlayer.Name);
+		}
+
+		[Fact]
+		public void PinCheckHoldsTheLoginUntilTheRightPin()
+		{
+			string text = GameHost.Login("pinny", "secret", 1, "type UIDlgPINCheck.pinField 0\nclick UIDlgPINCheck.okButton OnOKClick");
+			Assert.Contains("[UIDlgPINCheck]", text);
+			Assert.Contains("Wrong PIN. Enter", text);
+			string pin = (string)GameHost.World.Elements("Account").Single(a => (string)a.Attribute("name") == "pinny").Attribute("pin");
+			text = GameHost.Login("pinny", "secret", 1, "type UIDlgPINCheck.pinField " + pin + "\nclick UIDlgPINCheck.okButton OnOKClick");
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+		}
+	}
+}
