@@ -7,11 +7,35 @@ using com.weldanix.corgi.protocol;
 
 namespace GameServer
 {
-	public static class Handlers
+	public static partial class Handlers
 	{
 		private static readonly Random random = new Random();
 
 		public static void Register(Server server)
+		{
+			RegisterLogin(server);
+			RegisterAvatar(server);
+			RegisterGuild(server);
+			RegisterGuildCombat(server);
+			RegisterPve(server);
+			RegisterTower(server);
+			RegisterShop(server);
+			RegisterActivity(server);
+			RegisterMineAndBoss(server);
+			RegisterRankingAndQuest(server);
+		}
+
+		static partial void RegisterAvatar(Server server);
+		static partial void RegisterGuild(Server server);
+		static partial void RegisterGuildCombat(Server server);
+		static partial void RegisterPve(Server server);
+		static partial void RegisterTower(Server server);
+		static partial void RegisterShop(Server server);
+		static partial void RegisterActivity(Server server);
+		static partial void RegisterMineAndBoss(Server server);
+		static partial void RegisterRankingAndQuest(Server server);
+
+		private static void RegisterLogin(Server server)
 		{
 			XElement world = server.World;
 			server.On<CA_LoginReq>(delegate(Session s, CA_LoginReq req)
@@ -86,9 +110,32 @@ namespace GameServer
 			});
 		}
 
+		// The player's data as the init info carries it; each part of the game fills its own members.
 		private static Player ToPlayer(XElement p)
 		{
-			return p == null ? null : new Player { playerId = (int)p.Attribute("id"), name = (string)p.Attribute("name"), level = (int)p.Attribute("level") };
+			if (p == null)
+				return null;
+			Player player = new Player { playerId = (int)p.Attribute("id"), name = (string)p.Attribute("name"), level = (int)p.Attribute("level") };
+			FillAvatar(p, player);
+			FillGuild(p, player);
+			FillGuildCombat(p, player);
+			FillPve(p, player);
+			FillTower(p, player);
+			FillShop(p, player);
+			FillActivity(p, player);
+			FillMineAndBoss(p, player);
+			FillRankingAndQuest(p, player);
+			return player;
 		}
+
+		static partial void FillAvatar(XElement p, Player player);
+		static partial void FillGuild(XElement p, Player player);
+		static partial void FillGuildCombat(XElement p, Player player);
+		static partial void FillPve(XElement p, Player player);
+		static partial void FillTower(XElement p, Player player);
+		static partial void FillShop(XElement p, Player player);
+		static partial void FillActivity(XElement p, Player player);
+		static partial void FillMineAndBoss(XElement p, Player player);
+		static partial void FillRankingAndQuest(XElement p, Player player);
 	}
 }

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -69,9 +70,26 @@ namespace GameServer
 			}
 		}
 
+		// The world: one file, or every .xml file of a folder joined under the first one's root.
+		public static XElement LoadWorld(string path)
+		{
+			if (!Directory.Exists(path))
+				return XElement.Load(path);
+			XElement world = null;
+			foreach (string file in Directory.GetFiles(path, "*.xml").OrderBy(f => f))
+			{
+				XElement part = XElement.Load(file);
+				if (world == null)
+					world = part;
+				else
+					world.Add(part.Elements());
+			}
+			return world;
+		}
+
 		public static void Main(string[] args)
 		{
-			Server server = new Server(XElement.Load(args[0]));
+			Server server = new Server(LoadWorld(args[0]));
 			server.Start();
 			Console.WriteLine("listening on 127.0.0.1:" + server.World.Attribute("port").Value);
 			Thread.Sleep(Timeout.Infinite);

@@ -8,7 +8,7 @@ using Xunit;
 namespace Game.Tests
 {
 	// Runs the game from its start through the example host, against the server stand-in that
-	// serves world.xml; the engine loop and the game's singletons are process-wide, so runs are
+	// serves the world folder; the engine loop and the game's singletons are process-wide, so runs are
 	// sequential.
 	public static class GameHost
 	{
@@ -38,7 +38,7 @@ namespace Game.Tests
 		{
 			if (server == null)
 			{
-				server = new GameServer.Server(XElement.Load(Path.Combine(AppContext.BaseDirectory, "world.xml")));
+				server = new GameServer.Server(GameServer.Server.LoadWorld(Path.Combine(AppContext.BaseDirectory, "world")));
 				server.Start();
 			}
 		}
