@@ -105,14 +105,17 @@ public static class Program
 			foreach (FieldInfo f in Fields(script))
 				if (f.Name == name)
 					field = f;
-			control = field != null ? (Component)field.GetValue(script) : null;
+			object value = field != null ? field.GetValue(script) : null;
+			if (value is System.Collections.IList && part.EndsWith("]"))
+				value = ((System.Collections.IList)value)[int.Parse(part.Split('[')[1].TrimEnd(']'))];
+			control = value as Component;
 			if (control == null)
 			{
 				GameObject blank = new GameObject(name);
 				blank.transform.parent = script.transform;
 				control = blank.AddComponent<UIButton>();
 			}
-			if (part.EndsWith("]"))
+			if (control is UIScrollList && part.EndsWith("]"))
 			{
 				IListItem row = ((UIScrollList)control).GetItem(int.Parse(part.Split('[')[1].TrimEnd(']')));
 				AutoSpriteControlBase rowControl;
@@ -159,11 +162,10 @@ public static class Program
 	{
 		foreach (FieldInfo f in Fields(script))
 		{
-			ControlBase c = f.GetValue(script) as ControlBase;
-			if (c != null)
-				output.WriteLine(prefix + f.Name + " (" + c.GetType().Name + "): \"" + c.Text + "\""
-					+ (c.IsHidden() || !c.gameObject.activeInHierarchy ? " [hidden]" : "")
-					+ (c is AutoSpriteControlBase && !((AutoSpriteControlBase)c).controlIsEnabled ? " [disabled]" : ""));
+			PrintControl(output, prefix + f.Name, f.GetValue(script) as ControlBase);
+			System.Collections.IList controls = f.GetValue(script) as System.Collections.IList;
+			for (int i = 0; controls != null && i < controls.Count; i++)
+				PrintControl(output, prefix + f.Name + "[" + i + "]", controls[i] as ControlBase);
 			UIScrollList list = f.GetValue(script) as UIScrollList;
 			for (int i = 0; list != null && i < list.Count; i++)
 			{
@@ -175,5 +177,13 @@ public static class Program
 					PrintControls(output, (MonoBehaviour)row.Data, prefix + f.Name + "[" + i + "].");
 			}
 		}
+	}
+
+	private static void PrintControl(TextWriter output, string name, ControlBase c)
+	{
+		if (c != null)
+			output.WriteLine(name + " (" + c.GetType().Name + "): \"" + c.Text + "\""
+				+ (c.IsHidden() || !c.gameObject.activeInHierarchy ? " [hidden]" : "")
+				+ (c is AutoSpriteControlBase && !((AutoSpriteControlBase)c).controlIsEnabled ? " [disabled]" : ""));
 	}
 }

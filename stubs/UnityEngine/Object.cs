@@ -220,10 +220,8 @@ namespace UnityEngine
 							continue;
 						if (f.FieldType == typeof(GameObject))
 							f.SetValue(owner, Child(owner, f.Name));
-						else if (f.FieldType.IsArray)
-							f.SetValue(owner, Array.CreateInstance(f.FieldType.GetElementType(), 0));
-						else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
-							f.SetValue(owner, Activator.CreateInstance(f.FieldType));
+						else if (f.FieldType.IsArray || (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)))
+							f.SetValue(owner, BlankList(owner, f));
 						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && f.FieldType.Assembly != typeof(Object).Assembly)
 							f.SetValue(owner, Child(owner, f.Name).AddComponent(f.FieldType));
 					}
@@ -233,6 +231,27 @@ namespace UnityEngine
 			{
 				depth--;
 			}
+		}
+
+		// A serialized list: of objects or components, ListLength blank ones (the count the missing
+		// prefab data would give is unknown); of other values, empty.
+		private const int ListLength = 6;
+
+		private static object BlankList(Component owner, FieldInfo f)
+		{
+			Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
+			bool blanks = element == typeof(GameObject) || (typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && element.Assembly != typeof(Object).Assembly);
+			System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
+			for (int i = 0; blanks && i < ListLength; i++)
+			{
+				GameObject go = Child(owner, f.Name + i);
+				list.Add(element == typeof(GameObject) ? (object)go : go.AddComponent(element));
+			}
+			if (!f.FieldType.IsArray)
+				return list;
+			Array array = Array.CreateInstance(element, list.Count);
+			list.CopyTo(array, 0);
+			return array;
 		}
 
 		private static GameObject Child(Component owner, string name)
