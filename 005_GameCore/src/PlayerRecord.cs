@@ -12,5 +12,13 @@ namespace WeldaNix.ClientClass
 		public int PlayerLevel { get; set; }
 		public List<int> Datas { get; set; } = new List<int>();
 		public List<long> LongDatas { get; set; } = new List<long>();
+
+		public static PlayerRecord From(com.weldanix.corgi.protocol.PlayerRecord record)
+		{
+			PlayerRecord result = new PlayerRecord { PlayerId = record.playerId, PlayerName = record.playerName, PlayerLevel = record.playerLevel };
+			result.Datas.AddRange(record.datas);
+			result.LongDatas.AddRange(record.longDatas);
+			return result;
+		}
 	}
 }

@@ -110,6 +110,15 @@ namespace GameServer
 			});
 		}
 
+		// A player as lists and rankings show it: Datas holds its icon (avatar id) and score.
+		public static PlayerRecord ToRecord(XElement p)
+		{
+			PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
+			record.datas.Add((int?)p.Attribute("icon") ?? 0);
+			record.datas.Add((int?)p.Attribute("score") ?? 0);
+			return record;
+		}
+
 		// The player's data as the init info carries it; each part of the game fills its own members.
 		private static Player ToPlayer(XElement p)
 		{

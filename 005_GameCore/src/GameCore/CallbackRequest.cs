@@ -29,7 +29,7 @@ namespace GameCore
             Protocol.Player player = ((Protocol.GC_QueryInitInfoRes)message).player;
             if (player != null)
             {
-                SelectPlayerAvatarRequest.SetPlayer(player);
+                SelectPlayerAvatarRequest.SetPlayer(player, SysLocalDataBase.LocalDataBase.LocalPlayer);
             }
             if (handler != null)
             {

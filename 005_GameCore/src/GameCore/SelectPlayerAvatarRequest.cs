@@ -32,17 +32,16 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            SetPlayer(res.player);
+            SetPlayer(res.player, SysLocalDataBase.LocalDataBase.LocalPlayer);
             SysUIEnv.UIManager.GetUIModule<UIPnlSelectPlayerAvatar>().EnterGameWorld();
             SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(null);
         }
 
         /// <summary>
-        /// Copies the server's player into the local player.
+        /// Copies the server's player into a client player (the local player, or one being viewed).
         /// </summary>
-        internal static void SetPlayer(Protocol.Player player)
+        internal static void SetPlayer(Protocol.Player player, WeldaNix.ClientClass.Player local)
         {
-            WeldaNix.ClientClass.Player local = SysLocalDataBase.LocalDataBase.LocalPlayer;
             local.PlayerId = player.playerId;
             local.Name = player.name;
             local.LevelAttrib.Level = player.level;
