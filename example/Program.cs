@@ -65,7 +65,11 @@ public static class Program
 				break;
 			case "click":
 				MonoBehaviour script;
-				((AutoSpriteControlBase)Control(words[1], out script)).Tap(script, words.Length > 2 ? words[2] : null);
+				AutoSpriteControlBase clicked = (AutoSpriteControlBase)Control(words[1], out script);
+				string handler = words.Length > 2 ? words[2] : null;
+				if (handler != null && !HasMethod(script, handler))
+					script = Module(words[1]);
+				clicked.Tap(script, handler);
 				break;
 			case "type":
 				((ControlBase)Control(words[1], out script)).Text = words.Length > 2 ? words[2] : "";
@@ -93,7 +97,7 @@ public static class Program
 	}
 
 	// The control a path names: fields, and list rows as list[i]; the script that holds the last
-	// field handles its clicks. A button wired only in the missing prefab gets a blank one.
+	// field handles its clicks, or else the module. A button wired only in the missing prefab gets a blank one.
 	private static Component Control(string path, out MonoBehaviour script)
 	{
 		script = Module(path);
@@ -101,13 +105,17 @@ public static class Program
 		foreach (string part in path.Substring(path.IndexOf('.') + 1).Split('.'))
 		{
 			string name = part.Split('[')[0];
+			// A field of an element (not a control) that the path reached belongs to that element.
+			MonoBehaviour owner = control is MonoBehaviour && !(control is ControlBase) && !(control is UIScrollList) ? (MonoBehaviour)control : script;
 			FieldInfo field = null;
-			foreach (FieldInfo f in Fields(script))
+			foreach (FieldInfo f in Fields(owner))
 				if (f.Name == name)
 					field = f;
-			object value = field != null ? field.GetValue(script) : null;
+			object value = field != null ? field.GetValue(owner) : null;
 			if (value is System.Collections.IList && part.EndsWith("]"))
 				value = ((System.Collections.IList)value)[int.Parse(part.Split('[')[1].TrimEnd(']'))];
+			if (value is MonoBehaviour && !(value is ControlBase) && !(value is UIScrollList))
+				script = (MonoBehaviour)value; // an element's script (such as a board tile) owns its fields
 			control = value as Component;
 			if (control == null)
 			{
@@ -120,11 +128,18 @@ public static class Program
 				IListItem row = ((UIScrollList)control).GetItem(int.Parse(part.Split('[')[1].TrimEnd(']')));
 				AutoSpriteControlBase rowControl;
 				control = row.Template.TryGetComponent(out rowControl) ? rowControl : (Component)row;
-				if (row.Data is MonoBehaviour)
-					script = (MonoBehaviour)row.Data;
+				script = RowScript(row) ?? script;
 			}
 		}
 		return control;
+	}
+
+	private static bool HasMethod(MonoBehaviour script, string name)
+	{
+		for (Type t = script.GetType(); t != null; t = t.BaseType)
+			if (t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) != null)
+				return true;
+		return false;
 	}
 
 	private static List<UIModule> Modules()
@@ -173,16 +188,29 @@ public static class Program
 				AutoSpriteControlBase rowButton;
 				ControlBase rowControl = row.Template.TryGetComponent(out rowButton) ? rowButton : (ControlBase)row;
 				output.WriteLine(prefix + f.Name + "[" + i + "]: \"" + rowControl.Text + "\"");
-				if (row.Data is MonoBehaviour)
-					PrintControls(output, (MonoBehaviour)row.Data, prefix + f.Name + "[" + i + "].");
+				if (RowScript(row) != null)
+					PrintControls(output, RowScript(row), prefix + f.Name + "[" + i + "].");
 			}
 		}
+	}
+
+	// A row's script: the container's data, or the game's own script on the row or above it.
+	private static MonoBehaviour RowScript(IListItem row)
+	{
+		if (row.Data is MonoBehaviour)
+			return (MonoBehaviour)row.Data;
+		for (Transform t = row.Template.transform; t != null; t = t.parent)
+			foreach (MonoBehaviour mb in t.gameObject.GetComponents<MonoBehaviour>())
+				if (mb.GetType().Assembly == typeof(UIModule).Assembly && !(mb is UIModule))
+					return mb;
+		return null;
 	}
 
 	private static void PrintControl(TextWriter output, string name, ControlBase c)
 	{
 		if (c != null)
 			output.WriteLine(name + " (" + c.GetType().Name + "): \"" + c.Text + "\""
+				+ (c is UIStateToggleBtn ? " [state " + ((UIStateToggleBtn)c).CurState + "]" : "")
 				+ (c.IsHidden() || !c.gameObject.activeInHierarchy ? " [hidden]" : "")
 				+ (c is AutoSpriteControlBase && !((AutoSpriteControlBase)c).controlIsEnabled ? " [disabled]" : ""));
 	}

@@ -72,7 +72,11 @@ namespace ClientServerCommon
 			if (type == typeof(bool))
 				return StrParser.ParseBool(text);
 			if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-				return Convert.ChangeType(long.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture), type, CultureInfo.InvariantCulture);
+			{
+				// An id such as 0xFF000001 keeps its bits in an int.
+				long value = long.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+				return type == typeof(int) ? unchecked((int)value) : Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+			}
 			return text.Length == 0 ? Activator.CreateInstance(type) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
 		}
 	}

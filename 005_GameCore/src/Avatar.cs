@@ -17,6 +17,13 @@ namespace WeldaNix.ClientClass
 		public int CheerPosition { get; set; }
 		public int AttributePoint { get; set; }
 
+		// The avatar as the server sends it.
+		public static Avatar From(com.weldanix.corgi.protocol.Avatar a)
+		{
+			return new Avatar { Guid = a.guid, ResourceId = a.resourceId, LevelAttrib = new LevelAttrib { Level = a.level, Experience = a.experience },
+				BreakthoughtLevel = a.breakthoughtLevel, BattlePosition = a.battlePosition, CheerPosition = a.cheerPosition, AttributePoint = a.attributePoint };
+		}
+
 		/// <summary>
 		/// The line-up cell (row, column) as one battle position number.
 		/// </summary>

@@ -7,7 +7,7 @@ namespace WeldaNix.ClientClass
 	{
 		public void ContinueOpenBattleResultPveMulti(PVE_GamingData gamingData)
 		{
-			SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlPVEBattleResult), new UIPnlPVEBattleResult.BattleResultData(gamingData));
+			SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlPVEBattleResult), new UIPnlPVEBattleResult.BattleResultData(gamingData) { Win = gamingData.Record.TeamRecords[0].IsWinner });
 		}
 	}
 }

@@ -10,5 +10,11 @@ namespace WeldaNix.ClientClass
 		public long TomorrowInvinceTimeEnd { get; set; }
 		public long LastCombatCountResetTime { get; set; }
 		public long CombatEndTime { get; set; }
+
+		public static GuildCombatData From(com.weldanix.corgi.protocol.GuildCombatData data)
+		{
+			return new GuildCombatData { Stage = data.stage, CombatCount = data.combatCount, TomorrowInvinceTimeEnd = data.tomorrowInvinceTimeEnd,
+				LastCombatCountResetTime = data.lastCombatCountResetTime, CombatEndTime = data.combatEndTime };
+		}
 	}
 }

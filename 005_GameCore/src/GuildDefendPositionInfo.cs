@@ -8,5 +8,13 @@ namespace WeldaNix.ClientClass
 		public int PosId { get; set; }
 		public PlayerRecord DefenderRecord { get; set; }
 		public PlayerRecord ConquerRecord { get; set; }
+
+		// Null stays null: a position without defender or conqueror, or no position at all.
+		public static GuildDefendPositionInfo From(com.weldanix.corgi.protocol.GuildDefendPositionInfo info)
+		{
+			return info == null ? null : new GuildDefendPositionInfo { PosId = info.posId,
+				DefenderRecord = info.defenderRecord == null ? null : PlayerRecord.From(info.defenderRecord),
+				ConquerRecord = info.conquerRecord == null ? null : PlayerRecord.From(info.conquerRecord) };
+		}
 	}
 }

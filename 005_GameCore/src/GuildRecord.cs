@@ -16,5 +16,12 @@ namespace WeldaNix.ClientClass
 		public PlayerRecord GuildLeader { get; set; }
 		public long BeatenEndTime { get; set; }
 		public long LastRevengeeTime { get; set; }
+
+		public static GuildRecord From(com.weldanix.corgi.protocol.GuildRecord record)
+		{
+			return new GuildRecord { GuildId = record.guildId, GuildName = record.guildName, GuildLevel = record.guildLevel, CurrentGuildMemberCount = record.currentGuildMemberCount,
+				CurrentGuildMoney = record.currentGuildMoney, GuildIcon = record.guildIcon, GuildRank = record.guildRank, OutsideAnnouncement = record.outsideAnnouncement,
+				GuildLeader = record.guildLeader == null ? null : PlayerRecord.From(record.guildLeader), BeatenEndTime = record.beatenEndTime, LastRevengeeTime = record.lastRevengeeTime };
+		}
 	}
 }

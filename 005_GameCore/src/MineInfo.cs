@@ -13,5 +13,11 @@ namespace WeldaNix.ClientClass
 		public long Time { get; set; }
 		public long LastOccupyTime { get; set; }
 		public List<PlayerRecord> AssistFriends { get; set; } = new List<PlayerRecord>();
+
+		public static MineInfo From(com.weldanix.corgi.protocol.MineInfo mine)
+		{
+			return new MineInfo { MineId = mine.mineId, Owner = mine.owner == null ? null : PlayerRecord.From(mine.owner), FetchedMoney = mine.fetchedMoney,
+				Time = mine.time, LastOccupyTime = mine.lastOccupyTime, AssistFriends = mine.assistFriends.ConvertAll(PlayerRecord.From) };
+		}
 	}
 }

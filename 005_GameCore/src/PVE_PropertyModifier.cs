@@ -6,6 +6,6 @@ namespace WeldaNix.ClientClass
 	public class PVE_PropertyModifier
 	{
 		public int AttributeType { get; set; }
-		public int AttributeValue { get; set; }
+		public float AttributeValue { get; set; }
 	}
 }

@@ -9,5 +9,10 @@ namespace WeldaNix.ClientClass
 		public string Guid { get; set; }
 		public string AvatarGUID { get; set; }
 		public LevelAttrib LevelAttrib { get; set; } = new LevelAttrib();
+		// The skill as the server sends it; an unused one has an empty AvatarGUID.
+		public static Skill From(com.weldanix.corgi.protocol.Skill s)
+		{
+			return new Skill { Guid = s.guid, ResourceId = s.resourceId, AvatarGUID = s.avatarGuid ?? string.Empty, LevelAttrib = new LevelAttrib { Level = s.level } };
+		}
 	}
 }

@@ -60,8 +60,8 @@ public class UIDlgGuildSetTime : UIModule
         textField.Text = string.Empty;
     }
     /// <summary>
-    /// On invalid text the display labels revert to the stored protection time; valid text is not
-    /// copied here.
+    /// Valid text goes to its display label; on invalid text the label reverts to the stored
+    /// protection time.
     /// </summary>
     private void OnTextFieldLostFocus(IUIObject param)
     {
@@ -79,6 +79,10 @@ public class UIDlgGuildSetTime : UIModule
                 inputTimeMinuteText.Text = time.Minute.ToString("D2");
             }
         }
+        else if (textField.Equals(inputTimeHour))
+            inputTimeHourText.Text = outputNum.ToString("D2");
+        else
+            inputTimeMinuteText.Text = outputNum.ToString("D2");
     }
 
     private void TextFieldChanged(int timehour, int timeminute)

@@ -37,6 +37,17 @@ public class UIDlgMessageWithRewardText : UIModule
         private object buttonData;
         private RewardCallback callback;
 
+        public RewardMessageArgs(string title, string message, string reward, bool hideClose, string buttonText, object buttonData, RewardCallback callback)
+        {
+            this.title = title;
+            this.message = message;
+            this.reward = reward;
+            this.hideClose = hideClose;
+            this.buttonText = buttonText;
+            this.buttonData = buttonData;
+            this.callback = callback;
+        }
+
         public string Title { get { return title; } }
         public string Message { get { return message; } }
         public string Reward { get { return reward; } }

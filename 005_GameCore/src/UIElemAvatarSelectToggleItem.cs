@@ -23,7 +23,6 @@ public class UIElemAvatarSelectToggleItem : MonoBehaviour
 			avatarIcon.SetData(avatar);
 		avatarIcon.Hide(avatar == null);
 		avatarIcon.Data = this;
-		avatarIcon.LnkUI = this;
 	}
 
 	public void SetSelected(bool selected)

@@ -7,15 +7,15 @@ public class UIElemLineUpAvatar : MonoBehaviour
     [AutoAssign] public AutoSpriteControlBase selectedLight;
  
 	/// <summary>
-	/// LnkUI holds the avatar when one is given, and otherwise the slot position as an int. For the
+	/// Data holds the avatar when one is given, and otherwise the slot position as an int. For the
 	/// int case, GetAvatar returns null.
 	/// </summary>
 	public void SetAvatar(WeldaNix.ClientClass.Avatar avatar, bool isLock, int avatarPosition, bool isAddPos, GameCore.ClickCallbackInfo data)
     {//data不为空，底部按钮有效，否则无效
         if (avatar != null)
-            avatarIcon.LnkUI = avatar;
+            avatarIcon.Data = avatar;
         else
-            avatarIcon.LnkUI = avatarPosition;
+            avatarIcon.Data = avatarPosition;
 
         selectedLight.Hide(true);
         // The operation button is reset first. Only a non-null data binds the click callback.
@@ -38,12 +38,12 @@ public class UIElemLineUpAvatar : MonoBehaviour
 
 	public WeldaNix.ClientClass.Avatar GetAvatar()
 	{
-		return avatarIcon.LnkUI as WeldaNix.ClientClass.Avatar;
+		return avatarIcon.Data as WeldaNix.ClientClass.Avatar;
 	}
 
     public void SetSelected (bool isLight)
 	{
-        if (avatarIcon.LnkUI == null)
+        if (avatarIcon.Data == null)
            	selectedLight.Hide(true);
         else
 			selectedLight.Hide(!isLight);

@@ -43,4 +43,11 @@ public class UIElemMineChooseFriend : MonoBehaviour {
         // IsSelected is read after the flip, so a selected row's button is disabled.
         choiceBg.controlIsEnabled = !IsSelected;
     }
+
+    // The row's button (wired in the prefab): selects this friend, and the dialog clears the others.
+    private void OnChoiceClick(UIButton btn)
+    {
+        RefreshSelection();
+        SysUIEnv.UIManager.GetUIModule<UIDlgMineChooseFriend>().SelectFriend(ChoiceId);
+    }
 };

@@ -1,8 +1,10 @@
 using UnityEngine;
+using ClientServerCommon;
+using GameCore;
 using WeldaNix.ClientClass;
 
 /// <summary>
-/// One goods row of a shop page; its buy button carries the goods id.
+/// One goods row of a shop page: the name of what it sells; its buy button carries the goods id.
 /// </summary>
 public class UIElemShopPropItem : MonoBehaviour
 {
@@ -22,5 +24,6 @@ public class UIElemShopPropItem : MonoBehaviour
 	{
 		this.goods = goods;
 		buyBtn.Data = goods.GoodsID;
+		uiContainer.Text = AttributeTextHelper.GetName(ConfigDatabase.DefaultCfg.GoodConfig.GetGoodById(goods.GoodsID).itemId);
 	}
 }

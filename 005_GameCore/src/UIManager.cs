@@ -47,6 +47,10 @@ public class UIManager : MonoBehaviour
 		{ _UIType.UIDlgEquipmentInfo, typeof(UIPnlEquipmentInfo) },
 		{ _UIType.UIDlgSkillInfo, typeof(UIPnlSkillInfo) },
 		{ _UIType.UIDlgShopGiftPreview, typeof(UIDlgShopGiftPreview) },
+		{ _UIType.UIDlgGetNewAvatar, typeof(UIPnlSelectAvatarList) },
+		{ _UIType.UIDlgAvatarEquipmentStorage, typeof(UIPnlSelectEquipmentList) },
+		{ _UIType.UIDlgAvatarSkillStorage, typeof(UIPnlSelectSkillList) },
+		{ _UIType.UIDlgSelectTroopLocal, typeof(UIDlgMineChooseFriend) },
 		{ _UIType.UIPnlActivityMonthCard, typeof(UIPnlActivityMonthCardTab) },
 		{ (int)EUIModuleNames.SixDoorRules, typeof(UIPnlActivitySixDoorRules) },
 		{ 149, typeof(UIPnlTipFlow) },
@@ -70,6 +74,8 @@ public class UIManager : MonoBehaviour
 		{ 577, typeof(UIPnlTowerIndex) },
 		{ 578, typeof(UIPnlTowerAttack) },
 		{ 579, typeof(UIPnlTowerShop) },
+		{ 580, typeof(UIPnlTowerSingleAttackBattleResult) },
+		{ 581, typeof(UIPnlTowerMultiAttackBattleResult) },
 		{ 582, typeof(UIPnlTowerBossRewardPreview) }
 	};
 

@@ -7,7 +7,7 @@ using WeldaNix.ClientClass;
 using AttributeCalculator = ClientServerCommon.AttributeCalculator;
 
 
-public class UIPnlAvatarBreakThroughTab : UIModule
+public partial class UIPnlAvatarBreakThroughTab : UIModule
 {
     private const int HealthTotalType = 1;
     private const int AttackTotalType = 5;

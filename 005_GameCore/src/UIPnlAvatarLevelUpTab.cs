@@ -7,7 +7,7 @@ using static SysLocalDataBase;
 using static SysUIEnv;
 
 //魂石升级
-public class UIPnlAvatarLevelUpTab : UIModule
+public partial class UIPnlAvatarLevelUpTab : UIModule
 {
     #region Consts
 
@@ -302,7 +302,7 @@ public class UIPnlAvatarLevelUpTab : UIModule
 	void OnAvatarItemClick(UIButton btn)
 	{
 		UIElemAssetIcon iconElem = btn.Data as UIElemAssetIcon;
-		UIElemAvatarSelectToggleItem toggleItem = iconElem.LnkUI as UIElemAvatarSelectToggleItem;
+		UIElemAvatarSelectToggleItem toggleItem = iconElem.Data as UIElemAvatarSelectToggleItem;
 		// The tick is flipped first. If the level cap blocks it, the same call flips it back.
 		toggleItem.OnStateChange ();
 

@@ -21,4 +21,14 @@ public partial class UIPnlDailyGuid
 				(item.Data as UIElemDailyGuidItem).Fill(quest, reward, OnClickItemOperatorButton);
 		}
 	}
+
+	/// <summary>
+	/// The panel's own start on each show: the list is filled again from the local player's daily
+	/// quests.
+	/// </summary>
+	private new void Initialize()
+	{
+		scrollList.ClearList(true);
+		ResetAndFillList();
+	}
 }

@@ -12,6 +12,12 @@ public class UIPnlFreshmanAdvise : UIModule {
 
     GuideConfig.MainType currentChooseAdvise;
 
+    public override bool OnShow(_UILayer layer, params object[] userDatas) {
+        if (!base.OnShow(layer, userDatas)) return false;
+        ShowAdvise();
+        return true;
+    }
+
     public override void OnHide() {
         StopFillItem();
         base.OnHide();

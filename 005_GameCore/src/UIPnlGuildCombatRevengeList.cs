@@ -23,7 +23,7 @@ public partial class UIPnlGuildCombatRevengeList : UIPnlGuildCombatGuildListBase
         {
             UIListItemContainer container = guildList.GetItem(i) as UIListItemContainer;
 
-            UIElemGuildBattleAttackListItem item = container.Data as UIElemGuildBattleAttackListItem;
+            UIElemGuildBattleRevengeListItem item = container.Data as UIElemGuildBattleRevengeListItem;
 
             // Containers without this item type are skipped rather than failing the search.
             if (item == null)
@@ -44,7 +44,7 @@ public partial class UIPnlGuildCombatRevengeList : UIPnlGuildCombatGuildListBase
         for (int i = 0; i < guilds.Count; i++)
         {
             UIListItemContainer container = guildPool.AllocateItem().GetComponent<UIListItemContainer>();
-            UIElemGuildBattleAttackListItem item = container.gameObject.GetComponent<UIElemGuildBattleAttackListItem>();
+            UIElemGuildBattleRevengeListItem item = container.gameObject.GetComponent<UIElemGuildBattleRevengeListItem>();
             item.Bind(guilds[i]);
             container.Data = item;
             // The empty tip is evaluated after adding, so an empty reply shows the tip and any

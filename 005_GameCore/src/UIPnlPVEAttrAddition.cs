@@ -30,6 +30,16 @@ public class UIPnlPVEAttrAddition : UIModule
     private GameObject tutorialAttchObj; //新手引导图片
 
 
+    public override bool OnShow(_UILayer layer, params object[] values)
+    {
+        if (!base.OnShow(layer, values))
+        {
+            return false;
+        }
+        ShowContent(values[0] as PVE_GamingData);
+        return true;
+    }
+
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
         pveBattleCount.Text = string.Format(LocalText.GetText("UIPnlPVEAttrAddition_Label_BattleNum"), ColorTags.Value, pve_GamingData.TotalBattleCount, ColorTags.Key);

@@ -13,6 +13,16 @@ public class UIPnlPVELastAddition : UIModule
     public SpriteText lastScoreLabel;
     public SpriteText attrAdditionLabel;
 
+    public override bool OnShow(_UILayer layer, params object[] values)
+    {
+        if (!base.OnShow(layer, values))
+        {
+            return false;
+        }
+        ShowContent(values[0] as PVE_GamingData);
+        return true;
+    }
+
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
         // The score is read from the local player's stored data, not from the gaming data passed

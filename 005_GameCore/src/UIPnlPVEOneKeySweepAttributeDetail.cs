@@ -38,6 +38,16 @@ public class UIPnlPVEOneKeySweepAttributeDetail : UIModule
         rewardList.ScrollListTo(0);
     }
 
+    public override bool OnShow(_UILayer layer, params object[] values)
+    {
+        if (!base.OnShow(layer, values))
+        {
+            return false;
+        }
+        ShowContent(values[0] as PVE_GamingData);
+        return true;
+    }
+
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
         sweepPVEPointReward.Text = LocalText.GetText("UIPnlPVEOneKeySweepAttributeDetail_Label_SweepReward",

@@ -19,6 +19,16 @@ public class UIPnlPVERank : UIModule
     public UIScrollList rankList;
     public GameObjectPool rankObjPool;
 
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
+    {
+        if (!base.OnShow(layer, userDatas))
+        {
+            return false;
+        }
+        GameContext.RequestSender.Send(new QueryPveRankRequest());
+        return true;
+    }
+
     public override void OnHide()
     {
         CloseRankList();

@@ -37,6 +37,16 @@ public class UIPnlPVEReward : UIModule
         pveRewardList.ScrollListTo(0);
     }
 
+    public override bool OnShow(_UILayer layer, params object[] values)
+    {
+        if (!base.OnShow(layer, values))
+        {
+            return false;
+        }
+        ShowContent(values[0] as PVE_GamingData);
+        return true;
+    }
+
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
         pveScoreGameMoney.Text = LocalText.GetText("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);
@@ -86,17 +96,15 @@ public class UIPnlPVEReward : UIModule
     IEnumerator FillList(PVE_GamingData pve_GamingData)
     {
         // Find returns null when no entry matches. A null entry then stays at the head of the
-        // list, because the RemoveAll calls test x.first and would throw on it.
+        // list.
         var expReward = pve_GamingData.LevelRecordNow.RewardItems.Find(x => x.first is string && (string)x.first == Reward.EXP);
         var goldReward = pve_GamingData.LevelRecordNow.RewardItems.Find(x => x.first is string && (string)x.first == Reward.GOLD);
-        // Build the list with experience, then gold, then everything else, and strip the originals
+        // Build the list with experience, then gold, then everything else without the originals,
         // so the two are not listed twice.
         List<NestedPair<object, int>> rewardItems = new List<NestedPair<object, int>>();
         rewardItems.Add(expReward);
         rewardItems.Add(goldReward);  
-        rewardItems.AddRange(pve_GamingData.LevelRecordNow.RewardItems);
-        rewardItems.RemoveAll(x => x.first is string && (string)x.first == Reward.EXP);
-        rewardItems.RemoveAll(x => x.first is string && (string)x.first == Reward.GOLD);
+        rewardItems.AddRange(pve_GamingData.LevelRecordNow.RewardItems.FindAll(x => x != expReward && x != goldReward));
 
         foreach (var rewardItem in rewardItems)
         {

@@ -41,6 +41,16 @@ public class UIPnlPVERodomReward : UIModule
         pveThroughLevelRewardList.ScrollListTo(0);
     }
 
+    public override bool OnShow(_UILayer layer, params object[] values)
+    {
+        if (!base.OnShow(layer, values))
+        {
+            return false;
+        }
+        ShowContent(values[0] as PVE_GamingData);
+        return true;
+    }
+
     private void ShowContent(PVE_GamingData pve_GamingData)
     {
         pveScoreGameMoneyExchange.Text = LocalText.GetText("UIPnlPVEReward_Label_ScoreExchange", DefaultCfg.PveConfig.pveSetting.exchange);

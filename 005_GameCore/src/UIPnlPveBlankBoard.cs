@@ -15,6 +15,16 @@ public class UIPnlPveBlankBoard : UIModule
 		return true;
 	}
 
+	// The run is taken up once the panel is on screen.
+	private void Update()
+	{
+		if (processShown)
+		{
+			processShown = false;
+			Reenter();
+		}
+	}
+
 	private void Reenter()
 	{
 		// Without PVE player data, a battle-win action is queued and nothing is shown.

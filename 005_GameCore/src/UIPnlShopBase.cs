@@ -31,6 +31,13 @@ public abstract class UIPnlShopBase : UIModule
     {
     }
 
+    // The shop asks the server for its goods each time it opens, before it shows them.
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
+    {
+        GameContext.RequestSender.Send(new RefreshShopRequest(ShopType));
+        return base.OnShow(layer, userDatas);
+    }
+
     public override void OnShow()
     {
         RefreshShopConfig();

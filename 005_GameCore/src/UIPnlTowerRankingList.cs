@@ -44,7 +44,7 @@ public class UIPnlTowerRankingList : UIModule
 
     void OnCloseClick(UIButton btn)
     {
-        SysUIEnv.UIManager.GetUIModule<UIPnlTowerIndex>();
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTowerIndex));
     }
 
     /// <summary>

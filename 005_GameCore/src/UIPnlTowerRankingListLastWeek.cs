@@ -10,7 +10,7 @@ using UnityEngine;
 /// Panel for last week's tower ranking. Rows are added in batches, with a "show more" row appended
 /// while records remain.
 /// </summary>
-public class UIPnlTowerRankingListLastWeek : UIModule
+public partial class UIPnlTowerRankingListLastWeek : UIModule
 {
     private const int MAX_SHOW_COUNT = 20;
     private const int ONCE_SHOW_COUNT = 10;

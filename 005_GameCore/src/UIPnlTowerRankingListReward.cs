@@ -8,7 +8,7 @@ using UnityEngine;
 /// Panel listing the weekly rank rewards from config, with a claim button for the player's own
 /// reward.
 /// </summary>
-public class UIPnlTowerRankingListReward : UIModule
+public partial class UIPnlTowerRankingListReward : UIModule
 {
     public SpriteText tip;
 

@@ -9,7 +9,7 @@ using UnityEngine;
 /// <summary>
 /// Panel for this week's tower ranking, with the player's rank, floor and scores above the list.
 /// </summary>
-public class UIPnlTowerRankingListThisWeek : UIModule
+public partial class UIPnlTowerRankingListThisWeek : UIModule
 {
     private const int MAX_SHOW_COUNT = 20;
     private const int ONCE_SHOW_COUNT = 10;

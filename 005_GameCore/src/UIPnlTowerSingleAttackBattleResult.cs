@@ -8,7 +8,7 @@ using UnityEngine;
 /// <summary>
 /// Result screen for one tower battle. It shows the layer icon, win or loss text and any rewards.
 /// </summary>
-public class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
+public partial class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
 {
     public UIBox layerSign;
 

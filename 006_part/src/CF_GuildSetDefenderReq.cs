@@ -1,6 +1,8 @@
 using ProtoBuf;
 namespace com.weldanix.corgi.protocol;
 [ProtoContract] public class CF_GuildSetDefenderReq : IExtensible {
+    [ProtoMember(1)] public int posId { get; set; }
+    [ProtoMember(2)] public int defenderId { get; set; }
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 }

@@ -68,9 +68,10 @@ public class UIScrollList : MonoBehaviour
 		Reposition();
 	}
 
+	// The item at index, or null past either end.
 	public IListItem GetItem(int index)
 	{
-		return items[index];
+		return index >= 0 && index < items.Count ? items[index] : null;
 	}
 
 	public void RemoveItem(IListItem item, bool destroy, bool updatePosition = true, bool doEasing = false)
@@ -138,7 +139,7 @@ public class UIScrollList : MonoBehaviour
 // Lays out its children; hiding a child deactivates it so the others close up.
 public class UIChildLayoutControl : MonoBehaviour
 {
-	public Transform[] childLayoutControls = new Transform[0];
+	public Transform[] childLayoutControls;
 
 	// Returns whether the child is now active in the hierarchy.
 	public bool HideChildObject(GameObject child, bool hide)

@@ -114,9 +114,18 @@ namespace GameServer
 		public static PlayerRecord ToRecord(XElement p)
 		{
 			PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-			record.datas.Add((int?)p.Attribute("icon") ?? 0);
-			record.datas.Add((int?)p.Attribute("score") ?? 0);
+			record.datas.Add(Int(p, "icon"));
+			record.datas.Add(Int(p, "score"));
 			return record;
+		}
+
+		// A number of the world: decimal, or hex after 0x as ids are written; 0 when missing.
+		public static int Int(XElement e, string name)
+		{
+			string text = (string)e.Attribute(name);
+			if (text == null)
+				return 0;
+			return text.StartsWith("0x") ? unchecked((int)Convert.ToUInt32(text.Substring(2), 16)) : int.Parse(text);
 		}
 
 		// The player's data as the init info carries it; each part of the game fills its own members.

@@ -46,11 +46,13 @@ namespace GameServer
 			}
 		}
 
+		// One connection; a request that its handler can't answer closes it.
 		private void Serve(TcpClient client)
 		{
 			Protocols_c protocol = new Protocols_c();
 			Session session = new Session();
 			using (Stream stream = client.GetStream())
+			try
 			{
 				object request;
 				while ((request = protocol.ReadMessage(stream)) != null)
@@ -68,9 +70,13 @@ namespace GameServer
 					protocol.WriteMessage(stream, reply);
 				}
 			}
+			catch (Exception e)
+			{
+				Console.WriteLine("connection closed: " + e);
+			}
 		}
 
-		// The world: one file, or every .xml file of a folder joined under the first one's root.
+		// The world: one file, or every .xml file of a folder joined under one root (with every root's attributes).
 		public static XElement LoadWorld(string path)
 		{
 			if (!Directory.Exists(path))
@@ -82,7 +88,7 @@ namespace GameServer
 				if (world == null)
 					world = part;
 				else
-					world.Add(part.Elements());
+					world.Add(part.Attributes().Where(a => world.Attribute(a.Name) == null), part.Elements());
 			}
 			return world;
 		}

@@ -37,7 +37,8 @@ namespace UnityEngine
 
 		public void Invoke(string methodName, float time)
 		{
-			EngineLoop.invokes.Add(new KeyValuePair<float, Action>(Time.time + time, delegate { EngineLoop.Call(this, methodName); }));
+			// A destroyed behaviour's pending calls are dropped.
+			EngineLoop.invokes.Add(new KeyValuePair<float, Action>(Time.time + time, delegate { if (EngineLoop.behaviours.Contains(this)) EngineLoop.Call(this, methodName); }));
 		}
 	}
 

@@ -106,9 +106,20 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c))
 					return c;
-			if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type.Assembly != typeof(Object).Assembly)
+			// A placeholder's animation is blank too (missing art).
+			if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && (type.Assembly != typeof(Object).Assembly || type == typeof(Animation)))
 				return AddComponent(type);
 			return null;
+		}
+
+		// The components already there; unlike GetComponent, a placeholder supplies nothing.
+		public T[] GetComponents<T>() where T : class
+		{
+			List<T> found = new List<T>();
+			foreach (Component c in components)
+				if (c is T)
+					found.Add(c as T);
+			return found.ToArray();
 		}
 
 		// The component already there; unlike GetComponent, a placeholder supplies nothing.
@@ -220,8 +231,13 @@ namespace UnityEngine
 							continue;
 						if (f.FieldType == typeof(GameObject))
 							f.SetValue(owner, Child(owner, f.Name));
+						else if (f.FieldType == typeof(Transform))
+							f.SetValue(owner, Child(owner, f.Name).transform);
 						else if (f.FieldType.IsArray || (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)))
 							f.SetValue(owner, BlankList(owner, f));
+						else if (f.FieldType.Name == "UIListItemContainer")
+							// A list row's container is the row's own object.
+							f.SetValue(owner, owner.gameObject.GetComponent(f.FieldType) ?? owner.gameObject.AddComponent(f.FieldType));
 						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && f.FieldType.Assembly != typeof(Object).Assembly)
 							f.SetValue(owner, Child(owner, f.Name).AddComponent(f.FieldType));
 					}
@@ -234,18 +250,21 @@ namespace UnityEngine
 		}
 
 		// A serialized list: of objects or components, ListLength blank ones (the count the missing
-		// prefab data would give is unknown); of other values, empty.
-		private const int ListLength = 6;
+		// prefab data would give is unknown); of numbers and other plain values, ListLength zeros; of
+		// other values, empty.
+		private const int ListLength = 3;
 
 		private static object BlankList(Component owner, FieldInfo f)
 		{
 			Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
-			bool blanks = element == typeof(GameObject) || (typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && element.Assembly != typeof(Object).Assembly);
+			bool blanks = element == typeof(GameObject) || element == typeof(Transform) || (typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && element.Assembly != typeof(Object).Assembly);
 			System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
+			for (int i = 0; element.IsValueType && i < ListLength; i++)
+				list.Add(Activator.CreateInstance(element));
 			for (int i = 0; blanks && i < ListLength; i++)
 			{
 				GameObject go = Child(owner, f.Name + i);
-				list.Add(element == typeof(GameObject) ? (object)go : go.AddComponent(element));
+				list.Add(element == typeof(GameObject) ? go : element == typeof(Transform) ? (object)go.transform : go.AddComponent(element));
 			}
 			if (!f.FieldType.IsArray)
 				return list;

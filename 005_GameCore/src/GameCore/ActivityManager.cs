@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using ClientServerCommon;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
 
 namespace GameCore
 {
@@ -25,6 +28,73 @@ namespace GameCore
         {
             BasicActivity activity;
             return Activities.TryGetValue(typeof(T), out activity) ? (T)activity : null;
+        }
+
+        /// <summary>
+        /// Takes the activities that the player's init info carries.
+        /// </summary>
+        internal void SetActivities(Protocol.Player player)
+        {
+            operetionActivities.Clear();
+            operetionActivities.AddRange(player.validActivityIds);
+            if (player.treasureBowl != null)
+                SetTreasureBowl(player.treasureBowl);
+            if (player.singlePurchase != null)
+                SetSinglePurchase(player.singlePurchase);
+            if (player.purchaseAccumulate != null)
+                Activities[typeof(SceneActivityAccumulate)] = new SceneActivityAccumulate { Data = ToAccumulate(player.purchaseAccumulate.closeTime, player.purchaseAccumulate.steps) };
+            if (player.costAccumulate != null)
+                Activities[typeof(SceneActivityConsume)] = new SceneActivityConsume { SceneActivityAccumulate = ToAccumulate(player.costAccumulate.closeTime, player.costAccumulate.steps) };
+            if (player.cycle != null)
+            {
+                PeriodicActivity cycle = new PeriodicActivity();
+                cycle.mActivityInfo.CycleInfo = new CycleInfo { CurrentCycle = player.cycle.currentCycle };
+                cycle.mActivityInfo.MiniInfo.LeftFreeTimes = player.cycle.leftFreeTimes;
+                Activities[typeof(PeriodicActivity)] = cycle;
+            }
+            if (player.firstGet != null)
+            {
+                FirstGetActivity firstGet = new FirstGetActivity();
+                firstGet.mActivityInfo.FirstGets.AddRange(player.firstGet.firstGets.ConvertAll(f => new FirstGet { FirstGetId = f.firstGetId, ItemId = f.itemId, ShowTime = f.showTime, OpenTime = f.openTime, EndTime = f.endTime, RemainCount = f.remainCount, IsGetReward = f.isGetReward, IsMeetRequirement = f.isMeetRequirement }));
+                Activities[typeof(FirstGetActivity)] = firstGet;
+            }
+            if (player.jiangHuWelfare != null)
+            {
+                Activities[typeof(JiangHuWelfareActivity)] = new JiangHuWelfareActivity { mActivityInfo = new JiangHuWelfareMiniInfo { CloseTime = player.jiangHuWelfare.closeTime, RefreshTime = player.jiangHuWelfare.refreshTime }, mGet = player.jiangHuWelfare.got };
+            }
+            if (player.rage != null)
+            {
+                SceneActivityRageActivity rage = new SceneActivityRageActivity();
+                rage.Data.CloseTime = player.rage.closeTime;
+                Activities[typeof(SceneActivityRageActivity)] = rage;
+            }
+        }
+
+        internal void SetTreasureBowl(Protocol.PlayerTreasureBowlActivityInfo info)
+        {
+            Activities[typeof(TreasureBowlActivity)] = new TreasureBowlActivity { EntireData = new ActivityTreasureBowlInfo { CloseTime = info.closeTime, LeftCount = info.leftCount }, DrawSetting = ConfigDatabase.DefaultCfg.ActivityConfig.treasureBowlActivity };
+        }
+
+        internal void SetSinglePurchase(Protocol.PlayerSinglePurchaseActivityInfo info)
+        {
+            ActivitySinglePurchase activity = new ActivitySinglePurchase();
+            activity.Data.CloseTime = info.closeTime;
+            activity.SingelPurchaseInfoList.AddRange(info.singlePurchaseInfos.ConvertAll(ToSinglePurchaseInfo));
+            Activities[typeof(ActivitySinglePurchase)] = activity;
+        }
+
+        internal static SinglePurchaseInfo ToSinglePurchaseInfo(Protocol.SinglePurchaseInfo info)
+        {
+            SinglePurchaseInfo result = new SinglePurchaseInfo { MoneyAmount = info.moneyAmount, CanPickCount = info.canPickCount, PickedCount = info.pickedCount, MaxPickCount = info.maxPickCount };
+            result.Rewards.AddRange(info.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
+            return result;
+        }
+
+        internal static SceneActivityAccumulate.AccumulateData ToAccumulate(long closeTime, List<int> steps)
+        {
+            SceneActivityAccumulate.AccumulateData data = new SceneActivityAccumulate.AccumulateData { CloseTime = closeTime };
+            data.Accumulates.AddRange(steps.ConvertAll(m => new Accumulate { Money = m }));
+            return data;
         }
     }
 }

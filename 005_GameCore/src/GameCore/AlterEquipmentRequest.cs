@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Puts a piece of equipment on an avatar in place of the one it wore; the line-up screen shows it.
+    /// </summary>
     public class AlterEquipmentRequest : RequestBase
     {
         private string avatarGuid;
@@ -12,6 +18,34 @@ namespace GameCore
             this.avatarGuid = avatarGuid;
             this.equipmentGuid = equipmentGuid;
             this.oldEquipmentGuid = oldEquipmentGuid;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_EquipChangeReq { avatarGuid = avatarGuid, equipmentGuid = equipmentGuid, oldEquipmentGuid = oldEquipmentGuid };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_EquipChangeRes res = (Protocol.GC_EquipChangeRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            Equipment oldEquipment = player.SearchEquipment(oldEquipmentGuid);
+            if (oldEquipment != null)
+            {
+                oldEquipment.AvatarGUID = string.Empty;
+            }
+            Equipment equipment = player.SearchEquipment(equipmentGuid);
+            equipment.AvatarGUID = avatarGuid;
+            SysUIEnv.UIManager.HideUIModule(typeof(UIPnlSelectEquipmentList));
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlAvatar)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlAvatar>().SetEquipmentSlot(equipment);
+            }
         }
     }
 }

@@ -1,5 +1,11 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Applies to join the guild. On success the application is the player's pending guild: the
+    /// apply list marks that guild applied and the guild's details dialog closes with a tip.
+    /// </summary>
     public class ApplyGuildRequest : RequestBase
     {
         private int guildId;
@@ -8,6 +14,26 @@ namespace GameCore
             : base(0)
         {
             this.guildId = guildId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_GuildApplyReq { guildId = guildId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_GuildApplyRes res = (Protocol.FC_GuildApplyRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId = guildId;
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildApplyList)))
+                SysUIEnv.UIManager.GetUIModule<UIPnlGuildApplyList>().SelectGuild(guildId);
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgGuildInfoTips)))
+                SysUIEnv.UIManager.GetUIModule<UIDlgGuildInfoTips>().OnApplySuccess();
         }
     }
 }

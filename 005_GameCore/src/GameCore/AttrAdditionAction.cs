@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Spends PVE points on the attribute bonus of the slot (0 health, 1 attack, 2 defence).
+    /// </summary>
     public class AttrAdditionAction : RequestBase
     {
         private int index;
@@ -8,6 +14,22 @@ namespace GameCore
             : base(0)
         {
             this.index = index;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingBattleAddAttributeReq { index = index };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingBattleAddAttributeRes res = (Protocol.GC_PVEGamingBattleAddAttributeRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveBuyRequest(RequestId, res.result, res.errMsg) : new PveBuyRequest(RequestId, data, null)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

@@ -10,14 +10,15 @@ namespace GameCore
     /// </summary>
     public static class AttributeSource
     {
+        // The avatars the player fields: those on the line-up.
         public static List<Avatar> GetPlayerAvatarList(Player player)
         {
-            return new List<Avatar>(player.Avatars);
+            return GetLineUpAvatarsList(player);
         }
 
         public static int GetPlayerAvatarCount(Player player)
         {
-            return player.Avatars.Count;
+            return GetLineUpAvatarsList(player).Count;
         }
 
         public static List<Avatar> GetLineUpAvatarsList(Player player)

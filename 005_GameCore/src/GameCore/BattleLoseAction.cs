@@ -1,10 +1,32 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Reports the PVE battle as lost.
+    /// </summary>
     public class BattleLoseAction : RequestBase
     {
         public BattleLoseAction()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingBattleResultReq { win = false };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingBattleResultRes res = (Protocol.GC_PVEGamingBattleResultRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveBattleRequest(RequestId, res.result, res.errMsg) : new PveBattleRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

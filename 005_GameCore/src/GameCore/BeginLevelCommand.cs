@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Starts the PVE game at the level: 0 from the first, otherwise by sweeping up to it.
+    /// </summary>
     public class BeginLevelCommand : RequestBase
     {
         private int level;
@@ -8,6 +14,22 @@ namespace GameCore
             : base(0)
         {
             this.level = level;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingOneKeySweepChooseLevelReq { level = level };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingOneKeySweepChooseLevelRes res = (Protocol.GC_PVEGamingOneKeySweepChooseLevelRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveStartRequest(RequestId, res.result, res.errMsg) : new PveStartRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

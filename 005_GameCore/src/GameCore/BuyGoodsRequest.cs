@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims the welfare good; the welfare panel shows it as taken and tips the reward.
+    /// </summary>
     public class BuyGoodsRequest : RequestBase
     {
         private int goodsId;
@@ -8,6 +14,28 @@ namespace GameCore
             : base(0)
         {
             this.goodsId = goodsId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_BuyGoodsReq { goodsId = goodsId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_BuyGoodsRes res = (Protocol.GC_BuyGoodsRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mGet = true;
+            Reward reward = new Reward();
+            reward.Consumable.AddRange(res.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityJiangHuWelfare)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivityJiangHuWelfare>().ShowRewardTip(reward);
+            }
         }
     }
 }

@@ -1,10 +1,32 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims the random reward of the PVE level.
+    /// </summary>
     public class ClaimRandomRewardAction : RequestBase
     {
         public ClaimRandomRewardAction()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingRewardRandomReq { close = false };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingRewardRandomRes res = (Protocol.GC_PVEGamingRewardRandomRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveRewardSyncRequest(RequestId, res.result, res.errMsg) : new PveRewardSyncRequest(RequestId, data, new CostAndRewardAndSync { Reward = GamingDataManager.ToReward(data.LevelRecordNow.RewardItems) })).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

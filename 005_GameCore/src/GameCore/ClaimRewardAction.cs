@@ -1,10 +1,32 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims the PVE level's reward.
+    /// </summary>
     public class ClaimRewardAction : RequestBase
     {
         public ClaimRewardAction()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingFinishReq();
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingFinishRes res = (Protocol.GC_PVEGamingFinishRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveClaimRequest(RequestId, res.result, res.errMsg) : new PveClaimRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

@@ -1,5 +1,13 @@
+using System.Collections.Generic;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims a finished daily quest's reward: the quests it changed and the reward go to the local
+    /// player and to the daily guide.
+    /// </summary>
     public class DailyQuestAttainRewardRequest : RequestBase
     {
         private int questId;
@@ -8,6 +16,50 @@ namespace GameCore
             : base(0)
         {
             this.questId = questId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PickQuestRewardReq { questId = questId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PickQuestRewardRes res = (Protocol.GC_PickQuestRewardRes)message;
+            if (res.result != 0)
+            {
+                Logger.Log(new QuestRewardRequest(RequestId, res.result, res.errMsg).ToString());
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            List<Quest> quests = new List<Quest>();
+            foreach (Protocol.Quest changed in res.quests)
+            {
+                Quest quest = player.QuestData.Quests.Find(q => q.QuestId == changed.questId);
+                quest.Phase = changed.phase;
+                quests.Add(quest);
+            }
+            Reward reward = new Reward();
+            CostAndRewardAndSync costAndRewardAndSync = new CostAndRewardAndSync { Reward = reward };
+            foreach (Protocol.Reward given in res.rewards)
+            {
+                reward.Consumable.Add(new Consumable { Id = given.id, Amount = given.count });
+                Consumable owned = player.SearchConsumable(given.id);
+                if (owned == null)
+                {
+                    player.Consumables.Add(new Consumable { Id = given.id, Amount = given.count });
+                }
+                else
+                {
+                    owned.Amount += given.count;
+                }
+            }
+            Logger.Log(new QuestRewardRequest(RequestId, questId, costAndRewardAndSync, quests, player.QuestData.QuestQuick).ToString());
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDailyGuid)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlDailyGuid>().UpdateChangedQuests(quests, reward);
+            }
         }
     }
 }

@@ -1,5 +1,12 @@
+using System.Collections.Generic;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Gives an avatar a skill in place of the one it used; the line-up screen shows it in its slot.
+    /// </summary>
     public class EquipAvatarSkillRequest : RequestBase
     {
         private string avatarGuid;
@@ -14,6 +21,36 @@ namespace GameCore
             this.skillGuid = skillGuid;
             this.offSkillGuid = offSkillGuid;
             this.skillType = skillType;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_SkillChangeReq { avatarGuid = avatarGuid, skillGuid = skillGuid, offSkillGuid = offSkillGuid, skillType = skillType };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_SkillChangeRes res = (Protocol.GC_SkillChangeRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            Skill offSkill = player.Skills.Find(s => s.Guid == offSkillGuid);
+            if (offSkill != null)
+            {
+                offSkill.AvatarGUID = string.Empty;
+            }
+            Skill skill = player.Skills.Find(s => s.Guid == skillGuid);
+            skill.AvatarGUID = avatarGuid;
+            SysUIEnv.UIManager.HideUIModule(typeof(UIPnlSelectSkillList));
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlAvatar)))
+            {
+                // The slot is the skill's place among the avatar's skills of its type.
+                List<Skill> skills = AttributeSource.GetAvatarSkills(player, player.SearchAvatar(avatarGuid), skillType);
+                SysUIEnv.UIManager.GetUIModule<UIPnlAvatar>().SetPassiveSkill(skill, skills.IndexOf(skill));
+            }
         }
     }
 }

@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Puts a friend in an assist slot, in place of the old friend (0 for an empty slot).
+    /// </summary>
     public class FriendSelectRequest : RequestBase
     {
         private int oldFriendId;
@@ -10,6 +16,30 @@ namespace GameCore
         {
             this.oldFriendId = oldFriendId;
             this.newFriendId = newFriendId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_MineChangeAssistFriendReq { oldFriendId = oldFriendId, newFriendId = newFriendId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_MineChangeAssistFriendRes res = (Protocol.FC_MineChangeAssistFriendRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            PlayerRecord friend = player.GetFriendInfoById(newFriendId);
+            int slot = player.AssistFriends.FindIndex(f => f.PlayerId == oldFriendId);
+            if (slot < 0)
+                player.AssistFriends.Add(friend);
+            else
+                player.AssistFriends[slot] = friend;
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgMineFriend)))
+                SysUIEnv.UIManager.GetUIModule<UIDlgMineFriend>().UpdateAssistFriend(oldFriendId, newFriendId);
         }
     }
 }

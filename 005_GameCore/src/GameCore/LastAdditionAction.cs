@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Takes yesterday's carry-over bonus on the slot (0 health, 1 attack, 2 defence).
+    /// </summary>
     public class LastAdditionAction : RequestBase
     {
         private int index;
@@ -8,6 +14,22 @@ namespace GameCore
             : base(0)
         {
             this.index = index;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingPrepareAddAttributeReq { index = index };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingPrepareAddAttributeRes res = (Protocol.GC_PVEGamingPrepareAddAttributeRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveCostRequest(RequestId, res.result, res.errMsg) : new PveCostRequest(RequestId, data, null)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

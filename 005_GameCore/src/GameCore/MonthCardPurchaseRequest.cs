@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Buys a month card with real money; once paid, the tab takes the new card.
+    /// </summary>
     public class MonthCardPurchaseRequest : RequestBase
     {
         private int monthCardId;
@@ -8,6 +14,30 @@ namespace GameCore
             : base(0)
         {
             this.monthCardId = monthCardId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_MonthCardBuyReq { monthCardId = monthCardId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_MonthCardBuyRes res = (Protocol.GC_MonthCardBuyRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityMonthCardTab)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivityMonthCardTab>().UpdateMonthCardInfo(ToMiniInfo(res.monthCard));
+            }
+        }
+
+        internal static OneMonthCardMiniInfo ToMiniInfo(Protocol.OneMonthCardMiniInfo info)
+        {
+            return new OneMonthCardMiniInfo { MonthCardId = info.monthCardId, DeadTime = info.deadTime, LastPickTime = info.lastPickTime };
         }
     }
 }

@@ -1,5 +1,10 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims today's reward of a month card; the tab then shows it as received.
+    /// </summary>
     public class MonthCardRewardRequest : RequestBase
     {
         private int monthCardId;
@@ -8,6 +13,25 @@ namespace GameCore
             : base(0)
         {
             this.monthCardId = monthCardId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_MonthCardPickRewardReq { monthCardId = monthCardId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_MonthCardPickRewardRes res = (Protocol.GC_MonthCardPickRewardRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityMonthCardTab)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivityMonthCardTab>().OnPickRewardSuccess(MonthCardPurchaseRequest.ToMiniInfo(res.monthCard));
+            }
         }
     }
 }

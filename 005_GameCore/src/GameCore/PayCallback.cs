@@ -1,10 +1,40 @@
+using System.Collections.Generic;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Pays into the treasure bowl; once paid, the bowl's state and its record messages come back.
+    /// </summary>
     public class PayCallback : RequestBase
     {
         public PayCallback()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_PayAndGetRealMoneyReq();
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_PayAndGetRealMoneyRes res = (Protocol.FC_PayAndGetRealMoneyRes)message;
+            if (res.result != 0)
+            {
+                Logger.Log(new TreasureBowlRequest(RequestId, res.result, res.errMsg).ToString());
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            ActivityManager.Instance.SetTreasureBowl(res.treasureBowl);
+            List<string> messages = new List<string>(res.messages);
+            Logger.Log(new TreasureBowlRequest(RequestId, ActivityManager.Instance.GetActivity<TreasureBowlActivity>().EntireData, messages).ToString());
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityTreasureBowlTab)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivityTreasureBowlTab>().SetRecords(messages);
+            }
         }
     }
 }

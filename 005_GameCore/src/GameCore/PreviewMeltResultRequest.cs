@@ -1,7 +1,11 @@
+using Protocol = com.weldanix.corgi.protocol;
 using System.Collections.Generic;
 
 namespace GameCore
 {
+    /// <summary>
+    /// Asks what melting the equipment would give; the melting screen previews it.
+    /// </summary>
     public class PreviewMeltResultRequest : RequestBase
     {
         private List<string> equipmentGuids;
@@ -10,6 +14,27 @@ namespace GameCore
             : base(0)
         {
             this.equipmentGuids = equipmentGuids;
+        }
+
+        internal override object CreateMessage()
+        {
+            Protocol.CG_EquipQueryDismantlingResultReq req = new Protocol.CG_EquipQueryDismantlingResultReq();
+            req.equipmentGuids.AddRange(equipmentGuids);
+            return req;
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_EquipQueryDismantlingResultRes res = (Protocol.GC_EquipQueryDismantlingResultRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDismantling)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlDismantling>().ShowConsumableRewardPreview(res.consumables.ConvertAll(c => new WeldaNix.ClientClass.Consumable { Id = c.id, Amount = c.amount }));
+            }
         }
     }
 }

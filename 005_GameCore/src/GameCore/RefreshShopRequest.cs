@@ -1,5 +1,12 @@
+using System.Collections.Generic;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Fetches a shop's goods, refresh counts and next automatic refresh, and shows them on the shop of that type.
+    /// </summary>
     public class RefreshShopRequest : RequestBase
     {
         private int shopType;
@@ -8,6 +15,55 @@ namespace GameCore
             : base(0)
         {
             this.shopType = shopType;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_MysteryShopQueryReq { shopType = shopType };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_MysteryShopQueryRes res = (Protocol.GC_MysteryShopQueryRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            UIPnlShopBase shop = ShownShop(shopType);
+            if (shop != null)
+                shop.SetShopInfo(ToShopInfo(res.shopInfo));
+        }
+
+        // The shown shop screen of that type, or null.
+        internal static UIPnlShopBase ShownShop(int shopType)
+        {
+            foreach (System.Type type in new System.Type[] { typeof(UIPnlShopMystery), typeof(UIPnlTowerShop) })
+                if (SysUIEnv.UIManager.IsUIModuleShown(type) && ((UIPnlShopBase)SysUIEnv.UIManager.GetUIModule(type)).ShopType == shopType)
+                    return (UIPnlShopBase)SysUIEnv.UIManager.GetUIModule(type);
+            return null;
+        }
+
+        internal static MysteryShopInfo ToShopInfo(Protocol.MysteryShopInfo info)
+        {
+            return new MysteryShopInfo { FreeTimes = info.freeTimes, NotFreeTimes = info.notFreeTimes, NextChangeTime = info.nextChangeTime,
+                Goods = info.goods.ConvertAll(g => new MysteryGoodInfo { MysteryGoodId = g.mysteryGoodId, Bought = g.bought }) };
+        }
+
+        // The player's moneys and the changed item stacks as the server now holds them.
+        internal static void SetMoney(int gameMoney, int realMoney, List<Protocol.Consumable> consumables)
+        {
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            player.GameMoney = gameMoney;
+            player.RealMoney = realMoney;
+            foreach (Protocol.Consumable c in consumables)
+            {
+                Consumable held = player.SearchConsumable(c.id);
+                if (held == null)
+                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
+                else
+                    held.Amount = c.amount;
+            }
         }
     }
 }

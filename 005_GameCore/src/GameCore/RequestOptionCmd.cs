@@ -1,5 +1,10 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims a first-get reward; the tab shows whether it was got and how many are left.
+    /// </summary>
     public class RequestOptionCmd : RequestBase
     {
         private int firstGetId;
@@ -8,6 +13,25 @@ namespace GameCore
             : base(0)
         {
             this.firstGetId = firstGetId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_FirstGetRewardReq { firstGetId = firstGetId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_FirstGetRewardRes res = (Protocol.GC_FirstGetRewardRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityFirstGetTab)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivityFirstGetTab>().ShowRewardResult(res.firstGetId, res.remainCount, res.isGetReward);
+            }
         }
     }
 }

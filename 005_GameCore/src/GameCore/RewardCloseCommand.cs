@@ -1,10 +1,32 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Closes the random reward of the PVE game.
+    /// </summary>
     public class RewardCloseCommand : RequestBase
     {
         public RewardCloseCommand()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingRewardRandomReq { close = true };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingRewardRandomRes res = (Protocol.GC_PVEGamingRewardRandomRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveLeaveRequest(RequestId, res.result, res.errMsg) : new PveLeaveRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

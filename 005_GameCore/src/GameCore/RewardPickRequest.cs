@@ -1,10 +1,33 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims the tower's weekly rank reward; the reply says whether it had been claimed before.
+    /// </summary>
     public class RewardPickRequest : RequestBase
     {
         public RewardPickRequest()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_TowerGetRewardReq();
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_TowerGetRewardRes res = (Protocol.GC_TowerGetRewardRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MiniInfo.IsGetWeekReward = true;
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListReward)))
+                SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListReward>().OnRewardPicked(res.alreadyGot);
         }
     }
 }

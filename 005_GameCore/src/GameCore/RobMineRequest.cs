@@ -1,5 +1,10 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Robs a mine from its owner (0 for an unowned mine); the mine comes back with its new owner.
+    /// </summary>
     public class RobMineRequest : RequestBase
     {
         private int ownerId;
@@ -10,6 +15,24 @@ namespace GameCore
         {
             this.ownerId = ownerId;
             this.mineId = mineId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_MineRobReq { ownerId = ownerId, mineId = mineId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_MineRobRes res = (Protocol.FC_MineRobRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            FetchMineRequest.UpdateMine(res.mine);
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgMineInfo)))
+                SysUIEnv.UIManager.GetUIModule<UIDlgMineInfo>().ShowMine(mineId);
         }
     }
 }

@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Keeps (1) or drops (0) the PVE record of this run.
+    /// </summary>
     public class SaveCommand : RequestBase
     {
         private int index;
@@ -8,6 +14,22 @@ namespace GameCore
             : base(0)
         {
             this.index = index;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingSaveRecordReq { index = index };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingSaveRecordRes res = (Protocol.GC_PVEGamingSaveRecordRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveFinishRequest(RequestId, res.result, res.errMsg) : new PveFinishRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

@@ -1,5 +1,13 @@
+using System.Collections.Generic;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Asks for the guilds whose name holds the text (all guilds for an empty text) and lists them
+    /// on the guild apply list.
+    /// </summary>
     public class SearchGuildRequest2 : RequestBase
     {
         private string guildName;
@@ -8,6 +16,23 @@ namespace GameCore
             : base(0)
         {
             this.guildName = guildName;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_GuildQueryGuildListReq { guildName = guildName };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_GuildQueryGuildListRes res = (Protocol.FC_GuildQueryGuildListRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildApplyList)))
+                SysUIEnv.UIManager.GetUIModule<UIPnlGuildApplyList>().RefreshGuildList(res.guildRecords.ConvertAll(GuildRecord.From));
         }
     }
 }

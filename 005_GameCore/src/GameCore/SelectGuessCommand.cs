@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Plays the hand (PVE_GuessType) in the PVE guessing game.
+    /// </summary>
     public class SelectGuessCommand : RequestBase
     {
         private int guessType;
@@ -8,6 +14,23 @@ namespace GameCore
             : base(0)
         {
             this.guessType = guessType;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingGuessChooseReq { guessType = guessType };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingGuessChooseRes res = (Protocol.GC_PVEGamingGuessChooseRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveRetryRequest(RequestId, res.result, res.errMsg) : new PveRetryRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlPVETranscript>().RefreshBattleView(data);
+                SysUIEnv.UIManager.GetUIModule<UIDlgPVEGuess>().ShowGuessResult(data);
+            }
         }
     }
 }

@@ -45,6 +45,38 @@ namespace GameCore
             local.PlayerId = player.playerId;
             local.Name = player.name;
             local.LevelAttrib.Level = player.level;
+            if (local == SysLocalDataBase.LocalDataBase.LocalPlayer)
+                ActivityManager.Instance.SetActivities(player);
+            if (player.towerInfo != null)
+                local.TowerInfo = WeldaNix.ClientClass.TowerInfo.From(player.towerInfo);
+            local.MineData.MineInfos = player.mines.ConvertAll(WeldaNix.ClientClass.MineInfo.From);
+            local.Friends = player.friends.ConvertAll(WeldaNix.ClientClass.PlayerRecord.From);
+            local.AssistFriends = player.assistFriends.ConvertAll(WeldaNix.ClientClass.PlayerRecord.From);
+            local.Avatars = player.avatars.ConvertAll(WeldaNix.ClientClass.Avatar.From);
+            local.Equipments = player.equipments.ConvertAll(WeldaNix.ClientClass.Equipment.From);
+            local.Skills = player.skills.ConvertAll(WeldaNix.ClientClass.Skill.From);
+            local.ActiveCheerPosition = player.activeCheerPosition;
+            local.Soul = player.soul;
+            local.Reputation = player.reputation;
+            local.Stamina.Point.Value = player.stamina;
+            local.Stamina.MaxPoint = player.maxStamina;
+            local.PVPStamina.Point.Value = player.pvpStamina;
+            local.PVPStamina.MaxPoint = player.maxPvpStamina;
+            CreateGuildRequest.SetGuildData(player.guildInfo, player.guildMiniInfo, local.GuildData);
+            if (player.guildCombatData != null)
+                local.GuildData.GuildInfo.GuildCombatData = WeldaNix.ClientClass.GuildCombatData.From(player.guildCombatData);
+            local.PVEData.PVEPlayerData = WeldaNix.ClientClass.GamingDataManager.ToPlayerData(player.pvePlayerData);
+            local.PVEData.LastPVEGamingData = WeldaNix.ClientClass.GamingDataManager.ToGamingData(player.pveGamingData);
+            local.GameMoney = player.gameMoney;
+            local.RealMoney = player.realMoney;
+            local.VipLevel = player.vipLevel;
+            local.Consumables = player.consumables.ConvertAll(c => new WeldaNix.ClientClass.Consumable { Id = c.id, Amount = c.amount });
+            SysLocalDataBase.LocalDataBase.GoodsAttrib.Goods = player.goods.ConvertAll(g => new WeldaNix.ClientClass.Goods { GoodsID = g.goodsId, Status = g.status, ShowVipLevel = g.showVipLevel, ShowPlayerLevel = g.showPlayerLevel });
+            local.Integration = player.integration;
+            local.IntegrationWelfareInfoList.IntegrationWelfareInfos = player.integrationWelfareInfos.ConvertAll(i => new WeldaNix.ClientClass.IntegrationWelfareInfo { Id = i.id, IsPicked = i.isPicked });
+            local.QuestData.Quests = player.quests.ConvertAll(q => new WeldaNix.ClientClass.Quest { QuestId = q.questId, Phase = q.phase, Module = q.module });
+            local.QuestData.QuestQuick.CanPickDailyQuestsCount = player.canPickDailyQuestsCount;
+            local.QuestData.QuestQuick.CanPickGoalQuestsCount = player.canPickGoalQuestsCount;
         }
     }
 }

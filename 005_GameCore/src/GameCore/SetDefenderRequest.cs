@@ -1,5 +1,10 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Puts a guild member on a defend position; the reply brings that position and the one the member left.
+    /// </summary>
     public class SetDefenderRequest : RequestBase
     {
         private int defendPosId;
@@ -10,6 +15,21 @@ namespace GameCore
         {
             this.defendPosId = defendPosId;
             this.defenderId = defenderId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_GuildSetDefenderReq { posId = defendPosId, defenderId = defenderId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_GuildSetDefenderRes res = (Protocol.FC_GuildSetDefenderRes)message;
+            if (res.result != 0)
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSetDefender)))
+                SysUIEnv.UIManager.GetUIModule<UIPnlGuildSetDefender>().RefreshPositions(WeldaNix.ClientClass.GuildDefendPositionInfo.From(res.currentPosInfo),
+                    WeldaNix.ClientClass.GuildDefendPositionInfo.From(res.lastPosInfo));
         }
     }
 }

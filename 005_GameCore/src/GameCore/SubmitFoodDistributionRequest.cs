@@ -1,7 +1,12 @@
 using System.Collections.Generic;
+using Protocol = com.weldanix.corgi.protocol;
 
 namespace GameCore
 {
+    /// <summary>
+    /// Hands each member of the given ranks the amount of guild money set for the rank; on success
+    /// the distribution dialog finishes the distribution.
+    /// </summary>
     public class SubmitFoodDistributionRequest : RequestBase
     {
         private List<int> roles;
@@ -12,6 +17,26 @@ namespace GameCore
         {
             this.roles = roles;
             this.foodNums = foodNums;
+        }
+
+        internal override object CreateMessage()
+        {
+            Protocol.CF_GuildDistributeGuildMoneyReq req = new Protocol.CF_GuildDistributeGuildMoneyReq();
+            req.roleIds.AddRange(roles);
+            req.moneys.AddRange(foodNums);
+            return req;
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_GuildDistributeGuildMoneyRes res = (Protocol.FC_GuildDistributeGuildMoneyRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgGuildFoodDistribution)))
+                SysUIEnv.UIManager.GetUIModule<UIDlgGuildFoodDistribution>().Distribute();
         }
     }
 }

@@ -1,10 +1,32 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Takes the rewards of the sweep and goes on on the PVE board.
+    /// </summary>
     public class SweepRewardAction : RequestBase
     {
         public SweepRewardAction()
             : base(0)
         {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_PVEGamingQuickFinishReq();
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_PVEGamingQuickFinishRes res = (Protocol.GC_PVEGamingQuickFinishRes)message;
+            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
+            Logger.Log((data == null ? new PveSweepRequest(RequestId, res.result, res.errMsg) : new PveSweepRequest(RequestId, data)).ToString());
+            if (data != null)
+            {
+                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
+            }
         }
     }
 }

@@ -1,5 +1,11 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Fetches a tower floor's guards and rewards for the boss reward preview.
+    /// </summary>
     public class TowerBossRequest : RequestBase
     {
         private int layer;
@@ -8,6 +14,23 @@ namespace GameCore
             : base(0)
         {
             this.layer = layer;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_TowerQueryFloorInfoReq { layer = layer };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_TowerQueryFloorInfoRes res = (Protocol.GC_TowerQueryFloorInfoRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerBossRewardPreview)))
+                SysUIEnv.UIManager.GetUIModule<UIPnlTowerBossRewardPreview>().FillPreview(res.npcIds.ConvertAll(id => new NpcInfo { NpcId = id }), TowerAttackRequest.ToReward(res.completedRewards), TowerAttackRequest.ToReward(res.firstPassRewards));
         }
     }
 }

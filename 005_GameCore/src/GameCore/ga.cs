@@ -1,5 +1,10 @@
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
+    /// <summary>
+    /// Claims the reward of a single-purchase tier, named by its money amount; a real-money purchase.
+    /// </summary>
     public class ga : RequestBase
     {
         private int moneyAmount;
@@ -8,6 +13,25 @@ namespace GameCore
             : base(0)
         {
             this.moneyAmount = moneyAmount;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_SinglePurchasePickReq { moneyAmount = moneyAmount };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_SinglePurchasePickRes res = (Protocol.GC_SinglePurchasePickRes)message;
+            if (res.result != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivitySinglePurchaseTab)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivitySinglePurchaseTab>().OnPurchaseSuccess(ActivityManager.ToSinglePurchaseInfo(res.singlePurchaseInfo));
+            }
         }
     }
 }

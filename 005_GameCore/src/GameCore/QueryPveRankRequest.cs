@@ -1,0 +1,39 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Fetches the daily PVE ranking; the ranking panel shows it.
+    /// </summary>
+    public class QueryPveRankRequest : RequestBase
+    {
+        public QueryPveRankRequest()
+            : base(0)
+        {
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CF_PVEQueryRankReq();
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.FC_PVEQueryRankRes res = (Protocol.FC_PVEQueryRankRes)message;
+            if (res.result != 0)
+            {
+                Logger.Log(new PveRankRequest(RequestId, res.result, res.errMsg).ToString());
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            PVE_Rank rank = new PVE_Rank();
+            rank.Rank6s.AddRange(res.rank.rank6s.ConvertAll<PlayerRecord>(PlayerRecord.From));
+            Logger.Log(new PveRankRequest(RequestId, rank).ToString());
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlPVERank)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlPVERank>().ShowRank(rank);
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Fetches the tower's ranking of this week or of last week for its ranking tab.
+    /// </summary>
+    public class TowerRankRequest : RequestBase
+    {
+        private bool lastWeek;
+
+        public TowerRankRequest(bool lastWeek)
+            : base(0)
+        {
+            this.lastWeek = lastWeek;
+        }
+
+        internal override object CreateMessage()
+        {
+            return lastWeek ? (object)new Protocol.CG_TowerQueryLastWeekRankReq() : new Protocol.CG_TowerQueryThisWeekRankReq();
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_TowerQueryThisWeekRankRes thisWeek = message as Protocol.GC_TowerQueryThisWeekRankRes;
+            Protocol.GC_TowerQueryLastWeekRankRes last = message as Protocol.GC_TowerQueryLastWeekRankRes;
+            if ((thisWeek != null ? thisWeek.result : last.result) != 0)
+            {
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), thisWeek != null ? thisWeek.errMsg : last.errMsg);
+                return;
+            }
+            if (thisWeek != null)
+            {
+                System.Collections.Generic.List<PlayerRecord> records = thisWeek.records.ConvertAll(PlayerRecord.From);
+                Logger.Log(new PlayerRankingRequest(RequestId, thisWeek.currentLayer, thisWeek.currentScore, thisWeek.maxScore, thisWeek.rank, records, null, null).ToString());
+                if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListThisWeek)))
+                    SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListThisWeek>().ShowWeekSummary(thisWeek.currentLayer, thisWeek.currentScore, thisWeek.maxScore, thisWeek.rank, records);
+            }
+            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListLastWeek)))
+                SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListLastWeek>().ShowLastWeekRanking(last.layer, last.score, last.rank, last.records.ConvertAll(PlayerRecord.From));
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using GameCore;
+using WeldaNix.ClientClass;
+
+public partial class UIPnlAvatarBreakThroughTab
+{
+    /// <summary>
+    /// Shows the breakthrough of the avatar given (or named by its guid).
+    /// </summary>
+    public override bool OnShow(_UILayer layer, params object[] args)
+    {
+        if (!base.OnShow(layer, args))
+            return false;
+        avatarLocalData = args[0] as Avatar ?? SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(args[0] as string);
+        ShowWindowByType();
+        return true;
+    }
+
+    /// <summary>
+    /// After a breakthrough: the avatar as it was against the avatar now, with its first skill.
+    /// </summary>
+    public void ShowBreakThroughResult(Avatar preAvatar, int oriAttrPoint)
+    {
+        Skill skill = SysLocalDataBase.LocalDataBase.LocalPlayer.Skills.Find(s => s.AvatarGUID == avatarLocalData.Guid);
+        ShowBreakThroughResult(preAvatar, avatarLocalData, skill, skill, oriAttrPoint);
+    }
+}

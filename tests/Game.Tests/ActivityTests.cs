@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using Xunit;
+
+namespace Game.Tests
+{
+	// The activity tabs, opened from the central city against the server stand-in's activity.xml.
+	public class ActivityTests
+	{
+		private static void Pay(int playerId)
+		{
+			GameHost.World.Elements("Player").Single(p => (int)p.Attribute("id") == playerId).SetAttributeValue("paid", true);
+		}
+
+		[Fact]
+		public void MonthCardTabClaimsTodaysRewardAndListsTheRules()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityMonthCardTab\nclick UIPnlActivityMonthCardTab.getRewardBtn OnGetClick\nclick UIPnlActivityMonthCardTab.getExplain OnGetRuleClick\nwait 1");
+			long days = (DateTimeOffset.Parse("2099-01-01Z").ToUnixTimeMilliseconds() - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()) / 86400000 + 1;
+			Assert.Contains("endTimeText (SpriteText): \"" + days + " days left\"", text);
+			Assert.Contains("currentQuotaText (SpriteText): \"450\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"Today's month card reward is yours.\"", text);
+			Assert.Contains("getRewardBtn (UIButton): \"\" [hidden]\n  received (UIBox): \"\" [state 0]\n", text);
+			Assert.Contains("rulesList[1].ruleText (SpriteText): \"One more sweep a day\"", text);
+		}
+
+		[Fact]
+		public void ExpiredMonthCardIsBoughtOnlyOncePaid()
+		{
+			string script = "open UIPnlActivityMonthCardTab\nclick UIPnlActivityMonthCardTab.buyBtn OnBuyClick\nclick UIDlgMessage.buttons[0]";
+			string text = GameHost.Login("fanb", "secret", 0, script);
+			Assert.Contains("costText (SpriteText): \"Buy a month card for a reward every day.\"", text);
+			Assert.Contains("messageLabel (SpriteText): \"Buy the month card for 300?\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
+			Pay(7001);
+			text = GameHost.Login("fanb", "secret", 0, script);
+			Assert.Contains("endTimeText (SpriteText): \"30 days left\"", text.Substring(text.LastIndexOf("> click")));
+			Assert.Contains("getRewardBtn (UIButton): \"\"\n", text.Substring(text.LastIndexOf("> click")));
+		}
+
+		[Fact]
+		public void SinglePurchaseTiersRefillAfterTheShopAndClaimOncePaid()
+		{
+			string script = "open UIPnlActivitySinglePurchaseTab\nclick UIPnlActivitySinglePurchaseTab.recharge OnRechargeClick\nopen UIPnlActivitySinglePurchaseTab\nwait 1\nclick UIPnlActivitySinglePurchaseTab.rewardlist[0].getrewardLabel OnGetPickClick";
+			string text = GameHost.Login("fan", "secret", 0, script);
+			Assert.Contains("rewardlist[0].moneyamountLabel (SpriteText): \"60\"", text);
+			Assert.Contains("rewardlist[1].maxpickcountLabel (SpriteText): \"Claimed 1/1\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
+			Pay(7000);
+			text = GameHost.Login("fan", "secret", 0, script);
+			Assert.Contains("tipLabel (SpriteText): \"Reward claimed.\"", text);
+			Assert.Contains("rewardlist[0].maxpickcountLabel (SpriteText): \"Claimed 1/2\"", text);
+		}
+
+		[Fact]
+		public void TreasureBowlPaysOnlyOncePaidAndShowsItsRecords()
+		{
+			string script = "open UIPnlActivityTreasureBowlTab\nclick UIPnlActivityTreasureBowlTab.activityPartInBtn OnClickPayAndGetRealMoney\nwait 2";
+			string text = GameHost.Login("fan", "secret", 0, script);
+			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
+			Pay(7000);
+			text = GameHost.Login("fan", "secret", 0, script);
+			Assert.Contains("activityPartInCountLabel (SpriteText): \"2 tries left\"", text);
+			Assert.Contains("activityCostBtn (UIBox): \"200\"", text);
+			Assert.Contains("recordList[0]: \"Lin paid 100 and got 180\"", text);
+		}
+
+		[Fact]
+		public void MilestoneTabsShowTheAmountAndTheirSteps()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityProcessRechargeTab\nwait 2\nopen UIPnlActivityProcessSpendTab\nwait 2");
+			Assert.Contains("[UIPnlActivityProcessRechargeTab]\n  rechargeCoin (UIBox): \"\" [state 1]\n  leftTimeLabel", text);
+			Assert.Contains("doneAmountLabel (SpriteText): \"250\"\n  itemList[0]: \"\"\n  itemList[0].targetLabel (SpriteText): \"一百\"", text);
+			Assert.Contains("itemList[2].targetLabel (SpriteText): \"600\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"Spend to reach each step.\"", text);
+			text = GameHost.Login("fanb", "secret", 0, "open UIPnlActivityProcessRechargeTab\nwait 2");
+			Assert.Contains("doneAmountLabel (SpriteText): \"零\"", text);
+			Assert.Contains("closeLabel (SpriteText): \"The event has ended.\" [hidden]\n  rechargeBtn (UIButton): \"\"\n", text);
+		}
+
+		[Fact]
+		public void CycleTabAndSixDoorRulesReadTheirData()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityCycleTab\nclick UIPnlActivityCycleTab.joinButton OnClickJoinButton\nopen UIPnlActivitySixDoorRules\nwait 1\nclick UIPnlActivitySixDoorRules.closebtn OnClickClose");
+			Assert.Contains("currentCycleLable (SpriteText): \"Cycle 二\" [hidden]\n  freeTimesBase (AutoSpriteControlBase): \"x3\" [hidden]", text);
+			Assert.Contains("[UIPnlActivityCycleDetail]", text);
+			Assert.Contains("rulelist[1].descLabel (SpriteText): \"The best ten share the prize\"", text);
+			Assert.DoesNotContain("[UIPnlActivitySixDoorRules]", text.Substring(text.LastIndexOf("> click")));
+		}
+	}
+}

@@ -1,0 +1,130 @@
+using System.Linq;
+using System.Xml.Linq;
+using WeldaNix.ClientClass;
+using Xunit;
+
+namespace Game.Tests
+{
+	// The line-up, equipment, skill, breakthrough, level-up and melting screens, through the server
+	// stand-in (world/avatar.xml). Each test plays a fresh copy of the player "warrior".
+	public class AvatarTests
+	{
+		private static int copies;
+
+		private static string Play(string script)
+		{
+			string account = "warrior" + ++copies;
+			XElement player = new XElement(WorldPlayer("warrior"));
+			player.SetAttributeValue("account", account);
+			player.SetAttributeValue("id", 1000 + copies);
+			GameHost.World.Add(new XElement("Account", new XAttribute("name", account), new XAttribute("password", "secret")), player);
+			return GameHost.Login(account, "secret", 0, script);
+		}
+
+		private static XElement WorldPlayer(string account)
+		{
+			return GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == account);
+		}
+
+		private static string Item(string kind, string guid, string attribute)
+		{
+			return (string)WorldPlayer("warrior" + copies).Elements(kind).Single(e => (string)e.Attribute("guid") == guid).Attribute(attribute);
+		}
+
+		[Fact]
+		public void EmptySlotTakesAnAvatarFromTheList()
+		{
+			// Slot 2 is the first open empty one; the list holds Mo Shan, Li Feng and Su Yun.
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.avatarIconList[2].avatarIcon.border\nclick UIPnlSelectAvatarList.okBtn OnOKClick\n"
+				+ "click UIPnlAvatar.avatarIconList[2].avatarIcon.border\nclick UIPnlSelectAvatarList.avatarList[1].selectBtn\nclick UIPnlSelectAvatarList.okBtn OnOKClick");
+			Assert.Contains("healthLabel (SpriteText): \"904\"", text);
+			Assert.Contains("avatarList[2].selectBtn", text);
+			Assert.Single(text.Split("send CG_AvatarChangeReq").Skip(1));
+			Assert.Contains("levelLabel (SpriteText): \"Lv.6\"", text.Split("reply GC_AvatarChangeRes")[1]);
+			Assert.Equal("2", Item("Avatar", "a7", "battlePosition"));
+		}
+
+		[Fact]
+		public void CheerSlotTakesAnAvatarAndALockedSlotSaysWhy()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.encourage OnEncourageAvatarIconClick\nclick UIPnlAvatar.encourageAvatarList[2].border\n"
+				+ "click UIPnlAvatar.encourageAvatarList[1].border\nclick UIPnlSelectAvatarList.avatarList[1].selectBtn\nclick UIPnlSelectAvatarList.okBtn OnOKClick");
+			Assert.Contains("tipLabel (SpriteText): \"Cheer position 二 is closed.\"", text);
+			Assert.Contains("reply GC_CheerAvatarChangeRes", text);
+			Assert.Equal("1", Item("Avatar", "a7", "cheerPosition"));
+			Assert.Equal(1, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar("a7").CheerPosition);
+		}
+
+		[Fact]
+		public void EmptyOrnamentSlotTakesAPieceFromTheList()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.ornamentBtn.border OnChangeOrnamentEquipmentClick\nclick UIPnlSelectEquipmentList.alterBtn OnClickAlterEquipment\n"
+				+ "click UIPnlAvatar.ornamentBtn.border OnChangeOrnamentEquipmentClick\nclick UIPnlSelectEquipmentList.scrollList[1].itemBgIcon OnAlterClick\nclick UIPnlSelectEquipmentList.alterBtn OnClickAlterEquipment");
+			Assert.Contains("scrollList[1].equipName (SpriteText): \"Jade Ring\"", text);
+			Assert.Contains("tabButton (UIButton): \"Decoration\" [disabled]", text);
+			Assert.Single(text.Split("send CG_EquipChangeReq").Skip(1));
+			Assert.Contains("healthLabel (SpriteText): \"954\"", text.Split("reply GC_EquipChangeRes")[1]);
+			Assert.Equal("a1", Item("Equipment", "e4", "avatar"));
+		}
+
+		[Fact]
+		public void EmptySkillSlotTakesASkillFromTheList()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.passiveSkillBtnMid.border OnChangePassiveMidSkillClick\nclick UIPnlSelectSkillList.okBtn OnOKClick\n"
+				+ "click UIPnlAvatar.passiveSkillBtnMid.border OnChangePassiveMidSkillClick\nclick UIPnlSelectSkillList.skillList[0].listItemBgBtn\nclick UIPnlSelectSkillList.okBtn OnOKClick");
+			Assert.Contains("skillList[0].skillEquipLabel (SpriteText): \"Used by Lu Qing\"", text);
+			Assert.Contains("skillList[1].defAddition (SpriteText): \"+5%\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"Lu Qing uses this now.\"", text);
+			Assert.Single(text.Split("send CG_SkillChangeReq").Skip(1));
+			Assert.Contains("defenceLabel (SpriteText): \"125\"", text.Split("reply GC_SkillChangeRes")[1]);
+			Assert.Equal("a1", Item("Skill", "s4", "avatar"));
+		}
+
+		[Fact]
+		public void BreakthroughSpendsOneLikeAvatarAndRefusesASecond()
+		{
+			string text = Play("open UIPnlAvatarBreakThroughTab a1\nclick UIPnlAvatarBreakThroughTab.avatarList[0].avatarIcon.border OnAvatarItemClick\n"
+				+ "click UIPnlAvatarBreakThroughTab.avatarList[1].avatarIcon.border OnAvatarItemClick\nclick UIPnlAvatarBreakThroughTab.ingotBtn OnIngotBreakThroughClick");
+			Assert.Contains("ingotCostLabel (SpriteText): \"Costs 2 Spirit Jade\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"No more like avatars are needed.\"", text);
+			Assert.Contains("originalAvatarHealth (SpriteText): \"Health 904\"", text);
+			Assert.Contains("powerUpAvatarHealth (SpriteText): \"Health 1213 RGBA(0.447, 0.910, 0.412, 1.000)+309", text);
+			Assert.Equal("1", Item("Avatar", "a1", "breakthrough"));
+			Assert.Equal(7, WorldPlayer("warrior" + copies).Elements("Avatar").Count());
+		}
+
+		[Fact]
+		public void LevelUpPreviewAddsTheFedAvatarsExperience()
+		{
+			string text = Play("open UIPnlAvatarLevelUpTab a1\nclick UIPnlAvatarLevelUpTab.avatarPageList[0].avatarList[0].avatarIcon.border OnAvatarItemClick\n"
+				+ "click UIPnlAvatarLevelUpTab.avatarPageList[0].avatarList[1].avatarIcon.border OnAvatarItemClick");
+			Assert.Contains("avatarRunTimeLvLabel (SpriteText): \"Lv.14\"\n  avatarRunTimeExpLabel (SpriteText): \"90/360\"", text);
+			Assert.Contains("avatarRunTimeLvLabel (SpriteText): \"Lv.15\"\n  avatarRunTimeExpLabel (SpriteText): \"90/380\"", text);
+			Assert.Contains("Costs 500 silver", text);
+		}
+
+		[Fact]
+		public void MeltingPreviewsThenTurnsEquipmentIntoItems()
+		{
+			string text = Play("open UIPnlDismantling\nclick UIPnlDismantling.preview OnPreViewClick\nclick UIPnlDismantling.setBtn OnSetBtnClick\n"
+				+ "click UIPnlDismantling.preview OnPreViewClick\nclick UIDlgShopGiftPreview.okBtn\nopen UIPnlPlayerInfos");
+			Assert.Contains("tipLabel (SpriteText): \"Choose equipment to melt first.\"", text);
+			Assert.Contains("textEquipName[1] (SpriteText): \"Bronze Sword\"", text);
+			Assert.Contains("rewardList[0].border (UIButton): \"9\"\n  rewardList[0].assetNameLabel (SpriteText): \"Iron Shard\"", text);
+			Assert.Contains("tipLabel (SpriteText): \"Melted into new items.\"", text);
+			Assert.Contains("playerAvatarBreakthrough (UIBox): \"4\"", text);
+			Assert.Equal(3, WorldPlayer("warrior" + copies).Elements("Equipment").Count());
+			Assert.Equal(9, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(0x07010002).Amount);
+		}
+
+		[Fact]
+		public void ResourceBarShowsThePlayersStock()
+		{
+			string text = Play("open UIPnlPlayerInfos");
+			Assert.Contains("playerGameMoney (UIBox): \"5,000\"", text);
+			Assert.Contains("playerHealth (UIBox): \"40/60\"", text);
+			Assert.Contains("playerPower (UIBox): \"8/10\"", text);
+			Assert.Contains("playerSoul (UIBox): \"30\"", text);
+		}
+	}
+}
