@@ -56,7 +56,7 @@ namespace GameServer
 				XElement setting = world.Element("GuildSetting");
 				int id = world.Elements("Guild").Select(g => (int)g.Attribute("id")).DefaultIfEmpty(0).Max() + 1;
 				world.Add(new XElement("Guild", new XAttribute("id", id), new XAttribute("name", req.guildName), new XAttribute("level", 1), new XAttribute("money", 0),
-					new XAttribute("leader", (int)s.Player.Attribute("id")), setting.Attribute("refreshTaskCount"), setting.Elements()));
+					new XAttribute("leader", (int)s.Player.Attribute("id")), setting.Element("NewGuild").Attributes(), setting.Element("NewGuild").Elements()));
 				s.Player.SetAttributeValue("apply", null);
 				s.Player.SetAttributeValue("guild", id);
 				s.Player.SetAttributeValue("role", (int)setting.Attribute("leaderRole"));

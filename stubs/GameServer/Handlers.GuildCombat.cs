@@ -124,13 +124,14 @@ namespace GameServer
 				player.guildCombatData = ToCombatData(guild);
 		}
 
-		// The count of attacks is today's: it was last reset at midnight. Protection ends tomorrow at the guild's time.
+		// The count of attacks is today's: it was last reset at midnight. Protection ends tomorrow at the
+		// guild's time of day (0 while it has none).
 		private static GuildCombatData ToCombatData(XElement guild)
 		{
-			DateTime end = DateTime.Today.AddDays(1) + TimeSpan.Parse((string)guild.Attribute("invinceTime"));
+			string time = (string)guild.Attribute("invinceTime");
 			return new GuildCombatData { stage = (int?)guild.Attribute("stage") ?? 0, combatCount = (int?)guild.Attribute("combatCount") ?? 0,
-				tomorrowInvinceTimeEnd = new DateTimeOffset(end).ToUnixTimeMilliseconds(), lastCombatCountResetTime = new DateTimeOffset(DateTime.Today).ToUnixTimeMilliseconds(),
-				combatEndTime = (long?)guild.Attribute("combatEnd") ?? 0 };
+				tomorrowInvinceTimeEnd = time == null ? 0 : new DateTimeOffset(DateTime.Today.AddDays(1) + TimeSpan.Parse(time)).ToUnixTimeMilliseconds(),
+				lastCombatCountResetTime = new DateTimeOffset(DateTime.Today).ToUnixTimeMilliseconds(), combatEndTime = (long?)guild.Attribute("combatEnd") ?? 0 };
 		}
 
 		// The guild as the guild part records it, and until when it is under attack.

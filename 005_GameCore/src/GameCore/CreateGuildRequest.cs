@@ -5,7 +5,7 @@ namespace GameCore
 {
     /// <summary>
     /// Creates a guild with the name; on success the player leads it, the creation dialog and the
-    /// apply list close and the guild hall opens.
+    /// apply list close and the guild's menu and main tab open.
     /// </summary>
     public class CreateGuildRequest : RequestBase
     {
@@ -34,7 +34,8 @@ namespace GameCore
             SysUIEnv.UIManager.HideUIModule(typeof(UIDlgCreateGuildTips));
             SysUIEnv.UIManager.HideUIModule(typeof(UIPnlGuildApplyList));
             SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlGuildMenuBot));
-            SysUIEnv.UIManager.GetUIModule<UIPnlGuildMenuBot>().OpenIndexPanel();
+            SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.PnlGuildMainTab);
+            SysUIEnv.UIManager.GetUIModule<UIPnlGuildMainBase>().UpdateTabButtons((int)UIManager.EUIID.PnlGuildMainTab);
         }
 
         /// <summary>
