@@ -2,7 +2,7 @@
 // component, runs frames, and stands in for the screen and touch input. After each command it
 // prints the modules on screen with each control's text and state. Commands, one per line:
 //   click <Module>.<field> [<handler>]   type <Module>.<field> <text>   open <Module> [args]
-//   wait <frames>   quit
+//   drag <Module>.<field> <Module>.<field>   wait <frames>   quit
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -73,6 +73,9 @@ public static class Program
 				break;
 			case "type":
 				((ControlBase)Control(words[1], out script)).Text = words.Length > 2 ? words[2] : "";
+				break;
+			case "drag":
+				((UIButton)Control(words[1], out script)).Drag((IUIObject)Control(words[2], out script));
 				break;
 			default:
 				throw new ArgumentException("unknown command " + words[0]);
@@ -172,15 +175,22 @@ public static class Program
 		}
 	}
 
-	// Each control's text and state, and each list's rows with the controls of their scripts.
-	private static void PrintControls(TextWriter output, MonoBehaviour script, string prefix)
+	// Each control's text and state, and each list's rows with the controls of their scripts; an
+	// element of a plain list prints its controls and those of its own elements.
+	private static void PrintControls(TextWriter output, MonoBehaviour script, string prefix, bool inElement = false)
 	{
 		foreach (FieldInfo f in Fields(script))
 		{
 			PrintControl(output, prefix + f.Name, f.GetValue(script) as ControlBase);
+			if (inElement && IsElement(f.GetValue(script)))
+				PrintControls(output, (MonoBehaviour)f.GetValue(script), prefix + f.Name + ".", true);
 			System.Collections.IList controls = f.GetValue(script) as System.Collections.IList;
 			for (int i = 0; controls != null && i < controls.Count; i++)
+			{
 				PrintControl(output, prefix + f.Name + "[" + i + "]", controls[i] as ControlBase);
+				if (IsElement(controls[i]))
+					PrintControls(output, (MonoBehaviour)controls[i], prefix + f.Name + "[" + i + "].", true);
+			}
 			UIScrollList list = f.GetValue(script) as UIScrollList;
 			for (int i = 0; list != null && i < list.Count; i++)
 			{
@@ -192,6 +202,12 @@ public static class Program
 					PrintControls(output, RowScript(row), prefix + f.Name + "[" + i + "].");
 			}
 		}
+	}
+
+	// A script of the game's own that is neither a module nor a control.
+	private static bool IsElement(object value)
+	{
+		return value is MonoBehaviour && !(value is UIModule) && !(value is ControlBase) && !(value is UIScrollList) && value.GetType().Assembly == typeof(UIModule).Assembly;
 	}
 
 	// A row's script: the container's data, or the game's own script on the row or above it.

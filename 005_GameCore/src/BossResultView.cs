@@ -3,12 +3,11 @@ using WeldaNix.ClientClass;
 
 /// <summary>
 /// The world boss result: a result that arrives while the battle scene still loads waits here and
-/// is shown once the loading has passed; also reads the last-hit and lucky players of a ranking.
+/// is shown once the loading has passed, as the damage ranking with the friends' feed; also reads
+/// the last-hit and lucky players of a ranking.
 /// </summary>
 public static class BossResultView
 {
-	private const int ResultUIId = 372;
-
 	private static WorldBoss_ActiveState_ViewResult pendingResult;
 
 	public static void ShowBattleResult(WorldBoss_ActiveState_ViewResult battleResult)
@@ -19,7 +18,7 @@ public static class BossResultView
 	public static void SetIsWaitLoadingFinished()
 	{
 		if (pendingResult != null)
-			SysUIEnv.UIManager.ShowUIModule(ResultUIId, pendingResult);
+			SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossRanking), pendingResult.RankAndReward, pendingResult.FriendFeed);
 		pendingResult = null;
 	}
 
@@ -29,16 +28,14 @@ public static class BossResultView
 		return activity != null && activity.worldBossInfo != null;
 	}
 
-	// The ranking data holds no record of the last hit or of the lucky player (WorldBoss_RankAndReward
-	// has none to carry), so a ranking has neither.
 	private static PlayerRecord LastDamagePlayer(WorldBoss_RankAndReward rankAndReward)
 	{
-		return null;
+		return rankAndReward.LastDamagePlayer;
 	}
 
 	private static PlayerRecord LastLuckyPlayer(WorldBoss_RankAndReward rankAndReward)
 	{
-		return null;
+		return rankAndReward.LastLuckyPlayer;
 	}
 
 	public static bool HasLastDamagePlayer(WorldBoss_RankAndReward rankAndReward)

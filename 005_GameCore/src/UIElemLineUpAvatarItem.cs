@@ -37,6 +37,12 @@ public class UIElemLineUpAvatarItem : MonoBehaviour
 		}
 	}
 
+	// A drag of the icon goes to whoever handles this slot's drags.
+	private void Awake()
+	{
+		avatarIconBtn.border.AddDragDelegate(delegate(DragEventArgs e) { if (onDrag != null) onDrag(e); });
+	}
+
 	public void Init(int position, int lineUpType)
 	{
 		Position = position;

@@ -1,6 +1,10 @@
 using ProtoBuf;
 namespace com.weldanix.corgi.protocol;
 [ProtoContract] public class GC_QueryJiangHuWelfareDataRes : IExtensible {
+    [ProtoMember(1)] public int result { get; set; }
+    [ProtoMember(2)] public string errMsg { get; set; }
+    [ProtoMember(3)] public JiangHuWelfareInfo crtWelfare { get; set; }
+    [ProtoMember(4)] public JiangHuWelfareInfo nextWelfare { get; set; }
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 }

@@ -189,6 +189,18 @@ public class UIButton : AutoSpriteControlBase
 		dragDelegate += del;
 	}
 
+	// Stands in for a touch that drags this control onto the target: its drag delegates get the
+	// beginning, the drop (with the target as DropTarget) and the end.
+	public bool Drag(IUIObject target)
+	{
+		if (!controlIsEnabled || hidden || !gameObject.activeInHierarchy || dragDelegate == null)
+			return false;
+		DropTarget = target;
+		foreach (DragAction action in new DragAction[] { DragAction.DragBegin, DragAction.Drop, DragAction.DragEnd })
+			dragDelegate(new DragEventArgs { Source = this, Target = this, Action = action });
+		return true;
+	}
+
 	internal override void OnTap()
 	{
 		if (OnClick != null)

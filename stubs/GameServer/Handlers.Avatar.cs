@@ -63,6 +63,11 @@ namespace GameServer
 				if (avatar == null)
 					return new GC_ChangePositionsRes { result = 1, errMsg = "Unknown avatar" };
 				// Position type 1 is the line-up, 2 the cheer slots; an avatar moved onto one leaves the other.
+				// The avatar that held the position takes the moved one's place there.
+				string kind = req.avatarPosInfo.posType == 1 ? "battlePosition" : "cheerPosition";
+				XElement held = s.Player.Elements("Avatar").FirstOrDefault(e => e != avatar && AvatarInt(e, kind, -1) == req.avatarPosInfo.pos);
+				if (held != null)
+					held.SetAttributeValue(kind, AvatarInt(avatar, kind, -1));
 				avatar.SetAttributeValue("battlePosition", req.avatarPosInfo.posType == 1 ? req.avatarPosInfo.pos : -1);
 				avatar.SetAttributeValue("cheerPosition", req.avatarPosInfo.posType == 2 ? req.avatarPosInfo.pos : -1);
 				return new GC_ChangePositionsRes();

@@ -1,5 +1,5 @@
 // Plain stand-in of the game's server: mines (rob, fetch, assisting friends) read from and written
-// to the world's Mine elements and player attributes.
+// to the world's Mine elements and player attributes; the world boss battle read from its WorldBoss.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -51,6 +51,28 @@ namespace GameServer
 				s.Player.SetAttributeValue("assist", string.Join(" ", assist));
 				return new FC_MineChangeAssistFriendRes();
 			});
+			// The world boss battle: every hit so far, and the result once the world holds one.
+			server.On<CF_WorldBoss_EnterViewReq>(delegate(Session s, CF_WorldBoss_EnterViewReq req)
+			{
+				XElement boss = world.Element("WorldBoss");
+				FC_WorldBoss_EnterViewRes res = new FC_WorldBoss_EnterViewRes();
+				res.challenges.AddRange(boss.Elements("Hit").Select(h => BossRecord(h, "damage", "bonus", "hits", "round")));
+				XElement result = boss.Element("Result");
+				if (result == null)
+					return res;
+				string self = s.Player.Attribute("id").Value;
+				List<XElement> ranks = result.Elements("Rank").ToList();
+				XElement selfRank = ranks.FirstOrDefault(r => (string)r.Attribute("player") == self);
+				WorldBoss_RankAndReward rank = new WorldBoss_RankAndReward { selfRank = ranks.IndexOf(selfRank), bossInfo = new WorldBoss_BossInfo { hpMax = (long)boss.Attribute("hpMax") },
+					selfPlayerRecord = selfRank == null ? null : BossRecord(selfRank, "damage", "reward"),
+					lastDamagePlayer = result.Element("LastHit") == null ? null : BossRecord(result.Element("LastHit"), "damage"),
+					lastLuckyPlayer = result.Element("Lucky") == null ? null : BossRecord(result.Element("Lucky"), "reward") };
+				rank.rankRecords.AddRange(ranks.Select(r => BossRecord(r, "damage", "reward")));
+				WorldBoss_FriendFeed feed = new WorldBoss_FriendFeed();
+				feed.friendRecords.AddRange(result.Elements("Feed").Where(f => (string)f.Attribute("to") == self).Select(f => BossRecord(f, "reward")));
+				res.viewResult = new WorldBoss_ActiveState_ViewResult { rankAndReward = rank, friendFeed = feed };
+				return res;
+			});
 		}
 
 		static partial void FillMineAndBoss(XElement p, Player player)
@@ -72,6 +94,16 @@ namespace GameServer
 			if (owner != null)
 				mine.assistFriends.AddRange(Records(m.Parent, (string)owner.Attribute("assist")));
 			return mine;
+		}
+
+		// The record of the player an element names, with the element's numbers as its datas.
+		private static PlayerRecord BossRecord(XElement e, params string[] numbers)
+		{
+			XElement world = e.Ancestors("World").Last();
+			PlayerRecord record = ToRecord(world.Elements("Player").First(p => p.Attribute("id").Value == (string)e.Attribute("player")));
+			record.datas.Clear();
+			record.datas.AddRange(numbers.Select(n => Int(e, n)));
+			return record;
 		}
 
 		private static IEnumerable<string> Ids(string ids)

@@ -249,19 +249,28 @@ namespace UnityEngine
 			}
 		}
 
-		// A serialized list: of objects or components, ListLength blank ones (the count the missing
-		// prefab data would give is unknown); of numbers and other plain values, ListLength zeros; of
-		// other values, empty.
+		// A serialized list: of objects or components, blank ones; of numbers and other plain values,
+		// zeros; of other values, empty. Its length is the missing prefab data's where the code reads
+		// fixed slots, else ListLength.
 		private const int ListLength = 3;
+
+		private static readonly Dictionary<string, int> prefabListLengths = new Dictionary<string, int>
+		{
+			{ "UIPnlTowerBossRewardPreview.avatars", 6 }, { "UIPnlTowerBossRewardPreview.avatarTypes", 6 },
+			{ "UIPnlTowerBossRewardPreview.rewards", 4 }, { "UIElemTowerRankingListReward.rewardIcons", 4 },
+		};
 
 		private static object BlankList(Component owner, FieldInfo f)
 		{
+			int length;
+			if (!prefabListLengths.TryGetValue(f.DeclaringType.Name + "." + f.Name, out length))
+				length = ListLength;
 			Type element = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.GetGenericArguments()[0];
 			bool blanks = element == typeof(GameObject) || element == typeof(Transform) || (typeof(Component).IsAssignableFrom(element) && !element.IsAbstract && element.Assembly != typeof(Object).Assembly);
 			System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
-			for (int i = 0; element.IsValueType && i < ListLength; i++)
+			for (int i = 0; element.IsValueType && i < length; i++)
 				list.Add(Activator.CreateInstance(element));
-			for (int i = 0; blanks && i < ListLength; i++)
+			for (int i = 0; blanks && i < length; i++)
 			{
 				GameObject go = Child(owner, f.Name + i);
 				list.Add(element == typeof(GameObject) ? go : element == typeof(Transform) ? (object)go.transform : go.AddComponent(element));

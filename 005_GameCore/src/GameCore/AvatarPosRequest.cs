@@ -34,6 +34,12 @@ namespace GameCore
             }
             // Position type 1 is the line-up, 2 the cheer positions; an avatar moved onto one leaves the other.
             Avatar avatar = SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(avatarPosInfo.Guid);
+            // The avatar that held the position takes the moved one's place there (the dialog shows them swapped).
+            foreach (Avatar held in SysLocalDataBase.LocalDataBase.LocalPlayer.Avatars)
+                if (held != avatar && avatarPosInfo.PosType == 1 && held.BattlePosition == avatarPosInfo.Pos)
+                    held.BattlePosition = avatar.BattlePosition;
+                else if (held != avatar && avatarPosInfo.PosType == 2 && held.CheerPosition == avatarPosInfo.Pos)
+                    held.CheerPosition = avatar.CheerPosition;
             avatar.BattlePosition = avatarPosInfo.PosType == 1 ? avatarPosInfo.Pos : -1;
             avatar.CheerPosition = avatarPosInfo.PosType == 2 ? avatarPosInfo.Pos : -1;
             if (onFinished != null)
