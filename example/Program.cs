@@ -58,14 +58,25 @@ public static class Program
 				if (words.Length > 2)
 					foreach (string a in words[2].Split(' '))
 					{
+						// A number; numbers joined by commas, a list of them; a field of a module on screen
+						// (Module.field), the object it holds; else the word itself.
 						int n;
-						args.Add(int.TryParse(a, out n) ? (object)n : a);
+						MonoBehaviour owner;
+						args.Add(int.TryParse(a, out n) ? (object)n : a.Contains(",") ? new List<string>(a.Split(',')).ConvertAll(int.Parse)
+							: a.Contains(".") && Modules().Exists(m => m.GetType().Name == a.Split('.')[0]) ? Control(a, out owner) : (object)a);
 					}
 				SysUIEnv.UIManager.ShowUIModule(typeof(UIModule).Assembly.GetType(words[1], true), args.ToArray());
 				break;
 			case "click":
 				MonoBehaviour script;
-				AutoSpriteControlBase clicked = (AutoSpriteControlBase)Control(words[1], out script);
+				Component target = Control(words[1], out script);
+				// A list row that is no button: the touch drags its list and lets go with the row at the snap point.
+				if (target is IListItem && !(target is AutoSpriteControlBase))
+				{
+					target.transform.parent.GetComponent<UIScrollList>().ScrollToItem((IListItem)target, 0f);
+					break;
+				}
+				AutoSpriteControlBase clicked = (AutoSpriteControlBase)target;
 				string handler = words.Length > 2 ? words[2] : null;
 				if (handler != null && !HasMethod(script, handler))
 					script = Module(words[1]);
@@ -114,6 +125,15 @@ public static class Program
 			foreach (FieldInfo f in Fields(owner))
 				if (f.Name == name)
 					field = f;
+			// Else a field of the game's script on the reached object or above it (the 3-D model a control sits on).
+			for (Transform t = control == null ? null : control.transform; field == null && t != null; t = t.parent)
+				foreach (MonoBehaviour mb in t.gameObject.GetComponents<MonoBehaviour>())
+					foreach (FieldInfo f in mb.GetType().Assembly == typeof(UIModule).Assembly && !(mb is UIModule) ? Fields(mb) : new FieldInfo[0])
+						if (f.Name == name)
+						{
+							field = f;
+							owner = mb;
+						}
 			object value = field != null ? field.GetValue(owner) : null;
 			if (value is System.Collections.IList && part.EndsWith("]"))
 				value = ((System.Collections.IList)value)[int.Parse(part.Split('[')[1].TrimEnd(']'))];
@@ -176,20 +196,20 @@ public static class Program
 	}
 
 	// Each control's text and state, and each list's rows with the controls of their scripts; an
-	// element of a plain list prints its controls and those of its own elements.
-	private static void PrintControls(TextWriter output, MonoBehaviour script, string prefix, bool inElement = false)
+	// element of a plain list prints its controls and those of its own elements (a few levels deep).
+	private static void PrintControls(TextWriter output, MonoBehaviour script, string prefix, int depth = 0)
 	{
 		foreach (FieldInfo f in Fields(script))
 		{
 			PrintControl(output, prefix + f.Name, f.GetValue(script) as ControlBase);
-			if (inElement && IsElement(f.GetValue(script)))
-				PrintControls(output, (MonoBehaviour)f.GetValue(script), prefix + f.Name + ".", true);
+			if (depth > 0 && depth < 3 && IsElement(f.GetValue(script)))
+				PrintControls(output, (MonoBehaviour)f.GetValue(script), prefix + f.Name + ".", depth + 1);
 			System.Collections.IList controls = f.GetValue(script) as System.Collections.IList;
 			for (int i = 0; controls != null && i < controls.Count; i++)
 			{
 				PrintControl(output, prefix + f.Name + "[" + i + "]", controls[i] as ControlBase);
-				if (IsElement(controls[i]))
-					PrintControls(output, (MonoBehaviour)controls[i], prefix + f.Name + "[" + i + "].", true);
+				if (depth < 3 && IsElement(controls[i]))
+					PrintControls(output, (MonoBehaviour)controls[i], prefix + f.Name + "[" + i + "].", depth + 1);
 			}
 			UIScrollList list = f.GetValue(script) as UIScrollList;
 			for (int i = 0; list != null && i < list.Count; i++)

@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The zones of the activity campaign scene, each with its clickable zone, name anchor and open-time
-/// anchor. The scene is not part of this build, so it holds no zones.
+/// anchor: one per activity zone of the campaign config, in its order, as the screen pairs them.
 /// </summary>
 public class CampaignActivitySceneData : MonoBehaviour
 {
@@ -36,6 +36,19 @@ public class CampaignActivitySceneData : MonoBehaviour
 			if (singleton == null)
 				singleton = new GameObject("CampaignActivitySceneData").AddComponent<CampaignActivitySceneData>();
 			return singleton;
+		}
+	}
+
+	void Awake()
+	{
+		foreach (ClientServerCommon.CampaignConfig.ActivityZone zone in ClientServerCommon.ConfigDatabase.DefaultCfg.CampaignConfig.activityZones)
+		{
+			GameObject zoneObject = new GameObject(zone.positionName);
+			zoneObject.transform.parent = transform;
+			ActivityCampaignInfo info = new ActivityCampaignInfo { zoneButton = zoneObject.AddComponent<UIButton3D>(), campaignNameRoot = new GameObject("campaignNameRoot"), activityOpenTimeBtn = new GameObject("activityOpenTimeBtn") };
+			info.campaignNameRoot.transform.parent = zoneObject.transform;
+			info.activityOpenTimeBtn.transform.parent = zoneObject.transform;
+			activityCampaignInfos.Add(info);
 		}
 	}
 

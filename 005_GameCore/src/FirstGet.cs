@@ -1,7 +1,7 @@
 namespace WeldaNix.ClientClass
 {
 	/// <summary>
-	/// One first-get reward with its times (server seconds) and claim state.
+	/// One first-get reward with its times (server milliseconds) and claim state.
 	/// </summary>
 	public class FirstGet
 	{

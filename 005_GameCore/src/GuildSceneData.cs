@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The objects of the 3D guild hall scene: the camera root, the roots the building models go under,
 /// the fixed announcement and shop buttons and the scroller that turns the camera. The scene is
-/// not part of this build, so its objects are blank and it has no fixed buttons.
+/// not part of this build, so its objects and fixed buttons are blank.
 /// </summary>
 public class GuildSceneData : MonoBehaviour
 {
@@ -15,8 +15,8 @@ public class GuildSceneData : MonoBehaviour
 	public GameObject taskRoot;
 	public UIButton announcementNameButton;
 	public UIButton shopNameButton;
-	public UIListButton3D[] announcementButtons = new UIListButton3D[0];
-	public UIListButton3D[] shopButtons = new UIListButton3D[0];
+	public UIListButton3D[] announcementButtons;
+	public UIListButton3D[] shopButtons;
 	public UIScroller scroller;
 
 	public static GuildSceneData Instance

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Loads assets from the asset bundles. The bundles are not part of this build, so a loaded object
-/// is a blank one named after its path, standing in for the missing art.
+/// is the engine's blank placeholder for a missing asset.
 /// </summary>
 public class ResourceManager
 {
@@ -10,6 +10,6 @@ public class ResourceManager
 
 	public T LoadAssetFromBundle<T>(string path) where T : Object
 	{
-		return new GameObject(path) as T;
+		return Resources.Load<T>(path);
 	}
 }

@@ -49,7 +49,7 @@ public class UIElemFirstGetItem : MonoBehaviour
         this.requireDetailLabel.Text = AttributeTextHelper.GetName(this.firstGetData.FirstGetId);
         SetRemainCount();
 
-        UpdateTimeState(SysLocalDataBase.LocalDataBase.ServerTime.CurServerTimeStamp);
+        UpdateTimeState(SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds);
     }
 
     public void SetRewardState(bool isFirstGetOpened, int remainCount)
@@ -84,7 +84,7 @@ public class UIElemFirstGetItem : MonoBehaviour
             this.bgComing.SetActive(true);
             this.bgDetail.SetActive(false);
             ButtonGroupUtil.CopyStyle(this.icon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardGray);
-            this.lockBox.SetVisible(false);
+            this.lockBox.Hide(false);
             this.icon.border.controlIsEnabled = false;
         }
         else
@@ -92,7 +92,7 @@ public class UIElemFirstGetItem : MonoBehaviour
             this.bgComing.SetActive(false);
             this.bgDetail.SetActive(true);
             ButtonGroupUtil.CopyStyle(this.icon.border, UIElemTemplate.Inst.iconBorderTemplate.iconCardNormal);
-            this.lockBox.SetVisible(true);
+            this.lockBox.Hide(true);
             this.icon.border.controlIsEnabled = true;
             //活动开始之前
             if (serverTime < this.firstGetData.OpenTime || (serverTime >= this.firstGetData.OpenTime && serverTime < this.firstGetData.EndTime))
@@ -160,7 +160,7 @@ public class UIElemFirstGetItem : MonoBehaviour
             else if (serverTime >= this.firstGetData.EndTime)
             {
                 // The countdown text is not rewritten here, so it keeps whatever it last showed.
-                this.timeLabel.SetVisible(true);
+                this.timeLabel.Hide(true);
                 SetEnabled(true, true, true, true, false);
             }
         }
@@ -168,16 +168,15 @@ public class UIElemFirstGetItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Each flag goes straight to SetVisible on its control. Every call in this class passes false
-    /// for exactly one of them.
+    /// Each flag hides its control; every call in this class shows exactly one of them.
     /// </summary>
     private void SetEnabled(bool bCannotGetLabel, bool bGetReward, bool bSignGot, bool bSignNoLeft, bool bSignPast)
     {
-        this.cannotGetLabel.SetVisible(bCannotGetLabel);
-        this.getReward.SetVisible(bGetReward);
-        this.signGot.SetVisible(bSignGot);
-        this.signNoLeft.SetVisible(bSignNoLeft);
-        this.signPast.SetVisible(bSignPast);
+        this.cannotGetLabel.Hide(bCannotGetLabel);
+        this.getReward.Hide(bGetReward);
+        this.signGot.Hide(bSignGot);
+        this.signNoLeft.Hide(bSignNoLeft);
+        this.signPast.Hide(bSignPast);
     }
 
     private void SetRemainCount()

@@ -56,6 +56,7 @@ public class UIManager : MonoBehaviour
 		{ 149, typeof(UIPnlTipFlow) },
 		{ 265, typeof(UIDlgLineUpAvatars) },
 		{ 327, typeof(UIPnlSelectPlayerAvatar) },
+		{ 336, typeof(UIPnlTutorialBattleResult) },
 		{ 517, typeof(UIPnlActivitySinglePurchaseTab) },
 		{ 518, typeof(UIPnlGuildScene) },
 		{ (int)EUIID.PnlGuildMainTab, typeof(UIPnlGuildMainBase) },

@@ -11,6 +11,13 @@ public class UIPnlActivityFirstGetTab : UIModule
 
     private DateTime nextUpdateTime;
 
+    // The tab asks the server for its rewards each time it opens; the reply fills the list.
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
+    {
+        GameContext.RequestSender.Send(new FirstGetListRequest());
+        return base.OnShow(layer, userDatas);
+    }
+
     public void StartFillList()
     {
         // Started by name because OnHide stops it with StopCoroutine("FillList"), which only stops
@@ -96,7 +103,7 @@ public class UIPnlActivityFirstGetTab : UIModule
             return;
         }
 
-        long time = SysLocalDataBase.LocalDataBase.ServerTime.CurServerTimeStamp;
+        long time = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
         for (int i = 0; i < firstGetList.Count; ++i)
         {

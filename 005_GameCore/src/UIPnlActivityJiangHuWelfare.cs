@@ -26,6 +26,13 @@ public class UIPnlActivityJiangHuWelfare : UIModule
 
     float refreshTime = 0.0f;
 
+    // The panel asks the server for its welfare each time it opens; the reply shows it.
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
+    {
+        GameContext.RequestSender.Send(new JiangHuWelfareDataRequest());
+        return base.OnShow(layer, userDatas);
+    }
+
     public override void OnHide()
     {
         base.OnHide();

@@ -59,6 +59,13 @@ public class UIPnlActivityRageAchievement : UIModule
 
     #region Overrid UModule
 
+    // The page asks the server for its score and tasks each time it opens; the reply shows them.
+    public override bool OnShow(_UILayer layer, params object[] userDatas)
+    {
+        GameContext.RequestSender.Send(new RageAchievementInfoRequest());
+        return base.OnShow(layer, userDatas);
+    }
+
     public override void OnHide()
     {
         base.OnHide();

@@ -159,7 +159,7 @@ public class UIPnlGuildBadge : UIModule
         icon.SetSlotTexture(layer, texture.id );
         costIcons[layerId].SetData(texture.cost.id);
         costValue[layerId].Text        = texture.cost.count.ToString();
-        UpdateOldBadge();
+        UpdateTotalCost();
 
         // The listener is detached around Snap so this handler is not re-entered by its own snap.
         sender.RemoveSnapListener( snapFunc );

@@ -157,7 +157,7 @@ public class AutoSpriteControlBase : ControlBase
 	{
 		script = scriptWithMethodToInvoke ?? script;
 		handler = string.IsNullOrEmpty(handler) ? methodToInvoke : handler;
-		if (!controlIsEnabled || hidden)
+		if (!controlIsEnabled || hidden || !gameObject.activeInHierarchy)
 			return false;
 		OnTap();
 		if (script == null || string.IsNullOrEmpty(handler))

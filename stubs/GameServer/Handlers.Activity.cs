@@ -80,6 +80,29 @@ namespace GameServer
 				f.SetAttributeValue("isGetReward", got);
 				return new GC_FirstGetRewardRes { firstGetId = req.firstGetId, remainCount = (int)f.Attribute("remainCount"), isGetReward = got };
 			});
+			server.On<CG_QueryFirstGetListReq>(delegate(Session s, CG_QueryFirstGetListReq req)
+			{
+				GC_QueryFirstGetListRes res = new GC_QueryFirstGetListRes();
+				res.firstGets.AddRange(s.Player.Elements("FirstGet").Select(ToFirstGet));
+				return res;
+			});
+			// The welfare now open is the first good not yet closed; the next is the one after it.
+			server.On<CG_QueryJiangHuWelfareDataReq>(delegate(Session s, CG_QueryJiangHuWelfareDataReq req)
+			{
+				if (s.Player.Element("JiangHuWelfare") == null)
+					return new GC_QueryJiangHuWelfareDataRes { result = 1, errMsg = "No welfare activity" };
+				List<XElement> open = world.Elements("WelfareGood").SkipWhile(g => Millis(g, "closeTime") <= DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()).ToList();
+				return new GC_QueryJiangHuWelfareDataRes { crtWelfare = ToWelfare(open.FirstOrDefault()), nextWelfare = ToWelfare(open.Skip(1).FirstOrDefault()) };
+			});
+			server.On<CG_QueryRageAchievementInfoReq>(delegate(Session s, CG_QueryRageAchievementInfoReq req)
+			{
+				XElement rage = s.Player.Element("Rage");
+				if (rage == null)
+					return new GC_QueryRageAchievementInfoRes { result = 1, errMsg = "No rage activity" };
+				GC_QueryRageAchievementInfoRes res = new GC_QueryRageAchievementInfoRes { rageValue = (int?)rage.Attribute("value") ?? 0 };
+				res.quests.AddRange(rage.Elements("Task").Select(t => new Quest { questId = (int)t.Attribute("quest"), phase = (int)t.Attribute("phase") }));
+				return res;
+			});
 			server.On<CG_BuyGoodsReq>(delegate(Session s, CG_BuyGoodsReq req)
 			{
 				XElement good = world.Elements("WelfareGood").FirstOrDefault(g => (int)g.Attribute("id") == req.goodsId);
@@ -116,14 +139,28 @@ namespace GameServer
 			if (p.Element("FirstGet") != null)
 			{
 				player.firstGet = new PlayerFirstGetActivityInfo();
-				player.firstGet.firstGets.AddRange(p.Elements("FirstGet").Select(f => new FirstGet { firstGetId = (int)f.Attribute("id"), itemId = (int)f.Attribute("itemId"),
-					showTime = Millis(f, "showTime") / 1000, openTime = Millis(f, "openTime") / 1000, endTime = Millis(f, "endTime") / 1000, remainCount = (int)f.Attribute("remainCount"),
-					isGetReward = (bool?)f.Attribute("isGetReward") == true, isMeetRequirement = (bool?)f.Attribute("isMeetRequirement") == true }));
+				player.firstGet.firstGets.AddRange(p.Elements("FirstGet").Select(ToFirstGet));
 			}
 			if ((e = p.Element("JiangHuWelfare")) != null)
 				player.jiangHuWelfare = new JiangHuWelfareMiniInfo { closeTime = Millis(e, "closeTime") / 1000, refreshTime = (long)TimeSpan.Parse((string)e.Attribute("refreshTime"), CultureInfo.InvariantCulture).TotalMilliseconds, got = (bool?)e.Attribute("got") == true };
 			if ((e = p.Element("Rage")) != null)
 				player.rage = new PlayerRageActivityInfo { closeTime = Millis(e, "closeTime") };
+		}
+
+		private static FirstGet ToFirstGet(XElement f)
+		{
+			return new FirstGet { firstGetId = (int)f.Attribute("id"), itemId = (int)f.Attribute("itemId"), showTime = Millis(f, "showTime"), openTime = Millis(f, "openTime"),
+				endTime = Millis(f, "endTime"), remainCount = (int)f.Attribute("remainCount"), isGetReward = (bool?)f.Attribute("isGetReward") == true, isMeetRequirement = (bool?)f.Attribute("isMeetRequirement") == true };
+		}
+
+		// A welfare good as the welfare panel shows it; its close time in server seconds.
+		private static JiangHuWelfareInfo ToWelfare(XElement g)
+		{
+			if (g == null)
+				return null;
+			JiangHuWelfareInfo info = new JiangHuWelfareInfo { closeTime = Millis(g, "closeTime") / 1000, description = (string)g.Attribute("description"), claimGoodId = (int)g.Attribute("id") };
+			info.consumables.AddRange(g.Elements("Reward").Select(ToConsumable));
+			return info;
 		}
 
 		private static PlayerTreasureBowlActivityInfo ToTreasureBowl(XElement e)

@@ -68,7 +68,7 @@ namespace GameServer
 			player.vipLevel = ShopInt(p, "vipLevel");
 			player.integration = ShopInt(p, "integration");
 			player.consumables.AddRange(ShopStacks(p, p.Elements("Consumable").Select(c => ShopInt(c, "id")).ToArray()));
-			player.goods.AddRange(p.Elements("Goods").Select(g => new Goods { goodsId = ShopInt(g, "id"), status = ShopInt(g, "status"), showVipLevel = ShopInt(g, "showVipLevel"), showPlayerLevel = ShopInt(g, "showPlayerLevel") }));
+			player.goods.AddRange(p.Elements("Goods").Select(g => new Goods { goodsId = ShopInt(g, "id"), status = ShopInt(g, "status"), showVipLevel = ShopInt(g, "showVipLevel"), showPlayerLevel = ShopInt(g, "showPlayerLevel"), playerLevel = ShopInt(g, "playerLevel"), guildLevelLimit = ShopInt(g, "guildLevelLimit") }));
 			player.integrationWelfareInfos.AddRange(p.Elements("IntegrationWelfare").Select(i => new IntegrationWelfareInfo { id = ShopInt(i, "id"), isPicked = ShopInt(i, "isPicked") }));
 		}
 

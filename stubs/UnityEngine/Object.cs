@@ -106,8 +106,8 @@ namespace UnityEngine
 			foreach (Component c in components)
 				if (type.IsInstanceOfType(c))
 					return c;
-			// A placeholder's animation is blank too (missing art).
-			if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && (type.Assembly != typeof(Object).Assembly || type == typeof(Animation)))
+			// A placeholder's animation and renderer are blank too (missing art).
+			if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && (type.Assembly != typeof(Object).Assembly || type == typeof(Animation) || type == typeof(Renderer)))
 				return AddComponent(type);
 			return null;
 		}
@@ -238,7 +238,8 @@ namespace UnityEngine
 						else if (f.FieldType.Name == "UIListItemContainer")
 							// A list row's container is the row's own object.
 							f.SetValue(owner, owner.gameObject.GetComponent(f.FieldType) ?? owner.gameObject.AddComponent(f.FieldType));
-						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && f.FieldType.Assembly != typeof(Object).Assembly)
+						// Engine components of their own kind (an Animation, a Camera...) too, not general script references.
+						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && (f.FieldType.Assembly != typeof(Object).Assembly || !f.FieldType.IsAssignableFrom(typeof(MonoBehaviour))))
 							f.SetValue(owner, Child(owner, f.Name).AddComponent(f.FieldType));
 					}
 				}
@@ -258,6 +259,8 @@ namespace UnityEngine
 		{
 			{ "UIPnlTowerBossRewardPreview.avatars", 6 }, { "UIPnlTowerBossRewardPreview.avatarTypes", 6 },
 			{ "UIPnlTowerBossRewardPreview.rewards", 4 }, { "UIElemTowerRankingListReward.rewardIcons", 4 },
+			{ "UIPnlActivityJiangHuWelfare.rewards", 4 },
+			{ "UIDlgGuildLucyWheel.grids", 4 }, { "UIDlgGuildFoodDistribution.textFoodNum", 4 }, { "UIDlgGuildFoodDistribution.textGuildPos", 4 }, { "UIDlgGuildFoodDistribution.textRoleNum", 4 },
 		};
 
 		private static object BlankList(Component owner, FieldInfo f)

@@ -88,5 +88,58 @@ namespace Game.Tests
 			Assert.Contains("rulelist[1].descLabel (SpriteText): \"The best ten share the prize\"", text);
 			Assert.DoesNotContain("[UIPnlActivitySixDoorRules]", text.Substring(text.LastIndexOf("> click")));
 		}
+
+		[Fact]
+		public void FirstGetTabListsTheRewardsAndClaimsOneButNotASoldOutOne()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityFirstGetTab\nwait 1\nclick UIPnlActivityFirstGetTab.firstGetList[0].getReward OnGetRewardClick\nclick UIPnlActivityFirstGetTab.firstGetList[1].getReward OnGetRewardClick");
+			long days = (DateTimeOffset.Parse("2099-01-01Z").ToUnixTimeMilliseconds() - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()) / 86400000;
+			Assert.Contains("firstGetList[0].timeLabel (SpriteText): \"RGBA(0.314, 0.969, 0.976, 1.000)Ends in " + days + " d ", text);
+			Assert.Contains("firstGetList[1].remainCountLabel (SpriteText): \"RGBA(0.812, 0.663, 0.447, 1.000)Left: RGBA(1.000, 1.000, 1.000, 1.000)0\"", text);
+			string last = text.Substring(text.LastIndexOf("> click"));
+			Assert.Contains("firstGetList[0].remainCountLabel (SpriteText): \"RGBA(0.812, 0.663, 0.447, 1.000)Left: RGBA(1.000, 1.000, 1.000, 1.000)4\"", last);
+			Assert.Contains("firstGetList[0].getReward (UIButton): \"\" [hidden]\n  firstGetList[0].signGot (UIBox): \"\" [state 0]\n", last);
+			Assert.Contains("tipLabel (SpriteText): \"Reward claimed.\"", last);
+			// The sold-out reward hides its claim button, so the second tap sends nothing.
+			Assert.Contains("firstGetList[1].getReward (UIButton): \"\" [hidden]\n  firstGetList[1].signGot (UIBox): \"\" [state 0] [hidden]\n  firstGetList[1].signNoLeft (UIBox): \"\" [state 0]\n", last);
+			Assert.DoesNotContain("send", last);
+		}
+
+		[Fact]
+		public void JiangHuWelfareShowsTheOpenRewardAndIsClaimedOnce()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityJiangHuWelfare\nclick UIPnlActivityJiangHuWelfare.btnGet OnClickBtnGet\nclick UIPnlActivityJiangHuWelfare.btnGet OnClickBtnGet");
+			Assert.Contains("textDailyRefreshTime (SpriteText): \"Refreshes daily at 05:00:00\"\n  textActivityTime (SpriteText): \"Noon meal:\nrice and wine\"", text);
+			Assert.Contains("rewards[1].border (UIButton): \"2\"\n  rewards[1].assetNameLabel (SpriteText): \"Peach Wine\"", text);
+			Assert.Contains("rewards[2].border (UIButton): \"\" [hidden]", text);
+			Assert.Contains("tipLabel (SpriteText): \"You got Silver x50, Peach Wine x2\"", text);
+			string last = text.Substring(text.LastIndexOf("> click"));
+			Assert.Contains("getFlag (UIBox): \"\" [state 0]\n  btnGet (UIButton): \"\" [hidden]", last);
+			Assert.DoesNotContain("send", last);
+		}
+
+		[Fact]
+		public void RageAchievementShowsTheScoreCappedAndTheTasksInConfigOrder()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityRageAchievement\nwait 1\nclick UIPnlActivityRageAchievement.taskList[0].rewardBtn OnItemClick");
+			Assert.Contains("textBaoDouValue (SpriteText): \"40/100\"", text);
+			Assert.Contains("taskList[0].phaseBox (UIBox): \"\" [state 3]", text);
+			Assert.Contains("taskList[1].phaseBox (UIBox): \"\" [state 2]", text);
+			Assert.Contains("titleLabel (SpriteText): \"Task rewards\"", text);
+			Assert.Contains("rewardList[1].assetNameLabel (SpriteText): \"Gold\"", text);
+			text = GameHost.Login("fanb", "secret", 0, "open UIPnlActivityRageAchievement\nwait 1");
+			Assert.Contains("textRestTime (SpriteText): \"00:00:00\"\n  textBaoDouValue (SpriteText): \"100/100\"", text);
+		}
+
+		[Fact]
+		public void CampaignActivityZonesOpenByTheirActivityAndTheLevel()
+		{
+			Action[] taps = Enumerable.Range(0, 3).Select(i => (Action)(() => CampaignActivitySceneData.Singleton.activityCampaignInfos[i].zoneButton.Tap(null, null))).ToArray();
+			string[] steps = GameHost.Login("fan", "secret", 0, "open UIPnlCampaignActivityScene\ndo\ndo\ndo", taps).Split("> wait 1");
+			Assert.Contains("activityCampaignOpenTime[1] (AutoSpriteControlBase): \"\" [hidden]\n  activityCampaignOpenTime[2] (AutoSpriteControlBase): \"Opens with its event\"\n", steps[0]);
+			Assert.Contains("[UIPnlCampaignSceneMid]", steps[1]);
+			Assert.Contains("tipLabel (SpriteText): \"Levels 30 to 60 may enter.\"", steps[2]);
+			Assert.Contains("tipLabel (SpriteText): \"This zone is closed now.\"", steps[3]);
+		}
 	}
 }

@@ -81,6 +81,24 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void LineUpDialogSwapsDraggedAvatarsAndRefusesLockedOrCheerSlots()
+		{
+			string slot = "UIDlgLineUpAvatars.{0}Avatars[{1}].avatarIconBtn.border ";
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.LineUpBtn OnLineUpBtnClick\ndrag " + string.Format(slot, "cheer", 0) + string.Format(slot, "cheer", 2)
+				+ "\ndrag " + string.Format(slot, "lineUp", 0) + string.Format(slot, "cheer", 0) + "\ndrag " + string.Format(slot, "lineUp", 0) + string.Format(slot, "lineUp", 1)
+				+ "\nclick UIDlgLineUpAvatars.closeBtn OnClickClose\nclick UIPnlAvatar.LineUpBtn OnLineUpBtnClick");
+			Assert.Contains("cheerAvatars[2].avatarIconBtn.border (UIButton): \"\" [hidden] [disabled]", text);
+			Assert.Contains("tipLabel (SpriteText): \"A line-up avatar cannot swap with a cheering one.\"", text);
+			Assert.Single(text.Split("send CG_ChangePositionsReq").Skip(1));
+			string after = text.Split("reply GC_ChangePositionsRes")[1];
+			Assert.Contains("lineUpAvatars[0].avatarIconBtn.assetNameLabel (SpriteText): \"Lu Qing\"", after.Substring(after.LastIndexOf("[UIDlgLineUpAvatars]")));
+			Assert.Contains("lineUpAvatars[1].avatarIconBtn.border (UIButton): \"12\"\n  lineUpAvatars[1].avatarIconBtn.assetNameLabel (SpriteText): \"Han Tie\"", after);
+			Assert.Contains("cheerAvatars[0].avatarIconBtn.assetNameLabel (SpriteText): \"Mo Shan\"", after);
+			Assert.Equal("1", Item("Avatar", "a1", "battlePosition"));
+			Assert.Equal("0", Item("Avatar", "a2", "battlePosition"));
+		}
+
+		[Fact]
 		public void BreakthroughSpendsOneLikeAvatarAndRefusesASecond()
 		{
 			string text = Play("open UIPnlAvatarBreakThroughTab a1\nclick UIPnlAvatarBreakThroughTab.avatarList[0].avatarIcon.border OnAvatarItemClick\n"

@@ -52,10 +52,10 @@ namespace Game.Tests
 			}
 		}
 
-		public static string Login(string account, string password, int area, string more)
+		public static string Login(string account, string password, int area, string more, params Action[] actions)
 		{
 			return Run("type UIDlgRegister.accountInputCtrl " + account + "\ntype UIDlgRegister.passwordInputCtrl " + password
-				+ "\nclick UIDlgRegister.okButton OnOkClick\nclick UIPnlSelectArea.areaList[" + area + "] OnAreaClick\n" + more);
+				+ "\nclick UIDlgRegister.okButton OnOkClick\nclick UIPnlSelectArea.areaList[" + area + "] OnAreaClick\n" + more, actions);
 		}
 
 		private static void Start()

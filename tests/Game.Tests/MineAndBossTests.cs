@@ -8,9 +8,9 @@ namespace Game.Tests
 	// through the server stand-in (world/mine.xml).
 	public class MineAndBossTests
 	{
-		private static string Miner(string more)
+		private static string Miner(string more, params System.Action[] actions)
 		{
-			return GameHost.Login("miner", "secret", 0, more);
+			return GameHost.Login("miner", "secret", 0, more, actions);
 		}
 
 		[Fact]
@@ -59,6 +59,70 @@ namespace Game.Tests
 			string text = Miner("open UIDlgMineLevel 12");
 			Assert.Contains("levelList[0].textLevel (SpriteText): \"Level 1 to 10\"", text);
 			Assert.Contains("levelList[1].textLevel (SpriteText): \"Level 10 to 20\"", text);
+		}
+
+		// Enters the boss battle view as the boss screen would, with the boss's battle data.
+		private static void EnterBossView()
+		{
+			SysGameStateMachine.Instance.EnterGameState<GameState_ViewBossBattle>(new GameState_ViewBossBattle.ViewBossBattleData { Id = 1, Name = "Boss", MaxHP = 10000,
+				BattleState = new WeldaNix.ClientClass.WorldBoss_ActiveState_ViewBattle { SceneId = 3 } });
+		}
+
+		// The friends' feed detail, as a touch on the ranking's detail button (its Data) opens it.
+		private static void ShowFeedDetail()
+		{
+			SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossFriendFeed), SysUIEnv.UIManager.GetUIModule<UIDlgWorldBossRanking>().showFriendFeedDetailBase.Data);
+		}
+
+		[Fact]
+		public void BossViewReplaysTheNewestHitAndShowsTheRankingOnceLoaded()
+		{
+			string text = GameHost.Login("bossfan", "secret", 0, "do\nwait 90\ndo", EnterBossView, ShowFeedDetail);
+			Assert.Contains("send CF_WorldBoss_EnterViewReq", text);
+			Assert.Contains("--- screen (GameState_ViewBossBattle) ---\n[UIDlgWorldBossRanking]\n  lastDamagePlayerNameLabel (SpriteText): \"RGBA(0.937, 0.612, 0.000, 1.000)Last hit: BuddyRGBA(1.000, 1.000, 1.000, 1.000)\"\n  lastDamageCountBox (UIBox): \"900\" [state 0]\n"
+				+ "  lastLuckyPlayerNameLabel (SpriteText): \"RGBA(0.937, 0.612, 0.000, 1.000)Lucky: ChumRGBA(1.000, 1.000, 1.000, 1.000)\"\n  lastLuckyRewardBox (UIBox): \"30\" [state 0]", text);
+			Assert.Contains("rankingScroll[0].rankingValue (SpriteText): \"RGBA(1.000, 1.000, 1.000, 1.000)2500(25%)\"", text);
+			// The viewer's own row is tinted.
+			Assert.Contains("rankingScroll[1].rankingValue (SpriteText): \"RGBA(0.812, 0.663, 0.447, 1.000)1800(18%)\"", text);
+			Assert.Contains("localPlayerRankLabel (SpriteText): \"Your rank: 2\"\n  localPlayerRewardLabel (SpriteText): \"90\"\n  friendFeedRewardLabel (SpriteText): \"32\"", text);
+			// The friends' feed, highest reward first.
+			Assert.Contains("scrollList[0].rankingName (SpriteText): \"Chum\"\n  scrollList[0].rankingValue (SpriteText): \"\"\n  scrollList[0].rankingRewardLabel (SpriteText): \"20\"\n  scrollList[1]: \"\"\n  scrollList[1].rankingLvl (SpriteText): \"2\"\n  scrollList[1].rankingName (SpriteText): \"Ally\"", text);
+			// Of the three hits only the newest is played; the older ones are dropped.
+			GameState_ViewBossBattle state = SysGameStateMachine.Instance.GetGameState<GameState_ViewBossBattle>();
+			Assert.Equal("Buddy", state.Player.BattleResult.PlayerName);
+			Assert.Equal(BossBattleContext.BattleStage.Finish, state.Player.Phase);
+			Assert.Empty(state.challengeDatas);
+		}
+
+		[Fact]
+		public void BossRankingOfAPlayerWhoDidNotFightShowsNoRankAndNoFeed()
+		{
+			string text = GameHost.Login("miner", "secret", 0, "do\nwait 1\ndo", EnterBossView, ShowFeedDetail);
+			Assert.Contains("localPlayerRankLabel (SpriteText): \"Your rank: 0\"\n  localPlayerRewardLabel (SpriteText): \"0\"\n  friendFeedRewardLabel (SpriteText): \"0\"", text);
+			Assert.Contains("[UIDlgWorldBossFriendFeed]\n  noDataMessageLabel (SpriteText): \"\"\n> quit", text);
+		}
+
+		[Fact]
+		public void SpecialRewardCoversTheBattleSceneUntilQuit()
+		{
+			System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+			System.Action look = () => seen.Add(GameLogicCamera.EventCamera.enabled + " " + SysLocalDataBase.LocalDataBase.LocalPlayer.CampaignData.InterruptCampaign);
+			string text = Miner("open UIPnlBattleScene\nopen UIDlgBattleSpecialReward 67108865 50331649\ndo\nclick UIDlgBattleSpecialReward.okButton OnClickQuit\ndo\nopen UIDlgBattleSpecialReward 999 0", look, look);
+			Assert.Contains("rewardItemLabel (SpriteText): \"Special reward: Iron Sword\"\n  rewardStroyLabel (SpriteText): \"Li Feng left it on the field.\"\n  rewardDescLabel (SpriteText): \"A plain blade of tempered iron.\"\n"
+				+ "  okButton (UIButton): \"\"\n  gotoEquipOnButton (UIButton): \"\"\n  gotoArmorOnButton (UIButton): \"\" [hidden]", text);
+			Assert.Equal(new[] { "False True", "True False" }, seen);
+			// An unknown reward shows its id, no story and only the OK button.
+			Assert.EndsWith("\"Special reward: 999\"\n  rewardStroyLabel (SpriteText): \"\"\n  rewardDescLabel (SpriteText): \"\"\n  okButton (UIButton): \"\"\n  gotoEquipOnButton (UIButton): \"\" [hidden]\n"
+				+ "  gotoArmorOnButton (UIButton): \"\" [hidden]\n  gotoDecorationOnButton (UIButton): \"\" [hidden]\n  gotoRobButton (UIButton): \"\" [hidden]\n  gotoSillButton (UIButton): \"\" [hidden]\n> quit\n", text);
+		}
+
+		[Fact]
+		public void TutorialBattleShowsItsResultUntilClosed()
+		{
+			string text = Miner("do\nclick UIPnlTutorialBattleResult.closeBtn HideResult",
+				() => SysGameStateMachine.Instance.EnterGameState<GameState_Battle>(new UIPnlTutorialBattleResult.TutorialBattleResultData()));
+			Assert.Contains("--- screen (GameState_Battle) ---\n[UIPnlTutorialBattleResult]\n> click", text);
+			Assert.EndsWith("HideResult\n--- screen (GameState_Battle) ---\n> quit\n", text);
 		}
 	}
 }

@@ -27,7 +27,7 @@ namespace Game.Tests
 			Assert.Equal(5, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(16777217).Amount);
 			string after = text.Substring(text.LastIndexOf("[UIPnlDailyGuid]"));
 			Assert.DoesNotContain("scrollList[1]", after);
-			Assert.Equal("4", (string)GameHost.World.Descendants("Quest").First().Attribute("phase"));
+			Assert.Equal("4", (string)GameHost.World.Elements("Player").Single(p => (int)p.Attribute("id") == 9001).Element("Quest").Attribute("phase"));
 		}
 
 		[Fact]

@@ -55,7 +55,7 @@ namespace GameCore
             if (player.firstGet != null)
             {
                 FirstGetActivity firstGet = new FirstGetActivity();
-                firstGet.mActivityInfo.FirstGets.AddRange(player.firstGet.firstGets.ConvertAll(f => new FirstGet { FirstGetId = f.firstGetId, ItemId = f.itemId, ShowTime = f.showTime, OpenTime = f.openTime, EndTime = f.endTime, RemainCount = f.remainCount, IsGetReward = f.isGetReward, IsMeetRequirement = f.isMeetRequirement }));
+                firstGet.mActivityInfo.FirstGets.AddRange(player.firstGet.firstGets.ConvertAll(ToFirstGet));
                 Activities[typeof(FirstGetActivity)] = firstGet;
             }
             if (player.jiangHuWelfare != null)
@@ -81,6 +81,11 @@ namespace GameCore
             activity.Data.CloseTime = info.closeTime;
             activity.SingelPurchaseInfoList.AddRange(info.singlePurchaseInfos.ConvertAll(ToSinglePurchaseInfo));
             Activities[typeof(ActivitySinglePurchase)] = activity;
+        }
+
+        internal static FirstGet ToFirstGet(Protocol.FirstGet f)
+        {
+            return new FirstGet { FirstGetId = f.firstGetId, ItemId = f.itemId, ShowTime = f.showTime, OpenTime = f.openTime, EndTime = f.endTime, RemainCount = f.remainCount, IsGetReward = f.isGetReward, IsMeetRequirement = f.isMeetRequirement };
         }
 
         internal static SinglePurchaseInfo ToSinglePurchaseInfo(Protocol.SinglePurchaseInfo info)
