@@ -3,6 +3,7 @@
 // prints the modules on screen with each control's text and state. Commands, one per line:
 //   click <Module>.<field> [<handler>]   type <Module>.<field> <text>   open <Module> [args]
 //   drag <Module>.<field> <Module>.<field>   wait <frames>   quit
+// open's args: numbers, comma-joined number lists, Module.field (the object it holds) or words.
 using System;
 using System.Collections.Generic;
 using System.IO;

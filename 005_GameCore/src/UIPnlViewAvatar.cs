@@ -258,14 +258,14 @@ public class UIPnlViewAvatar : UIModule
 				return result;
 			}
 			double num = 0.0;
-			// Only the first entry of each assist friend's Datas is summed; a mine with no assist
+			// Each assist friend's score is summed, as the mine's friend list counts it; a mine with no assist
 			// friends yields 0 for every modifier.
 			using ( List<PlayerRecord>.Enumerator enumerator = mineInfoById.AssistFriends.GetEnumerator() )
 			{
 				while ( enumerator.MoveNext() )
 				{
 					PlayerRecord current = enumerator.Current;
-					num += AvatarStats.GetMineAddition( current.Datas[ 0 ] );
+					num += AvatarStats.GetMineAddition( current.Datas[ ( int )PlayerRecordDatas.Index.Score ] );
 				}
 			}
 			using ( List<ClientServerCommon.PropertyModifier>.Enumerator enumerator2 = result.modifiers.GetEnumerator() )

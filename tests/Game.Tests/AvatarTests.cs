@@ -99,6 +99,24 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void RankingRowShowsAnotherLineUpAndTheMineAddsItsBuffs()
+		{
+			// Jade Tiger's row follows the players of higher score. Mine 16 (world/mine.xml) is Buddy's: his Su Yun has
+			// 100 health alone, times 1.033 for the helpers' scores (250 and 80) and 1.179 for the owner buff held 25 minutes.
+			int row = GameHost.World.Elements("Player").Count(p => GameServer.Handlers.Int(p, "score") > 950);
+			string[] steps = Play("open UIPnlRankingTab\nclick UIPnlRankingTab.listCtrlRank[" + row + "].playerInforBtn OnPlayerInforClick\n"
+				+ "click UIPnlViewAvatar.avatarList[2].avatarIcon.border OnAvatarIconClick\nclick UIPnlViewAvatar.avatarList[1].avatarIcon.border OnAvatarIconClick\n"
+				+ "click UIPnlViewAvatar.x OnClose\nopen UIDlgMineInfo 16\nclick UIDlgMineInfo.formatBtn").Split("\n> ").Reverse().ToArray();
+			Assert.Contains("send CF_QueryPlayerAvatarReq", steps[6]);
+			Assert.Contains("avatarName (SpriteText): \"Han Tie\"", steps[5]);
+			Assert.Contains("healthLabel (SpriteText): \"1546\"", steps[5]);
+			Assert.Contains("avatarName (SpriteText): \"Lu Qing\"", steps[4]);
+			Assert.Contains("attackLabel (SpriteText): \"210\"", steps[4]);
+			Assert.Contains("avatarName (SpriteText): \"Su Yun\"", steps[1]);
+			Assert.Contains("healthLabel (SpriteText): \"122\"", steps[1]);
+		}
+
+		[Fact]
 		public void BreakthroughSpendsOneLikeAvatarAndRefusesASecond()
 		{
 			string text = Play("open UIPnlAvatarBreakThroughTab a1\nclick UIPnlAvatarBreakThroughTab.avatarList[0].avatarIcon.border OnAvatarItemClick\n"

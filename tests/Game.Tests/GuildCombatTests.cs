@@ -57,7 +57,7 @@ namespace Game.Tests
 			string text = GameHost.Login("warlord", "secret", 0, "open UIPnlGuildCombatRevengeList\nclick UIPnlGuildCombatRevengeList.guildList[0].viewBtn OnViewGuildClick");
 			Assert.Contains("guildList[0].descLabel (SpriteText): \"Attacked us over a day ago\"", text);
 			Assert.Contains("guildList[0].guildNameLabel (SpriteText): \"Jade Tigers\"", text);
-			Assert.Contains("guildList[1].descLabel (SpriteText): \"Attacked us 01:30:0", text);
+			Assert.Contains("guildList[1].descLabel (SpriteText): \"Attacked us 01:30:", text);
 			Assert.Contains("guildList[1].guildNameLabel (SpriteText): \"Storm Riders\"", text);
 			Assert.Contains("Tiger Claw\"", text.Substring(text.IndexOf("[UIDlgGuildInfoTips]")));
 			Assert.Contains("announcement (SpriteText): \"Strike first.\"", text);

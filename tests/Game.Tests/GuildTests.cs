@@ -71,5 +71,67 @@ namespace Game.Tests
 			Assert.Equal("1", (string)Player("Ironhand").Attribute("taskRefreshGot"));
 			Assert.Equal("200", (string)Player("Ironhand").Attribute("guildMoney"));
 		}
+
+		// The menu's index opens the hall; its buildings open the main tab, the combat tab, the task
+		// list and the medal shop; the leader's tips take turns.
+		[Fact]
+		public void HallBuildingsOpenTheGuildsScreens()
+		{
+			string text = GameHost.Login("guildlord", "secret", 0, "open UIPnlGuildMenuBot\nclick UIPnlGuildMenuBot.indexBtn OnIndexMenuClick\n"
+				+ "click UIPnlGuildScene.mainNameBtn.buildingButtons[0]\nclick UIPnlGuildScene.battleNameBtn.buildingButtons[0]\nclick UIPnlGuildScene.taskNameBtn.buildingButtons[0]\n"
+				+ "click UIPnlGuildScene.shopNameBtn.shopButtons[0]\nopen UIDlgGuildRoleMonolog UIPnlGuildScene.mainBuildingTran\nopen UIDlgGuildRoleMonolog UIPnlGuildScene.mainBuildingTran");
+			Assert.Contains("[UIPnlGuildScene]\n  mainNameBtn", text);
+			Assert.Contains("[UIPnlGuildMainBase]", text);
+			Assert.Contains("[UIPnlGuildCombatTab]", text);
+			Assert.Contains("send CF_GuildQueryTaskListReq", text);
+			Assert.Contains("scrollList[1]: \"Refining Stone\"\n  scrollList[1].textGuildLimit (SpriteText): \"Guild Lv.2\"\n  scrollList[1].textPlayerLevelLimit (SpriteText): \"Player Lv.20\"", text);
+			// Limits not reached show red; the plain shop's goods stay out.
+			Assert.Contains("scrollList[2].textGuildLimit (SpriteText): \"RGBA(1.000, 0.000, 0.000, 1.000)Guild Lv.3\"", text);
+			Assert.DoesNotContain("Newcomer Gift Pack", text);
+			Assert.Contains("textMonolog (SpriteText): \"Train hard, and the hall will stand for a thousand years.\"", text);
+			Assert.Contains("textMonolog (SpriteText): \"Finish the guild tasks each day to fill our treasury.\"", text);
+		}
+
+		[Fact]
+		public void BadgeIsChosenSlotBySlotAndSaved()
+		{
+			string text = GameHost.Login("guildlord", "secret", 0, "open UIPnlGuildBadge\nclick UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.badgeListTop[0]\n"
+				+ "click UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.okBtn OnOKButtonClick");
+			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(0, text.IndexOf("> click")));
+			Assert.Contains("goldValue (SpriteText): \"0\"\n  silverValue (SpriteText): \"200\"", text);
+			// The empty end of the list snaps on to its first badge, the stored one: nothing to pay.
+			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(text.IndexOf("> click UIPnlGuildBadge.badgeListTop[0]")));
+			Assert.Contains("send CF_GuildSetIconReq", text);
+			Assert.EndsWith("[UIPnlGuildMainBase]\n  infoBtn (UIButton): \"\"\n  upgrageBtn (UIButton): \"\"\n> quit\n", text);
+			Assert.Equal(ClientServerCommon.GuildConfig.MergeTextureId(2, 2, 2), (int)GameHost.World.Elements("Guild").Single(g => (string)g.Attribute("id") == "2000").Attribute("icon"));
+		}
+
+		[Fact]
+		public void FoodIsSplitAcrossRanksWithinTheGuildsMoney()
+		{
+			XElement guild = GameHost.World.Elements("Guild").Single(g => (string)g.Attribute("id") == "2000");
+			long money = (long)guild.Attribute("money");
+			string text = GameHost.Login("guildlord", "secret", 0, "open UIDlgGuildFoodDistribution 1,2,3 1,2,1\ntype UIDlgGuildFoodDistribution.textFoodNum[2] 99999\n"
+				+ "type UIDlgGuildFoodDistribution.textFoodNum[2] 50\ntype UIDlgGuildFoodDistribution.textFoodNum[1] 100\ntype UIDlgGuildFoodDistribution.textFoodNum[3] 10\n"
+				+ "click UIDlgGuildFoodDistribution.okBtn OnOKClick\nopen UIDlgGuildFoodDistribution 1,2,3 1,2,1");
+			Assert.Contains("textGuildPos[1] (SpriteText): \"Member\"\n  textGuildPos[2] (SpriteText): \"Elder\"", text);
+			Assert.Contains("textRoleNum[1] (SpriteText): \"x2\"", text);
+			// More than the money allows is cut down to it; a rank without members gets nothing.
+			Assert.Contains("textFoodNum[2] (UITextField): \"" + money + "\"", text);
+			Assert.Contains("textFoodNum[3] (UITextField): \"0\"\n  textGuildPos", text.Substring(text.IndexOf("textFoodNum[3] 10")));
+			Assert.Contains("textdivFood (SpriteText): \"To hand out: 250\"", text);
+			Assert.Contains("textTotalFood (SpriteText): \"Guild money: " + (money - 250) + "\"", text.Substring(text.LastIndexOf("> open")));
+			Assert.Equal(money - 250, (long)guild.Attribute("money"));
+			Assert.Equal("100", (string)Player("Birch").Attribute("guildMoney"));
+		}
+
+		[Fact]
+		public void LuckyWheelStopsOnTheTasksReward()
+		{
+			string text = GameHost.Login("elder", "secret", 0, "open UIPnlGuildTaskListTab\nclick UIPnlGuildTaskListTab.guildTaskList[0].execute OnExecuteClick\nwait 150");
+			Assert.Contains("grids[3].assetNameLabel (SpriteText): \"Refining Stone\"", text);
+			Assert.Matches("tipLabel \\(SpriteText\\): \"Task done: guild money \\+50, won (Silver x100|Peach Wine x200|Stamina Pill x300|Refining Stone x400)\"", text);
+			Assert.DoesNotContain("[UIDlgGuildLucyWheel]", text.Substring(text.LastIndexOf("> wait")));
+		}
 	}
 }

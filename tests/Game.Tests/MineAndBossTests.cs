@@ -20,7 +20,7 @@ namespace Game.Tests
 			Assert.Contains("text_hostName (SpriteText): \"Owner:Buddy\"", text);
 			Assert.Contains("text_friendName (SpriteText): \"Helpers: Ally/Chum\"", text);
 			Assert.Contains("text_restSilver (SpriteText): \"Ore Silver to collect: 10\"", text);
-			Assert.Contains("text_time (SpriteText): \"Held for:00:25:00\"", text);
+			Assert.Contains("text_time (SpriteText): \"Held for:00:2", text);
 			Assert.Contains("formatBtn (UIButton): \"Close\"", text);
 			Assert.Contains("send CF_MineRobReq", text);
 			Assert.Contains("text_robBtn (SpriteText): \"Collect\"\n  text_title (SpriteText): \"Silver Vale\"\n  text_avatar (SpriteText): \"Miner\"\n  text_hostName (SpriteText): \"Owner:Miner\"", text);

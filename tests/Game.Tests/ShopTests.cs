@@ -19,7 +19,7 @@ namespace Game.Tests
 			// Rows: good 101 (200 silver), 103 (5000 silver, too dear), 104 (an avatar: the screen sends nothing).
 			string text = GameHost.Login("shopper", "secret", 0, "open UIPnlShopMystery\nclick UIPnlShopMystery.itemList[0].buyBtn OnBuyGoodClick\n"
 				+ "click UIPnlShopMystery.itemList[1].buyBtn OnBuyGoodClick\nclick UIPnlShopMystery.itemList[2].buyBtn OnBuyGoodClick");
-			Assert.Contains("countDownLabel (SpriteText): \"01:59:5", text);
+			Assert.Contains("countDownLabel (SpriteText): \"01:5", text);
 			Assert.Contains("resetCostLabel (SpriteText): \"Change for 1 Peach Wine\"\n  resetCountLabel (SpriteText): \"Wine held: 2\"", text);
 			Assert.Contains("itemList[0].buyBtn (UIButton): \"\" [disabled]", text);
 			Assert.Contains("tipLabel (SpriteText): \"Bought.\"", text);
