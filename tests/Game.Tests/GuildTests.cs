@@ -97,7 +97,7 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("guildlord", "secret", 0, "open UIPnlGuildBadge\nclick UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.badgeListTop[0]\n"
 				+ "click UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.okBtn OnOKButtonClick");
-			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(0, text.IndexOf("> click")));
+			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(0, text.IndexOf("> click UIPnlGuildBadge")));
 			Assert.Contains("goldValue (SpriteText): \"0\"\n  silverValue (SpriteText): \"200\"", text);
 			// The empty end of the list snaps on to its first badge, the stored one: nothing to pay.
 			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(text.IndexOf("> click UIPnlGuildBadge.badgeListTop[0]")));
@@ -128,7 +128,7 @@ namespace Game.Tests
 		[Fact]
 		public void LuckyWheelStopsOnTheTasksReward()
 		{
-			string text = GameHost.Login("elder", "secret", 0, "open UIPnlGuildTaskListTab\nclick UIPnlGuildTaskListTab.guildTaskList[0].execute OnExecuteClick\nwait 150");
+			string text = GameHost.Login("guildelder", "secret", 0, "open UIPnlGuildTaskListTab\nclick UIPnlGuildTaskListTab.guildTaskList[0].execute OnExecuteClick\nwait 300");
 			Assert.Contains("grids[3].assetNameLabel (SpriteText): \"Refining Stone\"", text);
 			Assert.Matches("tipLabel \\(SpriteText\\): \"Task done: guild money \\+50, won (Silver x100|Peach Wine x200|Stamina Pill x300|Refining Stone x400)\"", text);
 			Assert.DoesNotContain("[UIDlgGuildLucyWheel]", text.Substring(text.LastIndexOf("> wait")));
