@@ -1,6 +1,10 @@
+using System.Collections.Generic;
 using ProtoBuf;
 namespace com.weldanix.corgi.protocol;
 [ProtoContract] public class GC_QueryExchangeListRes : IExtensible {
+    [ProtoMember(1)] public int result { get; set; }
+    [ProtoMember(2)] public string errMsg { get; set; }
+    [ProtoMember(3)] public List<Exchange> exchanges { get; } = new List<Exchange>();
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 }

@@ -43,6 +43,7 @@ namespace com.weldanix.corgi.protocol;
     [ProtoMember(76)] public PlayerPurchaseAccumulateActivityInfo purchaseAccumulate { get; set; }
     [ProtoMember(77)] public PlayerCostAccumulateActivityInfo costAccumulate { get; set; }
     [ProtoMember(78)] public List<int> validActivityIds { get; } = new List<int>();
+    [ProtoMember(79)] public PlayerExchangeActivityInfo exchange { get; set; }
     private IExtension extensionObject;
     IExtension IExtensible.GetExtensionObject(bool createIfMissing) => Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
 }

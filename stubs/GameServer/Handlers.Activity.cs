@@ -1,5 +1,5 @@
 // Plain stand-in of the game's server: the activities (month card, single purchase, treasure bowl,
-// first get, welfare, milestones, cycle, rage), read from the world. Real-money purchases answer
+// first get, welfare, milestones, cycle, rage, exchange), read from the world. Real-money purchases answer
 // unpaid unless a test has marked the player paid.
 using System;
 using System.Collections.Generic;
@@ -114,6 +114,30 @@ namespace GameServer
 				res.rewards.AddRange(good.Elements("Reward").Select(ToConsumable));
 				return res;
 			});
+			server.On<CG_QueryExchangeListReq>(delegate(Session s, CG_QueryExchangeListReq req)
+			{
+				XElement activity = s.Player.Elements("ExchangeActivity").FirstOrDefault(a => (int)a.Attribute("id") == req.activityId);
+				if (activity == null)
+					return new GC_QueryExchangeListRes { result = 1, errMsg = "No exchange activity" };
+				GC_QueryExchangeListRes res = new GC_QueryExchangeListRes();
+				res.exchanges.AddRange(activity.Elements("Exchange").Select(ToExchange));
+				return res;
+			});
+			// An exchange takes its costs from the player's items, gives its rewards and counts one down.
+			server.On<CG_ExchangeReq>(delegate(Session s, CG_ExchangeReq req)
+			{
+				XElement x = s.Player.Elements("ExchangeActivity").Where(a => (int)a.Attribute("id") == req.activityId).Elements("Exchange").FirstOrDefault(e => (int)e.Attribute("id") == req.exchangeId);
+				if (x == null)
+					return new GC_ExchangeRes { result = 1, errMsg = "Unknown exchange" };
+				foreach (XElement c in x.Elements("Cost"))
+					ShopGive(s.Player, (int)c.Attribute("id"), -(int)c.Attribute("amount"));
+				foreach (XElement r in x.Elements("Reward"))
+					ShopGive(s.Player, (int)r.Attribute("id"), (int)r.Attribute("amount"));
+				x.SetAttributeValue("leftCount", (int)x.Attribute("leftCount") - 1);
+				GC_ExchangeRes res = new GC_ExchangeRes { exchange = ToExchange(x) };
+				res.consumables.AddRange(ShopStacks(s.Player, x.Elements("Cost").Concat(x.Elements("Reward")).Select(c => (int)c.Attribute("id")).ToArray()));
+				return res;
+			});
 		}
 
 		static partial void FillActivity(XElement p, Player player)
@@ -143,6 +167,8 @@ namespace GameServer
 			}
 			if ((e = p.Element("JiangHuWelfare")) != null)
 				player.jiangHuWelfare = new JiangHuWelfareMiniInfo { closeTime = Millis(e, "closeTime") / 1000, refreshTime = (long)TimeSpan.Parse((string)e.Attribute("refreshTime"), CultureInfo.InvariantCulture).TotalMilliseconds, got = (bool?)e.Attribute("got") == true };
+			if ((e = p.Element("ExchangeActivity")) != null)
+				player.exchange = new PlayerExchangeActivityInfo { activityId = (int)e.Attribute("id") };
 			if ((e = p.Element("Rage")) != null)
 				player.rage = new PlayerRageActivityInfo { closeTime = Millis(e, "closeTime") };
 		}
@@ -161,6 +187,14 @@ namespace GameServer
 			JiangHuWelfareInfo info = new JiangHuWelfareInfo { closeTime = Millis(g, "closeTime") / 1000, description = (string)g.Attribute("description"), claimGoodId = (int)g.Attribute("id") };
 			info.consumables.AddRange(g.Elements("Reward").Select(ToConsumable));
 			return info;
+		}
+
+		private static Exchange ToExchange(XElement x)
+		{
+			Exchange exchange = new Exchange { exchangeId = (int)x.Attribute("id"), leftCount = (int)x.Attribute("leftCount") };
+			exchange.costs.AddRange(x.Elements("Cost").Select(ToConsumable));
+			exchange.rewards.AddRange(x.Elements("Reward").Select(ToConsumable));
+			return exchange;
 		}
 
 		private static PlayerTreasureBowlActivityInfo ToTreasureBowl(XElement e)

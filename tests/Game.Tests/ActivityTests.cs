@@ -132,6 +132,21 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void DailyExchangeTabExchangesItemsUntilTooFewAreLeft()
+		{
+			string row = "click UIPnlActivityDailyExchangeTab.exchangeList[0].exchangeBtn OnExchangeClick";
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityDailyExchangeTab\n" + row + "\n" + row);
+			Assert.Contains("exchangeList[1].costLabel (SpriteText): \"Give: Refining Stone x5\"\n  exchangeList[1].rewardLabel (SpriteText): \"Get: Peach Wine x3\"", text);
+			string[] clicks = text.Split(row);
+			Assert.Contains("tipLabel (SpriteText): \"You got Stamina Pill x1\"", clicks[1]);
+			Assert.Contains("exchangeList[0].leftCountLabel (SpriteText): \"1 left\"", clicks[1]);
+			// One Peach Wine is left of three, and the exchange costs two: the tab tips and sends nothing.
+			Assert.Contains("tipLabel (SpriteText): \"Not enough Peach Wine.\"", clicks[2]);
+			Assert.DoesNotContain("send", clicks[2]);
+			Assert.Equal("1", GameHost.World.Elements("Player").Single(p => (int)p.Attribute("id") == 7000).Elements("Consumable").First().Attribute("amount").Value);
+		}
+
+		[Fact]
 		public void CampaignActivityZonesOpenByTheirActivityAndTheLevel()
 		{
 			Action[] taps = Enumerable.Range(0, 3).Select(i => (Action)(() => CampaignActivitySceneData.Singleton.activityCampaignInfos[i].zoneButton.Tap(null, null))).ToArray();

@@ -62,6 +62,8 @@ namespace GameCore
             {
                 Activities[typeof(JiangHuWelfareActivity)] = new JiangHuWelfareActivity { mActivityInfo = new JiangHuWelfareMiniInfo { CloseTime = player.jiangHuWelfare.closeTime, RefreshTime = player.jiangHuWelfare.refreshTime }, mGet = player.jiangHuWelfare.got };
             }
+            if (player.exchange != null)
+                Activities[typeof(IExcitingActivity)] = new IExcitingActivity { ActivityId = player.exchange.activityId };
             if (player.rage != null)
             {
                 SceneActivityRageActivity rage = new SceneActivityRageActivity();

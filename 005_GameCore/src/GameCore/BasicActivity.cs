@@ -5,6 +5,9 @@ namespace GameCore
     /// </summary>
     public class BasicActivity
     {
+        // The activity's id, which the requests about it send.
+        public int ActivityId;
+
         public class ActivityData
         {
             public long CloseTime;

@@ -1,0 +1,50 @@
+using System;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
+namespace GameCore
+{
+    /// <summary>
+    /// Fetches an activity's exchanges; the exchange tab that asked lists them.
+    /// </summary>
+    public class QueryExchangeListRequest : RequestBase
+    {
+        private Type tabType;
+        private int activityId;
+
+        public QueryExchangeListRequest(Type tabType, int activityId)
+            : base(0)
+        {
+            this.tabType = tabType;
+            this.activityId = activityId;
+        }
+
+        internal override object CreateMessage()
+        {
+            return new Protocol.CG_QueryExchangeListReq { activityId = activityId };
+        }
+
+        internal override void OnResponse(object message)
+        {
+            Protocol.GC_QueryExchangeListRes res = (Protocol.GC_QueryExchangeListRes)message;
+            if (res.result != 0)
+            {
+                Logger.Log(new ExchangeListRequest(RequestId, res.result, res.errMsg).ToString());
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                return;
+            }
+            System.Collections.Generic.List<Exchange> exchanges = res.exchanges.ConvertAll(ToExchange);
+            Logger.Log(new ExchangeListRequest(RequestId, exchanges).ToString());
+            if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
+            {
+                ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).SetExchanges(exchanges);
+            }
+        }
+
+        internal static Exchange ToExchange(Protocol.Exchange e)
+        {
+            return new Exchange { ExchangeId = e.exchangeId, LeftCount = e.leftCount,
+                Costs = e.costs.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }), Rewards = e.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }) };
+        }
+    }
+}
