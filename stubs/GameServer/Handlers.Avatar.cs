@@ -2,7 +2,6 @@
 // (its items and money come with the shop part), and the line-up, equipment, skill, breakthrough
 // and melting requests, read from and written to the player's element of the world.
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using com.weldanix.corgi.protocol;
@@ -65,9 +64,9 @@ namespace GameServer
 				// Position type 1 is the line-up, 2 the cheer slots; an avatar moved onto one leaves the other.
 				// The avatar that held the position takes the moved one's place there.
 				string kind = req.avatarPosInfo.posType == 1 ? "battlePosition" : "cheerPosition";
-				XElement held = s.Player.Elements("Avatar").FirstOrDefault(e => e != avatar && AvatarInt(e, kind, -1) == req.avatarPosInfo.pos);
+				XElement held = s.Player.Elements("Avatar").FirstOrDefault(e => e != avatar && Int(e, kind, -1) == req.avatarPosInfo.pos);
 				if (held != null)
-					held.SetAttributeValue(kind, AvatarInt(avatar, kind, -1));
+					held.SetAttributeValue(kind, Int(avatar, kind, -1));
 				avatar.SetAttributeValue("battlePosition", req.avatarPosInfo.posType == 1 ? req.avatarPosInfo.pos : -1);
 				avatar.SetAttributeValue("cheerPosition", req.avatarPosInfo.posType == 2 ? req.avatarPosInfo.pos : -1);
 				return new GC_ChangePositionsRes();
@@ -83,7 +82,7 @@ namespace GameServer
 					if (cost != null)
 						cost.Remove();
 				}
-				avatar.SetAttributeValue("breakthrough", AvatarInt(avatar, "breakthrough") + 1);
+				avatar.SetAttributeValue("breakthrough", Int(avatar, "breakthrough") + 1);
 				return new GC_BreakthoughtAvatarRes { avatar = ToAvatar(avatar) };
 			});
 			server.On<CG_EquipQueryDismantlingResultReq>(delegate(Session s, CG_EquipQueryDismantlingResultReq req)
@@ -104,10 +103,10 @@ namespace GameServer
 				res.consumables.AddRange(MeltYield(equipments));
 				foreach (Consumable c in res.consumables)
 				{
-					XElement held = s.Player.Elements("Consumable").FirstOrDefault(e => AvatarInt(e, "id") == c.id);
+					XElement held = s.Player.Elements("Consumable").FirstOrDefault(e => Int(e, "id") == c.id);
 					if (held == null)
 						s.Player.Add(held = new XElement("Consumable", new XAttribute("id", c.id), new XAttribute("amount", 0)));
-					held.SetAttributeValue("amount", AvatarInt(held, "amount") + c.amount);
+					held.SetAttributeValue("amount", Int(held, "amount") + c.amount);
 				}
 				equipments.ForEach(e => e.Remove());
 				return res;
@@ -117,43 +116,34 @@ namespace GameServer
 		static partial void FillAvatar(XElement p, Player player)
 		{
 			player.avatars.AddRange(p.Elements("Avatar").Select(ToAvatar));
-			player.equipments.AddRange(p.Elements("Equipment").Select(e => new Equipment { guid = (string)e.Attribute("guid"), resourceId = AvatarInt(e, "resourceId"),
-				avatarGuid = (string)e.Attribute("avatar") ?? "", level = AvatarInt(e, "level"), breakthoughtLevel = AvatarInt(e, "breakthrough") }));
-			player.skills.AddRange(p.Elements("Skill").Select(e => new Skill { guid = (string)e.Attribute("guid"), resourceId = AvatarInt(e, "resourceId"),
-				avatarGuid = (string)e.Attribute("avatar") ?? "", level = AvatarInt(e, "level") }));
-			player.activeCheerPosition = AvatarInt(p, "activeCheerPosition");
-			player.soul = AvatarInt(p, "soul");
-			player.reputation = AvatarInt(p, "reputation");
-			player.stamina = AvatarInt(p, "stamina");
-			player.maxStamina = AvatarInt(p, "maxStamina");
-			player.pvpStamina = AvatarInt(p, "pvpStamina");
-			player.maxPvpStamina = AvatarInt(p, "maxPvpStamina");
+			player.equipments.AddRange(p.Elements("Equipment").Select(e => new Equipment { guid = (string)e.Attribute("guid"), resourceId = Int(e, "resourceId"),
+				avatarGuid = (string)e.Attribute("avatar") ?? "", level = Int(e, "level"), breakthoughtLevel = Int(e, "breakthrough") }));
+			player.skills.AddRange(p.Elements("Skill").Select(e => new Skill { guid = (string)e.Attribute("guid"), resourceId = Int(e, "resourceId"),
+				avatarGuid = (string)e.Attribute("avatar") ?? "", level = Int(e, "level") }));
+			player.activeCheerPosition = Int(p, "activeCheerPosition");
+			player.soul = Int(p, "soul");
+			player.reputation = Int(p, "reputation");
+			player.stamina = Int(p, "stamina");
+			player.maxStamina = Int(p, "maxStamina");
+			player.pvpStamina = Int(p, "pvpStamina");
+			player.maxPvpStamina = Int(p, "maxPvpStamina");
 		}
 
 		private static Avatar ToAvatar(XElement e)
 		{
-			return new Avatar { guid = (string)e.Attribute("guid"), resourceId = AvatarInt(e, "resourceId"), level = AvatarInt(e, "level"), experience = AvatarInt(e, "exp"),
-				breakthoughtLevel = AvatarInt(e, "breakthrough"), battlePosition = AvatarInt(e, "battlePosition", -1), cheerPosition = AvatarInt(e, "cheerPosition", -1), attributePoint = AvatarInt(e, "attributePoint") };
+			return new Avatar { guid = (string)e.Attribute("guid"), resourceId = Int(e, "resourceId"), level = Int(e, "level"), experience = Int(e, "exp"),
+				breakthoughtLevel = Int(e, "breakthrough"), battlePosition = Int(e, "battlePosition", -1), cheerPosition = Int(e, "cheerPosition", -1), attributePoint = Int(e, "attributePoint") };
 		}
 
 		// What melting these pieces gives: each piece's melt items from the world, summed by item.
 		private static IEnumerable<Consumable> MeltYield(List<XElement> equipments)
 		{
-			return equipments.SelectMany(e => e.Elements("Melt")).GroupBy(m => AvatarInt(m, "id")).Select(g => new Consumable { id = g.Key, amount = g.Sum(m => AvatarInt(m, "amount")) });
+			return equipments.SelectMany(e => e.Elements("Melt")).GroupBy(m => Int(m, "id")).Select(g => new Consumable { id = g.Key, amount = g.Sum(m => Int(m, "amount")) });
 		}
 
 		private static XElement OwnedItem(XElement player, string name, string guid)
 		{
 			return string.IsNullOrEmpty(guid) ? null : player.Elements(name).FirstOrDefault(e => (string)e.Attribute("guid") == guid);
-		}
-
-		// A number attribute, decimal or hex after "0x".
-		private static int AvatarInt(XElement e, string name, int missing = 0)
-		{
-			string text = (string)e.Attribute(name);
-			if (text == null)
-				return missing;
-			return text.StartsWith("0x") ? int.Parse(text.Substring(2), NumberStyles.HexNumber) : int.Parse(text);
 		}
 	}
 }

@@ -26,8 +26,8 @@ namespace GameServer
 					int pos = (int)pve.Attribute("curPos") + new int[] { -5, 5, -1, 1 }[req.gridIndex];
 					XElement grid = pve.Elements("Grid").ElementAt(pos);
 					pve.SetAttributeValue("curPos", pos);
-					pve.SetAttributeValue("curStep", PveInt(pve, "curStep") + 1);
-					pve.SetAttributeValue("subState", PveInt(grid, "subState"));
+					pve.SetAttributeValue("curStep", Int(pve, "curStep") + 1);
+					pve.SetAttributeValue("subState", Int(grid, "subState"));
 					pve.SetAttributeValue("isWinner", (bool?)grid.Attribute("isWinner") ?? false);
 					return false;
 				}, (r, g) => new GC_PVEGamingMoveRes { result = r, errMsg = g == null ? "No PVE game" : null, gamingData = g });
@@ -42,13 +42,13 @@ namespace GameServer
 				GC_PVEGamingBattleAddAttributeRes res = (GC_PVEGamingBattleAddAttributeRes)PveReply(s, "Addition", delegate(XElement pve)
 				{
 					XElement attribute = pve.Elements("AddAttribute").ElementAtOrDefault(req.index);
-					if (attribute == null || PveInt(attribute, "cost") > PveInt(pve, "totalLeftPvePoint"))
+					if (attribute == null || Int(attribute, "cost") > Int(pve, "totalLeftPvePoint"))
 					{
 						error = attribute == null ? "Unknown attribute" : "Not enough PVE points";
 						return false;
 					}
-					pve.SetAttributeValue("totalLeftPvePoint", PveInt(pve, "totalLeftPvePoint") - PveInt(attribute, "cost"));
-					pve.Add(new XElement("Modifier", new XAttribute("set", "front"), new XAttribute("type", PveInt(attribute, "type")), new XAttribute("value", PveInt(attribute, "addPercent") / 100f)));
+					pve.SetAttributeValue("totalLeftPvePoint", Int(pve, "totalLeftPvePoint") - Int(attribute, "cost"));
+					pve.Add(new XElement("Modifier", new XAttribute("set", "front"), new XAttribute("type", Int(attribute, "type")), new XAttribute("value", Int(attribute, "addPercent") / 100f)));
 					return true;
 				}, (r, g) => new GC_PVEGamingBattleAddAttributeRes { result = r, errMsg = g == null ? "No PVE game" : null, gamingData = g });
 				return error == null ? res : new GC_PVEGamingBattleAddAttributeRes { result = 1, errMsg = error };
@@ -58,7 +58,7 @@ namespace GameServer
 				return PveReply(s, "LastAddition", delegate(XElement pve)
 				{
 					XElement attribute = pve.Elements("AddAttribute").ElementAt(req.index);
-					pve.Add(new XElement("Modifier", new XAttribute("set", "front"), new XAttribute("type", PveInt(attribute, "type")), new XAttribute("value", PveInt(pve, "preparePercent") / 100f)));
+					pve.Add(new XElement("Modifier", new XAttribute("set", "front"), new XAttribute("type", Int(attribute, "type")), new XAttribute("value", Int(pve, "preparePercent") / 100f)));
 					return true;
 				}, (r, g) => new GC_PVEGamingPrepareAddAttributeRes { result = r, errMsg = g == null ? "No PVE game" : null, gamingData = g });
 			});
@@ -67,7 +67,7 @@ namespace GameServer
 				// The server's hand is the world's: guessResult says how the player's pick fares (1 win, 0 draw, -1 loss).
 				return PveReply(s, "Guess", delegate(XElement pve)
 				{
-					pve.SetAttributeValue("guessDouble", PveInt(pve, "guessResult") == 1);
+					pve.SetAttributeValue("guessDouble", Int(pve, "guessResult") == 1);
 					return true;
 				}, (r, g) => new GC_PVEGamingGuessChooseRes { result = r, errMsg = g == null ? "No PVE game" : null, gamingData = g });
 			});
@@ -85,7 +85,7 @@ namespace GameServer
 				{
 					if (req.index == 1)
 						foreach (string name in new string[] { "PvePoint", "AddAttributeCount" })
-							pve.SetAttributeValue("history" + name, PveInt(pve, char.ToLower(name[0]) + name.Substring(1)));
+							pve.SetAttributeValue("history" + name, Int(pve, char.ToLower(name[0]) + name.Substring(1)));
 					return true;
 				}, (r, g) => new GC_PVEGamingSaveRecordRes { result = r, errMsg = g == null ? "No PVE game" : null, gamingData = g });
 			});
@@ -118,7 +118,7 @@ namespace GameServer
 			XElement pve = p.Element("Pve");
 			if (pve != null)
 			{
-				player.pvePlayerData = new PVE_PlayerData { prevDayTopPvePoint = PveInt(pve, "prevDayTopPvePoint") };
+				player.pvePlayerData = new PVE_PlayerData { prevDayTopPvePoint = Int(pve, "prevDayTopPvePoint") };
 				player.pveGamingData = PveGamingData(pve);
 			}
 		}
@@ -131,36 +131,31 @@ namespace GameServer
 			if (pve == null)
 				return reply(1, null);
 			if (change(pve))
-				pve.SetAttributeValue("subState", PveInt(pve, "next" + request));
+				pve.SetAttributeValue("subState", Int(pve, "next" + request));
 			return reply(0, PveGamingData(pve));
-		}
-
-		private static int PveInt(XElement e, string name)
-		{
-			return (int?)e.Attribute(name) ?? 0;
 		}
 
 		private static PVE_GamingData PveGamingData(XElement pve)
 		{
 			PVE_GamingData g = new PVE_GamingData
 			{
-				pveSubState = PveInt(pve, "subState"), curPos = PveInt(pve, "curPos"), curStep = PveInt(pve, "curStep"), maxStep = PveInt(pve, "maxStep"),
+				pveSubState = Int(pve, "subState"), curPos = Int(pve, "curPos"), curStep = Int(pve, "curStep"), maxStep = Int(pve, "maxStep"),
 				levelRecordNow = PveLevelRecord(pve, "", "level"), levelRecordHistroy = PveLevelRecord(pve, "history", null),
-				totalPvePoint = PveInt(pve, "totalPvePoint"), totalLeftPvePoint = PveInt(pve, "totalLeftPvePoint"), totalBattleCount = PveInt(pve, "totalBattleCount"),
-				leftBattleCountForAttribute = PveInt(pve, "leftBattleCountForAttribute"), attributeExtra = PveInt(pve, "attributeExtra"), preparePercent = PveInt(pve, "preparePercent"),
+				totalPvePoint = Int(pve, "totalPvePoint"), totalLeftPvePoint = Int(pve, "totalLeftPvePoint"), totalBattleCount = Int(pve, "totalBattleCount"),
+				leftBattleCountForAttribute = Int(pve, "leftBattleCountForAttribute"), attributeExtra = Int(pve, "attributeExtra"), preparePercent = Int(pve, "preparePercent"),
 				propertyModifierSetFront = PveModifierSet(pve, "front"), propertyModifierSetBack = PveModifierSet(pve, "back"),
-				maxPveQuickLevel = PveInt(pve, "maxPveQuickLevel"), sweepFinishLevel = PveInt(pve, "sweepFinishLevel"), swepPvePoint = PveInt(pve, "swepPvePoint"),
+				maxPveQuickLevel = Int(pve, "maxPveQuickLevel"), sweepFinishLevel = Int(pve, "sweepFinishLevel"), swepPvePoint = Int(pve, "swepPvePoint"),
 				detailFront = PveModifierSet(pve, "detailFront"), detailBack = PveModifierSet(pve, "detailBack"),
 				sweepReward = PveLevelRecord(pve, "sweep", "sweep"), throughLevelReward = PveLevelRecord(pve, "through", "through"),
-				showTipType = PveInt(pve, "showTipType"), guessResult = PveInt(pve, "guessResult"), guessDouble = (bool?)pve.Attribute("guessDouble") ?? false,
+				showTipType = Int(pve, "showTipType"), guessResult = Int(pve, "guessResult"), guessDouble = (bool?)pve.Attribute("guessDouble") ?? false,
 				hideBattle = (bool?)pve.Attribute("hideBattle") ?? false, isWinner = (bool?)pve.Attribute("isWinner") ?? false
 			};
 			foreach (XElement grid in pve.Elements("Grid"))
-				g.grids.Add(new PVE_Grid { grid_type = PveInt(grid, "type"), resourceId = PveInt(grid, "resourceId") });
+				g.grids.Add(new PVE_Grid { grid_type = Int(grid, "type"), resourceId = Int(grid, "resourceId") });
 			foreach (string point in ((string)pve.Attribute("pvePoints") ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
 				g.pvePoints.Add(int.Parse(point));
 			foreach (XElement a in pve.Elements("AddAttribute"))
-				g.addAttributes.Add(new PVE_AddAttributeDesc { pveBuffId = PveInt(a, "buffId"), addPercent = PveInt(a, "addPercent"), costPvePoint = PveInt(a, "cost") });
+				g.addAttributes.Add(new PVE_AddAttributeDesc { pveBuffId = Int(a, "buffId"), addPercent = Int(a, "addPercent"), costPvePoint = Int(a, "cost") });
 			return g;
 		}
 
@@ -168,11 +163,11 @@ namespace GameServer
 		private static PVE_LevelRecord PveLevelRecord(XElement pve, string prefix, string rewardSet)
 		{
 			Func<string, string> name = n => prefix == "" ? n : prefix + char.ToUpper(n[0]) + n.Substring(1);
-			PVE_LevelRecord record = new PVE_LevelRecord { level = PveInt(pve, name("level")), pvePoint = PveInt(pve, name("pvePoint")), addAttributeCount = PveInt(pve, name("addAttributeCount")) };
+			PVE_LevelRecord record = new PVE_LevelRecord { level = Int(pve, name("level")), pvePoint = Int(pve, name("pvePoint")), addAttributeCount = Int(pve, name("addAttributeCount")) };
 			foreach (XElement reward in pve.Elements("Reward").Where(r => (string)r.Attribute("set") == rewardSet))
 			{
 				record.rewardKeys.Add((string)reward.Attribute("key"));
-				record.rewardCounts.Add(PveInt(reward, "count"));
+				record.rewardCounts.Add(Int(reward, "count"));
 			}
 			return record;
 		}
@@ -181,7 +176,7 @@ namespace GameServer
 		{
 			PVE_PropertyModifierSet modifiers = new PVE_PropertyModifierSet();
 			foreach (XElement m in pve.Elements("Modifier").Where(x => (string)x.Attribute("set") == set))
-				modifiers.modifiers.Add(new PVE_PropertyModifier { attributeType = PveInt(m, "type"), attributeValue = (float)m.Attribute("value") });
+				modifiers.modifiers.Add(new PVE_PropertyModifier { attributeType = Int(m, "type"), attributeValue = (float)m.Attribute("value") });
 			return modifiers;
 		}
 	}

@@ -28,14 +28,14 @@ namespace GameServer
 					return new GC_MysteryShopChangeRes { result = 1, errMsg = "Unknown shop" };
 				XElement own = PlayerShop(s.Player, shop);
 				// The free change's item while the player holds enough of it, else the paid cost.
-				bool free = ShopHeld(s.Player, ShopInt(shop, "freeCostId")) >= ShopInt(shop, "freeCost");
-				int costId = ShopInt(shop, free ? "freeCostId" : "costId"), cost = ShopInt(shop, free ? "freeCost" : "cost");
+				bool free = ShopHeld(s.Player, Int(shop, "freeCostId")) >= Int(shop, "freeCost");
+				int costId = Int(shop, free ? "freeCostId" : "costId"), cost = Int(shop, free ? "freeCost" : "cost");
 				if (ShopHeld(s.Player, costId) < cost)
 					return new GC_MysteryShopChangeRes { result = 1, errMsg = "Not enough " + ShopName(costId) };
 				ShopGive(s.Player, costId, -cost);
-				own.SetAttributeValue(free ? "freeTimes" : "notFreeTimes", ShopInt(own, free ? "freeTimes" : "notFreeTimes") + 1);
+				own.SetAttributeValue(free ? "freeTimes" : "notFreeTimes", Int(own, free ? "freeTimes" : "notFreeTimes") + 1);
 				ShopRoll(own, shop);
-				GC_MysteryShopChangeRes res = new GC_MysteryShopChangeRes { shopInfo = ToShopInfo(own), gameMoney = ShopInt(s.Player, "gameMoney"), realMoney = ShopInt(s.Player, "realMoney") };
+				GC_MysteryShopChangeRes res = new GC_MysteryShopChangeRes { shopInfo = ToShopInfo(own), gameMoney = Int(s.Player, "gameMoney"), realMoney = Int(s.Player, "realMoney") };
 				res.consumables.AddRange(ShopStacks(s.Player, costId));
 				return res;
 			});
@@ -47,15 +47,15 @@ namespace GameServer
 				if (good == null)
 					return new GC_MysteryShopBuyRes { result = 1, errMsg = "Unknown good" };
 				XElement offer = shop.Elements("Good").First(g => (int)g.Attribute("id") == req.mysteryGoodId);
-				int costId = ShopInt(offer, "costId"), cost = ShopInt(offer, "cost"), rewardId = ShopInt(offer, "rewardId");
+				int costId = Int(offer, "costId"), cost = Int(offer, "cost"), rewardId = Int(offer, "rewardId");
 				if ((bool?)good.Attribute("bought") == true)
 					return new GC_MysteryShopBuyRes { result = 1, errMsg = "Already bought" };
 				if (ShopHeld(s.Player, costId) < cost)
 					return new GC_MysteryShopBuyRes { result = 1, errMsg = "Not enough " + ShopName(costId) };
 				ShopGive(s.Player, costId, -cost);
-				ShopGive(s.Player, rewardId, ShopInt(offer, "count"));
+				ShopGive(s.Player, rewardId, Int(offer, "count"));
 				good.SetAttributeValue("bought", true);
-				GC_MysteryShopBuyRes res = new GC_MysteryShopBuyRes { shopInfo = ToShopInfo(own), gameMoney = ShopInt(s.Player, "gameMoney"), realMoney = ShopInt(s.Player, "realMoney") };
+				GC_MysteryShopBuyRes res = new GC_MysteryShopBuyRes { shopInfo = ToShopInfo(own), gameMoney = Int(s.Player, "gameMoney"), realMoney = Int(s.Player, "realMoney") };
 				res.consumables.AddRange(ShopStacks(s.Player, costId, rewardId));
 				return res;
 			});
@@ -63,13 +63,13 @@ namespace GameServer
 
 		static partial void FillShop(XElement p, Player player)
 		{
-			player.gameMoney = ShopInt(p, "gameMoney");
-			player.realMoney = ShopInt(p, "realMoney");
-			player.vipLevel = ShopInt(p, "vipLevel");
-			player.integration = ShopInt(p, "integration");
-			player.consumables.AddRange(ShopStacks(p, p.Elements("Consumable").Select(c => ShopInt(c, "id")).ToArray()));
-			player.goods.AddRange(p.Elements("Goods").Select(g => new Goods { goodsId = ShopInt(g, "id"), status = ShopInt(g, "status"), showVipLevel = ShopInt(g, "showVipLevel"), showPlayerLevel = ShopInt(g, "showPlayerLevel"), playerLevel = ShopInt(g, "playerLevel"), guildLevelLimit = ShopInt(g, "guildLevelLimit") }));
-			player.integrationWelfareInfos.AddRange(p.Elements("IntegrationWelfare").Select(i => new IntegrationWelfareInfo { id = ShopInt(i, "id"), isPicked = ShopInt(i, "isPicked") }));
+			player.gameMoney = Int(p, "gameMoney");
+			player.realMoney = Int(p, "realMoney");
+			player.vipLevel = Int(p, "vipLevel");
+			player.integration = Int(p, "integration");
+			player.consumables.AddRange(ShopStacks(p, p.Elements("Consumable").Select(c => Int(c, "id")).ToArray()));
+			player.goods.AddRange(p.Elements("Goods").Select(g => new Goods { goodsId = Int(g, "id"), status = Int(g, "status"), showVipLevel = Int(g, "showVipLevel"), showPlayerLevel = Int(g, "showPlayerLevel"), playerLevel = Int(g, "playerLevel"), guildLevelLimit = Int(g, "guildLevelLimit") }));
+			player.integrationWelfareInfos.AddRange(p.Elements("IntegrationWelfare").Select(i => new IntegrationWelfareInfo { id = Int(i, "id"), isPicked = Int(i, "isPicked") }));
 		}
 
 		// The player's own shop of that type: made on first sight, and its goods changed once its change time has passed.
@@ -82,7 +82,7 @@ namespace GameServer
 			if ((long?)own.Attribute("nextChangeTime") <= now)
 				ShopRoll(own, shop);
 			else if (own.Attribute("nextChangeTime") == null)
-				own.SetAttributeValue("nextChangeTime", now + ShopInt(shop, "changeSeconds") * 1000L);
+				own.SetAttributeValue("nextChangeTime", now + Int(shop, "changeSeconds") * 1000L);
 			return own;
 		}
 
@@ -90,15 +90,15 @@ namespace GameServer
 		private static void ShopRoll(XElement own, XElement shop)
 		{
 			own.Elements("Good").Remove();
-			foreach (XElement good in shop.Elements("Good").OrderBy(g => random.Next()).Take(ShopInt(shop, "size")).OrderBy(g => ShopInt(g, "id")))
-				own.Add(new XElement("Good", new XAttribute("id", ShopInt(good, "id"))));
-			own.SetAttributeValue("nextChangeTime", DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + ShopInt(shop, "changeSeconds") * 1000L);
+			foreach (XElement good in shop.Elements("Good").OrderBy(g => random.Next()).Take(Int(shop, "size")).OrderBy(g => Int(g, "id")))
+				own.Add(new XElement("Good", new XAttribute("id", Int(good, "id"))));
+			own.SetAttributeValue("nextChangeTime", DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + Int(shop, "changeSeconds") * 1000L);
 		}
 
 		private static MysteryShopInfo ToShopInfo(XElement own)
 		{
-			MysteryShopInfo info = new MysteryShopInfo { freeTimes = ShopInt(own, "freeTimes"), notFreeTimes = ShopInt(own, "notFreeTimes"), nextChangeTime = (long)own.Attribute("nextChangeTime") };
-			info.goods.AddRange(own.Elements("Good").Select(g => new MysteryGoodInfo { mysteryGoodId = ShopInt(g, "id"), bought = (bool?)g.Attribute("bought") == true }));
+			MysteryShopInfo info = new MysteryShopInfo { freeTimes = Int(own, "freeTimes"), notFreeTimes = Int(own, "notFreeTimes"), nextChangeTime = (long)own.Attribute("nextChangeTime") };
+			info.goods.AddRange(own.Elements("Good").Select(g => new MysteryGoodInfo { mysteryGoodId = Int(g, "id"), bought = (bool?)g.Attribute("bought") == true }));
 			return info;
 		}
 
@@ -106,17 +106,17 @@ namespace GameServer
 		private static int ShopHeld(XElement p, int id)
 		{
 			if (id == ShopGameMoney || id == ShopRealMoney)
-				return ShopInt(p, id == ShopGameMoney ? "gameMoney" : "realMoney");
-			XElement stack = p.Elements("Consumable").FirstOrDefault(c => ShopInt(c, "id") == id);
-			return stack == null ? 0 : ShopInt(stack, "amount");
+				return Int(p, id == ShopGameMoney ? "gameMoney" : "realMoney");
+			XElement stack = p.Elements("Consumable").FirstOrDefault(c => Int(c, "id") == id);
+			return stack == null ? 0 : Int(stack, "amount");
 		}
 
 		private static void ShopGive(XElement p, int id, int amount)
 		{
 			if (id == ShopGameMoney || id == ShopRealMoney)
 				p.SetAttributeValue(id == ShopGameMoney ? "gameMoney" : "realMoney", ShopHeld(p, id) + amount);
-			else if (p.Elements("Consumable").Any(c => ShopInt(c, "id") == id))
-				p.Elements("Consumable").First(c => ShopInt(c, "id") == id).SetAttributeValue("amount", ShopHeld(p, id) + amount);
+			else if (p.Elements("Consumable").Any(c => Int(c, "id") == id))
+				p.Elements("Consumable").First(c => Int(c, "id") == id).SetAttributeValue("amount", ShopHeld(p, id) + amount);
 			else
 				p.Add(new XElement("Consumable", new XAttribute("id", id), new XAttribute("amount", amount)));
 		}
@@ -130,15 +130,6 @@ namespace GameServer
 		private static string ShopName(int id)
 		{
 			return id == ShopGameMoney ? "silver" : id == ShopRealMoney ? "gold" : "items";
-		}
-
-		// An int attribute, decimal or hex after "0x"; 0 when missing.
-		private static int ShopInt(XElement e, string name)
-		{
-			string text = (string)e.Attribute(name);
-			if (text == null)
-				return 0;
-			return text.StartsWith("0x") ? unchecked((int)Convert.ToUInt32(text.Substring(2), 16)) : int.Parse(text);
 		}
 	}
 }

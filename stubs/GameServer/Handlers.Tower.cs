@@ -21,24 +21,24 @@ namespace GameServer
 			});
 			server.On<CG_TowerCombatReq>(delegate(Session s, CG_TowerCombatReq req)
 			{
-				GC_TowerCombatRes res = new GC_TowerCombatRes { combatResult = new CombatResultAndReward(), baseLayer = TowerInt(s.Player, "towerLayer") };
+				GC_TowerCombatRes res = new GC_TowerCombatRes { combatResult = new CombatResultAndReward(), baseLayer = Int(s.Player, "towerLayer") };
 				List<int> passed = new List<int>();
 				if (!TowerClimb(world, s.Player, 1, res.combatResult, passed))
 					return new GC_TowerCombatRes { result = 1, errMsg = "No floor above floor " + res.baseLayer };
-				res.reachLayer = TowerInt(s.Player, "towerLayer");
+				res.reachLayer = Int(s.Player, "towerLayer");
 				res.rewardLayers.AddRange(Enumerable.Range(res.baseLayer + 1, res.reachLayer - res.baseLayer));
 				res.towerInfo = ToTowerInfo(world, s.Player);
 				return res;
 			});
 			server.On<CG_TowerConsequentCombatReq>(delegate(Session s, CG_TowerConsequentCombatReq req)
 			{
-				GC_TowerConsequentCombatRes res = new GC_TowerConsequentCombatRes { combatResult = new CombatResultAndReward(), baseLayer = TowerInt(s.Player, "towerLayer"),
+				GC_TowerConsequentCombatRes res = new GC_TowerConsequentCombatRes { combatResult = new CombatResultAndReward(), baseLayer = Int(s.Player, "towerLayer"),
 					groupSize = (int)world.Element("Tower").Attribute("groupSize") };
-				int score = TowerInt(s.Player, "towerScore");
+				int score = Int(s.Player, "towerScore");
 				if (!TowerClimb(world, s.Player, req.layers, res.combatResult, res.highlightedLayers))
 					return new GC_TowerConsequentCombatRes { result = 1, errMsg = "No floor above floor " + res.baseLayer };
-				res.reachLayer = TowerInt(s.Player, "towerLayer");
-				res.score = TowerInt(s.Player, "towerScore") - score;
+				res.reachLayer = Int(s.Player, "towerLayer");
+				res.score = Int(s.Player, "towerScore") - score;
 				res.towerInfo = ToTowerInfo(world, s.Player);
 				return res;
 			});
@@ -55,13 +55,13 @@ namespace GameServer
 			});
 			server.On<CG_TowerQueryThisWeekRankReq>(delegate(Session s, CG_TowerQueryThisWeekRankReq req)
 			{
-				GC_TowerQueryThisWeekRankRes res = new GC_TowerQueryThisWeekRankRes { currentLayer = TowerInt(s.Player, "towerLayer"), currentScore = TowerInt(s.Player, "towerScore"),
-					maxScore = TowerInt(s.Player, "towerWeekMax"), rank = TowerRank(world, "this", s.Player) };
+				GC_TowerQueryThisWeekRankRes res = new GC_TowerQueryThisWeekRankRes { currentLayer = Int(s.Player, "towerLayer"), currentScore = Int(s.Player, "towerScore"),
+					maxScore = Int(s.Player, "towerWeekMax"), rank = TowerRank(world, "this", s.Player) };
 				// This week's records are the ranked players' own best score and floor.
 				foreach (XElement entry in TowerRanking(world, "this"))
 				{
 					XElement p = world.Elements("Player").First(e => (int)e.Attribute("id") == (int)entry.Attribute("player"));
-					res.records.Add(ToTowerRecord(p, TowerInt(p, "towerWeekMax"), TowerInt(p, "towerMaxPass")));
+					res.records.Add(ToTowerRecord(p, Int(p, "towerWeekMax"), Int(p, "towerMaxPass")));
 				}
 				return res;
 			});
@@ -101,7 +101,7 @@ namespace GameServer
 		// won; the player's floor, best floor (passed floors beyond it are listed) and score follow.
 		private static bool TowerClimb(XElement world, XElement p, int count, CombatResultAndReward combat, List<int> firstPassed)
 		{
-			int layer = TowerInt(p, "towerLayer");
+			int layer = Int(p, "towerLayer");
 			if (TowerFloor(world, layer + 1) == null)
 				return false;
 			for (int i = 1; i <= count && TowerFloor(world, layer + 1) != null; i++)
@@ -113,21 +113,21 @@ namespace GameServer
 					break;
 				record.rewards.AddRange(floor.Elements("Reward").Select(ToTowerConsumable));
 				layer++;
-				if (layer > TowerInt(p, "towerMaxPass"))
+				if (layer > Int(p, "towerMaxPass"))
 				{
 					firstPassed.Add(layer);
 					p.SetAttributeValue("towerMaxPass", layer);
 				}
-				p.SetAttributeValue("towerScore", TowerInt(p, "towerScore") + (int)floor.Attribute("score"));
+				p.SetAttributeValue("towerScore", Int(p, "towerScore") + (int)floor.Attribute("score"));
 			}
 			p.SetAttributeValue("towerLayer", layer);
-			p.SetAttributeValue("towerWeekMax", Math.Max(TowerInt(p, "towerWeekMax"), TowerInt(p, "towerScore")));
+			p.SetAttributeValue("towerWeekMax", Math.Max(Int(p, "towerWeekMax"), Int(p, "towerScore")));
 			return true;
 		}
 
 		private static TowerInfo ToTowerInfo(XElement world, XElement p)
 		{
-			return new TowerInfo { currentLayer = TowerInt(p, "towerLayer"), maxPassLayer = TowerInt(p, "towerMaxPass"),
+			return new TowerInfo { currentLayer = Int(p, "towerLayer"), maxPassLayer = Int(p, "towerMaxPass"),
 				miniInfo = new TowerMiniInfo { rank = TowerRank(world, "last", p), isGetWeekReward = (bool?)p.Attribute("towerRewardGot") ?? false } };
 		}
 
@@ -159,11 +159,6 @@ namespace GameServer
 		private static Consumable ToTowerConsumable(XElement reward)
 		{
 			return new Consumable { id = (int)reward.Attribute("id"), amount = (int)reward.Attribute("count") };
-		}
-
-		private static int TowerInt(XElement p, string name)
-		{
-			return (int?)p.Attribute(name) ?? 0;
 		}
 	}
 }

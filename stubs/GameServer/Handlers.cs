@@ -119,12 +119,12 @@ namespace GameServer
 			return record;
 		}
 
-		// A number of the world: decimal, or hex after 0x as ids are written; 0 when missing.
-		public static int Int(XElement e, string name)
+		// A number of the world: decimal, or hex after 0x as ids are written; missing (0) when absent.
+		public static int Int(XElement e, string name, int missing = 0)
 		{
 			string text = (string)e.Attribute(name);
 			if (text == null)
-				return 0;
+				return missing;
 			return text.StartsWith("0x") ? unchecked((int)Convert.ToUInt32(text.Substring(2), 16)) : int.Parse(text);
 		}
 

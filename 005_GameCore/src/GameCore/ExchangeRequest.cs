@@ -34,15 +34,7 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
-            foreach (Protocol.Consumable c in res.consumables)
-            {
-                Consumable held = player.SearchConsumable(c.id);
-                if (held == null)
-                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
-                else
-                    held.Amount = c.amount;
-            }
+            RefreshShopRequest.SetConsumables(res.consumables);
             if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
             {
                 ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).OnExchangeSuccess(QueryExchangeListRequest.ToExchange(res.exchange));

@@ -56,6 +56,13 @@ namespace GameCore
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             player.GameMoney = gameMoney;
             player.RealMoney = realMoney;
+            SetConsumables(consumables);
+        }
+
+        // The changed item stacks as the server now holds them.
+        internal static void SetConsumables(List<Protocol.Consumable> consumables)
+        {
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             foreach (Protocol.Consumable c in consumables)
             {
                 Consumable held = player.SearchConsumable(c.id);
