@@ -1,5 +1,6 @@
 /// <summary>
-/// The state in the central city, entered once the player's data is loaded or created.
+/// The state in the central city, entered once the player's data is loaded or created: it shows the
+/// city's screen.
 /// </summary>
 public class GameState_CentralCity : GameStateBase
 {
@@ -13,6 +14,7 @@ public class GameState_CentralCity : GameStateBase
 
 	public override void OnEnter()
 	{
+		SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlCentralCity));
 		if (transition != null)
 			SysUIEnv.UIManager.ShowUIModule(transition.UIId, transition.Args);
 		transition = null;

@@ -90,14 +90,14 @@ public class GameState_ViewBossBattle : GameStateBase
 
 	public void ShowResult(WorldBoss_ActiveState_ViewResult battleResult)
 	{
-		// While loading, the result goes to BossResultView; afterwards it is shown as UI 372.
+		// While loading, the result goes to BossResultView; afterwards its ranking is shown at once.
 		if(isLoading)
 		{
 			BossResultView.ShowBattleResult(battleResult);
 		}
 		else
 		{
-			bool resultHandler = SysUIEnv.UIManager.ShowUIModule(372, new object[] { battleResult });
+			bool resultHandler = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossRanking), battleResult.RankAndReward, battleResult.FriendFeed);
 		}
 	}
 

@@ -47,6 +47,7 @@ public abstract class UIElemCentralCityItemBase : MonoBehaviour
 	{
 		button.scriptWithMethodToInvoke = this;
 		button.methodToInvoke = "OnButtonClick";
+		ChangePopupUIState(popupState);
 	}
 
 	public virtual void OnButtonClick()

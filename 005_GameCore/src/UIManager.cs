@@ -39,8 +39,8 @@ public class UIManager : MonoBehaviour
 	}
 
 	// The modules the game opens by id (UIManager.EUIID, _UIType, EUIModuleNames or a bare number).
-	// Ids whose module is not in the game (294, 296, 325, 368, 372, 536, 544 and some _UIType
-	// dialogs) have no entry.
+	// Ids whose module is not in the game (294, 296, 325, 536, 544 and some _UIType dialogs) have
+	// no entry.
 	private static readonly Dictionary<int, Type> moduleIds = new Dictionary<int, Type>
 	{
 		{ 22, typeof(UIPnlAvatarInfo) },
@@ -57,6 +57,7 @@ public class UIManager : MonoBehaviour
 		{ 265, typeof(UIDlgLineUpAvatars) },
 		{ 327, typeof(UIPnlSelectPlayerAvatar) },
 		{ 336, typeof(UIPnlTutorialBattleResult) },
+		{ 368, typeof(UIPnlWorldBoss) },
 		{ 517, typeof(UIPnlActivitySinglePurchaseTab) },
 		{ 518, typeof(UIPnlGuildScene) },
 		{ (int)EUIID.PnlGuildMainTab, typeof(UIPnlGuildMainBase) },

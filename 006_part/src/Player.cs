@@ -33,6 +33,7 @@ namespace com.weldanix.corgi.protocol;
     [ProtoMember(80)] public List<MineInfo> mines { get; } = new List<MineInfo>();
     [ProtoMember(81)] public List<PlayerRecord> friends { get; } = new List<PlayerRecord>();
     [ProtoMember(82)] public List<PlayerRecord> assistFriends { get; } = new List<PlayerRecord>();
+    [ProtoMember(83)] public WorldBoss_Data worldBoss { get; set; }
     [ProtoMember(50)] public TowerInfo towerInfo { get; set; }
     [ProtoMember(70)] public PlayerTreasureBowlActivityInfo treasureBowl { get; set; }
     [ProtoMember(71)] public PlayerFirstGetActivityInfo firstGet { get; set; }

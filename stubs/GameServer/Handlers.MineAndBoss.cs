@@ -1,7 +1,8 @@
 // Plain stand-in of the game's server: mines (rob, fetch, assisting friends) read from and written
-// to the world's Mine elements and player attributes; the world boss battle read from its WorldBoss.
+// to the world's Mine elements and player attributes; the world boss and its battle read from its WorldBoss.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using com.weldanix.corgi.protocol;
@@ -80,6 +81,13 @@ namespace GameServer
 			player.mines.AddRange(p.Parent.Elements("Mine").Select(ToMine));
 			player.friends.AddRange(Records(p.Parent, (string)p.Attribute("friends")));
 			player.assistFriends.AddRange(Records(p.Parent, (string)p.Attribute("assist")));
+			// The world's boss: its end is its time left (endsIn, hours:minutes:seconds) from now.
+			XElement boss = p.Parent.Element("WorldBoss");
+			if (boss != null)
+				player.worldBoss = new WorldBoss_Data { worldBossStatus = Int(boss, "status"), intervalTimeSeconds = Int(boss, "interval"),
+					endTime = DateTimeOffset.UtcNow.Add(TimeSpan.Parse((string)boss.Attribute("endsIn") ?? "0", CultureInfo.InvariantCulture)).ToUnixTimeMilliseconds(),
+					bossInfo = new WorldBoss_BossInfo { bossId = Int(boss, "id"), bossName = (string)boss.Attribute("name"), hpMax = (long)boss.Attribute("hpMax") },
+					viewBattle = new WorldBoss_ActiveState_ViewBattle { sceneId = Int(boss, "sceneId") } };
 		}
 
 		// A mine with its owner and the owner's assisting friends; its clock is the world's time, or now.

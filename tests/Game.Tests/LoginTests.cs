@@ -38,7 +38,7 @@ namespace Game.Tests
 			string name = (string)GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == "newbie").Attribute("name");
 			Assert.Contains("playerNameLabel (UITextField): \"" + name + "\"", text);
 			Assert.Contains("report CREATEROLE role=" + name, text);
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text);
 		}
 
 		[Fact]
@@ -54,7 +54,9 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("elder", "secret", 0, "open UIDlgChangeName\ntype UIDlgChangeName.textName Sage\nclick UIDlgChangeName.okButton OnOKClick");
 			Assert.Contains("textName (UITextField): \"Elder\"", text);
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			// The dialog has closed on the city's screen.
+			Assert.StartsWith("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text.Substring(text.LastIndexOf("--- screen")));
+			Assert.DoesNotContain("[UIDlgChangeName]", text.Substring(text.LastIndexOf("--- screen")));
 			Assert.Equal("Sage", SysLocalDataBase.LocalDataBase.LocalPlayer.Name);
 		}
 
@@ -66,7 +68,7 @@ namespace Game.Tests
 			Assert.Contains("Wrong PIN. Enter", text);
 			string pin = (string)GameHost.World.Elements("Account").Single(a => (string)a.Attribute("name") == "pinny").Attribute("pin");
 			text = GameHost.Login("pinny", "secret", 1, "type UIDlgPINCheck.pinField " + pin + "\nclick UIDlgPINCheck.okButton OnOKClick");
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text);
 		}
 	}
 }

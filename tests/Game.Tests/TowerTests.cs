@@ -37,7 +37,8 @@ namespace Game.Tests
 			Assert.Contains("send CG_TowerCombatReq", text);
 			Assert.Contains("--- screen (GameState_Battle) ---\n[UIPnlTowerSingleAttackBattleResult]\n  layerSign (UIBox): \"\" [state 0]\n  titleLabel (SpriteText): \"Rewards of floors 3 to 3\"\n  battleTipLabel (SpriteText): \"You reached floor 3!\"", text);
 			Assert.Equal(2, text.Split("battleTipLabel (SpriteText): \"You reached floor 3!\"").Length - 1);
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlTowerAttack]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
+			Assert.Contains("\n[UIPnlTowerAttack]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
 			Assert.DoesNotContain("! System", text);
 			Assert.Equal("3", (string)Player(5001).Attribute("towerLayer"));
 			Assert.Equal(3, SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MaxPassLayer);
@@ -55,7 +56,8 @@ namespace Game.Tests
 			Assert.Contains("scrollList[2].layerLabel (SpriteText): \"RGBA(1.000, 0.820, 0.000, 1.000)Floor 7\"", text);
 			Assert.Contains("scrollList[3].layerLabel (SpriteText): \"Floor 8\"", text);
 			Assert.Equal(2, text.Split("[UIPnlTowerMultiAttackBattleResult]").Length - 1);
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlTowerAttack]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
+			Assert.Contains("\n[UIPnlTowerAttack]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
 			Assert.Equal("7", (string)Player(5002).Attribute("towerLayer"));
 		}
 

@@ -31,10 +31,11 @@ namespace GameCore
         }
 
         /// <summary>
-        /// Takes the activities that the player's init info carries.
+        /// Takes the activities that the player's init info carries, in place of those of the player before.
         /// </summary>
         internal void SetActivities(Protocol.Player player)
         {
+            Activities.Clear();
             operetionActivities.Clear();
             operetionActivities.AddRange(player.validActivityIds);
             if (player.treasureBowl != null)
@@ -70,6 +71,8 @@ namespace GameCore
                 rage.Data.CloseTime = player.rage.closeTime;
                 Activities[typeof(SceneActivityRageActivity)] = rage;
             }
+            if (player.worldBoss != null)
+                Activities[typeof(WorldBossActivity)] = new WorldBossActivity { worldBossInfo = WorldBoss_Data.From(player.worldBoss) };
         }
 
         internal void SetTreasureBowl(Protocol.PlayerTreasureBowlActivityInfo info)
@@ -83,6 +86,7 @@ namespace GameCore
             activity.Data.CloseTime = info.closeTime;
             activity.SingelPurchaseInfoList.AddRange(info.singlePurchaseInfos.ConvertAll(ToSinglePurchaseInfo));
             Activities[typeof(ActivitySinglePurchase)] = activity;
+            Activities[typeof(SinglePurchaseActivity)] = new SinglePurchaseActivity();
         }
 
         internal static FirstGet ToFirstGet(Protocol.FirstGet f)

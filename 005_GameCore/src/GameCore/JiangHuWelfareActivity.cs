@@ -7,7 +7,11 @@ namespace GameCore
         public JiangHuWelfareMiniInfo mActivityInfo;
         // Whether today's welfare is already taken.
         public bool mGet;
-        public bool hasAnyReward;
+        // Today's welfare is there to get until it is taken.
+        public bool hasAnyReward
+        {
+            get { return !mGet; }
+        }
         public bool hasNotice;
     }
 }

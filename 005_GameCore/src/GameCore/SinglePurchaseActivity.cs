@@ -7,7 +7,11 @@ namespace GameCore
             public bool CanPick;
         }
 
-        public bool hasAnyReward;
+        // A tier still has a reward to pick.
+        public bool hasAnyReward
+        {
+            get { return ActivityManager.Instance.GetActivity<ActivitySinglePurchase>().SingelPurchaseInfoList.Exists(i => i.CanPickCount > 0); }
+        }
         public DailyCharge dailyChargeDataEasy = new DailyCharge();
     }
 }
