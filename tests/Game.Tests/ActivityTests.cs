@@ -14,6 +14,25 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void CentralCityItemsShowTheirStateAndOpenTheirTabs()
+		{
+			string text = GameHost.Login("citizen", "secret", 0, "click UIPnlCentralCity.itemList[2].button\nclick UIPnlCentralCity.itemList[4].button\nclick UIPnlCentralCity.itemList[3].button");
+			// The boss ends in two hours and its battle interval is ten minutes: it waits for the battle.
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]\n  itemList[0]: \"\"\n  itemList[0].button (UIButton): \"\"\n  itemList[0].popup (UIBox): \"\" [state 2]\n  itemList[0].timeLabel (SpriteText): \"01:49:", text);
+			// Today's welfare and a single purchase tier are there to take.
+			Assert.Contains("itemList[2].popup (UIBox): \"\" [state 1]", text);
+			Assert.Contains("itemList[4].popup (UIBox): \"\" [state 1]", text);
+			Assert.Contains("send CG_QueryJiangHuWelfareDataReq", text);
+			Assert.Contains("[UIPnlActivityJiangHuWelfare]", text);
+			Assert.Contains("[UIPnlActivitySinglePurchaseTab]", text);
+			Assert.Contains("UIManager: no module has id 294", text);
+			// Without those activities their items are hidden.
+			text = GameHost.Login("fanb", "secret", 0, "");
+			Assert.Contains("itemList[2].button (UIButton): \"\" [hidden]", text);
+			Assert.Contains("itemList[4].button (UIButton): \"\" [hidden]", text);
+		}
+
+		[Fact]
 		public void MonthCardTabClaimsTodaysRewardAndListsTheRules()
 		{
 			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityMonthCardTab\nclick UIPnlActivityMonthCardTab.getRewardBtn OnGetClick\nclick UIPnlActivityMonthCardTab.getExplain OnGetRuleClick\nwait 1");

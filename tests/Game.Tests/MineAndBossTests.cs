@@ -61,13 +61,6 @@ namespace Game.Tests
 			Assert.Contains("levelList[1].textLevel (SpriteText): \"Level 10 to 20\"", text);
 		}
 
-		// Enters the boss battle view as the boss screen would, with the boss's battle data.
-		private static void EnterBossView()
-		{
-			SysGameStateMachine.Instance.EnterGameState<GameState_ViewBossBattle>(new GameState_ViewBossBattle.ViewBossBattleData { Id = 1, Name = "Boss", MaxHP = 10000,
-				BattleState = new WeldaNix.ClientClass.WorldBoss_ActiveState_ViewBattle { SceneId = 3 } });
-		}
-
 		// The friends' feed detail, as a touch on the ranking's detail button (its Data) opens it.
 		private static void ShowFeedDetail()
 		{
@@ -77,8 +70,11 @@ namespace Game.Tests
 		[Fact]
 		public void BossViewReplaysTheNewestHitAndShowsTheRankingOnceLoaded()
 		{
-			string text = GameHost.Login("bossfan", "secret", 0, "do\nwait 90\ndo", EnterBossView, ShowFeedDetail);
+			string text = GameHost.Login("bossfan", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 90\ndo", ShowFeedDetail);
 			Assert.Contains("send CF_WorldBoss_EnterViewReq", text);
+			// The view shows the world's boss that the player's data holds.
+			GameState_ViewBossBattle.ViewBossBattleData boss = SysGameStateMachine.Instance.GetGameState<GameState_ViewBossBattle>().ViewBattleData;
+			Assert.Equal("1 Stone Titan 10000 3", boss.Id + " " + boss.Name + " " + boss.MaxHP + " " + boss.BattleState.SceneId);
 			Assert.Contains("--- screen (GameState_ViewBossBattle) ---\n[UIDlgWorldBossRanking]\n  lastDamagePlayerNameLabel (SpriteText): \"RGBA(0.937, 0.612, 0.000, 1.000)Last hit: BuddyRGBA(1.000, 1.000, 1.000, 1.000)\"\n  lastDamageCountBox (UIBox): \"900\" [state 0]\n"
 				+ "  lastLuckyPlayerNameLabel (SpriteText): \"RGBA(0.937, 0.612, 0.000, 1.000)Lucky: ChumRGBA(1.000, 1.000, 1.000, 1.000)\"\n  lastLuckyRewardBox (UIBox): \"30\" [state 0]", text);
 			Assert.Contains("rankingScroll[0].rankingValue (SpriteText): \"RGBA(1.000, 1.000, 1.000, 1.000)2500(25%)\"", text);
@@ -97,7 +93,11 @@ namespace Game.Tests
 		[Fact]
 		public void BossRankingOfAPlayerWhoDidNotFightShowsNoRankAndNoFeed()
 		{
-			string text = GameHost.Login("miner", "secret", 0, "do\nwait 1\ndo", EnterBossView, ShowFeedDetail);
+			// A result that comes once the view has loaded shows its ranking at once.
+			string text = GameHost.Login("miner", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 1\nclick UIDlgWorldBossRanking.closeButton OnClickClose\ndo\ndo",
+				() => GameContext.RequestSender.Send(new EnterBattleRequest()), ShowFeedDetail);
+			Assert.Contains("OnClickClose\n--- screen (GameState_ViewBossBattle) ---\n[log] send CF_WorldBoss_EnterViewReq", text);
+			Assert.Contains("--- screen (GameState_ViewBossBattle) ---\n[UIDlgWorldBossRanking]", text.Substring(text.IndexOf("OnClickClose")));
 			Assert.Contains("localPlayerRankLabel (SpriteText): \"Your rank: 0\"\n  localPlayerRewardLabel (SpriteText): \"0\"\n  friendFeedRewardLabel (SpriteText): \"0\"", text);
 			Assert.Contains("[UIDlgWorldBossFriendFeed]\n  noDataMessageLabel (SpriteText): \"\"\n> quit", text);
 		}
