@@ -2,7 +2,7 @@
 // component, runs frames, and stands in for the screen and touch input. After each command it
 // prints the modules on screen with each control's text and state. Commands, one per line:
 //   click <Module>.<field> [<handler>]   type <Module>.<field> <text>   open <Module> [args]
-//   drag <Module>.<field> <Module>.<field>   wait <frames>   quit
+//   drag <Module>.<field> <Module>.<field>   event <Module>.<field> <function> [<text>]   wait <frames>   quit
 // open's args: numbers, comma-joined number lists, Module.field (the object it holds) or words.
 using System;
 using System.Collections.Generic;
@@ -12,6 +12,10 @@ using UnityEngine;
 
 public static class Program
 {
+	private static TextWriter screen;
+	// The scripts that the last control's path went through, the module first.
+	private static readonly List<MonoBehaviour> walked = new List<MonoBehaviour>();
+
 	public static void Main(string[] args)
 	{
 		Run(Console.In, Console.Out);
@@ -20,6 +24,7 @@ public static class Program
 	public static void Run(TextReader input, TextWriter output)
 	{
 		Application.isQuitting = false;
+		screen = output;
 		GameObject root = new GameObject("Root");
 		root.AddComponent<GameMain>();
 		Frames(10);
@@ -80,14 +85,33 @@ public static class Program
 				AutoSpriteControlBase clicked = (AutoSpriteControlBase)target;
 				string handler = words.Length > 2 ? words[2] : null;
 				if (handler != null && !HasMethod(script, handler))
-					script = Module(words[1]);
-				clicked.Tap(script, handler);
+					script = walked.FindLast(s => HasMethod(s, handler)) ?? script;
+				// While the game locks input a touch reaches no control.
+				if (!UIManager.Instance.InputEnabled)
+					screen.WriteLine("! the tap does nothing: the game has locked input");
+				else if (!clicked.Tap(script, handler))
+					screen.WriteLine("! the tap is refused: " + (!clicked.controlIsEnabled || clicked.IsHidden() || !clicked.gameObject.activeInHierarchy ? "the control is disabled or hidden"
+						: "no handler " + (handler ?? clicked.methodToInvoke) + " takes a " + clicked.GetType().Name));
 				break;
 			case "type":
 				((ControlBase)Control(words[1], out script)).Text = words.Length > 2 ? words[2] : "";
 				break;
 			case "drag":
-				((UIButton)Control(words[1], out script)).Drag((IUIObject)Control(words[2], out script));
+				if (!UIManager.Instance.InputEnabled)
+					screen.WriteLine("! the drag does nothing: the game has locked input");
+				else
+					((UIButton)Control(words[1], out script)).Drag((IUIObject)Control(words[2], out script));
+				break;
+			case "event":
+				// An event of the missing clip data: the engine calls the event's function, with its
+				// text, on the scripts of the animated object.
+				string[] ev = words[2].Split(new char[] { ' ' }, 2);
+				foreach (MonoBehaviour mb in Control(words[1], out script).gameObject.GetComponents<MonoBehaviour>())
+				{
+					MethodInfo function = mb.GetType().GetMethod(ev[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					if (function != null)
+						function.Invoke(mb, function.GetParameters().Length == 0 ? null : new object[] { ev.Length > 1 ? ev[1] : null });
+				}
 				break;
 			default:
 				throw new ArgumentException("unknown command " + words[0]);
@@ -111,23 +135,27 @@ public static class Program
 		throw new ArgumentException("no module " + name + " on screen");
 	}
 
-	// The control a path names: fields, and list rows as list[i]; the script that holds the last
-	// field handles its clicks, or else the module. A button wired only in the missing prefab gets a blank one.
+	// The control a path names: fields, list rows as list[i], and fields of plain objects in lists;
+	// the script that holds the last field handles its clicks, or else the nearest script the path
+	// went through that has the handler. A button wired only in the missing prefab gets a blank one.
 	private static Component Control(string path, out MonoBehaviour script)
 	{
 		script = Module(path);
+		walked.Clear();
+		walked.Add(script);
 		Component control = null;
+		object plain = null;
 		foreach (string part in path.Substring(path.IndexOf('.') + 1).Split('.'))
 		{
 			string name = part.Split('[')[0];
-			// A field of an element (not a control) that the path reached belongs to that element.
-			MonoBehaviour owner = control is MonoBehaviour && !(control is ControlBase) && !(control is UIScrollList) ? (MonoBehaviour)control : script;
+			// A field of an element (not a control) or of a plain object that the path reached belongs to it.
+			object owner = plain ?? (control is MonoBehaviour && !(control is ControlBase) && !(control is UIScrollList) ? control : script);
 			FieldInfo field = null;
 			foreach (FieldInfo f in Fields(owner))
 				if (f.Name == name)
 					field = f;
 			// Else a field of the game's script on the reached object or above it (the 3-D model a control sits on).
-			for (Transform t = control == null ? null : control.transform; field == null && t != null; t = t.parent)
+			for (Transform t = control == null || plain != null ? null : control.transform; field == null && t != null; t = t.parent)
 				foreach (MonoBehaviour mb in t.gameObject.GetComponents<MonoBehaviour>())
 					foreach (FieldInfo f in mb.GetType().Assembly == typeof(UIModule).Assembly && !(mb is UIModule) ? Fields(mb) : new FieldInfo[0])
 						if (f.Name == name)
@@ -138,8 +166,11 @@ public static class Program
 			object value = field != null ? field.GetValue(owner) : null;
 			if (value is System.Collections.IList && part.EndsWith("]"))
 				value = ((System.Collections.IList)value)[int.Parse(part.Split('[')[1].TrimEnd(']'))];
+			plain = value != null && !(value is Component) && !(value is System.Collections.IList) ? value : null;
+			if (plain != null)
+				continue;
 			if (value is MonoBehaviour && !(value is ControlBase) && !(value is UIScrollList))
-				script = (MonoBehaviour)value; // an element's script (such as a board tile) owns its fields
+				walked.Add(script = (MonoBehaviour)value); // an element's script (such as a board tile) owns its fields
 			control = value as Component;
 			if (control == null)
 			{
@@ -153,6 +184,7 @@ public static class Program
 				AutoSpriteControlBase rowControl;
 				control = row.Template.TryGetComponent(out rowControl) ? rowControl : (Component)row;
 				script = RowScript(row) ?? script;
+				walked.Add(script);
 			}
 		}
 		return control;
@@ -181,7 +213,7 @@ public static class Program
 
 	private static IEnumerable<FieldInfo> Fields(object obj)
 	{
-		for (Type t = obj.GetType(); t != typeof(UIModule) && t != typeof(MonoBehaviour); t = t.BaseType)
+		for (Type t = obj.GetType(); t != null && t != typeof(UIModule) && t != typeof(MonoBehaviour); t = t.BaseType)
 			foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				yield return f;
 	}

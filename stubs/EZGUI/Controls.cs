@@ -134,10 +134,10 @@ public class AutoSpriteControlBase : ControlBase
 		white = asWhite;
 	}
 
+	// A plain control has no number display of its own: its caller sets its text.
 	public bool IsWithNumber()
 	{
-		int number;
-		return int.TryParse(Text, out number);
+		return false;
 	}
 
 	public void SetSize(float width, float height)
@@ -153,6 +153,7 @@ public class AutoSpriteControlBase : ControlBase
 
 	// Stands in for a touch: calls the handler (methodToInvoke, or the one named where prefab data
 	// would have wired it) on its script, with this control as the argument where it takes one.
+	// False where the control refuses the tap: disabled or hidden, or no such handler takes it.
 	public bool Tap(MonoBehaviour script, string handler)
 	{
 		script = scriptWithMethodToInvoke ?? script;
@@ -161,7 +162,7 @@ public class AutoSpriteControlBase : ControlBase
 			return false;
 		OnTap();
 		if (script == null || string.IsNullOrEmpty(handler))
-			return false;
+			return true;
 		for (Type t = script.GetType(); t != null; t = t.BaseType)
 		{
 			foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))

@@ -108,7 +108,7 @@ namespace UnityEngine
 					return c;
 			// A placeholder's animation and renderer are blank too (missing art).
 			if (placeholder && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && (type.Assembly != typeof(Object).Assembly || type == typeof(Animation) || type == typeof(Renderer)))
-				return AddComponent(type);
+				return AddComponent(Placeholders.Blank(type));
 			return null;
 		}
 
@@ -240,7 +240,7 @@ namespace UnityEngine
 							f.SetValue(owner, owner.gameObject.GetComponent(f.FieldType) ?? owner.gameObject.AddComponent(f.FieldType));
 						// Engine components of their own kind (an Animation, a Camera...) too, not general script references.
 						else if (typeof(Component).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract && f.FieldType != owner.GetType() && (f.FieldType.Assembly != typeof(Object).Assembly || !f.FieldType.IsAssignableFrom(typeof(MonoBehaviour))))
-							f.SetValue(owner, Child(owner, f.Name).AddComponent(f.FieldType));
+							f.SetValue(owner, Child(owner, f.Name).AddComponent(Blank(f.FieldType)));
 					}
 				}
 			}
@@ -252,7 +252,7 @@ namespace UnityEngine
 
 		// A serialized list: of objects or components, blank ones; of numbers and other plain values,
 		// zeros; of other values, empty. Its length is the missing prefab data's where the code reads
-		// fixed slots, else ListLength.
+		// fixed slots (0 where the code adds and wires every element itself), else ListLength.
 		private const int ListLength = 3;
 
 		private static readonly Dictionary<string, int> prefabListLengths = new Dictionary<string, int>
@@ -260,8 +260,16 @@ namespace UnityEngine
 			{ "UIPnlTowerBossRewardPreview.avatars", 6 }, { "UIPnlTowerBossRewardPreview.avatarTypes", 6 },
 			{ "UIPnlTowerBossRewardPreview.rewards", 4 }, { "UIElemTowerRankingListReward.rewardIcons", 4 },
 			{ "UIPnlActivityJiangHuWelfare.rewards", 4 },
+			{ "UIPnlAvatar.battlePosArray", 6 }, { "UIPnlViewAvatar.battlePosArray", 6 }, { "UIDlgLineUpAvatars.lineUpAvatars", 6 },
+			{ "UIElemAvatarPageListItem.avatarList", 5 }, { "UIPnlPVETranscript.chessGrids", 0 },
 			{ "UIDlgGuildLucyWheel.grids", 4 }, { "UIDlgGuildFoodDistribution.textFoodNum", 4 }, { "UIDlgGuildFoodDistribution.textGuildPos", 4 }, { "UIDlgGuildFoodDistribution.textRoleNum", 4 },
 		};
+
+		// The kind of a blank: where the code declares the controls' base, the prefab holds a button.
+		internal static Type Blank(Type type)
+		{
+			return type.Name == "AutoSpriteControlBase" ? type.Assembly.GetType("UIButton") : type;
+		}
 
 		private static object BlankList(Component owner, FieldInfo f)
 		{
@@ -276,7 +284,7 @@ namespace UnityEngine
 			for (int i = 0; blanks && i < length; i++)
 			{
 				GameObject go = Child(owner, f.Name + i);
-				list.Add(element == typeof(GameObject) ? go : element == typeof(Transform) ? (object)go.transform : go.AddComponent(element));
+				list.Add(element == typeof(GameObject) ? go : element == typeof(Transform) ? (object)go.transform : go.AddComponent(Blank(element)));
 			}
 			if (!f.FieldType.IsArray)
 				return list;

@@ -83,7 +83,7 @@ namespace Game.Tests
 		public void CycleTabAndSixDoorRulesReadTheirData()
 		{
 			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityCycleTab\nclick UIPnlActivityCycleTab.joinButton OnClickJoinButton\nopen UIPnlActivitySixDoorRules\nwait 1\nclick UIPnlActivitySixDoorRules.closebtn OnClickClose");
-			Assert.Contains("currentCycleLable (SpriteText): \"Cycle 二\" [hidden]\n  freeTimesBase (AutoSpriteControlBase): \"x3\" [hidden]", text);
+			Assert.Contains("currentCycleLable (SpriteText): \"Cycle 二\" [hidden]\n  freeTimesBase (UIButton): \"x3\" [hidden]", text);
 			Assert.Contains("[UIPnlActivityCycleDetail]", text);
 			Assert.Contains("rulelist[1].descLabel (SpriteText): \"The best ten share the prize\"", text);
 			Assert.DoesNotContain("[UIPnlActivitySixDoorRules]", text.Substring(text.LastIndexOf("> click")));
@@ -149,9 +149,10 @@ namespace Game.Tests
 		[Fact]
 		public void CampaignActivityZonesOpenByTheirActivityAndTheLevel()
 		{
-			Action[] taps = Enumerable.Range(0, 3).Select(i => (Action)(() => CampaignActivitySceneData.Singleton.activityCampaignInfos[i].zoneButton.Tap(null, null))).ToArray();
-			string[] steps = GameHost.Login("fan", "secret", 0, "open UIPnlCampaignActivityScene\ndo\ndo\ndo", taps).Split("> wait 1");
-			Assert.Contains("activityCampaignOpenTime[1] (AutoSpriteControlBase): \"\" [hidden]\n  activityCampaignOpenTime[2] (AutoSpriteControlBase): \"Opens with its event\"\n", steps[0]);
+			// A zone's button sits in the scene data's zone entry, above the zone's name control.
+			string taps = string.Concat(Enumerable.Range(0, 3).Select(i => "\nclick UIPnlCampaignActivityScene.activityCampaignNames[" + i + "].activityCampaignInfos[" + i + "].zoneButton"));
+			string[] steps = GameHost.Login("fan", "secret", 0, "open UIPnlCampaignActivityScene" + taps).Split("> click UIPnlCampaignActivityScene.");
+			Assert.Contains("activityCampaignOpenTime[1] (UIButton): \"\" [hidden]\n  activityCampaignOpenTime[2] (UIButton): \"Opens with its event\"\n", steps[0]);
 			Assert.Contains("[UIPnlCampaignSceneMid]", steps[1]);
 			Assert.Contains("tipLabel (SpriteText): \"Levels 30 to 60 may enter.\"", steps[2]);
 			Assert.Contains("tipLabel (SpriteText): \"This zone is closed now.\"", steps[3]);

@@ -162,5 +162,19 @@ namespace Game.Tests
 			Assert.Contains("playerPower (UIBox): \"8/10\"", text);
 			Assert.Contains("playerSoul (UIBox): \"30\"", text);
 		}
+
+		// A level-15+ player's 4th line-up avatar stands in the second row (battle position 256).
+		[Fact]
+		public void SecondRowAvatarShowsOnThePanelAndInTheLineUp()
+		{
+			XElement player = new XElement(WorldPlayer("warrior"));
+			player.SetAttributeValue("account", "secondrow");
+			player.SetAttributeValue("id", 1098);
+			player.Elements("Avatar").Single(a => (string)a.Attribute("guid") == "a7").SetAttributeValue("battlePosition", 256);
+			GameHost.World.Add(new XElement("Account", new XAttribute("name", "secondrow"), new XAttribute("password", "secret")), player);
+			string text = GameHost.Login("secondrow", "secret", 0, "open UIPnlAvatar\nclick UIPnlAvatar.LineUpBtn OnLineUpBtnClick");
+			Assert.DoesNotContain("\n! ", text);
+			Assert.Contains("lineUpAvatars[3].avatarIconBtn.assetNameLabel (SpriteText): \"Li Feng\"", text);
+		}
 	}
 }

@@ -79,7 +79,8 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("guildlord", "secret", 0, "open UIPnlGuildMenuBot\nclick UIPnlGuildMenuBot.indexBtn OnIndexMenuClick\n"
 				+ "click UIPnlGuildScene.mainNameBtn.buildingButtons[0]\nclick UIPnlGuildScene.battleNameBtn.buildingButtons[0]\nclick UIPnlGuildScene.taskNameBtn.buildingButtons[0]\n"
-				+ "click UIPnlGuildScene.shopNameBtn.shopButtons[0]\nopen UIDlgGuildRoleMonolog UIPnlGuildScene.mainBuildingTran\nopen UIDlgGuildRoleMonolog UIPnlGuildScene.mainBuildingTran");
+				+ "click UIPnlGuildScene.shopNameBtn.shopButtons[0]\nopen UIDlgGuildRoleMonolog UIPnlGuildScene.mainBuildingTran\nopen UIDlgGuildRoleMonolog UIPnlGuildScene.mainBuildingTran"
+				+ "\nevent UIDlgGuildRoleMonolog.bgAnim OnUserEvent Close");
 			Assert.Contains("[UIPnlGuildScene]\n  mainNameBtn", text);
 			Assert.Contains("[UIPnlGuildMainBase]", text);
 			Assert.Contains("[UIPnlGuildCombatTab]", text);
@@ -90,6 +91,8 @@ namespace Game.Tests
 			Assert.DoesNotContain("Newcomer Gift Pack", text);
 			Assert.Contains("textMonolog (SpriteText): \"Train hard, and the hall will stand for a thousand years.\"", text);
 			Assert.Contains("textMonolog (SpriteText): \"Finish the guild tasks each day to fill our treasury.\"", text);
+			// The close animation's event hides the tips.
+			Assert.DoesNotContain("[UIDlgGuildRoleMonolog]", text.Substring(text.LastIndexOf("> event")));
 		}
 
 		[Fact]

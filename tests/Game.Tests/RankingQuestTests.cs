@@ -21,7 +21,7 @@ namespace Game.Tests
 		public void ClaimedDailyQuestLeavesTheGuideAndPaysItsReward()
 		{
 			string text = GameHost.Login("quester", "secret", 0, "open UIPnlQuest\nopen UIPnlDailyGuid\nclick UIPnlDailyGuid.scrollList[0].operatorBtn");
-			Assert.Contains("tabCountButtons[0] (AutoSpriteControlBase): \"1\"", text);
+			Assert.Contains("tabCountButtons[0] (UIButton): \"1\"", text);
 			Assert.Contains("scrollList[1].phaseBox (UIBox): \"\" [state 1]", text);
 			Assert.Contains("send CG_PickQuestRewardReq", text);
 			Assert.Equal(5, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(16777217).Amount);
