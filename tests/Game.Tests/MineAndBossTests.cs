@@ -61,16 +61,13 @@ namespace Game.Tests
 			Assert.Contains("levelList[1].textLevel (SpriteText): \"Level 10 to 20\"", text);
 		}
 
-		// The friends' feed detail, as a touch on the ranking's detail button (its Data) opens it.
-		private static void ShowFeedDetail()
-		{
-			SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossFriendFeed), SysUIEnv.UIManager.GetUIModule<UIDlgWorldBossRanking>().showFriendFeedDetailBase.Data);
-		}
+		// A tap on the ranking's friends' feed button opens the feed.
+		private const string FeedDetail = "\nclick UIDlgWorldBossRanking.showFriendFeedDetailBase OnClickFriendFeedDetail";
 
 		[Fact]
 		public void BossViewReplaysTheNewestHitAndShowsTheRankingOnceLoaded()
 		{
-			string text = GameHost.Login("bossfan", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 90\ndo", ShowFeedDetail);
+			string text = GameHost.Login("bossfan", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 90" + FeedDetail);
 			Assert.Contains("send CF_WorldBoss_EnterViewReq", text);
 			// The view shows the world's boss that the player's data holds.
 			GameState_ViewBossBattle.ViewBossBattleData boss = SysGameStateMachine.Instance.GetGameState<GameState_ViewBossBattle>().ViewBattleData;
@@ -94,8 +91,8 @@ namespace Game.Tests
 		public void BossRankingOfAPlayerWhoDidNotFightShowsNoRankAndNoFeed()
 		{
 			// A result that comes once the view has loaded shows its ranking at once.
-			string text = GameHost.Login("miner", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 1\nclick UIDlgWorldBossRanking.closeButton OnClickClose\ndo\ndo",
-				() => GameContext.RequestSender.Send(new EnterBattleRequest()), ShowFeedDetail);
+			string text = GameHost.Login("miner", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 1\nclick UIDlgWorldBossRanking.closeButton OnClickClose\ndo" + FeedDetail,
+				() => GameContext.RequestSender.Send(new EnterBattleRequest()));
 			Assert.Contains("OnClickClose\n--- screen (GameState_ViewBossBattle) ---\n[log] send CF_WorldBoss_EnterViewReq", text);
 			Assert.Contains("--- screen (GameState_ViewBossBattle) ---\n[UIDlgWorldBossRanking]", text.Substring(text.IndexOf("OnClickClose")));
 			Assert.Contains("localPlayerRankLabel (SpriteText): \"Your rank: 0\"\n  localPlayerRewardLabel (SpriteText): \"0\"\n  friendFeedRewardLabel (SpriteText): \"0\"", text);
