@@ -1,3 +1,4 @@
+using ClientServerCommon;
 using GameCore;
 using WeldaNix.ClientClass;
 
@@ -16,11 +17,13 @@ public partial class UIPnlAvatarBreakThroughTab
     }
 
     /// <summary>
-    /// After a breakthrough: the avatar as it was against the avatar now, with its first skill.
+    /// After a breakthrough: the avatar as it was against the avatar now, with its first skill, or
+    /// its default skill when it uses none.
     /// </summary>
     public void ShowBreakThroughResult(Avatar preAvatar, int oriAttrPoint)
     {
-        Skill skill = SysLocalDataBase.LocalDataBase.LocalPlayer.Skills.Find(s => s.AvatarGUID == avatarLocalData.Guid);
+        Skill skill = SysLocalDataBase.LocalDataBase.LocalPlayer.Skills.Find(s => s.AvatarGUID == avatarLocalData.Guid)
+            ?? new Skill { ResourceId = ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarLocalData.ResourceId).avatarDefaultSkillId, LevelAttrib = new LevelAttrib { Level = 1 } };
         ShowBreakThroughResult(preAvatar, avatarLocalData, skill, skill, oriAttrPoint);
     }
 }

@@ -21,8 +21,13 @@ public class UIPnlTipFlow : UIModule
 		return true;
 	}
 
+	/// <summary>
+	/// Shows the tip, and the tip module when it is hidden.
+	/// </summary>
 	public bool AddTip(string tip)
 	{
+		if (!Visible)
+			return SysUIEnv.UIManager.ShowUIModule(GetType(), tip);
 		tips.Add(tip);
 		tipLabel.Text = tip;
 		return true;

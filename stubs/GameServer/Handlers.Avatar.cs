@@ -34,6 +34,11 @@ namespace GameServer
 				avatar.SetAttributeValue("cheerPosition", req.position);
 				return new GC_CheerAvatarChangeRes();
 			});
+			server.On<CG_CheerPositionActiveReq>(delegate(Session s, CG_CheerPositionActiveReq req)
+			{
+				s.Player.SetAttributeValue("activeCheerPosition", req.position);
+				return new GC_CheerPositionActiveRes();
+			});
 			server.On<CG_EquipChangeReq>(delegate(Session s, CG_EquipChangeReq req)
 			{
 				XElement equipment = OwnedItem(s.Player, "Equipment", req.equipmentGuid);

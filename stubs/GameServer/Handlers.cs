@@ -99,7 +99,9 @@ namespace GameServer
 			{
 				int id = world.Elements("Player").Select(p => (int)p.Attribute("id")).DefaultIfEmpty(0).Max() + 1;
 				s.Player = new XElement("Player", new XAttribute("account", (string)s.Account.Attribute("name")), new XAttribute("area", s.AreaId),
-					new XAttribute("id", id), new XAttribute("name", req.playerName), new XAttribute("level", 1), new XAttribute("avatar", req.avatarResourceId));
+					new XAttribute("id", id), new XAttribute("name", req.playerName), new XAttribute("level", 1), new XAttribute("avatar", req.avatarResourceId),
+					// The chosen starter is the player's first avatar, on the first line-up position.
+					new XElement("Avatar", new XAttribute("guid", "a1"), new XAttribute("resourceId", req.avatarResourceId), new XAttribute("level", 1), new XAttribute("battlePosition", 0)));
 				world.Add(s.Player);
 				return new GC_GetTutorialAvatarAndSetPlayerNameRes { player = ToPlayer(s.Player) };
 			});

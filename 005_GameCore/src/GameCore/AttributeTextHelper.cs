@@ -29,6 +29,12 @@ namespace GameCore
             return AngleMath.RoundToInt(value).ToString();
         }
 
+        // An attribute as a line of a detail tip, e.g. "Health 904".
+        public static string GetAttributeLine(int attributeType, double value)
+        {
+            return (AttributeType)attributeType + " " + GetAttributeStringByType(attributeType, value);
+        }
+
         // A modifier as a bonus: a percentage or a plain value.
         public static string GetAttributeStringByType(PropertyModifier modifier)
         {

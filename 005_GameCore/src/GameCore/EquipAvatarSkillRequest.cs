@@ -47,9 +47,12 @@ namespace GameCore
             SysUIEnv.UIManager.HideUIModule(typeof(UIPnlSelectSkillList));
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlAvatar)))
             {
-                // The slot is the skill's place among the avatar's skills of its type.
+                // The passive slots are redrawn as the screen draws them: the avatar's skills of the type in order.
                 List<Skill> skills = AttributeSource.GetAvatarSkills(player, player.SearchAvatar(avatarGuid), skillType);
-                SysUIEnv.UIManager.GetUIModule<UIPnlAvatar>().SetPassiveSkill(skill, skills.IndexOf(skill));
+                for (int i = 0; i < 3; i++)
+                {
+                    SysUIEnv.UIManager.GetUIModule<UIPnlAvatar>().SetPassiveSkill(i < skills.Count ? skills[i] : null, i);
+                }
             }
         }
     }

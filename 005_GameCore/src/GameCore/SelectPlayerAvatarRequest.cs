@@ -46,7 +46,10 @@ namespace GameCore
             local.Name = player.name;
             local.LevelAttrib.Level = player.level;
             if (local == SysLocalDataBase.LocalDataBase.LocalPlayer)
+            {
                 ActivityManager.Instance.SetActivities(player);
+                SysLocalDataBase.LocalDataBase.GoodsAttrib.Goods = player.goods.ConvertAll(g => new WeldaNix.ClientClass.Goods { GoodsID = g.goodsId, Status = g.status, ShowVipLevel = g.showVipLevel, ShowPlayerLevel = g.showPlayerLevel, PlayerLevel = g.playerLevel, GUildLevelLimit = g.guildLevelLimit });
+            }
             if (player.towerInfo != null)
                 local.TowerInfo = WeldaNix.ClientClass.TowerInfo.From(player.towerInfo);
             local.MineData.MineInfos = player.mines.ConvertAll(WeldaNix.ClientClass.MineInfo.From);
@@ -71,7 +74,6 @@ namespace GameCore
             local.RealMoney = player.realMoney;
             local.VipLevel = player.vipLevel;
             local.Consumables = player.consumables.ConvertAll(c => new WeldaNix.ClientClass.Consumable { Id = c.id, Amount = c.amount });
-            SysLocalDataBase.LocalDataBase.GoodsAttrib.Goods = player.goods.ConvertAll(g => new WeldaNix.ClientClass.Goods { GoodsID = g.goodsId, Status = g.status, ShowVipLevel = g.showVipLevel, ShowPlayerLevel = g.showPlayerLevel, PlayerLevel = g.playerLevel, GUildLevelLimit = g.guildLevelLimit });
             local.Integration = player.integration;
             local.IntegrationWelfareInfoList.IntegrationWelfareInfos = player.integrationWelfareInfos.ConvertAll(i => new WeldaNix.ClientClass.IntegrationWelfareInfo { Id = i.id, IsPicked = i.isPicked });
             local.QuestData.Quests = player.quests.ConvertAll(q => new WeldaNix.ClientClass.Quest { QuestId = q.questId, Phase = q.phase, Module = q.module });
