@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Xml.Linq;
 using WeldaNix.ClientClass;
@@ -11,12 +12,14 @@ namespace Game.Tests
 	{
 		private static int copies;
 
-		private static string Play(string script)
+		// The copy may first be changed for the test.
+		private static string Play(string script, Action<XElement> change = null)
 		{
 			string account = "warrior" + ++copies;
 			XElement player = new XElement(WorldPlayer("warrior"));
 			player.SetAttributeValue("account", account);
 			player.SetAttributeValue("id", 1000 + copies);
+			change?.Invoke(player);
 			GameHost.World.Add(new XElement("Account", new XAttribute("name", account), new XAttribute("password", "secret")), player);
 			return GameHost.Login(account, "secret", 0, script);
 		}
@@ -161,6 +164,127 @@ namespace Game.Tests
 			Assert.Contains("playerHealth (UIBox): \"40/60\"", text);
 			Assert.Contains("playerPower (UIBox): \"8/10\"", text);
 			Assert.Contains("playerSoul (UIBox): \"30\"", text);
+		}
+
+		[Fact]
+		public void NewPlayersStarterIsHisFirstLineUpAvatar()
+		{
+			GameHost.World.Add(new XElement("Account", new XAttribute("name", "starter"), new XAttribute("password", "secret")));
+			string text = GameHost.Login("starter", "secret", 0, "click UIPnlSelectPlayerAvatar.selectAvatarButton OnClickStartGame\nopen UIPnlAvatar");
+			XElement avatar = WorldPlayer("starter").Element("Avatar");
+			Assert.Equal("0", (string)avatar.Attribute("battlePosition"));
+			// The starter offered is the one chosen; the screen shows its name a letter a line.
+			string name = GameCore.AttributeTextHelper.GetName(GameServer.Handlers.Int(avatar, "resourceId"));
+			Assert.Contains("selectAvatarNameLabel (SpriteText): \"" + name + "\"", text);
+			string shown = text.Split("> open UIPnlAvatar")[1];
+			Assert.Contains("avatarNameLabel (SpriteText): \"" + string.Join("\n", name.ToCharArray()) + "\"", shown);
+			Assert.Contains("levelLabel (SpriteText): \"Lv.1\"", shown);
+		}
+
+		[Fact]
+		public void StarterSkillsAreListedWithTheirBonus()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.passiveSkillBtnMid.border OnChangePassiveMidSkillClick",
+				p => p.Add(new XElement("Skill", new XAttribute("guid", "s6"), new XAttribute("resourceId", "0x32000001"), new XAttribute("level", 1))));
+			Assert.Contains("skillNameLabel (SpriteText): \"Swift Blade\"", text);
+			Assert.Contains("atkAdditon (SpriteText): \"+8\"", text);
+			Assert.DoesNotContain("\n! ", text);
+		}
+
+		[Fact]
+		public void WornEquipmentIsChangedThroughItsInfo()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.weaponBtn.border OnChangeWeaponEquipmentClick\nclick UIPnlEquipmentInfo.changeBtn OnChangeClick\n"
+				+ "click UIPnlSelectEquipmentList.scrollList[1].equipIcon.border OnIconClick\nclick UIPnlEquipmentInfo.selectBtn OnSelectClick\nclick UIPnlSelectEquipmentList.alterBtn OnClickAlterEquipment");
+			Assert.Contains("[UIPnlEquipmentInfo]\n  nameLabel (SpriteText): \"Iron Sword\"\n  levelLabel (SpriteText): \"Lv.5\"\n  changeBtn (UIButton): \"\"\n  selectBtn (UIButton): \"\" [hidden]", text);
+			Assert.Contains("send CG_EquipChangeReq", text);
+			Assert.Equal("a1", Item("Equipment", "e3", "avatar"));
+			Assert.Equal("", Item("Equipment", "e1", "avatar"));
+		}
+
+		[Fact]
+		public void UsedSkillIsChangedThroughItsInfo()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.passiveSkillBtnTop.border OnChangePassiveTopSkillClick\nclick UIPnlSkillInfo.changeBtn OnChangeClick\n"
+				+ "click UIPnlSelectSkillList.skillList[1].iconBtn.border OnSkillIconClick\nclick UIPnlSkillInfo.selectBtn OnSelectClick\nclick UIPnlSelectSkillList.okBtn OnOKClick");
+			Assert.Contains("[UIPnlSkillInfo]\n  nameLabel (SpriteText): \"Tiger Claw\"\n  levelLabel (SpriteText): \"Lv.2\"\n  changeBtn (UIButton): \"\"\n  selectBtn (UIButton): \"\" [hidden]", text);
+			Assert.Contains("send CG_SkillChangeReq", text);
+			Assert.Equal("", Item("Skill", "s1", "avatar"));
+		}
+
+		[Fact]
+		public void LineUpAndCheeringAvatarsAreChangedThroughTheirInfo()
+		{
+			string text = Play("open UIPnlAvatar\nopen UIPnlAvatarInfo a2\nclick UIPnlAvatarInfo.changeBtn OnChangeClick\nclick UIPnlSelectAvatarList.avatarList[0].selectBtn\n"
+				+ "click UIPnlSelectAvatarList.okBtn OnOKClick\nclick UIPnlAvatar.encourage OnEncourageAvatarIconClick\nclick UIPnlAvatar.encourageAvatarList[0].border\n"
+				+ "click UIPnlAvatarInfo.changeBtn OnChangeClick\nclick UIPnlSelectAvatarList.avatarList[0].selectBtn\nclick UIPnlSelectAvatarList.okBtn OnOKClick");
+			Assert.Contains("[UIPnlAvatarInfo]\n  nameLabel (SpriteText): \"Lu Qing\"", text);
+			Assert.Contains("[UIPnlAvatarInfo]\n  nameLabel (SpriteText): \"Mo Shan\"", text);
+			Assert.Contains("send CG_AvatarChangeReq", text);
+			Assert.Contains("send CG_CheerAvatarChangeReq", text);
+			Assert.Equal("-1", Item("Avatar", "a2", "battlePosition"));
+			Assert.Equal("-1", Item("Avatar", "a3", "cheerPosition"));
+		}
+
+		[Fact]
+		public void DetailTipsShowTheAttributesAndTheCheering()
+		{
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.avatarDetailBtn OnAvatarDetailClick\nclick UIDlgAttributeDetailTip.closeBtn OnClose\n"
+				+ "click UIPnlAvatar.encourageDetail OnEncourageDetailClick");
+			Assert.Contains("attributeLabel (SpriteText): \"Health 904", text);
+			Assert.Contains("[UIDlgAvatarCheerDetail]\n  avatarLabel (SpriteText): \"Mo Shan\"", text);
+		}
+
+		[Fact]
+		public void VipTwoOpensTheSecondCheerPosition()
+		{
+			// The cheer view's second button (the weapon's) stands for the second cheer position.
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.encourage OnEncourageAvatarIconClick\nclick UIPnlAvatar.weaponBtn.border\nclick UIPnlAvatar.encourageAvatarList[1].border",
+				p => { p.SetAttributeValue("vipLevel", 2); p.SetAttributeValue("level", 15); p.SetAttributeValue("activeCheerPosition", 0); });
+			Assert.Contains("send CG_CheerPositionActiveReq", text);
+			Assert.Contains("tipLabel (SpriteText): \"Cheer position opened.\"", text);
+			Assert.Contains("[UIPnlSelectAvatarList]", text.Split("> click UIPnlAvatar.encourageAvatarList[1].border")[1]);
+			Assert.Equal("1", (string)WorldPlayer("warrior" + copies).Attribute("activeCheerPosition"));
+		}
+
+		[Fact]
+		public void SkillTakenIntoTheMiddleSlotRedrawsThePassiveSlots()
+		{
+			// Lu Qing uses Stone Skin (s4); Tiger Claw s3 comes before it in the player's skills, so it is drawn first.
+			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.avatarIconList[1].avatarIcon.border OnAvatarIconClick\n"
+				+ "click UIPnlAvatar.passiveSkillBtnMid.border OnChangePassiveMidSkillClick\nclick UIPnlSelectSkillList.skillList[1].listItemBgBtn\n"
+				+ "click UIPnlSelectSkillList.okBtn OnOKClick\nclick UIPnlAvatar.passiveSkillBtnMid.border OnChangePassiveMidSkillClick");
+			Assert.Equal("a2", Item("Skill", "s3", "avatar"));
+			Assert.Contains("[UIPnlSkillInfo]\n  nameLabel (SpriteText): \"Stone Skin\"", text.Split("reply GC_SkillChangeRes")[1]);
+		}
+
+		[Fact]
+		public void BreakthroughOfAnAvatarWithoutSkillsShowsItsDefaultSkill()
+		{
+			string text = Play("open UIPnlAvatarBreakThroughTab a4\nclick UIPnlAvatarBreakThroughTab.ingotBtn OnIngotBreakThroughClick");
+			Assert.Contains("powerUpSkillLabel (SpriteText): \"Tiger Claw RGBA(0.447, 0.910, 0.412, 1.000)Lv.1\"", text);
+			Assert.DoesNotContain("\n! ", text);
+		}
+
+		[Fact]
+		public void LevelUpTabTipsShowAndCloseReturnsToTheLineUp()
+		{
+			string text = Play("open UIPnlAvatarLevelUpTab a1\nclick UIPnlAvatarLevelUpTab.avatarPageList[0].avatarList[0].avatarIcon.border OnAvatarItemClick\n"
+				+ "click UIPnlAvatarLevelUpTab.closeBtn OnClose", p => p.SetAttributeValue("level", 12));
+			Assert.Contains("[UIPnlTipFlow]\n  tipLabel (SpriteText): \"An avatar cannot pass the player's level.\"", text);
+			string closed = text.Split("> click UIPnlAvatarLevelUpTab.closeBtn OnClose")[1];
+			Assert.Contains("[UIPnlAvatar]", closed);
+			Assert.DoesNotContain("[UIPnlAvatarLevelUpTab]", closed);
+		}
+
+		[Fact]
+		public void ViewingARankedPlayerLeavesThePropShop()
+		{
+			int row = GameHost.World.Elements("Player").Count(p => GameServer.Handlers.Int(p, "score") > 950);
+			string text = Play("open UIPnlRankingTab\nclick UIPnlRankingTab.listCtrlRank[" + row + "].playerInforBtn OnPlayerInforClick\nclick UIPnlViewAvatar.x OnClose\nopen UIPnlShopProp",
+				p => p.Add(new XElement("Goods", new XAttribute("id", 5), new XAttribute("status", 0))));
+			Assert.Contains("reply FC_QueryPlayerAvatarRes", text);
+			Assert.Contains("[UIPnlShopProp]\n  scrollList[0]: \"Refining Stone\"", text);
 		}
 	}
 }
