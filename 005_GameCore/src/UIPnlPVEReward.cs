@@ -95,15 +95,14 @@ public class UIPnlPVEReward : UIModule
 
     IEnumerator FillList(PVE_GamingData pve_GamingData)
     {
-        // Find returns null when no entry matches. A null entry then stays at the head of the
-        // list.
+        // Find returns null when no entry matches; experience and gold are listed only when found.
         var expReward = pve_GamingData.LevelRecordNow.RewardItems.Find(x => x.first is string && (string)x.first == Reward.EXP);
         var goldReward = pve_GamingData.LevelRecordNow.RewardItems.Find(x => x.first is string && (string)x.first == Reward.GOLD);
         // Build the list with experience, then gold, then everything else without the originals,
         // so the two are not listed twice.
         List<NestedPair<object, int>> rewardItems = new List<NestedPair<object, int>>();
-        rewardItems.Add(expReward);
-        rewardItems.Add(goldReward);  
+        if (expReward != null) rewardItems.Add(expReward);
+        if (goldReward != null) rewardItems.Add(goldReward);
         rewardItems.AddRange(pve_GamingData.LevelRecordNow.RewardItems.FindAll(x => x != expReward && x != goldReward));
 
         foreach (var rewardItem in rewardItems)

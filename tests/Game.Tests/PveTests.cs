@@ -10,10 +10,11 @@ namespace Game.Tests
 	// (world/pve.xml), taken up with the resume panel; each test starts it afresh at a step.
 	public class PveTests
 	{
-		private static string Play(int subState, string script)
+		private static string Play(int subState, string script, Action<XElement> change = null)
 		{
 			XElement pve = XElement.Load(Path.Combine(AppContext.BaseDirectory, "world", "pve.xml")).Element("Player").Element("Pve");
 			pve.SetAttributeValue("subState", subState);
+			change?.Invoke(pve);
 			GameHost.World.Elements("Player").Single(p => (string)p.Attribute("id") == "4000").Element("Pve").ReplaceWith(pve);
 			return GameHost.Login("pveplayer", "secret", 0, "open UIPnlPveBlankBoard\n" + script);
 		}
@@ -45,6 +46,23 @@ namespace Game.Tests
 			Assert.Contains("[UIDlgPVEHistoryBest]\n  pveScoreGet (SpriteText): \"Points: 15\"", text);
 			Assert.Equal("15", (string)World().Attribute("historyPvePoint"));
 			Assert.Contains("0.04", World().Elements("Modifier").Select(m => (string)m.Attribute("value")));
+		}
+
+		[Fact]
+		public void FirstRunShowsItsBoardWithTheTutorial()
+		{
+			string text = Play(0, "", pve => { pve.SetAttributeValue("level", 0); pve.SetAttributeValue("guessDouble", true); });
+			Assert.Contains("pveLevelLabel (SpriteText): \"New challenger\"", text);
+			Assert.Contains("UIManager: no module has id 325", text);
+			Assert.Contains("pveEventStateMsg (SpriteText): \"Guess won: points doubled\"", text);
+		}
+
+		[Fact]
+		public void LevelRewardWithoutExperienceListsGoldFirst()
+		{
+			string text = Play(4, "", pve => pve.Elements("Reward").First(r => (string)r.Attribute("key") == "EXP").Remove());
+			Assert.Contains("pveRewardList[0].nameLabel (SpriteText): \"GOLD\"\n  pveRewardList[0].countLabel (SpriteText): \"500\"", text);
+			Assert.Contains("pveRewardList[1].countLabel (SpriteText): \"2\"", text);
 		}
 
 		[Fact]
