@@ -302,12 +302,12 @@ public partial class UIPnlPVETranscript : UIModule
 			return;
 		
 		PVE_Grid pve_Grid = btn.Data as PVE_Grid;
-		//发送指令
-		GameContext.RequestSender.Send(new GridSelectAction(gridDir_GridMap[pve_Grid]));
 		// Further clicks are ignored until EnableRequest is called, so one move is sent per server
-		// response.
+		// response; both are done before sending, as the response may come within the send.
 		requestResponded = false;
 		HideTutorialUI();
+		//发送指令
+		GameContext.RequestSender.Send(new GridSelectAction(gridDir_GridMap[pve_Grid]));
 	}
 	
 	//重置requestResponded

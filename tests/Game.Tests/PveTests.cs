@@ -49,6 +49,15 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void MovesUpOntoTheTopRowAndOnAlongIt()
+		{
+			string text = Play(0, "click UIPnlPVETranscript.chessGrids[1].itemBtn\nclick UIPnlPVETranscript.chessGrids[0].itemBtn", pve => pve.SetAttributeValue("curPos", 6));
+			Assert.Equal(2, text.Split("CG_PVEGamingMoveReq ->").Length - 1);
+			Assert.Contains("pveLeftStep (SpriteText): \"Steps left: 15\"", text);
+			Assert.Equal("0", (string)World().Attribute("curPos"));
+		}
+
+		[Fact]
 		public void FirstRunShowsItsBoardWithTheTutorial()
 		{
 			string text = Play(0, "", pve => { pve.SetAttributeValue("level", 0); pve.SetAttributeValue("guessDouble", true); });
