@@ -90,10 +90,14 @@ namespace Game.Tests
 		[Fact]
 		public void GuessGameDoublesThePoints()
 		{
-			string text = Play(0, "click UIPnlPVETranscript.chessGrids[11].itemBtn\nwait 20\nclick UIDlgPVEGuess.guessChooseShiTouBtn OnGuessTypeChooseClick");
+			string text = Play(0, "click UIPnlPVETranscript.chessGrids[11].itemBtn\nwait 20\nclick UIDlgPVEGuess.guessChooseShiTouBtn OnGuessTypeChooseClick"
+				+ "\nevent UIDlgPVEGuess.guessAnim OnUserEvent SetCtrlIcons\nclick UIDlgPVEGuess.okBtn HideSelf");
 			Assert.Contains("[UIDlgPVEGuess]", text);
 			Assert.Contains("CG_PVEGamingGuessChooseReq -> GC_PVEGamingGuessChooseRes", text);
 			Assert.Contains("pveEventStateMsg (SpriteText): \"Guess won: points doubled\"", text);
+			// The animation's event shows the result and the OK button, which leaves the dialog.
+			Assert.Contains("guessResult (SpriteText): \"You win!\"\n  guessReward (SpriteText): \"Guess won: points doubled\"\n  okBtn (UIButton): \"\"\n", text);
+			Assert.DoesNotContain("[UIDlgPVEGuess]", text.Substring(text.LastIndexOf("> click")));
 		}
 
 		[Fact]
