@@ -25,13 +25,13 @@ public class UIElemFriendSearchResultItem : MonoBehaviour
     {
         // Resets a reused row to its default state, which clears any earlier invited or friend
         // display.
-        if (this.inviteBtn.IsVisible())
+        if (this.inviteBtn.IsHidden())
         {
-            this.inviteBtn.SetVisible(false);
+            this.inviteBtn.Hide(false);
         }
-        if (!this.operationLabel.IsVisible())
+        if (!this.operationLabel.IsHidden())
         {
-            this.operationLabel.SetVisible(true);
+            this.operationLabel.Hide(true);
         }
 
         this.playerRecord = playerRecord;
@@ -47,14 +47,14 @@ public class UIElemFriendSearchResultItem : MonoBehaviour
     /// </summary>
     public void ShowAlreadyInvited()
     {
-        // The IsVisible checks only skip redundant SetVisible calls.
-        if (!this.inviteBtn.IsVisible())
+        // The IsHidden checks only skip redundant Hide calls.
+        if (!this.inviteBtn.IsHidden())
         {
-            this.inviteBtn.SetVisible(true);
+            this.inviteBtn.Hide(true);
         }
-        if (this.operationLabel.IsVisible())
+        if (this.operationLabel.IsHidden())
         {
-            this.operationLabel.SetVisible(false);
+            this.operationLabel.Hide(false);
         }
 
         this.operationLabel.Text = LocalText.GetText("UIPnlFriendTab_Ctrl_AlreadyInvited");
@@ -65,13 +65,13 @@ public class UIElemFriendSearchResultItem : MonoBehaviour
     /// </summary>
     public void ShowAlreadyFriend()
     {
-        if (!this.inviteBtn.IsVisible())
+        if (!this.inviteBtn.IsHidden())
         {
-            this.inviteBtn.SetVisible(true);
+            this.inviteBtn.Hide(true);
         }
-        if (this.operationLabel.IsVisible())
+        if (this.operationLabel.IsHidden())
         {
-            this.operationLabel.SetVisible(false);
+            this.operationLabel.Hide(false);
         }
 
         this.operationLabel.Text = LocalText.GetText("UIPnlFriendTab_Ctrl_AlreadyBeFriend");

@@ -47,14 +47,14 @@ public class UIElemShopScoreWelfare : MonoBehaviour
 
             // The picked state is looked up by the item's id, so the player's info list must hold
             // an entry for it.
-            itemBg1AlreadyGot.SetVisible(SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level1.id).IsPicked == 0);
+            itemBg1AlreadyGot.Hide(SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level1.id).IsPicked == 0);
         }
         else
         {
-            itemBg1.Hide(false);
-            itemBg1Icon.Hide(false);
-            itemBg1GetTips.SetVisible(true);
-            itemBg1AlreadyGot.SetVisible(true);
+            itemBg1.Hide(true);
+            itemBg1Icon.Hide(true);
+            itemBg1GetTips.Hide(true);
+            itemBg1AlreadyGot.Hide(true);
         }
 
         if (level2 != null)
@@ -73,14 +73,14 @@ public class UIElemShopScoreWelfare : MonoBehaviour
                 itemBg2GetTips.Text = Color.green.ToString() + string.Format(LocalText.GetText("UIPnlShopScoreWelfare_AbleToReceive"), ConfigDatabase.DefaultCfg.TavernConfig.GetIntegrationWelfareLevelByLevel(level2.needLevel).title);
             }
 
-            itemBg2AlreadyGot.SetVisible(SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level2.id).IsPicked == 0);
+            itemBg2AlreadyGot.Hide(SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList.GetIntegrationWelfareInfoById(level2.id).IsPicked == 0);
         }
         else
         {
-            itemBg2.Hide(false);
-            itemBg2Icon.Hide(false);
-            itemBg2GetTips.SetVisible(true);
-            itemBg2AlreadyGot.SetVisible(true);
+            itemBg2.Hide(true);
+            itemBg2Icon.Hide(true);
+            itemBg2GetTips.Hide(true);
+            itemBg2AlreadyGot.Hide(true);
         }
     }
     /// <summary>

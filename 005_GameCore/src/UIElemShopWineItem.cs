@@ -58,7 +58,7 @@ public class UIElemShopWineItem : MonoBehaviour
         recruitIcon.SetSprites(tavernId);
         recruitIcon.border.Data = this;
 
-        goldRecruitIcon.Hide(true);
+        goldRecruitIcon.Hide(false);
         goldRecruitIcon.SetSprites(info.notFreePriceCost.id);
         goldRecruitIcon.border.Text = info.notFreePriceCost.count.ToString();
 
@@ -94,20 +94,20 @@ public class UIElemShopWineItem : MonoBehaviour
         bool display = userTavern.Free_LeftCount <= 0 && userTavern.NotFree_BuyCount <= 0;
         if (display && info.firstIcon != 0)
         {
-            firstRecruitIcon.Hide(true);
+            firstRecruitIcon.Hide(false);
             firstRecruitIcon.SetSprites(info.firstIcon);
         }
         else
         {
-            firstRecruitIcon.Hide(false);
+            firstRecruitIcon.Hide(true);
         }
 
         // MaxLuckyPoint above zero also keeps the width divisions below from dividing by zero.
         bool luckyDisplay = userTavern.MaxLuckyPoint > 0;
 
-        luckyPointLabel.SetVisible(!luckyDisplay);
-        luckyPointBase.SetVisible(!luckyDisplay);
-        luckyPointValueBase.SetVisible(!luckyDisplay);
+        luckyPointLabel.Hide(!luckyDisplay);
+        luckyPointBase.Hide(!luckyDisplay);
+        luckyPointValueBase.Hide(!luckyDisplay);
 
         if (luckyDisplay)
         {
@@ -161,7 +161,7 @@ public class UIElemShopWineItem : MonoBehaviour
             //设置金币图标的显示
             if (goldRecruitIcon.IsDisplay() != (userTavern.Free_LeftCount > 0))
             {
-                goldRecruitIcon.Hide(userTavern.Free_LeftCount <= 0);
+                goldRecruitIcon.Hide(userTavern.Free_LeftCount > 0);
             }
 
             // Labels are reassigned only when the text differs, so repeated refreshes leave

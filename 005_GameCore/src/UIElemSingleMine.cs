@@ -128,7 +128,7 @@ public class UIElemSingleMine : MonoBehaviour
     /// </summary>
     public void ResetView(bool display)
     {
-        mineIcon.Hide(!display);
+        mineIcon.Hide(display);
         ownSign.gameObject.SetActive(false);
         ownerLabel.Text = string.Empty;
         buffLine1.Text = string.Empty;

@@ -50,7 +50,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         if (!base.Initialize())
             return false;
 
-        closeLabel.SetVisible(true);//为方便调节字体位置,默认放在这里
+        closeLabel.Hide(true);//为方便调节字体位置,默认放在这里
 
         return true;
     }
@@ -236,12 +236,12 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
         //开启了就要显示倒计时
         countDownObject.SetActive(left > 0);
         //关闭了就要关闭自身
-        closeLabel.SetVisible(left > 0);
+        closeLabel.Hide(left > 0);
         
         if (rechargeBtn != null)
         {
-            // The shop button only shows once the event has ended.
-            rechargeBtn.SetVisible(left <= 0);
+            // The shop button hides once the event has ended.
+            rechargeBtn.Hide(left <= 0);
         }
 
         if (left <= 0)

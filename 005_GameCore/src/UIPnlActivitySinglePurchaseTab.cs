@@ -69,6 +69,10 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
             bool send=GameContext.RequestSender.Send(new CSActivitySinglePurchaseInfo());
             reset = false;
         }
+        else
+        {
+            ResetList();
+        }
     }
 
     #endregion

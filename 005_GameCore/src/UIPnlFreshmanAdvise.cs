@@ -34,7 +34,7 @@ public class UIPnlFreshmanAdvise : UIModule {
     }
 
     void ShowAdvise() {
-        backButton.Visible = true;
+        backButton.Hide(true);
         StopFillItem();
         StartCoroutine("FillAdviseList");
     }
@@ -75,7 +75,7 @@ public class UIPnlFreshmanAdvise : UIModule {
         // A button carrying no tip changes nothing, not even the back button.
         if (_data == null) return;
         currentChooseAdvise = _data;
-        backButton.Visible = false;
+        backButton.Hide(false);
         StopFillItem();
         StartCoroutine("FillDetailList");
     }

@@ -98,7 +98,7 @@ public abstract class UIPnlShopBase : UIModule
     //点击查看物品信息
     public void OnGoodIconClick(UIButton btn)
     {
-        LocalText.ShowAssetTip((int)btn.Data);
+        LocalText.ShowMysteryGoodInfo((int)btn.Data);
     }
 
     //点击购买物品
@@ -115,7 +115,7 @@ public abstract class UIPnlShopBase : UIModule
     private bool IsNecessaryResourceEnough(int MysteryGoodID)
     {
         var mysShopCfg = ConfigDatabase.DefaultCfg.MysteryShopConfig.GetMysteryGoodById(MysteryGoodID);
-        // Rewards of asset type 3, 4 or 50 can be bought only when IsLocalPlay returns true.
+        // Rewards of asset type 3, 4 or 50 add a new entry, which IsLocalPlay allows.
         if (IDSeg.ToAssetType(mysShopCfg.reward.id) == 3
            || IDSeg.ToAssetType(mysShopCfg.reward.id) == 4
             || IDSeg.ToAssetType(mysShopCfg.reward.id) == 50)

@@ -1,6 +1,6 @@
 // Plain stand-in of the game's server: the activities (month card, single purchase, treasure bowl,
 // first get, welfare, milestones, cycle, rage, exchange), read from the world. Real-money purchases answer
-// unpaid unless a test has marked the player paid.
+// unpaid unless a test has marked the player paid (Server.MarkPaid).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,7 +26,7 @@ namespace GameServer
 				XElement offer = world.Elements("MonthCardOffer").FirstOrDefault(o => (int)o.Attribute("id") == req.monthCardId);
 				if (offer == null)
 					return new GC_MonthCardBuyRes { result = 1, errMsg = "Unknown month card" };
-				if (!Paid(s))
+				if (!server.TakePaid((int)s.Player.Attribute("id")))
 					return new GC_MonthCardBuyRes { result = 2, errMsg = "Not paid" };
 				s.Player.Elements("MonthCard").Where(c => (int)c.Attribute("id") == req.monthCardId).Remove();
 				XElement card = new XElement("MonthCard", new XAttribute("id", req.monthCardId), new XAttribute("deadTime", Time(DateTimeOffset.UtcNow.AddDays((int)offer.Attribute("days")))));
@@ -51,7 +51,7 @@ namespace GameServer
 				XElement tier = s.Player.Elements("SinglePurchase").Elements("Tier").FirstOrDefault(t => (int)t.Attribute("moneyAmount") == req.moneyAmount);
 				if (tier == null)
 					return new GC_SinglePurchasePickRes { result = 1, errMsg = "Unknown tier" };
-				if (!Paid(s))
+				if (!server.TakePaid((int)s.Player.Attribute("id")))
 					return new GC_SinglePurchasePickRes { result = 2, errMsg = "Not paid" };
 				tier.SetAttributeValue("pickedCount", (int)tier.Attribute("pickedCount") + 1);
 				tier.SetAttributeValue("canPickCount", (int)tier.Attribute("canPickCount") - 1);
@@ -62,7 +62,7 @@ namespace GameServer
 				XElement bowl = s.Player.Element("TreasureBowl");
 				if (bowl == null)
 					return new FC_PayAndGetRealMoneyRes { result = 1, errMsg = "No treasure bowl" };
-				if (!Paid(s))
+				if (!server.TakePaid((int)s.Player.Attribute("id")))
 					return new FC_PayAndGetRealMoneyRes { result = 2, errMsg = "Not paid" };
 				bowl.SetAttributeValue("leftCount", (int)bowl.Attribute("leftCount") - 1);
 				FC_PayAndGetRealMoneyRes res = new FC_PayAndGetRealMoneyRes { treasureBowl = ToTreasureBowl(bowl) };
@@ -112,6 +112,7 @@ namespace GameServer
 				welfare.SetAttributeValue("got", true);
 				GC_BuyGoodsRes res = new GC_BuyGoodsRes();
 				res.rewards.AddRange(good.Elements("Reward").Select(ToConsumable));
+				GiveRewards(s.Player, res.rewards);
 				return res;
 			});
 			server.On<CG_QueryExchangeListReq>(delegate(Session s, CG_QueryExchangeListReq req)
@@ -225,14 +226,6 @@ namespace GameServer
 		private static IEnumerable<int> Steps(XElement e)
 		{
 			return ((string)e.Attribute("steps")).Split(' ').Select(int.Parse);
-		}
-
-		// A real-money purchase is paid only once a test has marked the player; the mark is used up.
-		private static bool Paid(Session s)
-		{
-			bool paid = (bool?)s.Player.Attribute("paid") == true;
-			s.Player.SetAttributeValue("paid", null);
-			return paid;
 		}
 
 		private static OneMonthCardMiniInfo ToMonthCard(XElement c)

@@ -1,6 +1,7 @@
 // Plain stand-in of the game's server: the shops of the world (<MysteryShop type=".."> with its goods
 // and change costs) and each player's own shop of a type, moneys and items, read from and kept in the world.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using com.weldanix.corgi.protocol;
@@ -58,6 +59,18 @@ namespace GameServer
 				GC_MysteryShopBuyRes res = new GC_MysteryShopBuyRes { shopInfo = ToShopInfo(own), gameMoney = Int(s.Player, "gameMoney"), realMoney = Int(s.Player, "realMoney") };
 				res.consumables.AddRange(ShopStacks(s.Player, costId, rewardId));
 				return res;
+			});
+			// A score welfare pick: the player's welfare of that id is marked picked, with the card picked.
+			server.On<CG_IntegrationWelfarePickReq>(delegate(Session s, CG_IntegrationWelfarePickReq req)
+			{
+				XElement welfare = s.Player.Elements("IntegrationWelfare").FirstOrDefault(i => Int(i, "id") == req.id);
+				if (welfare == null)
+					return new GC_IntegrationWelfarePickRes { result = 1, errMsg = "Unknown welfare" };
+				if (Int(welfare, "isPicked") != 0)
+					return new GC_IntegrationWelfarePickRes { result = 1, errMsg = "Already picked" };
+				welfare.SetAttributeValue("isPicked", 1);
+				welfare.SetAttributeValue("card", req.resourceId);
+				return new GC_IntegrationWelfarePickRes { integrationWelfareInfo = new IntegrationWelfareInfo { id = req.id, isPicked = 1 } };
 			});
 		}
 
@@ -119,6 +132,13 @@ namespace GameServer
 				p.Elements("Consumable").First(c => Int(c, "id") == id).SetAttributeValue("amount", ShopHeld(p, id) + amount);
 			else
 				p.Add(new XElement("Consumable", new XAttribute("id", id), new XAttribute("amount", amount)));
+		}
+
+		// Gives the player what a reply says was given: each money or item added to what it holds.
+		private static void GiveRewards(XElement p, IEnumerable<Consumable> rewards)
+		{
+			foreach (Consumable c in rewards)
+				ShopGive(p, c.id, c.amount);
 		}
 
 		// The player's item stacks of those ids (moneys left out).

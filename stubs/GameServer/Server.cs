@@ -1,7 +1,8 @@
 // Plain stand-in of the game's server (not the server): listens on loopback, decodes each request
 // with the game's own Protocols_c and answers it with a reply built from the request and from the
 // world file given at its start. It has no game rules; what a request changes is kept in the
-// in-memory world for later replies of the same run. Purchases with real money answer unpaid.
+// in-memory world for later replies of the same run. Purchases with real money answer unpaid unless
+// a test has called MarkPaid.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,6 +25,21 @@ namespace GameServer
 			World = world;
 			listener = new TcpListener(IPAddress.Loopback, (int)world.Attribute("port"));
 			Handlers.Register(this);
+		}
+
+		// Players whose next real-money purchase a test's own call has marked paid; world files can't mark it.
+		private readonly HashSet<int> paid = new HashSet<int>();
+
+		public void MarkPaid(int playerId)
+		{
+			lock (World)
+				paid.Add(playerId);
+		}
+
+		// Whether the player's purchase is paid; the mark is used up.
+		internal bool TakePaid(int playerId)
+		{
+			return paid.Remove(playerId);
 		}
 
 		public void On<TRequest>(Func<Session, TRequest, object> handler)

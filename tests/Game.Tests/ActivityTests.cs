@@ -8,11 +8,6 @@ namespace Game.Tests
 	// The activity tabs, opened from the central city against the server stand-in's activity.xml.
 	public class ActivityTests
 	{
-		private static void Pay(int playerId)
-		{
-			GameHost.World.Elements("Player").Single(p => (int)p.Attribute("id") == playerId).SetAttributeValue("paid", true);
-		}
-
 		[Fact]
 		public void MonthCardTabClaimsTodaysRewardAndListsTheRules()
 		{
@@ -33,7 +28,7 @@ namespace Game.Tests
 			Assert.Contains("costText (SpriteText): \"Buy a month card for a reward every day.\"", text);
 			Assert.Contains("messageLabel (SpriteText): \"Buy the month card for 300?\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
-			Pay(7001);
+			GameHost.Pay(7001);
 			text = GameHost.Login("fanb", "secret", 0, script);
 			Assert.Contains("endTimeText (SpriteText): \"30 days left\"", text.Substring(text.LastIndexOf("> click")));
 			Assert.Contains("getRewardBtn (UIButton): \"\"\n", text.Substring(text.LastIndexOf("> click")));
@@ -47,7 +42,7 @@ namespace Game.Tests
 			Assert.Contains("rewardlist[0].moneyamountLabel (SpriteText): \"60\"", text);
 			Assert.Contains("rewardlist[1].maxpickcountLabel (SpriteText): \"Claimed 1/1\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
-			Pay(7000);
+			GameHost.Pay(7000);
 			text = GameHost.Login("fan", "secret", 0, script);
 			Assert.Contains("tipLabel (SpriteText): \"Reward claimed.\"", text);
 			Assert.Contains("rewardlist[0].maxpickcountLabel (SpriteText): \"Claimed 1/2\"", text);
@@ -59,7 +54,7 @@ namespace Game.Tests
 			string script = "open UIPnlActivityTreasureBowlTab\nclick UIPnlActivityTreasureBowlTab.activityPartInBtn OnClickPayAndGetRealMoney\nwait 2";
 			string text = GameHost.Login("fan", "secret", 0, script);
 			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
-			Pay(7000);
+			GameHost.Pay(7000);
 			text = GameHost.Login("fan", "secret", 0, script);
 			Assert.Contains("activityPartInCountLabel (SpriteText): \"2 tries left\"", text);
 			Assert.Contains("activityCostBtn (UIBox): \"200\"", text);

@@ -22,6 +22,13 @@ namespace Game.Tests
 			get { Start(); return server.World; }
 		}
 
+		// Marks the player's next real-money purchase paid, as only a test may.
+		public static void Pay(int playerId)
+		{
+			Start();
+			server.MarkPaid(playerId);
+		}
+
 		// A script line "do" runs the next of the actions, as the game's own code would at that point.
 		public static string Run(string script, params Action[] actions)
 		{

@@ -4,7 +4,7 @@ using Protocol = com.weldanix.corgi.protocol;
 namespace GameCore
 {
     /// <summary>
-    /// Claims the welfare good; the welfare panel shows it as taken and tips the reward.
+    /// Claims the welfare good; its rewards go to the player, and the welfare panel shows it as taken and tips the reward.
     /// </summary>
     public class BuyGoodsRequest : RequestBase
     {
@@ -30,6 +30,7 @@ namespace GameCore
                 return;
             }
             ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mGet = true;
+            RefreshShopRequest.AddRewards(res.rewards);
             Reward reward = new Reward();
             reward.Consumable.AddRange(res.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityJiangHuWelfare)))

@@ -121,6 +121,13 @@ namespace GameCore
             return SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), AttributeTextHelper.GetName(assetId));
         }
 
+        // Shows a mystery good's reward and its cost as a tip.
+        public static bool ShowMysteryGoodInfo(int mysteryGoodId)
+        {
+            MysteryShopConfig.MysteryGood good = ConfigDatabase.DefaultCfg.MysteryShopConfig.GetMysteryGoodById(mysteryGoodId);
+            return SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), GetText("UIPnlShopMystery_GoodInfo", AttributeTextHelper.GetName(good.reward.id), good.reward.count, AttributeTextHelper.GetName(good.cost.id), good.cost.count));
+        }
+
         public static bool GotoUI(int uiId)
         {
             return SysUIEnv.UIManager.ShowUIModule(uiId);
@@ -157,10 +164,11 @@ namespace GameCore
             return false;
         }
 
-        // This client always plays against a server, never offline.
+        // Whether the local player plays with its data from the server, so that a purchase may add a new
+        // entry (an avatar, equipment or item not yet held) to its items: its player has been received.
         public static bool IsLocalPlay()
         {
-            return false;
+            return SysLocalDataBase.LocalDataBase.LocalPlayer.PlayerId != 0;
         }
 
         // The player never watches another guild's shop here; it is always the own guild's.
