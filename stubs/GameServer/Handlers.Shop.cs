@@ -1,5 +1,6 @@
 // Plain stand-in of the game's server: the shops of the world (<MysteryShop type=".."> with its goods
-// and change costs) and each player's own shop of a type, moneys and items, read from and kept in the world.
+// and change costs) and each player's own shop of a type, moneys and items, and its score welfare picks, read
+// from and kept in the world.
 using System;
 using System.Collections.Generic;
 using System.Linq;

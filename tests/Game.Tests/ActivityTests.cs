@@ -39,7 +39,8 @@ namespace Game.Tests
 		{
 			string script = "open UIPnlActivitySinglePurchaseTab\nclick UIPnlActivitySinglePurchaseTab.recharge OnRechargeClick\nopen UIPnlActivitySinglePurchaseTab\nwait 1\nclick UIPnlActivitySinglePurchaseTab.rewardlist[0].getrewardLabel OnGetPickClick";
 			string text = GameHost.Login("fan", "secret", 0, script);
-			Assert.Contains("rewardlist[0].moneyamountLabel (SpriteText): \"60\"", text);
+			// The tiers are listed at the first show, before any trip to the shop.
+			Assert.Contains("rewardlist[0].moneyamountLabel (SpriteText): \"60\"", text.Substring(0, text.IndexOf("> click UIPnlActivitySinglePurchaseTab")));
 			Assert.Contains("rewardlist[1].maxpickcountLabel (SpriteText): \"Claimed 1/1\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
 			GameHost.Pay(7000);
@@ -66,12 +67,13 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityProcessRechargeTab\nwait 2\nopen UIPnlActivityProcessSpendTab\nwait 2");
 			Assert.Contains("[UIPnlActivityProcessRechargeTab]\n  rechargeCoin (UIBox): \"\" [state 1]\n  leftTimeLabel", text);
+			Assert.Contains("closeLabel (SpriteText): \"\" [hidden]\n  rechargeBtn (UIButton): \"\"\n", text);
 			Assert.Contains("doneAmountLabel (SpriteText): \"250\"\n  itemList[0]: \"\"\n  itemList[0].targetLabel (SpriteText): \"一百\"", text);
 			Assert.Contains("itemList[2].targetLabel (SpriteText): \"600\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Spend to reach each step.\"", text);
 			text = GameHost.Login("fanb", "secret", 0, "open UIPnlActivityProcessRechargeTab\nwait 2");
 			Assert.Contains("doneAmountLabel (SpriteText): \"零\"", text);
-			Assert.Contains("closeLabel (SpriteText): \"The event has ended.\" [hidden]\n  rechargeBtn (UIButton): \"\"\n", text);
+			Assert.Contains("closeLabel (SpriteText): \"The event has ended.\"\n  rechargeBtn (UIButton): \"\" [hidden]\n", text);
 		}
 
 		[Fact]
@@ -101,16 +103,29 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void FirstGetIconPreviewsTheGiftPack()
+		{
+			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityFirstGetTab\nwait 1\nclick UIPnlActivityFirstGetTab.firstGetList[0].iconBtn OnIconClick");
+			Assert.Contains("[UIDlgShopGiftPreview]", text);
+			Assert.Contains("rewardList[0].border (UIButton): \"5\"\n  rewardList[0].assetNameLabel (SpriteText): \"Peach Wine\"", text);
+		}
+
+		[Fact]
 		public void JiangHuWelfareShowsTheOpenRewardAndIsClaimedOnce()
 		{
-			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityJiangHuWelfare\nclick UIPnlActivityJiangHuWelfare.btnGet OnClickBtnGet\nclick UIPnlActivityJiangHuWelfare.btnGet OnClickBtnGet");
+			string exchange = "\nopen UIPnlActivityDailyExchangeTab\nclick UIPnlActivityDailyExchangeTab.exchangeList[0].exchangeBtn OnExchangeClick";
+			string text = GameHost.Login("feast", "secret", 0, "open UIPnlActivityJiangHuWelfare\nclick UIPnlActivityJiangHuWelfare.btnGet OnClickBtnGet\nclick UIPnlActivityJiangHuWelfare.btnGet OnClickBtnGet" + exchange);
 			Assert.Contains("textDailyRefreshTime (SpriteText): \"Refreshes daily at 05:00:00\"\n  textActivityTime (SpriteText): \"Noon meal:\nrice and wine\"", text);
 			Assert.Contains("rewards[1].border (UIButton): \"2\"\n  rewards[1].assetNameLabel (SpriteText): \"Peach Wine\"", text);
 			Assert.Contains("rewards[2].border (UIButton): \"\" [hidden]", text);
 			Assert.Contains("tipLabel (SpriteText): \"You got Silver x50, Peach Wine x2\"", text);
-			string last = text.Substring(text.LastIndexOf("> click"));
-			Assert.Contains("getFlag (UIBox): \"\" [state 0]\n  btnGet (UIButton): \"\" [hidden]", last);
-			Assert.DoesNotContain("send", last);
+			string second = text.Substring(text.LastIndexOf("> click UIPnlActivityJiangHuWelfare"));
+			Assert.Contains("getFlag (UIBox): \"\" [state 0]\n  btnGet (UIButton): \"\" [hidden]", second);
+			Assert.DoesNotContain("send CG_BuyGoodsReq", second);
+			// The two Peach Wine given pay for the exchange, on the player's side and the server's.
+			Assert.Contains("tipLabel (SpriteText): \"You got Stamina Pill x1\"", text.Substring(text.LastIndexOf("> click")));
+			Assert.Equal(50, SysLocalDataBase.LocalDataBase.LocalPlayer.GameMoney);
+			Assert.Equal("0", GameHost.World.Elements("Player").Single(p => (int)p.Attribute("id") == 7002).Elements("Consumable").First().Attribute("amount").Value);
 		}
 
 		[Fact]

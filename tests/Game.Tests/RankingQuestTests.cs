@@ -33,7 +33,10 @@ namespace Game.Tests
 		[Fact]
 		public void FreshmanAdviceOpensItsDetails()
 		{
-			string text = GameHost.Login("elder", "secret", 0, "open UIPnlFreshmanAdvise\nclick UIPnlFreshmanAdvise.itemList[0].guideInfoBtn OnAdviseClick");
+			string text = GameHost.Login("elder", "secret", 0, "open UIPnlFreshmanAdvise\nwait 1\nclick UIPnlFreshmanAdvise.itemList[0].guideInfoBtn OnAdviseClick");
+			// Back shows in the details only.
+			Assert.Contains("backButton (UIButton): \"\" [hidden]\n> click", text);
+			Assert.EndsWith("backButton (UIButton): \"\"\n", text.Substring(0, text.LastIndexOf("> quit")));
 			Assert.Contains("itemList[1].guideTitleLabel (SpriteText): \"Grow your heroes\"", text);
 			Assert.Contains("itemList[2].descLabel (SpriteText): \"Keep your stamina spent.\"", text);
 		}

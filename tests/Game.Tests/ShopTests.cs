@@ -16,7 +16,7 @@ namespace Game.Tests
 		[Fact]
 		public void MysteryShopBuysWithSilverAndRefusesWhatItCannotBuy()
 		{
-			// Rows: good 101 (200 silver), 103 (5000 silver, too dear), 104 (an avatar: the screen sends nothing).
+			// Rows: good 101 (200 silver), 103 (5000 silver, too dear), 104 (an avatar, a new entry of the player's: 40 gold).
 			string text = GameHost.Login("shopper", "secret", 0, "open UIPnlShopMystery\nclick UIPnlShopMystery.itemList[0].buyBtn OnBuyGoodClick\n"
 				+ "click UIPnlShopMystery.itemList[1].buyBtn OnBuyGoodClick\nclick UIPnlShopMystery.itemList[2].buyBtn OnBuyGoodClick");
 			Assert.Contains("countDownLabel (SpriteText): \"01:5", text);
@@ -24,11 +24,19 @@ namespace Game.Tests
 			Assert.Contains("itemList[0].buyBtn (UIButton): \"\" [disabled]", text);
 			Assert.Contains("tipLabel (SpriteText): \"Bought.\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Not enough silver\"", text);
-			Assert.Equal(2, text.Split("send CG_MysteryShopBuyReq").Length - 1);
+			Assert.Equal(3, text.Split("send CG_MysteryShopBuyReq").Length - 1);
 			Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
 			Assert.Equal(800, player.GameMoney);
+			Assert.Equal(10, player.RealMoney);
 			Assert.Equal(3, player.SearchConsumable(0x07020002).Amount);
 			Assert.Equal("800", (string)WorldPlayer("shopper").Attribute("gameMoney"));
+		}
+
+		[Fact]
+		public void MysteryGoodIconTipsItsRewardAndCost()
+		{
+			string text = GameHost.Login("shopper", "secret", 0, "open UIPnlShopMystery\nclick UIPnlShopMystery.itemList[0].goodIcon.border OnGoodIconClick");
+			Assert.Contains("tipLabel (SpriteText): \"Stamina Pill x2 for Silver x200\"", text);
 		}
 
 		[Fact]
@@ -65,10 +73,27 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("shopper", "secret", 0, "open UIPnlShopScoreWelfare\nclick UIPnlShopScoreWelfare.btnRule RuleButtonOnClick");
 			Assert.Contains("currentTitle (SpriteText): \"Regular\"\n  upgradeTip (SpriteText): \"350 more points to become Patron\"", text);
-			Assert.Contains("welfareList[0].itemBg1AlreadyGot (UIBox): \"\" [state 0]\n  welfareList[0].itemBg2AlreadyGot (UIBox): \"\" [state 0] [hidden]", text);
+			// Welfare 1 is not picked, 2 is; the second slot of the last row is empty.
+			Assert.Contains("welfareList[0].itemBg1AlreadyGot (UIBox): \"\" [state 0] [hidden]\n  welfareList[0].itemBg2AlreadyGot (UIBox): \"\" [state 0]\n", text);
+			Assert.Contains("welfareList[1].itemBg2AlreadyGot (UIBox): \"\" [state 0] [hidden]", text);
+			Assert.Contains("welfareList[1].itemBg2GetTips (SpriteText): \"\" [hidden]", text);
 			Assert.Contains("itemBg2GetTips (SpriteText): \"RGBA(0.000, 1.000, 0.000, 1.000)For the Regular title\"", text);
 			Assert.Contains("welfareList[1].itemBg1GetTips (SpriteText): \"RGBA(1.000, 0.180, 0.180, 1.000)For the Patron title\"", text);
 			Assert.Contains("titleLabel (SpriteText): \"Points and titles\"", text);
+		}
+
+		[Fact]
+		public void ScoreWelfareCardIsPickedOnlyAtItsTitle()
+		{
+			string text = GameHost.Login("picker", "secret", 0, "open UIPnlShopScoreWelfare\nwait 1\nclick UIPnlShopScoreWelfare.welfareList[1].btnItem1 CardButtonOnClick\n"
+				+ "click UIPnlScoreWelfareChooseCard.cardList[0].border OnCardClick\nclick UIPnlShopScoreWelfare.welfareList[0].btnItem2 CardButtonOnClick\nclick UIPnlScoreWelfareChooseCard.cardList[1].border OnCardClick");
+			string[] clicks = text.Split("> click");
+			Assert.Contains("tipLabel (SpriteText): \"Your title is too low for this welfare.\"", clicks[4]);
+			Assert.DoesNotContain("send", clicks[4]);
+			Assert.Contains("cardList[1].assetNameLabel (SpriteText): \"Zhao Shan\"", clicks[5]);
+			Assert.Contains("welfareList[0].itemBg2AlreadyGot (UIBox): \"\" [state 0]\n", clicks[6]);
+			Assert.DoesNotContain("[UIPnlScoreWelfareChooseCard]", clicks[6]);
+			Assert.Equal("1", (string)WorldPlayer("picker").Elements("IntegrationWelfare").ElementAt(1).Attribute("isPicked"));
 		}
 	}
 }
