@@ -80,9 +80,9 @@ public class UIPnlGuildRankList : UIModule
         // Previous is enabled only when the page does not start at rank 1.
         if (rank == 1)
         {
-            // Next stays off while num <= rank + displayCount; with rank 1 and displayCount 10,
-            // num 11 leaves Next off and num 12 turns it on.
-            if (num <= rank + displayCount)
+            // Next stays off while num < rank + displayCount; with rank 1 and displayCount 10,
+            // num 10 leaves Next off and num 11 turns it on.
+            if (num < rank + displayCount)
             {
                 nextBtn.controlIsEnabled = false;
                 lastBtn.controlIsEnabled = false;
@@ -95,7 +95,7 @@ public class UIPnlGuildRankList : UIModule
         }
         else
         {
-            if (num <= rank + displayCount)
+            if (num < rank + displayCount)
             {
                 nextBtn.controlIsEnabled = false;
                 lastBtn.controlIsEnabled = true;
