@@ -67,17 +67,17 @@ public class UIDlgGuildInfoTips : UIModule
         }
 
 
-        // A player who already has a guild gets the apply button; one with guild id 0 gets the
-        // finish button.
+        // A player who already has a guild gets the finish button; one with guild id 0 gets the
+        // apply button.
         if (SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId != 0)//玩家有军团
-        {
-            finishBtn.SetVisible(false);
-            applyBtn.SetVisible(true);
-        }
-        else
         {
             finishBtn.SetVisible(true);
             applyBtn.SetVisible(false);
+        }
+        else
+        {
+            finishBtn.SetVisible(false);
+            applyBtn.SetVisible(true);
         }
     }
     public void OnApplySuccess()
