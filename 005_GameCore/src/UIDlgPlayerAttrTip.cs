@@ -1,6 +1,6 @@
 /// <summary>
-/// The tip with the player's attributes.
+/// The tip with the player's attributes: the player handed to it, shown as the player info panels show one.
 /// </summary>
-public class UIDlgPlayerAttrTip : UIModule
+public class UIDlgPlayerAttrTip : UIPnlPlayerInfoBase
 {
 }

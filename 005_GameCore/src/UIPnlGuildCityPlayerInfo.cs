@@ -10,7 +10,7 @@ public class UIPnlGuildCityPlayerInfo : UIPnlPlayerInfoBase
     /// </summary>
     private void OnPlayerDetailClick(UIButton btn)
     {
-        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgPlayerAttrTip));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgPlayerAttrTip), player);
     }
     /// BUTTON CALLBACK END
 }
