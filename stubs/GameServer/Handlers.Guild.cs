@@ -66,7 +66,10 @@ namespace GameServer
 			});
 			server.On<CF_GuildSetIconReq>(delegate(Session s, CF_GuildSetIconReq req)
 			{
-				OwnGuild(s.Player).SetAttributeValue("icon", ClientServerCommon.GuildConfig.MergeTextureId(req.textureIds[0], req.textureIds[1], req.textureIds[2]));
+				XElement guild = OwnGuild(s.Player);
+				if (guild == null)
+					return new FC_GuildSetIconRes { result = 1, errMsg = "Not in a guild" };
+				guild.SetAttributeValue("icon", ClientServerCommon.GuildConfig.MergeTextureId(req.textureIds[0], req.textureIds[1], req.textureIds[2]));
 				return new FC_GuildSetIconRes();
 			});
 			server.On<CF_GuildQueryTaskListReq>(delegate(Session s, CF_GuildQueryTaskListReq req)
@@ -113,12 +116,17 @@ namespace GameServer
 			});
 			server.On<CF_GuildQueryTotalMoneyReq>(delegate(Session s, CF_GuildQueryTotalMoneyReq req)
 			{
-				return new FC_GuildQueryTotalMoneyRes { totalGuildMoney = (long?)OwnGuild(s.Player).Attribute("money") ?? 0 };
+				XElement guild = OwnGuild(s.Player);
+				if (guild == null)
+					return new FC_GuildQueryTotalMoneyRes { result = 1, errMsg = "Not in a guild" };
+				return new FC_GuildQueryTotalMoneyRes { totalGuildMoney = (long?)guild.Attribute("money") ?? 0 };
 			});
 			// Each member in a listed role gets that role's amount out of the guild's money.
 			server.On<CF_GuildDistributeGuildMoneyReq>(delegate(Session s, CF_GuildDistributeGuildMoneyReq req)
 			{
 				XElement guild = OwnGuild(s.Player);
+				if (guild == null)
+					return new FC_GuildDistributeGuildMoneyRes { result = 1, errMsg = "Not in a guild" };
 				for (int i = 0; i < req.roleIds.Count; i++)
 					foreach (XElement member in Members(world, guild).Where(p => (int?)p.Attribute("role") == req.roleIds[i]))
 					{
