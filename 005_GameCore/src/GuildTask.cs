@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace WeldaNix.ClientClass
 {
 	/// <summary>
-	/// One guild task and how often it was completed; Reset starts a new day's count.
+	/// One guild task and how often it was completed; Reset clears the completions and their time, as a refresh does.
 	/// </summary>
 	public class GuildTask
 	{
@@ -11,6 +11,6 @@ namespace WeldaNix.ClientClass
 		public int CompletTaskCount { get; set; }
 		public long LastCompletTime { get; set; }
 		public List<int> RewardIds { get; set; } = new List<int>();
-		public void Reset() { CompletTaskCount = 0; }
+		public void Reset() { CompletTaskCount = 0; LastCompletTime = 0; }
 	}
 }
