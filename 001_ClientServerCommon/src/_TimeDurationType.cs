@@ -3,10 +3,10 @@ namespace ClientServerCommon
 	public class _TimeDurationType : TypeNameContainer<_TimeDurationType>
 	{
 		public const int Unknown = 0;
-		public const int Day = 1;
-		public const int Week = 2;
-		public const int Month = 3;
-		public const int Year = 4;
+		public const int Year = 1;
+		public const int Month = 2;
+		public const int Week = 3;
+		public const int Day = 4;
 
 		public static bool Initialize()
 		{

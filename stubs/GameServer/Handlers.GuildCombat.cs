@@ -131,7 +131,7 @@ namespace GameServer
 			string time = (string)guild.Attribute("invinceTime");
 			return new GuildCombatData { stage = (int?)guild.Attribute("stage") ?? 0, combatCount = (int?)guild.Attribute("combatCount") ?? 0,
 				tomorrowInvinceTimeEnd = time == null ? 0 : new DateTimeOffset(DateTime.Today.AddDays(1) + TimeSpan.Parse(time)).ToUnixTimeMilliseconds(),
-				lastCombatCountResetTime = new DateTimeOffset(DateTime.Today).ToUnixTimeMilliseconds(), combatEndTime = (long?)guild.Attribute("combatEnd") ?? 0 };
+				lastCombatCountResetTime = (long?)guild.Attribute("countReset") ?? new DateTimeOffset(DateTime.Today).ToUnixTimeMilliseconds(), combatEndTime = (long?)guild.Attribute("combatEnd") ?? 0 };
 		}
 
 		// The guild as the guild part records it, and until when it is under attack.

@@ -1,10 +1,11 @@
 using System;
+using ClientServerCommon;
 
 namespace GameCore
 {
     /// <summary>
     /// The game's clock (seconds since start) and the reset-period arithmetic of server times.
-    /// Period types are those of ClientServerCommon._TimeDurationType (Day, Week, Month, Year).
+    /// Period types are those of ClientServerCommon._TimeDurationType (Year, Month, Week, Day).
     /// </summary>
     public static class TimeSource
     {
@@ -30,7 +31,7 @@ namespace GameCore
             DateTime next = now - OffsetInPeriod(now, periodType) + OffsetInPeriod(resetTime, periodType);
             while (next <= now)
             {
-                next = periodType == 1 ? next.AddDays(1) : periodType == 2 ? next.AddDays(7) : periodType == 3 ? next.AddMonths(1) : next.AddYears(1);
+                next = periodType == _TimeDurationType.Day ? next.AddDays(1) : periodType == _TimeDurationType.Week ? next.AddDays(7) : periodType == _TimeDurationType.Month ? next.AddMonths(1) : next.AddYears(1);
             }
             return next;
         }
@@ -39,10 +40,10 @@ namespace GameCore
         {
             switch (periodType)
             {
-                case 1: return time.TimeOfDay;
-                case 2: return TimeSpan.FromDays(((int)time.DayOfWeek + 6) % 7) + time.TimeOfDay;
-                case 3: return TimeSpan.FromDays(time.Day - 1) + time.TimeOfDay;
-                case 4: return TimeSpan.FromDays(time.DayOfYear - 1) + time.TimeOfDay;
+                case _TimeDurationType.Day: return time.TimeOfDay;
+                case _TimeDurationType.Week: return TimeSpan.FromDays(((int)time.DayOfWeek + 6) % 7) + time.TimeOfDay;
+                case _TimeDurationType.Month: return TimeSpan.FromDays(time.Day - 1) + time.TimeOfDay;
+                case _TimeDurationType.Year: return TimeSpan.FromDays(time.DayOfYear - 1) + time.TimeOfDay;
                 default: return time - DateTime.MinValue;
             }
         }
