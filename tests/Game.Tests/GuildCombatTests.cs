@@ -27,6 +27,15 @@ namespace Game.Tests
 			Assert.Equal("20:15", (string)Guild(3003).Attribute("invinceTime"));
 		}
 
+		// A count last reset yesterday is reset by the day, not by the year.
+		[Fact]
+		public void TabResetsTheAttackCountDaily()
+		{
+			Guild(3004).SetAttributeValue("countReset", DateTimeOffset.UtcNow.AddDays(-1).ToUnixTimeMilliseconds());
+			string text = GameHost.Login("raider", "secret", 0, "open UIPnlGuildCombatTab");
+			Assert.Contains("attackCountTxt (SpriteText): \"Attacks today: 0/5\"", text);
+		}
+
 		[Fact]
 		public void AttackRaisedOnAListedGuildOpensItsDefenceAndTakesAPosition()
 		{

@@ -47,7 +47,7 @@ namespace Game.Tests
 		[Fact]
 		public void RankListPagesAndItsGuildInfoTakesAnApplication()
 		{
-			string text = GameHost.Login("applier", "secret", 0, "open UIPnlGuildRankList\nclick UIPnlGuildRankList.nextBtn OnNextClick\n"
+			string text = GameHost.Login("wanderer", "secret", 0, "open UIPnlGuildRankList\nclick UIPnlGuildRankList.nextBtn OnNextClick\n"
 				+ "type UIPnlGuildRankList.searchInput Azure\nclick UIPnlGuildRankList.searchBtn OnSearchGuildClick\n"
 				+ "click UIPnlGuildRankList.guildList[0].guildInfoBtn OnGetInfoClick\nclick UIDlgGuildInfoTips.applyBtn OnApplyClick");
 			Assert.Contains("guildList[0].rank_text (SpriteText): \"1\"", text);
@@ -55,7 +55,24 @@ namespace Game.Tests
 			Assert.Contains("lastBtn (UIButton): \"\"\n", text);
 			Assert.Contains("name_text (SpriteText): \"Guild: Azure Dragons\"\n  count_text (SpriteText): \"Members: 4/20\"\n  level_text (SpriteText): \"Level: 2\"\n  boss_text (SpriteText): \"Leader: Ironhand\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Application sent.\"", text);
-			Assert.Equal("2000", (string)Player("Petitioner").Attribute("apply"));
+			Assert.Equal("2000", (string)Player("Nomad").Attribute("apply"));
+		}
+
+		// Pages of 2 end on a page of one guild only with an odd count of guilds (creating one adds
+		// one); a member is offered no application.
+		[Fact]
+		public void RankListPagesOnToTheLastGuildAndOffersAMemberNoApplication()
+		{
+			if (GameHost.World.Elements("Guild").Count() % 2 == 0)
+				GameHost.World.Add(new XElement("Guild", new XAttribute("id", 2099), new XAttribute("name", "Lone Ember"), new XAttribute("level", 0), new XAttribute("leader", 2099)),
+					new XElement("Player", new XAttribute("id", 2099), new XAttribute("name", "Ember"), new XAttribute("level", 1), new XAttribute("guild", 2099), new XAttribute("role", 1)));
+			int count = GameHost.World.Elements("Guild").Count();
+			string text = GameHost.Login("guildlord", "secret", 0, "open UIPnlGuildRankList\n" + string.Concat(Enumerable.Repeat("click UIPnlGuildRankList.nextBtn OnNextClick\n", count / 2))
+				+ "click UIPnlGuildRankList.guildList[0].guildInfoBtn OnGetInfoClick");
+			text = text.Substring(text.LastIndexOf("> click UIPnlGuildRankList.nextBtn"));
+			Assert.Contains("guildList[0].rank_text (SpriteText): \"" + count + "\"", text);
+			Assert.Contains("nextBtn (UIButton): \"\" [disabled]", text);
+			Assert.Contains("finishBtn (UIButton): \"\"\n  applyBtn (UIButton): \"\" [hidden]", text);
 		}
 
 		[Fact]
@@ -68,6 +85,9 @@ namespace Game.Tests
 			Assert.Contains("guildTaskList[1].count (SpriteText): \"1/2\"", text);
 			Assert.Contains("playerNameList[1].textPlayerName (SpriteText): \"Elder Ash\"", text);
 			Assert.Contains("guildTaskList[1].count (SpriteText): \"0/2\"", text.Substring(text.LastIndexOf("> click UIDlgGuildGetRefreshTaskTips")));
+			// The refresh clears the cooldown with the completions.
+			Assert.Contains("guildTaskList[1].completTime (SpriteText): \"00:59:5", text);
+			Assert.Contains("guildTaskList[1].completTime (SpriteText): \"\"", text.Substring(text.LastIndexOf("> click UIDlgGuildGetRefreshTaskTips")));
 			Assert.Equal("1", (string)Player("Ironhand").Attribute("taskRefreshGot"));
 			Assert.Equal("200", (string)Player("Ironhand").Attribute("guildMoney"));
 		}
@@ -84,6 +104,7 @@ namespace Game.Tests
 			Assert.Contains("[UIPnlGuildMainBase]", text);
 			Assert.Contains("[UIPnlGuildCombatTab]", text);
 			Assert.Contains("send CF_GuildQueryTaskListReq", text);
+			Assert.Contains("scrollList[0]: \"Tempering Stone\"", text);
 			Assert.Contains("scrollList[1]: \"Refining Stone\"\n  scrollList[1].textGuildLimit (SpriteText): \"Guild Lv.2\"\n  scrollList[1].textPlayerLevelLimit (SpriteText): \"Player Lv.20\"", text);
 			// Limits not reached show red; the plain shop's goods stay out.
 			Assert.Contains("scrollList[2].textGuildLimit (SpriteText): \"RGBA(1.000, 0.000, 0.000, 1.000)Guild Lv.3\"", text);
@@ -96,14 +117,35 @@ namespace Game.Tests
 		public void BadgeIsChosenSlotBySlotAndSaved()
 		{
 			string text = GameHost.Login("guildlord", "secret", 0, "open UIPnlGuildBadge\nclick UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.badgeListTop[0]\n"
-				+ "click UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.okBtn OnOKButtonClick");
+				+ "click UIPnlGuildBadge.badgeListTop[2]\nclick UIPnlGuildBadge.badgeListMid[1]\nclick UIPnlGuildBadge.okBtn OnOKButtonClick");
 			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(0, text.IndexOf("> click UIPnlGuildBadge")));
 			Assert.Contains("goldValue (SpriteText): \"0\"\n  silverValue (SpriteText): \"200\"", text);
 			// The empty end of the list snaps on to its first badge, the stored one: nothing to pay.
 			Assert.Contains("silverValue (SpriteText): \"0\"", text.Substring(text.IndexOf("> click UIPnlGuildBadge.badgeListTop[0]")));
+			// The middle layer's own texture, not the top one of the same id, adds its cost.
+			Assert.Contains("goldValue (SpriteText): \"0\"\n  silverValue (SpriteText): \"250\"", text.Substring(text.IndexOf("> click UIPnlGuildBadge.badgeListMid[1]")));
 			Assert.Contains("send CF_GuildSetIconReq", text);
 			Assert.EndsWith("[UIPnlGuildMainBase]\n  infoBtn (UIButton): \"\"\n  upgrageBtn (UIButton): \"\"\n> quit\n", text);
-			Assert.Equal(ClientServerCommon.GuildConfig.MergeTextureId(2, 2, 2), (int)GameHost.World.Elements("Guild").Single(g => (string)g.Attribute("id") == "2000").Attribute("icon"));
+			Assert.Equal(ClientServerCommon.GuildConfig.MergeTextureId(2, 3, 6), (int)GameHost.World.Elements("Guild").Single(g => (string)g.Attribute("id") == "2000").Attribute("icon"));
+		}
+
+		// Without a guild the badge is refused, and the client's later requests are still answered.
+		[Fact]
+		public void BadgeSavedWithoutAGuildIsRefused()
+		{
+			string text = GameHost.Login("pauper", "secret", 0, "open UIPnlGuildBadge\nclick UIPnlGuildBadge.okBtn OnOKButtonClick\nopen UIPnlGuildRankList");
+			Assert.Contains("tipLabel (SpriteText): \"Not in a guild\"", text);
+			Assert.Contains("guildList[0].rank_text (SpriteText): \"1\"", text.Substring(text.LastIndexOf("> open")));
+		}
+
+		// The guild city's player info shows the player handed to it, and its detail the same player.
+		[Fact]
+		public void GuildCityPlayerInfoShowsThePlayerAndItsDetail()
+		{
+			string text = GameHost.Login("guildelder", "secret", 0, "do\nclick UIPnlGuildCityPlayerInfo.detailBtn OnPlayerDetailClick",
+				() => SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlGuildCityPlayerInfo), SysLocalDataBase.LocalDataBase.LocalPlayer));
+			Assert.Contains("[UIPnlGuildCityPlayerInfo]\n  btnBack (UIButton): \"\"\n  playerName (SpriteText): \"Ash\"\n  playerLevel (SpriteText): \"18\"", text);
+			Assert.Contains("[UIDlgPlayerAttrTip]\n  playerName (SpriteText): \"Ash\"\n  playerLevel (SpriteText): \"18\"", text);
 		}
 
 		[Fact]
