@@ -1,7 +1,8 @@
 // Plain stand-in of the game's server: the tower. Its floors (<TowerFloor layer=".." npcs=".." score="..">
 // with the rewards of beating its guards and the first-pass rewards; holds="true" where they win),
-// the weekly rankings (<TowerRanking week="this|last">) and each player's progress (tower*
-// attributes) are read from and kept in the world.
+// the weekly rankings (<TowerRanking week="this|last">, last week's entries with the rank reward)
+// and each player's progress (tower* attributes) are read from and kept in the world; what is won
+// goes to the player's items.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -87,7 +88,12 @@ namespace GameServer
 					return new GC_TowerGetRewardRes { result = 1, errMsg = "No rank last week" };
 				bool got = (bool?)s.Player.Attribute("towerRewardGot") ?? false;
 				s.Player.SetAttributeValue("towerRewardGot", true);
-				return new GC_TowerGetRewardRes { alreadyGot = got };
+				GC_TowerGetRewardRes res = new GC_TowerGetRewardRes { alreadyGot = got };
+				if (!got)
+					res.rewards.AddRange(TowerRanking(world, "last").First(e => (int)e.Attribute("player") == (int)s.Player.Attribute("id")).Elements("Reward").Select(ToTowerConsumable));
+				foreach (Consumable won in res.rewards)
+					ShopGive(s.Player, won.id, won.amount);
+				return res;
 			});
 		}
 
@@ -97,8 +103,9 @@ namespace GameServer
 		}
 
 		// Fights the floors above the player's one by one, up to count of them, until a guard holds;
-		// false when there is no floor above. Each fought floor leaves a record, with its rewards when
-		// won; the player's floor, best floor (passed floors beyond it are listed) and score follow.
+		// false when there is no floor above. Each fought floor leaves a record, with its rewards (and
+		// first-pass rewards) when won, which go to the player's items; the player's floor, best floor
+		// (passed floors beyond it are listed) and score follow.
 		private static bool TowerClimb(XElement world, XElement p, int count, CombatResultAndReward combat, List<int> firstPassed)
 		{
 			int layer = Int(p, "towerLayer");
@@ -117,7 +124,10 @@ namespace GameServer
 				{
 					firstPassed.Add(layer);
 					p.SetAttributeValue("towerMaxPass", layer);
+					record.rewards.AddRange(floor.Elements("FirstPassReward").Select(ToTowerConsumable));
 				}
+				foreach (Consumable won in record.rewards)
+					ShopGive(p, won.id, won.amount);
 				p.SetAttributeValue("towerScore", Int(p, "towerScore") + (int)floor.Attribute("score"));
 			}
 			p.SetAttributeValue("towerLayer", layer);

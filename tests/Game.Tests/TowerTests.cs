@@ -41,6 +41,9 @@ namespace Game.Tests
 			Assert.DoesNotContain("! System", text);
 			Assert.Equal("3", (string)Player(5001).Attribute("towerLayer"));
 			Assert.Equal(3, SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MaxPassLayer);
+			// The floor's rewards reach the player on both sides.
+			Assert.Equal(2, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(117768193).Amount);
+			Assert.Equal("2", (string)Player(5001).Elements("Consumable").Single(c => (string)c.Attribute("id") == "117768193").Attribute("amount"));
 		}
 
 		[Fact]
@@ -57,6 +60,9 @@ namespace Game.Tests
 			Assert.Equal(2, text.Split("[UIPnlTowerMultiAttackBattleResult]").Length - 1);
 			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlTowerAttack]", text.Substring(text.IndexOf("closeBtn OnCloseClick")));
 			Assert.Equal("7", (string)Player(5002).Attribute("towerLayer"));
+			// Both floors' rewards and floor 7's first-pass reward are the player's.
+			Assert.Equal(6, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(117768193).Amount);
+			Assert.Equal("1", (string)Player(5002).Elements("Consumable").Single(c => (string)c.Attribute("id") == "117637121").Attribute("amount"));
 		}
 
 		[Fact]
@@ -89,6 +95,8 @@ namespace Game.Tests
 			Assert.Contains("pickRewardButton (UIButton): \"\" [hidden]\n  pickRewardText (SpriteText): \"Claim\"\n  alreadyGot (UIBox): \"\" [state 0]\n", text);
 			Assert.Contains("tipLabel (SpriteText): \"Reward claimed.\"", text);
 			Assert.Equal("true", (string)Player(5005).Attribute("towerRewardGot"));
+			Assert.Equal(5, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(117571586).Amount);
+			Assert.Equal("5", (string)Player(5005).Elements("Consumable").Single(c => (string)c.Attribute("id") == "117571586").Attribute("amount"));
 		}
 
 		[Fact]

@@ -3,7 +3,8 @@ using Protocol = com.weldanix.corgi.protocol;
 namespace GameCore
 {
     /// <summary>
-    /// Claims the tower's weekly rank reward; the reply says whether it had been claimed before.
+    /// Claims the tower's weekly rank reward; the reply says whether it had been claimed before, and
+    /// what was won, which goes to the local player's items.
     /// </summary>
     public class RewardPickRequest : RequestBase
     {
@@ -26,6 +27,7 @@ namespace GameCore
                 return;
             }
             SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MiniInfo.IsGetWeekReward = true;
+            TowerAttackRequest.AddToPlayer(res.rewards);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListReward)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListReward>().OnRewardPicked(res.alreadyGot);
         }
