@@ -25,7 +25,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingBattleAddAttributeRes res = (Protocol.GC_PVEGamingBattleAddAttributeRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveBuyRequest(RequestId, res.result, res.errMsg) : new PveBuyRequest(RequestId, data, null)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

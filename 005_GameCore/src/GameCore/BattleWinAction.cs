@@ -22,7 +22,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingBattleResultRes res = (Protocol.GC_PVEGamingBattleResultRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveBattleRequest(RequestId, res.result, res.errMsg) : new PveBattleRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

@@ -25,7 +25,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingOneKeySweepChooseLevelRes res = (Protocol.GC_PVEGamingOneKeySweepChooseLevelRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveStartRequest(RequestId, res.result, res.errMsg) : new PveStartRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

@@ -22,7 +22,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingFinishRes res = (Protocol.GC_PVEGamingFinishRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveClaimRequest(RequestId, res.result, res.errMsg) : new PveClaimRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

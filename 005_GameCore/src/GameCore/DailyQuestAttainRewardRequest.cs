@@ -28,7 +28,6 @@ namespace GameCore
             Protocol.GC_PickQuestRewardRes res = (Protocol.GC_PickQuestRewardRes)message;
             if (res.result != 0)
             {
-                Logger.Log(new QuestRewardRequest(RequestId, res.result, res.errMsg).ToString());
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
@@ -41,7 +40,6 @@ namespace GameCore
                 quests.Add(quest);
             }
             Reward reward = new Reward();
-            CostAndRewardAndSync costAndRewardAndSync = new CostAndRewardAndSync { Reward = reward };
             foreach (Protocol.Reward given in res.rewards)
             {
                 reward.Consumable.Add(new Consumable { Id = given.id, Amount = given.count });
@@ -55,7 +53,6 @@ namespace GameCore
                     owned.Amount += given.count;
                 }
             }
-            Logger.Log(new QuestRewardRequest(RequestId, questId, costAndRewardAndSync, quests, player.QuestData.QuestQuick).ToString());
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDailyGuid)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlDailyGuid>().UpdateChangedQuests(quests, reward);

@@ -34,7 +34,6 @@ namespace GameCore
             WorldBoss_FriendFeed friendFeed = new WorldBoss_FriendFeed();
             friendFeed.FriendRecords.AddRange(res.viewResult.friendFeed.friendRecords.ConvertAll(PlayerRecord.From));
             WorldBoss_ActiveState_ViewResult viewResult = new WorldBoss_ActiveState_ViewResult { RankAndReward = rankAndReward, FriendFeed = friendFeed };
-            Logger.Log(new WorldBossViewRequest(viewResult).ToString());
             state.ShowResult(viewResult);
         }
 

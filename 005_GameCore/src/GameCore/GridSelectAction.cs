@@ -25,7 +25,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingMoveRes res = (Protocol.GC_PVEGamingMoveRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveStageRequest(RequestId, res.result, res.errMsg) : new PveStageRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

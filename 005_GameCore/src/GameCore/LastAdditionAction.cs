@@ -25,7 +25,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingPrepareAddAttributeRes res = (Protocol.GC_PVEGamingPrepareAddAttributeRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveCostRequest(RequestId, res.result, res.errMsg) : new PveCostRequest(RequestId, data, null)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

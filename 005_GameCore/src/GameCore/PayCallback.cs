@@ -24,13 +24,11 @@ namespace GameCore
             Protocol.FC_PayAndGetRealMoneyRes res = (Protocol.FC_PayAndGetRealMoneyRes)message;
             if (res.result != 0)
             {
-                Logger.Log(new TreasureBowlRequest(RequestId, res.result, res.errMsg).ToString());
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
             ActivityManager.Instance.SetTreasureBowl(res.treasureBowl);
             List<string> messages = new List<string>(res.messages);
-            Logger.Log(new TreasureBowlRequest(RequestId, ActivityManager.Instance.GetActivity<TreasureBowlActivity>().EntireData, messages).ToString());
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityTreasureBowlTab)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityTreasureBowlTab>().SetRecords(messages);

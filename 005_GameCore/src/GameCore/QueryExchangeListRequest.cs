@@ -29,12 +29,10 @@ namespace GameCore
             Protocol.GC_QueryExchangeListRes res = (Protocol.GC_QueryExchangeListRes)message;
             if (res.result != 0)
             {
-                Logger.Log(new ExchangeListRequest(RequestId, res.result, res.errMsg).ToString());
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
             System.Collections.Generic.List<Exchange> exchanges = res.exchanges.ConvertAll(ToExchange);
-            Logger.Log(new ExchangeListRequest(RequestId, exchanges).ToString());
             if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
             {
                 ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).SetExchanges(exchanges);

@@ -23,13 +23,11 @@ namespace GameCore
             Protocol.FC_PVEQueryRankRes res = (Protocol.FC_PVEQueryRankRes)message;
             if (res.result != 0)
             {
-                Logger.Log(new PveRankRequest(RequestId, res.result, res.errMsg).ToString());
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
             PVE_Rank rank = new PVE_Rank();
             rank.Rank6s.AddRange(res.rank.rank6s.ConvertAll<PlayerRecord>(PlayerRecord.From));
-            Logger.Log(new PveRankRequest(RequestId, rank).ToString());
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlPVERank)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlPVERank>().ShowRank(rank);

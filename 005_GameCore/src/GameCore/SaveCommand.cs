@@ -25,7 +25,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingSaveRecordRes res = (Protocol.GC_PVEGamingSaveRecordRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveFinishRequest(RequestId, res.result, res.errMsg) : new PveFinishRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

@@ -25,7 +25,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingGuessChooseRes res = (Protocol.GC_PVEGamingGuessChooseRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveRetryRequest(RequestId, res.result, res.errMsg) : new PveRetryRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlPVETranscript>().RefreshBattleView(data);

@@ -22,7 +22,6 @@ namespace GameCore
         {
             Protocol.GC_PVEGamingQuickFinishRes res = (Protocol.GC_PVEGamingQuickFinishRes)message;
             PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            Logger.Log((data == null ? new PveSweepRequest(RequestId, res.result, res.errMsg) : new PveSweepRequest(RequestId, data)).ToString());
             if (data != null)
             {
                 SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);

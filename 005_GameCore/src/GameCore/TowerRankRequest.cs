@@ -33,7 +33,6 @@ namespace GameCore
             if (thisWeek != null)
             {
                 System.Collections.Generic.List<PlayerRecord> records = thisWeek.records.ConvertAll(PlayerRecord.From);
-                Logger.Log(new PlayerRankingRequest(RequestId, thisWeek.currentLayer, thisWeek.currentScore, thisWeek.maxScore, thisWeek.rank, records, null, null).ToString());
                 if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListThisWeek)))
                     SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListThisWeek>().ShowWeekSummary(thisWeek.currentLayer, thisWeek.currentScore, thisWeek.maxScore, thisWeek.rank, records);
             }
