@@ -44,12 +44,14 @@ namespace Game.Tests
 		public void HelperFriendIsChosenForAnEmptySlot()
 		{
 			string text = Miner("open UIDlgMineFriend\nclick UIDlgMineFriend.friendIcon OnFriendIconClick\nclick UIDlgMineChooseFriend.okBtn OnOKClick"
-				+ "\nclick UIDlgMineFriend.friendIcon OnFriendIconClick\nclick UIDlgMineChooseFriend.friendList[1].choiceBg OnChoiceClick\nclick UIDlgMineChooseFriend.okBtn OnOKClick");
+				+ "\nclick UIDlgMineFriend.friendIcon OnFriendIconClick\nclick UIDlgMineChooseFriend.friendList[1].choiceBg OnChoiceClick\nclick UIDlgMineChooseFriend.okBtn OnOKClick\nopen UIDlgMineInfo 19");
 			Assert.Contains("friendList[0].friendName (SpriteText): \"Buddy\"", text);
 			Assert.Contains("friendList[1].choiceBg (UIButton): \"\" [disabled]", text);
 			// OK with no friend chosen only closes the dialog.
 			Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "send CF_MineChangeAssistFriendReq"));
 			Assert.EndsWith("friendList[1].friendName (SpriteText): \"Chum\"\n  friendList[1].friendScore (SpriteText): \"Power 80\"", text.Substring(0, text.LastIndexOf("\n  friendList[1].friendAttr")));
+			// The player's own mine shows its new helper without a fetch.
+			Assert.Contains("text_friendName (SpriteText): \"Helpers: Ally/Chum\"", text.Substring(text.LastIndexOf("> open UIDlgMineInfo 19")));
 			Assert.Equal("8002 8004", (string)GameHost.World.Element("Player").Parent.Elements("Player").First(p => (string)p.Attribute("name") == "Miner").Attribute("assist"));
 		}
 

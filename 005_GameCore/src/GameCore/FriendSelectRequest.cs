@@ -38,6 +38,9 @@ namespace GameCore
                 player.AssistFriends.Add(friend);
             else
                 player.AssistFriends[slot] = friend;
+            // The player's own mines are helped by the same friends.
+            foreach (MineInfo mine in player.MineData.MineInfos.FindAll(m => m.Owner != null && m.Owner.PlayerId == player.PlayerId))
+                mine.AssistFriends = new System.Collections.Generic.List<PlayerRecord>(player.AssistFriends);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgMineFriend)))
                 SysUIEnv.UIManager.GetUIModule<UIDlgMineFriend>().UpdateAssistFriend(oldFriendId, newFriendId);
         }
