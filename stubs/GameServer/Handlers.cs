@@ -74,12 +74,14 @@ namespace GameServer
 			{
 				if (string.IsNullOrEmpty(req.code))
 				{
-					// A PIN only for an account that the world file marks as needing one; made once.
-					if ((string)s.Account.Attribute("pin") == null)
+					// A PIN only for an account that the world file marks as needing one; each ask makes a new one.
+					string pin = (string)s.Account.Attribute("pin");
+					if (pin == null)
 						return new GC_GetAuthCodeRes();
-					if ((string)s.Account.Attribute("pin") == "")
-						s.Account.SetAttributeValue("pin", random.Next(1000, 10000).ToString());
-					return new GC_GetAuthCodeRes { code = (string)s.Account.Attribute("pin") };
+					while (pin == (string)s.Account.Attribute("pin"))
+						pin = random.Next(1000, 10000).ToString();
+					s.Account.SetAttributeValue("pin", pin);
+					return new GC_GetAuthCodeRes { code = pin };
 				}
 				return req.code == (string)s.Account.Attribute("pin") ? new GC_GetAuthCodeRes() : new GC_GetAuthCodeRes { result = 1, errMsg = "Wrong PIN" };
 			});

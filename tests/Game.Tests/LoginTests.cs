@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using Xunit;
 
 namespace Game.Tests
@@ -59,13 +61,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void PinCheckHoldsTheLoginUntilTheRightPin()
+		public void PinCheckHoldsTheLoginUntilTheRightPinAndAResetGivesANewOne()
 		{
-			string text = GameHost.Login("pinny", "secret", 1, "type UIDlgPINCheck.pinField 0\nclick UIDlgPINCheck.okButton OnOKClick");
+			XElement account = GameHost.World.Elements("Account").Single(a => (string)a.Attribute("name") == "pinny");
+			string text = GameHost.Login("pinny", "secret", 1, "type UIDlgPINCheck.pinField 0\nclick UIDlgPINCheck.okButton OnOKClick\nclick UIDlgPINCheck.okButton SendPinReset\ndo\nclick UIDlgPINCheck.okButton OnOKClick",
+				() => SysUIEnv.UIManager.GetUIModule<UIDlgPINCheck>().pinField.Text = (string)account.Attribute("pin"));
 			Assert.Contains("[UIDlgPINCheck]", text);
 			Assert.Contains("Wrong PIN. Enter", text);
-			string pin = (string)GameHost.World.Elements("Account").Single(a => (string)a.Attribute("name") == "pinny").Attribute("pin");
-			text = GameHost.Login("pinny", "secret", 1, "type UIDlgPINCheck.pinField " + pin + "\nclick UIDlgPINCheck.okButton OnOKClick");
+			string[] pins = Regex.Matches(text, @"go on: RGBA\(1.000, 1.000, 1.000, 1.000\)(\d+)").Select(m => m.Groups[1].Value).Distinct().ToArray();
+			Assert.Equal(2, pins.Length);
+			Assert.Equal(pins[1], (string)account.Attribute("pin"));
 			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
 		}
 	}
