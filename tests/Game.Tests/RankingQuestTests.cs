@@ -31,6 +31,14 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void DailyQuestsGoOpensWhatTheQuestAsksFor()
+		{
+			string text = GameHost.Login("goer", "secret", 0, "open UIPnlDailyGuid\nclick UIPnlDailyGuid.scrollList[0].operatorBtn");
+			Assert.Contains("[UIPnlTowerShop]", text.Substring(text.LastIndexOf("> click")));
+			Assert.DoesNotContain("[UIPnlSelectPlayerAvatar]", text);
+		}
+
+		[Fact]
 		public void FreshmanAdviceOpensItsDetails()
 		{
 			string text = GameHost.Login("elder", "secret", 0, "open UIPnlFreshmanAdvise\nclick UIPnlFreshmanAdvise.itemList[0].guideInfoBtn OnAdviseClick");
