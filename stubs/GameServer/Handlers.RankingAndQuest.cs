@@ -32,7 +32,7 @@ namespace GameServer
 				if (quest == null)
 					return new GC_PickQuestRewardRes { result = 1, errMsg = "Unknown quest" };
 				quest.SetAttributeValue("phase", 4);
-				GC_PickQuestRewardRes res = new GC_PickQuestRewardRes();
+				GC_PickQuestRewardRes res = new GC_PickQuestRewardRes { questQuick = ToQuestQuick(s.Player) };
 				res.quests.Add(ToQuest(quest));
 				foreach (XElement reward in quest.Elements("Reward"))
 					res.rewards.Add(new Reward { id = (int)reward.Attribute("id"), count = (int)reward.Attribute("count") });
@@ -43,8 +43,16 @@ namespace GameServer
 		static partial void FillRankingAndQuest(XElement p, Player player)
 		{
 			player.quests.AddRange(p.Elements("Quest").Select(ToQuest));
-			player.canPickDailyQuestsCount = p.Elements("Quest").Count(q => (int)q.Attribute("module") == 1 && (int)q.Attribute("phase") == 3);
-			player.canPickGoalQuestsCount = p.Elements("Quest").Count(q => (int)q.Attribute("module") != 1 && (int)q.Attribute("phase") == 3);
+			QuestQuick quick = ToQuestQuick(p);
+			player.canPickDailyQuestsCount = quick.canPickDailyQuestsCount;
+			player.canPickGoalQuestsCount = quick.canPickGoalQuestsCount;
+		}
+
+		// How many daily and other quests the player can claim.
+		private static QuestQuick ToQuestQuick(XElement p)
+		{
+			return new QuestQuick { canPickDailyQuestsCount = p.Elements("Quest").Count(q => (int)q.Attribute("module") == 1 && (int)q.Attribute("phase") == 3),
+				canPickGoalQuestsCount = p.Elements("Quest").Count(q => (int)q.Attribute("module") != 1 && (int)q.Attribute("phase") == 3) };
 		}
 
 		private static Quest ToQuest(XElement q)

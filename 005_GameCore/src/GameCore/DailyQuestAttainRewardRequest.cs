@@ -5,8 +5,8 @@ using Protocol = com.weldanix.corgi.protocol;
 namespace GameCore
 {
     /// <summary>
-    /// Claims a finished daily quest's reward: the quests it changed and the reward go to the local
-    /// player and to the daily guide.
+    /// Claims a finished daily quest's reward: the quests it changed, the reward and the claimable
+    /// counts go to the local player, to the daily guide and to the quest tabs.
     /// </summary>
     public class DailyQuestAttainRewardRequest : RequestBase
     {
@@ -52,6 +52,11 @@ namespace GameCore
                 {
                     owned.Amount += given.count;
                 }
+            }
+            player.QuestData.QuestQuick = new QuestQuick { CanPickDailyQuestsCount = res.questQuick.canPickDailyQuestsCount, CanPickGoalQuestsCount = res.questQuick.canPickGoalQuestsCount };
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlQuest)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlQuest>().UpdateTabCounts();
             }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDailyGuid)))
             {
