@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using WeldaNix.ClientClass;
 using ClientServerCommon;
+using GameCore;
 using Reward = WeldaNix.ClientClass.Reward;
 
 public partial class UIPnlDailyGuid
@@ -20,6 +21,14 @@ public partial class UIPnlDailyGuid
 			else
 				(item.Data as UIElemDailyGuidItem).Fill(quest, reward, OnClickItemOperatorButton);
 		}
+	}
+
+	/// <summary>
+	/// The quests listed: those of the quest panel's shown tab, or the daily ones without it.
+	/// </summary>
+	private int ShownModule()
+	{
+		return SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlQuest)) ? SysUIEnv.UIManager.GetUIModule<UIPnlQuest>().CurrentTabType : ActivityModule.ACTIVITY_DAILY;
 	}
 
 	/// <summary>

@@ -65,7 +65,7 @@ public partial class UIPnlDailyGuid : UIModule
 	/// </summary>
 	private IEnumerator FillList()
 	{
-		List<Quest> quests = SysLocalDataBase.LocalDataBase.LocalPlayer.GetActivityQuests(ActivityModule.ACTIVITY_DAILY);
+		List<Quest> quests = SysLocalDataBase.LocalDataBase.LocalPlayer.GetActivityQuests(ShownModule());
 
 		foreach (Quest quest in quests)
 		{

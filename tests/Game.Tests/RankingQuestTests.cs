@@ -27,7 +27,20 @@ namespace Game.Tests
 			Assert.Equal(5, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(16777217).Amount);
 			string after = text.Substring(text.LastIndexOf("[UIPnlDailyGuid]"));
 			Assert.DoesNotContain("scrollList[1]", after);
+			// The tab's claimable count follows the claim.
+			Assert.Contains("tabCountButtons[0] (UIButton): \"0\"", text.Substring(text.LastIndexOf("> click")));
 			Assert.Equal("4", (string)GameHost.World.Elements("Player").Single(p => (int)p.Attribute("id") == 9001).Element("Quest").Attribute("phase"));
+		}
+
+		[Fact]
+		public void QuestTabListsItsQuests()
+		{
+			string text = GameHost.Login("goer", "secret", 0, "open UIPnlQuest\nclick UIPnlQuest.tabButtons[1] OnClickTabButton");
+			string[] steps = text.Split("> click UIPnlQuest");
+			Assert.Contains("[UIPnlDailyGuid]\n  scrollList[0]: \"\"\n  scrollList[0].phaseBox (UIBox): \"\" [state 1]", steps[0]);
+			Assert.Contains("tabButtons[1] (UIButton): \"\" [disabled]", steps[1]);
+			Assert.Contains("[UIPnlDailyGuid]\n  scrollList[0]: \"\"\n  scrollList[0].phaseBox (UIBox): \"\" [state 2]", steps[1]);
+			Assert.DoesNotContain("scrollList[1]", steps[1]);
 		}
 
 		[Fact]
