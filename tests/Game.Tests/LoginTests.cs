@@ -40,7 +40,7 @@ namespace Game.Tests
 			string name = (string)GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == "newbie").Attribute("name");
 			Assert.Contains("playerNameLabel (UITextField): \"" + name + "\"", text);
 			Assert.Contains("report CREATEROLE role=" + name, text);
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text);
 		}
 
 		[Fact]
@@ -56,7 +56,9 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("elder", "secret", 0, "open UIDlgChangeName\ntype UIDlgChangeName.textName Sage\nclick UIDlgChangeName.okButton OnOKClick");
 			Assert.Contains("textName (UITextField): \"Elder\"", text);
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			// The dialog has closed on the city's screen.
+			Assert.StartsWith("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text.Substring(text.LastIndexOf("--- screen")));
+			Assert.DoesNotContain("[UIDlgChangeName]", text.Substring(text.LastIndexOf("--- screen")));
 			Assert.Equal("Sage", SysLocalDataBase.LocalDataBase.LocalPlayer.Name);
 		}
 
@@ -71,7 +73,7 @@ namespace Game.Tests
 			string[] pins = Regex.Matches(text, @"go on: RGBA\(1.000, 1.000, 1.000, 1.000\)(\d+)").Select(m => m.Groups[1].Value).Distinct().ToArray();
 			Assert.Equal(2, pins.Length);
 			Assert.Equal(pins[1], (string)account.Attribute("pin"));
-			Assert.Contains("--- screen (GameState_CentralCity) ---\n> quit", text);
+			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text);
 		}
 	}
 }

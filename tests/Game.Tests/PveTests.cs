@@ -10,10 +10,11 @@ namespace Game.Tests
 	// (world/pve.xml), taken up with the resume panel; each test starts it afresh at a step.
 	public class PveTests
 	{
-		private static string Play(int subState, string script)
+		private static string Play(int subState, string script, Action<XElement> change = null)
 		{
 			XElement pve = XElement.Load(Path.Combine(AppContext.BaseDirectory, "world", "pve.xml")).Element("Player").Element("Pve");
 			pve.SetAttributeValue("subState", subState);
+			change?.Invoke(pve);
 			GameHost.World.Elements("Player").Single(p => (string)p.Attribute("id") == "4000").Element("Pve").ReplaceWith(pve);
 			return GameHost.Login("pveplayer", "secret", 0, "open UIPnlPveBlankBoard\n" + script);
 		}
@@ -48,6 +49,32 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void MovesUpOntoTheTopRowAndOnAlongIt()
+		{
+			string text = Play(0, "click UIPnlPVETranscript.chessGrids[1].itemBtn\nclick UIPnlPVETranscript.chessGrids[0].itemBtn", pve => pve.SetAttributeValue("curPos", 6));
+			Assert.Equal(2, text.Split("CG_PVEGamingMoveReq ->").Length - 1);
+			Assert.Contains("pveLeftStep (SpriteText): \"Steps left: 15\"", text);
+			Assert.Equal("0", (string)World().Attribute("curPos"));
+		}
+
+		[Fact]
+		public void FirstRunShowsItsBoardWithTheTutorial()
+		{
+			string text = Play(0, "", pve => { pve.SetAttributeValue("level", 0); pve.SetAttributeValue("guessDouble", true); });
+			Assert.Contains("pveLevelLabel (SpriteText): \"New challenger\"", text);
+			Assert.Contains("UIManager: no module has id 325", text);
+			Assert.Contains("pveEventStateMsg (SpriteText): \"Guess won: points doubled\"", text);
+		}
+
+		[Fact]
+		public void LevelRewardWithoutExperienceListsGoldFirst()
+		{
+			string text = Play(4, "", pve => pve.Elements("Reward").First(r => (string)r.Attribute("key") == "EXP").Remove());
+			Assert.Contains("pveRewardList[0].nameLabel (SpriteText): \"GOLD\"\n  pveRewardList[0].countLabel (SpriteText): \"500\"", text);
+			Assert.Contains("pveRewardList[1].countLabel (SpriteText): \"2\"", text);
+		}
+
+		[Fact]
 		public void SkippedBattleLostShowsTheTipAndTheFailure()
 		{
 			string text = Play(0, "click UIPnlPVETranscript.viewDetailBtn OnViewDetailClick\nclick UIDlgPVETranscriptDetail.skipBattle OnSkipBattleClick"
@@ -63,10 +90,14 @@ namespace Game.Tests
 		[Fact]
 		public void GuessGameDoublesThePoints()
 		{
-			string text = Play(0, "click UIPnlPVETranscript.chessGrids[11].itemBtn\nwait 20\nclick UIDlgPVEGuess.guessChooseShiTouBtn OnGuessTypeChooseClick");
+			string text = Play(0, "click UIPnlPVETranscript.chessGrids[11].itemBtn\nwait 20\nclick UIDlgPVEGuess.guessChooseShiTouBtn OnGuessTypeChooseClick"
+				+ "\nevent UIDlgPVEGuess.guessAnim OnUserEvent SetCtrlIcons\nclick UIDlgPVEGuess.okBtn HideSelf");
 			Assert.Contains("[UIDlgPVEGuess]", text);
 			Assert.Contains("CG_PVEGamingGuessChooseReq -> GC_PVEGamingGuessChooseRes", text);
 			Assert.Contains("pveEventStateMsg (SpriteText): \"Guess won: points doubled\"", text);
+			// The animation's event shows the result and the OK button, which leaves the dialog.
+			Assert.Contains("guessResult (SpriteText): \"You win!\"\n  guessReward (SpriteText): \"Guess won: points doubled\"\n  okBtn (UIButton): \"\"\n", text);
+			Assert.DoesNotContain("[UIDlgPVEGuess]", text.Substring(text.LastIndexOf("> click")));
 		}
 
 		[Fact]
