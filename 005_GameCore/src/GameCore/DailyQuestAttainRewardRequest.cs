@@ -5,8 +5,8 @@ using Protocol = com.weldanix.corgi.protocol;
 namespace GameCore
 {
     /// <summary>
-    /// Claims a finished daily quest's reward: the quests it changed and the reward go to the local
-    /// player and to the daily guide.
+    /// Claims a finished daily quest's reward: the quests it changed, the reward and the claimable
+    /// counts go to the local player, to the daily guide and to the quest tabs.
     /// </summary>
     public class DailyQuestAttainRewardRequest : RequestBase
     {
@@ -28,7 +28,6 @@ namespace GameCore
             Protocol.GC_PickQuestRewardRes res = (Protocol.GC_PickQuestRewardRes)message;
             if (res.result != 0)
             {
-                Logger.Log(new QuestRewardRequest(RequestId, res.result, res.errMsg).ToString());
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
@@ -41,7 +40,6 @@ namespace GameCore
                 quests.Add(quest);
             }
             Reward reward = new Reward();
-            CostAndRewardAndSync costAndRewardAndSync = new CostAndRewardAndSync { Reward = reward };
             foreach (Protocol.Reward given in res.rewards)
             {
                 reward.Consumable.Add(new Consumable { Id = given.id, Amount = given.count });
@@ -55,7 +53,11 @@ namespace GameCore
                     owned.Amount += given.count;
                 }
             }
-            Logger.Log(new QuestRewardRequest(RequestId, questId, costAndRewardAndSync, quests, player.QuestData.QuestQuick).ToString());
+            player.QuestData.QuestQuick = new QuestQuick { CanPickDailyQuestsCount = res.questQuick.canPickDailyQuestsCount, CanPickGoalQuestsCount = res.questQuick.canPickGoalQuestsCount };
+            if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlQuest)))
+            {
+                SysUIEnv.UIManager.GetUIModule<UIPnlQuest>().UpdateTabCounts();
+            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDailyGuid)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlDailyGuid>().UpdateChangedQuests(quests, reward);
