@@ -91,8 +91,7 @@ namespace GameServer
 				GC_TowerGetRewardRes res = new GC_TowerGetRewardRes { alreadyGot = got };
 				if (!got)
 					res.rewards.AddRange(TowerRanking(world, "last").First(e => (int)e.Attribute("player") == (int)s.Player.Attribute("id")).Elements("Reward").Select(ToTowerConsumable));
-				foreach (Consumable won in res.rewards)
-					ShopGive(s.Player, won.id, won.amount);
+				GiveRewards(s.Player, res.rewards);
 				return res;
 			});
 		}
@@ -126,8 +125,7 @@ namespace GameServer
 					p.SetAttributeValue("towerMaxPass", layer);
 					record.rewards.AddRange(floor.Elements("FirstPassReward").Select(ToTowerConsumable));
 				}
-				foreach (Consumable won in record.rewards)
-					ShopGive(p, won.id, won.amount);
+				GiveRewards(p, record.rewards);
 				p.SetAttributeValue("towerScore", Int(p, "towerScore") + (int)floor.Attribute("score"));
 			}
 			p.SetAttributeValue("towerLayer", layer);

@@ -36,7 +36,7 @@ namespace GameCore
                 }
                 CombatResultAndReward combat = ToCombatResult(single.combatResult);
                 CostAndRewardAndSync reward = new CostAndRewardAndSync { Reward = ToReward(single.combatResult.battleRecords[0].rewards) };
-                single.combatResult.battleRecords.ForEach(r => AddToPlayer(r.rewards));
+                single.combatResult.battleRecords.ForEach(r => RefreshShopRequest.AddRewards(r.rewards));
                 data = new UIPnlTowerSingleAttackBattleResult.SingleAttackResultData(combat, reward, null, layers, single.baseLayer, single.reachLayer, single.rewardLayers);
                 data.Win = single.reachLayer >= single.baseLayer + layers;
                 SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo = TowerInfo.From(single.towerInfo);
@@ -50,7 +50,7 @@ namespace GameCore
                     return;
                 }
                 // Each floor's record holds what that floor gave.
-                res.combatResult.battleRecords.ForEach(r => AddToPlayer(r.rewards));
+                res.combatResult.battleRecords.ForEach(r => RefreshShopRequest.AddRewards(r.rewards));
                 List<CostAndRewardAndSync> floors = res.combatResult.battleRecords.ConvertAll(r => new CostAndRewardAndSync { Reward = ToReward(r.rewards) });
                 data = new UIPnlTowerMultiAttackBattleResult.MultiAttackResultData(ToCombatResult(res.combatResult), floors, floors, res.groupSize, res.baseLayer, res.reachLayer, res.highlightedLayers, res.score);
                 data.Win = res.reachLayer >= res.baseLayer + layers;
@@ -62,19 +62,6 @@ namespace GameCore
         private static CombatResultAndReward ToCombatResult(Protocol.CombatResultAndReward result)
         {
             return new CombatResultAndReward { BattleRecords = result.battleRecords.ConvertAll(r => new BattleRecord()) };
-        }
-
-        // What the reply says was won goes to the local player's items.
-        internal static void AddToPlayer(List<Protocol.Consumable> won)
-        {
-            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
-            foreach (Protocol.Consumable c in won)
-            {
-                Consumable held = player.SearchConsumable(c.id);
-                if (held == null)
-                    player.Consumables.Add(held = new Consumable { Id = c.id });
-                held.Amount += c.amount;
-            }
         }
 
         internal static Reward ToReward(List<Protocol.Consumable> consumables)
