@@ -86,6 +86,10 @@ namespace GameServer
 					protocol.WriteMessage(stream, reply);
 				}
 			}
+			catch (IOException)
+			{
+				// The client went away (a new login closes the old connection): nothing to tell.
+			}
 			catch (Exception e)
 			{
 				Console.WriteLine("connection closed: " + e);
