@@ -30,7 +30,7 @@ namespace GameCore
                 return;
             }
             ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mGet = true;
-            RefreshShopRequest.AddRewards(res.rewards);
+            AddRewards(res.rewards);
             Reward reward = new Reward();
             reward.Consumable.AddRange(res.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityJiangHuWelfare)))

@@ -34,7 +34,7 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            RefreshShopRequest.SetConsumables(res.consumables);
+            SetConsumables(res.consumables);
             if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
             {
                 ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).OnExchangeSuccess(QueryExchangeListRequest.ToExchange(res.exchange));

@@ -58,37 +58,5 @@ namespace GameCore
             player.RealMoney = realMoney;
             SetConsumables(consumables);
         }
-
-        // Adds what a reply says was given to the local player: a money to its money, an item to its stack.
-        internal static void AddRewards(List<Protocol.Consumable> rewards)
-        {
-            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
-            foreach (Protocol.Consumable c in rewards)
-            {
-                Consumable held = player.SearchConsumable(c.id);
-                if (c.id == (int)AssetID.GAME_MONEY)
-                    player.GameMoney += c.amount;
-                else if (c.id == (int)AssetID.DOLLAR)
-                    player.RealMoney += c.amount;
-                else if (held == null)
-                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
-                else
-                    held.Amount += c.amount;
-            }
-        }
-
-        // The changed item stacks as the server now holds them.
-        internal static void SetConsumables(List<Protocol.Consumable> consumables)
-        {
-            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
-            foreach (Protocol.Consumable c in consumables)
-            {
-                Consumable held = player.SearchConsumable(c.id);
-                if (held == null)
-                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
-                else
-                    held.Amount = c.amount;
-            }
-        }
     }
 }

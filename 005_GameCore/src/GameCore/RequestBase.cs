@@ -1,8 +1,13 @@
+using System.Collections.Generic;
+using WeldaNix.ClientClass;
+using Protocol = com.weldanix.corgi.protocol;
+
 namespace GameCore
 {
     /// <summary>
     /// A request to the server, or the reply data it brings back. A request sent through
-    /// GameContext.RequestSender builds its protocol message and handles the reply message.
+    /// GameContext.RequestSender builds its protocol message and handles the reply message; what a reply
+    /// gives goes into the local player's items through the helpers here.
     /// </summary>
     public class RequestBase
     {
@@ -43,6 +48,38 @@ namespace GameCore
 
         internal virtual void OnResponse(object message)
         {
+        }
+
+        // Adds what a reply says was given to the local player: a money to its money, an item to its stack.
+        protected static void AddRewards(List<Protocol.Consumable> rewards)
+        {
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            foreach (Protocol.Consumable c in rewards)
+            {
+                Consumable held = player.SearchConsumable(c.id);
+                if (c.id == (int)AssetID.GAME_MONEY)
+                    player.GameMoney += c.amount;
+                else if (c.id == (int)AssetID.DOLLAR)
+                    player.RealMoney += c.amount;
+                else if (held == null)
+                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
+                else
+                    held.Amount += c.amount;
+            }
+        }
+
+        // The changed item stacks as the server now holds them.
+        protected static void SetConsumables(List<Protocol.Consumable> consumables)
+        {
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            foreach (Protocol.Consumable c in consumables)
+            {
+                Consumable held = player.SearchConsumable(c.id);
+                if (held == null)
+                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
+                else
+                    held.Amount = c.amount;
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace GameCore
                 return;
             }
             SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MiniInfo.IsGetWeekReward = true;
-            RefreshShopRequest.AddRewards(res.rewards);
+            AddRewards(res.rewards);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListReward)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListReward>().OnRewardPicked(res.alreadyGot);
         }

@@ -36,7 +36,7 @@ namespace GameCore
                 }
                 CombatResultAndReward combat = ToCombatResult(single.combatResult);
                 CostAndRewardAndSync reward = new CostAndRewardAndSync { Reward = ToReward(single.combatResult.battleRecords[0].rewards) };
-                single.combatResult.battleRecords.ForEach(r => RefreshShopRequest.AddRewards(r.rewards));
+                single.combatResult.battleRecords.ForEach(r => AddRewards(r.rewards));
                 data = new UIPnlTowerSingleAttackBattleResult.SingleAttackResultData(combat, reward, null, layers, single.baseLayer, single.reachLayer, single.rewardLayers);
                 data.Win = single.reachLayer >= single.baseLayer + layers;
                 SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo = TowerInfo.From(single.towerInfo);
@@ -50,7 +50,7 @@ namespace GameCore
                     return;
                 }
                 // Each floor's record holds what that floor gave.
-                res.combatResult.battleRecords.ForEach(r => RefreshShopRequest.AddRewards(r.rewards));
+                res.combatResult.battleRecords.ForEach(r => AddRewards(r.rewards));
                 List<CostAndRewardAndSync> floors = res.combatResult.battleRecords.ConvertAll(r => new CostAndRewardAndSync { Reward = ToReward(r.rewards) });
                 data = new UIPnlTowerMultiAttackBattleResult.MultiAttackResultData(ToCombatResult(res.combatResult), floors, floors, res.groupSize, res.baseLayer, res.reachLayer, res.highlightedLayers, res.score);
                 data.Win = res.reachLayer >= res.baseLayer + layers;
