@@ -1,5 +1,5 @@
 /// <summary>
-/// The tip with the player's attributes: the player handed to it, shown as the player info panels show one.
+/// The tip with the local player's attributes, shown as the player info panels show them.
 /// </summary>
 public class UIDlgPlayerAttrTip : UIPnlPlayerInfoBase
 {

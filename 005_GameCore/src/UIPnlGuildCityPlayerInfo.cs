@@ -10,7 +10,7 @@ public class UIPnlGuildCityPlayerInfo : UIPnlPlayerInfoBase
     /// </summary>
     private void OnPlayerDetailClick(UIButton btn)
     {
-        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgPlayerAttrTip), player);
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgPlayerAttrTip));
     }
     /// BUTTON CALLBACK END
 }

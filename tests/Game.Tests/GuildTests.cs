@@ -145,8 +145,7 @@ namespace Game.Tests
 		[Fact]
 		public void GuildCityPlayerInfoShowsThePlayerAndItsDetail()
 		{
-			string text = GameHost.Login("guildelder", "secret", 0, "do\nclick UIPnlGuildCityPlayerInfo.detailBtn OnPlayerDetailClick",
-				() => SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlGuildCityPlayerInfo), SysLocalDataBase.LocalDataBase.LocalPlayer));
+			string text = GameHost.Login("guildelder", "secret", 0, "open UIPnlGuildCityPlayerInfo\nclick UIPnlGuildCityPlayerInfo.detailBtn OnPlayerDetailClick");
 			Assert.Contains("[UIPnlGuildCityPlayerInfo]\n  btnBack (UIButton): \"\"\n  playerName (SpriteText): \"Ash\"\n  playerLevel (SpriteText): \"18\"", text);
 			Assert.Contains("[UIDlgPlayerAttrTip]\n  playerName (SpriteText): \"Ash\"\n  playerLevel (SpriteText): \"18\"", text);
 		}
