@@ -3,7 +3,8 @@ using Protocol = com.weldanix.corgi.protocol;
 namespace GameCore
 {
     /// <summary>
-    /// Asks for a guild list by type (1: the guilds that attacked the own guild) and shows it in the revenge list.
+    /// Asks for a guild list by type (0: the guilds the own guild may attack, 1: the guilds that attacked it)
+    /// and shows it in that type's list (the attack list or the revenge list).
     /// </summary>
     public class Message_GuildBattleGuildListRequest : RequestBase
     {
@@ -23,10 +24,11 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryCombatListRes res = (Protocol.FC_GuildQueryCombatListRes)message;
+            System.Type list = page == 0 ? typeof(UIPnlGuildCombatAttackList) : typeof(UIPnlGuildCombatRevengeList);
             if (res.result != 0)
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
-            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildCombatRevengeList)))
-                SysUIEnv.UIManager.GetUIModule<UIPnlGuildCombatRevengeList>().ShowGuildList(res.guildRecords.ConvertAll(WeldaNix.ClientClass.GuildRecord.From));
+            else if (SysUIEnv.UIManager.IsUIModuleShown(list))
+                ((UIPnlGuildCombatGuildListBase)SysUIEnv.UIManager.GetUIModule(list)).ShowGuildList(res.guildRecords.ConvertAll(WeldaNix.ClientClass.GuildRecord.From));
         }
     }
 }
