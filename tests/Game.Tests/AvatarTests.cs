@@ -16,7 +16,7 @@ namespace Game.Tests
 		private static string Play(string script, Action<XElement> change = null)
 		{
 			string account = "warrior" + ++copies;
-			XElement player = new XElement(WorldPlayer("warrior"));
+			XElement player = new XElement(GameHost.WorldPlayer("warrior"));
 			player.SetAttributeValue("account", account);
 			player.SetAttributeValue("id", 1000 + copies);
 			change?.Invoke(player);
@@ -24,14 +24,9 @@ namespace Game.Tests
 			return GameHost.Login(account, "secret", 0, script);
 		}
 
-		private static XElement WorldPlayer(string account)
-		{
-			return GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == account);
-		}
-
 		private static string Item(string kind, string guid, string attribute)
 		{
-			return (string)WorldPlayer("warrior" + copies).Elements(kind).Single(e => (string)e.Attribute("guid") == guid).Attribute(attribute);
+			return (string)GameHost.WorldPlayer("warrior" + copies).Elements(kind).Single(e => (string)e.Attribute("guid") == guid).Attribute(attribute);
 		}
 
 		[Fact]
@@ -129,7 +124,7 @@ namespace Game.Tests
 			Assert.Contains("originalAvatarHealth (SpriteText): \"Health 904\"", text);
 			Assert.Contains("powerUpAvatarHealth (SpriteText): \"Health 1213 RGBA(0.447, 0.910, 0.412, 1.000)+309", text);
 			Assert.Equal("1", Item("Avatar", "a1", "breakthrough"));
-			Assert.Equal(7, WorldPlayer("warrior" + copies).Elements("Avatar").Count());
+			Assert.Equal(7, GameHost.WorldPlayer("warrior" + copies).Elements("Avatar").Count());
 		}
 
 		[Fact]
@@ -152,7 +147,7 @@ namespace Game.Tests
 			Assert.Contains("rewardList[0].border (UIButton): \"9\"\n  rewardList[0].assetNameLabel (SpriteText): \"Iron Shard\"", text);
 			Assert.Contains("tipLabel (SpriteText): \"Melted into new items.\"", text);
 			Assert.Contains("playerAvatarBreakthrough (UIBox): \"4\"", text);
-			Assert.Equal(3, WorldPlayer("warrior" + copies).Elements("Equipment").Count());
+			Assert.Equal(3, GameHost.WorldPlayer("warrior" + copies).Elements("Equipment").Count());
 			Assert.Equal(9, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(0x07010002).Amount);
 		}
 
@@ -181,7 +176,7 @@ namespace Game.Tests
 		{
 			GameHost.World.Add(new XElement("Account", new XAttribute("name", "starter"), new XAttribute("password", "secret")));
 			string text = GameHost.Login("starter", "secret", 0, "click UIPnlSelectPlayerAvatar.selectAvatarButton OnClickStartGame\nopen UIPnlAvatar");
-			XElement avatar = WorldPlayer("starter").Element("Avatar");
+			XElement avatar = GameHost.WorldPlayer("starter").Element("Avatar");
 			Assert.Equal("0", (string)avatar.Attribute("battlePosition"));
 			// The starter offered is the one chosen; the screen shows its name a letter a line.
 			string name = GameCore.AttributeTextHelper.GetName(GameServer.Handlers.Int(avatar, "resourceId"));
@@ -254,7 +249,7 @@ namespace Game.Tests
 			Assert.Contains("send CG_CheerPositionActiveReq", text);
 			Assert.Contains("tipLabel (SpriteText): \"Cheer position opened.\"", text);
 			Assert.Contains("[UIPnlSelectAvatarList]", text.Split("> click UIPnlAvatar.encourageAvatarList[1].border")[1]);
-			Assert.Equal("1", (string)WorldPlayer("warrior" + copies).Attribute("activeCheerPosition"));
+			Assert.Equal("1", (string)GameHost.WorldPlayer("warrior" + copies).Attribute("activeCheerPosition"));
 		}
 
 		[Fact]

@@ -22,6 +22,11 @@ namespace Game.Tests
 			get { Start(); return server.World; }
 		}
 
+		public static XElement WorldPlayer(string account)
+		{
+			return World.Elements("Player").Single(p => (string)p.Attribute("account") == account);
+		}
+
 		// Marks the player's next real-money purchase paid, as only a test may.
 		public static void Pay(int playerId)
 		{

@@ -37,7 +37,7 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("newbie", "secret", 1, "click UIPnlSelectPlayerAvatar.selectAvatarButton OnClickStartGame");
 			Assert.Contains("--- screen (GameState_SelectPlayerAvatar) ---", text);
-			string name = (string)GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == "newbie").Attribute("name");
+			string name = (string)GameHost.WorldPlayer("newbie").Attribute("name");
 			Assert.Contains("playerNameLabel (UITextField): \"" + name + "\"", text);
 			Assert.Contains("report CREATEROLE role=" + name, text);
 			Assert.Contains("--- screen (GameState_CentralCity) ---\n[UIPnlCentralCity]", text);

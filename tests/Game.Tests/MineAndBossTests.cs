@@ -52,7 +52,7 @@ namespace Game.Tests
 			Assert.EndsWith("friendList[1].friendName (SpriteText): \"Chum\"\n  friendList[1].friendScore (SpriteText): \"Power 80\"", text.Substring(0, text.LastIndexOf("\n  friendList[1].friendAttr")));
 			// The player's own mine shows its new helper without a fetch.
 			Assert.Contains("text_friendName (SpriteText): \"Helpers: Ally/Chum\"", text.Substring(text.LastIndexOf("> open UIDlgMineInfo 19")));
-			Assert.Equal("8002 8004", (string)GameHost.World.Element("Player").Parent.Elements("Player").First(p => (string)p.Attribute("name") == "Miner").Attribute("assist"));
+			Assert.Equal("8002 8004", (string)GameHost.World.Elements("Player").First(p => (string)p.Attribute("name") == "Miner").Attribute("assist"));
 		}
 
 		[Fact]
@@ -93,7 +93,7 @@ namespace Game.Tests
 		public void BossRankingOfAPlayerWhoDidNotFightShowsNoRankAndNoFeed()
 		{
 			// A result that comes once the view has loaded shows its ranking at once.
-			string text = GameHost.Login("miner", "secret", 0, "click UIPnlCentralCity.itemList[0].button\nwait 1\nclick UIDlgWorldBossRanking.closeButton OnClickClose\ndo" + FeedDetail,
+			string text = Miner("click UIPnlCentralCity.itemList[0].button\nwait 1\nclick UIDlgWorldBossRanking.closeButton OnClickClose\ndo" + FeedDetail,
 				() => GameContext.RequestSender.Send(new EnterBattleRequest()));
 			Assert.Contains("OnClickClose\n--- screen (GameState_ViewBossBattle) ---\n[log] send CF_WorldBoss_EnterViewReq", text);
 			Assert.Contains("--- screen (GameState_ViewBossBattle) ---\n[UIDlgWorldBossRanking]", text.Substring(text.IndexOf("OnClickClose")));

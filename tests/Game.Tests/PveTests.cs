@@ -15,7 +15,7 @@ namespace Game.Tests
 			XElement pve = XElement.Load(Path.Combine(AppContext.BaseDirectory, "world", "pve.xml")).Element("Player").Element("Pve");
 			pve.SetAttributeValue("subState", subState);
 			change?.Invoke(pve);
-			GameHost.World.Elements("Player").Single(p => (string)p.Attribute("id") == "4000").Element("Pve").ReplaceWith(pve);
+			World().ReplaceWith(pve);
 			return GameHost.Login("pveplayer", "secret", 0, "open UIPnlPveBlankBoard\n" + script);
 		}
 

@@ -8,11 +8,6 @@ namespace Game.Tests
 	// The shop screens from the central city, through the server stand-in (world/shop.xml).
 	public class ShopTests
 	{
-		private static XElement WorldPlayer(string account)
-		{
-			return GameHost.World.Elements("Player").Single(p => (string)p.Attribute("account") == account);
-		}
-
 		[Fact]
 		public void MysteryShopBuysWithSilverAndRefusesWhatItCannotBuy()
 		{
@@ -29,7 +24,7 @@ namespace Game.Tests
 			Assert.Equal(800, player.GameMoney);
 			Assert.Equal(10, player.RealMoney);
 			Assert.Equal(3, player.SearchConsumable(0x07020002).Amount);
-			Assert.Equal("800", (string)WorldPlayer("shopper").Attribute("gameMoney"));
+			Assert.Equal("800", (string)GameHost.WorldPlayer("shopper").Attribute("gameMoney"));
 		}
 
 		[Fact]
@@ -52,7 +47,7 @@ namespace Game.Tests
 			Assert.Contains("itemList[2]", text);
 			Assert.Equal(5, SysLocalDataBase.LocalDataBase.LocalPlayer.RealMoney);
 			Assert.Equal(0, SysLocalDataBase.LocalDataBase.LocalPlayer.SearchConsumable(0x07020001).Amount);
-			XElement shop = WorldPlayer("changer").Element("MysteryShop");
+			XElement shop = GameHost.WorldPlayer("changer").Element("MysteryShop");
 			Assert.Equal(new[] { "1", "1" }, new[] { (string)shop.Attribute("freeTimes"), (string)shop.Attribute("notFreeTimes") });
 		}
 
@@ -93,7 +88,7 @@ namespace Game.Tests
 			Assert.Contains("cardList[1].assetNameLabel (SpriteText): \"Zhao Shan\"", clicks[5]);
 			Assert.Contains("welfareList[0].itemBg2AlreadyGot (UIBox): \"\" [state 0]\n", clicks[6]);
 			Assert.DoesNotContain("[UIPnlScoreWelfareChooseCard]", clicks[6]);
-			Assert.Equal("1", (string)WorldPlayer("picker").Elements("IntegrationWelfare").ElementAt(1).Attribute("isPicked"));
+			Assert.Equal("1", (string)GameHost.WorldPlayer("picker").Elements("IntegrationWelfare").ElementAt(1).Attribute("isPicked"));
 		}
 	}
 }
