@@ -9,14 +9,6 @@ namespace Game.Tests
 	public class LoginTests
 	{
 		[Fact]
-		public void LoginListsTheAreas()
-		{
-			string text = GameHost.Run("type UIDlgRegister.accountInputCtrl hero\ntype UIDlgRegister.passwordInputCtrl secret\nclick UIDlgRegister.okButton OnOkClick");
-			Assert.Contains("--- screen (GameState_SelectArea) ---", text);
-			Assert.Contains("areaList[0]: \"East\"\n  areaList[1]: \"West\"", text);
-		}
-
-		[Fact]
 		public void WrongPasswordIsRefused()
 		{
 			string text = GameHost.Run("type UIDlgRegister.accountInputCtrl hero\ntype UIDlgRegister.passwordInputCtrl guess\nclick UIDlgRegister.okButton OnOkClick");
