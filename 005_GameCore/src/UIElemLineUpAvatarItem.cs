@@ -52,7 +52,6 @@ public class UIElemLineUpAvatarItem : MonoBehaviour
 	public void SetElem(Avatar avatar)
 	{
 		this.avatar = avatar;
-		IsDrag = false;
 		if (avatar != null)
 			avatarIconBtn.SetData(avatar);
 		avatarIconBtn.Hide(avatar == null);

@@ -12,17 +12,12 @@ public class UIElemProcessItemTemplate : MonoBehaviour
 	public UIProgressBar progressBar;
 	public GameObject doneMark;
 
-	public Accumulate accumulate;
-	public int tabType;
-
 	/// <summary>
 	/// Progress runs from the previous tier (current) to this tier (target); next is the tier after,
 	/// 0 for the last. tabType is 1 for the top-up tab and 2 for the spend tab.
 	/// </summary>
 	public void SetValues(int current, int target, int next, int doneCount, int tabType, Accumulate accumulate)
 	{
-		this.accumulate = accumulate;
-		this.tabType = tabType;
 		targetLabel.Text = AttributeTextHelper.GetLocalNumber100(target);
 		float progress = target > current ? (float)(doneCount - current) / (target - current) : 1f;
 		progressBar.Value = Math.Min(1f, Math.Max(0f, progress));

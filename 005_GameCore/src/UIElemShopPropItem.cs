@@ -11,8 +11,6 @@ public class UIElemShopPropItem : MonoBehaviour
 	public UIListItemContainer uiContainer;
 	public UIButton buyBtn;
 
-	protected Goods goods;
-
 	public void InitComponent(Goods goods)
 	{
 		uiContainer = GetComponent<UIListItemContainer>();
@@ -22,7 +20,6 @@ public class UIElemShopPropItem : MonoBehaviour
 
 	public virtual void RefreshGoods(Goods goods)
 	{
-		this.goods = goods;
 		buyBtn.Data = goods.GoodsID;
 		uiContainer.Text = AttributeTextHelper.GetName(ConfigDatabase.DefaultCfg.GoodConfig.GetGoodById(goods.GoodsID).itemId);
 	}

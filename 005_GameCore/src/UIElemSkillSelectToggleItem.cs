@@ -9,15 +9,11 @@ public class UIElemSkillSelectToggleItem : MonoBehaviour
 	public UIElemAssetIcon skillIcon;
 	public GameObject checkMark;
 
-	public Skill skillData;
-	public bool isChecked;
-
 	/// <summary>
 	/// Shows the skill, or hides the icon for null.
 	/// </summary>
 	public void gpr(Skill skill)
 	{
-		skillData = skill;
 		if (skill != null)
 			skillIcon.SetData(skill);
 		skillIcon.Hide(skill == null);
@@ -29,7 +25,6 @@ public class UIElemSkillSelectToggleItem : MonoBehaviour
 	/// </summary>
 	public void gpt(bool selected)
 	{
-		isChecked = selected;
 		checkMark.SetActive(selected);
 	}
 }

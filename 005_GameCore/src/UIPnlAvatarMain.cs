@@ -15,11 +15,8 @@ public class UIPnlAvatarMain : UIModule
 
 	public List<UIButton> pageButtons;
 
-	public MainButtonType currentPage;
-
 	public void ShowPage(MainButtonType page)
 	{
-		currentPage = page;
 		for (int i = 0; i < pageButtons.Count; i++)
 			pageButtons[i].controlIsEnabled = i != (int)page;
 		SysUIEnv.UIManager.HideUIModule(typeof(UIPnlAvatarLevelUpTab));

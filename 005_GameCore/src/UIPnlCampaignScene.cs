@@ -4,17 +4,15 @@
 public class UIPnlCampaignScene : UIModule
 {
 	/// <summary>
-	/// The activity zone to enter and the value the zone view starts from.
+	/// The activity zone to enter; the value the zone view starts from is not kept.
 	/// </summary>
 	public class ZoneEnterArgs
 	{
 		public int activityZoneId;
-		public float value;
 
 		public ZoneEnterArgs(int activityZoneId, float value)
 		{
 			this.activityZoneId = activityZoneId;
-			this.value = value;
 		}
 	}
 }

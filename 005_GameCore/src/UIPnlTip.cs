@@ -23,8 +23,6 @@ public class UIPnlTip : UIModule
 	public UIElemAssetIcon rewardIcon;
 	public SpriteText tipLabel;
 
-	public RewardTipInfo tipInfo;
-
 	/// <summary>
 	/// Arguments: the RewardTipInfo and the seconds it stays shown. Shows the reward's first item
 	/// and the potion's description, or else the tip's text.
@@ -33,7 +31,7 @@ public class UIPnlTip : UIModule
 	{
 		if (!base.OnShow(layer, userDatas))
 			return false;
-		tipInfo = userDatas.Length > 0 ? userDatas[0] as RewardTipInfo : null;
+		RewardTipInfo tipInfo = userDatas.Length > 0 ? userDatas[0] as RewardTipInfo : null;
 		if (tipInfo == null)
 			return true;
 		bool hasItem = tipInfo.reward != null && tipInfo.reward.Consumable.Count > 0;

@@ -1,13 +1,9 @@
-using System.Collections.Generic;
-
 /// <summary>
-/// The floating tips: each tip shown is kept, and the label shows the last one.
+/// The floating tips: the label shows the last tip shown.
 /// </summary>
 public class UIPnlTipFlow : UIModule
 {
 	public SpriteText tipLabel;
-
-	public readonly List<string> tips = new List<string>();
 
 	/// <summary>
 	/// Shown with a tip text as first argument, it shows that tip.
@@ -28,7 +24,6 @@ public class UIPnlTipFlow : UIModule
 	{
 		if (!Visible)
 			return SysUIEnv.UIManager.ShowUIModule(GetType(), tip);
-		tips.Add(tip);
 		tipLabel.Text = tip;
 		return true;
 	}
