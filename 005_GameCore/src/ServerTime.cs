@@ -3,18 +3,16 @@ using System;
 namespace WeldaNix.ClientClass
 {
 	/// <summary>
-	/// The server's clock: the local clock moved by the offset the server last reported.
+	/// The server's clock, read as the local clock.
 	/// </summary>
 	public class ServerTime
 	{
-		private long offsetMilliseconds;
-
 		/// <summary>
 		/// Milliseconds since 1970-01-01 UTC on the server.
 		/// </summary>
 		public long NowMilliseconds
 		{
-			get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + offsetMilliseconds; }
+			get { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(); }
 		}
 
 		/// <summary>
@@ -33,14 +31,6 @@ namespace WeldaNix.ClientClass
 		public DateTime ToDateTime(long milliseconds)
 		{
 			return DateTimeOffset.FromUnixTimeMilliseconds(milliseconds).LocalDateTime;
-		}
-
-		/// <summary>
-		/// Sets the clock from a time the server sent, in milliseconds since 1970-01-01 UTC.
-		/// </summary>
-		public void Sync(long serverMilliseconds)
-		{
-			offsetMilliseconds = serverMilliseconds - DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 		}
 	}
 }
