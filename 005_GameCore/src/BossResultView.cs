@@ -28,45 +28,35 @@ public static class BossResultView
 		return activity != null && activity.worldBossInfo != null;
 	}
 
-	private static PlayerRecord LastDamagePlayer(WorldBoss_RankAndReward rankAndReward)
-	{
-		return rankAndReward.LastDamagePlayer;
-	}
-
-	private static PlayerRecord LastLuckyPlayer(WorldBoss_RankAndReward rankAndReward)
-	{
-		return rankAndReward.LastLuckyPlayer;
-	}
-
 	public static bool HasLastDamagePlayer(WorldBoss_RankAndReward rankAndReward)
 	{
-		return LastDamagePlayer(rankAndReward) != null;
+		return rankAndReward.LastDamagePlayer != null;
 	}
 
 	public static string GetLastDamagePlayerName(WorldBoss_RankAndReward rankAndReward)
 	{
-		return LastDamagePlayer(rankAndReward).PlayerName;
+		return rankAndReward.LastDamagePlayer.PlayerName;
 	}
 
 	// The damage of the last hit is the record's first value.
 	public static int GetLastDamage(WorldBoss_RankAndReward rankAndReward)
 	{
-		return LastDamagePlayer(rankAndReward).Datas[0];
+		return rankAndReward.LastDamagePlayer.Datas[0];
 	}
 
 	public static bool HasLastLuckyPlayer(WorldBoss_RankAndReward rankAndReward)
 	{
-		return LastLuckyPlayer(rankAndReward) != null;
+		return rankAndReward.LastLuckyPlayer != null;
 	}
 
 	public static string GetLastLuckyPlayerName(WorldBoss_RankAndReward rankAndReward)
 	{
-		return LastLuckyPlayer(rankAndReward).PlayerName;
+		return rankAndReward.LastLuckyPlayer.PlayerName;
 	}
 
 	// The lucky player's reward so far is the record's first value.
 	public static int GetLastLuckyPlayerCumulativeReward(WorldBoss_RankAndReward rankAndReward)
 	{
-		return LastLuckyPlayer(rankAndReward).Datas[0];
+		return rankAndReward.LastLuckyPlayer.Datas[0];
 	}
 }
