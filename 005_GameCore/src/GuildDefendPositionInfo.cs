@@ -13,8 +13,8 @@ namespace WeldaNix.ClientClass
 		public static GuildDefendPositionInfo From(com.weldanix.corgi.protocol.GuildDefendPositionInfo info)
 		{
 			return info == null ? null : new GuildDefendPositionInfo { PosId = info.posId,
-				DefenderRecord = info.defenderRecord == null ? null : PlayerRecord.From(info.defenderRecord),
-				ConquerRecord = info.conquerRecord == null ? null : PlayerRecord.From(info.conquerRecord) };
+				DefenderRecord = PlayerRecord.From(info.defenderRecord),
+				ConquerRecord = PlayerRecord.From(info.conquerRecord) };
 		}
 	}
 }

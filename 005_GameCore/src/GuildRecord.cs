@@ -21,7 +21,7 @@ namespace WeldaNix.ClientClass
 		{
 			return new GuildRecord { GuildId = record.guildId, GuildName = record.guildName, GuildLevel = record.guildLevel, CurrentGuildMemberCount = record.currentGuildMemberCount,
 				CurrentGuildMoney = record.currentGuildMoney, GuildIcon = record.guildIcon, GuildRank = record.guildRank, OutsideAnnouncement = record.outsideAnnouncement,
-				GuildLeader = record.guildLeader == null ? null : PlayerRecord.From(record.guildLeader), BeatenEndTime = record.beatenEndTime, LastRevengeeTime = record.lastRevengeeTime };
+				GuildLeader = PlayerRecord.From(record.guildLeader), BeatenEndTime = record.beatenEndTime, LastRevengeeTime = record.lastRevengeeTime };
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace WeldaNix.ClientClass
 
 		public static MineInfo From(com.weldanix.corgi.protocol.MineInfo mine)
 		{
-			return new MineInfo { MineId = mine.mineId, Owner = mine.owner == null ? null : PlayerRecord.From(mine.owner), FetchedMoney = mine.fetchedMoney,
+			return new MineInfo { MineId = mine.mineId, Owner = PlayerRecord.From(mine.owner), FetchedMoney = mine.fetchedMoney,
 				Time = mine.time, LastOccupyTime = mine.lastOccupyTime, AssistFriends = mine.assistFriends.ConvertAll(PlayerRecord.From) };
 		}
 	}

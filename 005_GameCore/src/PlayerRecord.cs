@@ -13,8 +13,11 @@ namespace WeldaNix.ClientClass
 		public List<int> Datas { get; set; } = new List<int>();
 		public List<long> LongDatas { get; set; } = new List<long>();
 
+		// A record the server left out stays null.
 		public static PlayerRecord From(com.weldanix.corgi.protocol.PlayerRecord record)
 		{
+			if (record == null)
+				return null;
 			PlayerRecord result = new PlayerRecord { PlayerId = record.playerId, PlayerName = record.playerName, PlayerLevel = record.playerLevel };
 			result.Datas.AddRange(record.datas);
 			result.LongDatas.AddRange(record.longDatas);
