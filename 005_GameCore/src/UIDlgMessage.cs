@@ -19,7 +19,16 @@ public class UIDlgMessage : UIModule
 			return false;
 		titleLabel.Text = (string)userDatas[0];
 		messageLabel.Text = (string)userDatas[1];
-		ClickCallbackInfo[] infos = (ClickCallbackInfo[])userDatas[3];
+		SetButtons(buttons, (ClickCallbackInfo[])userDatas[3], this);
+		return true;
+	}
+
+	/// <summary>
+	/// Shows one button per callback, with its text, and hides the rest; a click calls the owner's
+	/// OnButtonClick with the button.
+	/// </summary>
+	internal static void SetButtons(List<UIButton> buttons, ClickCallbackInfo[] infos, UIModule owner)
+	{
 		for (int i = 0; i < buttons.Count; i++)
 		{
 			buttons[i].Hide(i >= infos.Length);
@@ -27,10 +36,9 @@ public class UIDlgMessage : UIModule
 				continue;
 			buttons[i].Text = infos[i].buttonText;
 			buttons[i].Data = infos[i];
-			buttons[i].scriptWithMethodToInvoke = this;
+			buttons[i].scriptWithMethodToInvoke = owner;
 			buttons[i].methodToInvoke = "OnButtonClick";
 		}
-		return true;
 	}
 
 	/// <summary>

@@ -49,16 +49,7 @@ public class UIDlgRewardMessage : UIModule
 		rewardTitleLabel.Text = pde.rewardTitle;
 		rewardIcon.SetData(pde.rewardId);
 		rewardTailLabel.Text = pde.rewardTail;
-		for (int i = 0; i < buttons.Count; i++)
-		{
-			buttons[i].Hide(i >= pde.buttons.Length);
-			if (i >= pde.buttons.Length)
-				continue;
-			buttons[i].Text = pde.buttons[i].buttonText;
-			buttons[i].Data = pde.buttons[i];
-			buttons[i].scriptWithMethodToInvoke = this;
-			buttons[i].methodToInvoke = "OnButtonClick";
-		}
+		UIDlgMessage.SetButtons(buttons, pde.buttons, this);
 		return true;
 	}
 
