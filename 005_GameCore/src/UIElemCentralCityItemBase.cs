@@ -26,7 +26,6 @@ public abstract class UIElemCentralCityItemBase : MonoBehaviour
 	public GameObject redPoint;
 
 	private PopupState popupState;
-	private TimeMode timeMode;
 	private int uiId;
 	private long endTime;
 
@@ -66,14 +65,13 @@ public abstract class UIElemCentralCityItemBase : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Keeps the module id, end time and time mode of the click, sets the popup state and calls the
-	/// named handler of the script.
+	/// Keeps the module id and end time of the click, sets the popup state and calls the named
+	/// handler of the script; the time shows as a countdown, the only mode.
 	/// </summary>
 	public void NotifyButtonClick(MonoBehaviour script, string method, int uiId, long endTime = 0, TimeMode mode = TimeMode.Countdown, PopupState state = PopupState.Hide)
 	{
 		this.uiId = uiId;
 		this.endTime = endTime;
-		timeMode = mode;
 		ChangePopupUIState(state);
 		MethodInfo handler = script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		if (handler != null)
@@ -97,8 +95,7 @@ public abstract class UIElemCentralCityItemBase : MonoBehaviour
 		long seconds = (time - SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds) / 1000;
 		if (seconds < 0)
 			seconds = 0;
-		if (timeMode == TimeMode.Countdown)
-			timeLabel.Text = string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds % 3600 / 60, seconds % 60);
+		timeLabel.Text = string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds % 3600 / 60, seconds % 60);
 	}
 
 	/// <summary>
