@@ -30,7 +30,7 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            RefreshShopRequest.SetMoney(res.gameMoney, res.realMoney, res.consumables);
+            SetMoney(res.gameMoney, res.realMoney, res.consumables);
             UIPnlShopBase shop = RefreshShopRequest.ShownShop(shopType);
             if (shop != null)
                 shop.SetShopInfoWithBuyTip(RefreshShopRequest.ToShopInfo(res.shopInfo));

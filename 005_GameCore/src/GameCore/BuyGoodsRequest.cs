@@ -31,8 +31,7 @@ namespace GameCore
             }
             ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mGet = true;
             AddRewards(res.rewards);
-            Reward reward = new Reward();
-            reward.Consumable.AddRange(res.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
+            Reward reward = ToReward(res.rewards);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityJiangHuWelfare)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityJiangHuWelfare>().ShowRewardTip(reward);

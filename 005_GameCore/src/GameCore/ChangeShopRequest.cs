@@ -28,7 +28,7 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            RefreshShopRequest.SetMoney(res.gameMoney, res.realMoney, res.consumables);
+            SetMoney(res.gameMoney, res.realMoney, res.consumables);
             UIPnlShopBase shop = RefreshShopRequest.ShownShop(shopType);
             if (shop != null)
                 shop.SetShopInfoWithChangeTip(RefreshShopRequest.ToShopInfo(res.shopInfo));

@@ -34,7 +34,6 @@ namespace GameCore
             }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             player.Equipments.RemoveAll(e => equipmentGuids.Contains(e.Guid));
-            Reward reward = new Reward();
             foreach (Protocol.Consumable c in res.consumables)
             {
                 Consumable held = player.SearchConsumable(c.id);
@@ -43,8 +42,8 @@ namespace GameCore
                     player.Consumables.Add(held = new Consumable { Id = c.id });
                 }
                 held.Amount += c.amount;
-                reward.Consumable.Add(new Consumable { Id = c.id, Amount = c.amount });
             }
+            Reward reward = ToReward(res.consumables);
             SysUIEnv.UIManager.HideUIModule(typeof(UIDlgShopGiftPreview));
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDismantling)))
             {

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using WeldaNix.ClientClass;
 using Protocol = com.weldanix.corgi.protocol;
 
@@ -48,15 +47,6 @@ namespace GameCore
         {
             return new MysteryShopInfo { FreeTimes = info.freeTimes, NotFreeTimes = info.notFreeTimes, NextChangeTime = info.nextChangeTime,
                 Goods = info.goods.ConvertAll(g => new MysteryGoodInfo { MysteryGoodId = g.mysteryGoodId, Bought = g.bought }) };
-        }
-
-        // The player's moneys and the changed item stacks as the server now holds them.
-        internal static void SetMoney(int gameMoney, int realMoney, List<Protocol.Consumable> consumables)
-        {
-            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
-            player.GameMoney = gameMoney;
-            player.RealMoney = realMoney;
-            SetConsumables(consumables);
         }
     }
 }

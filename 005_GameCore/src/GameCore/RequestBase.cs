@@ -81,5 +81,19 @@ namespace GameCore
                     held.Amount = c.amount;
             }
         }
+
+        // The player's moneys and the changed item stacks as the server now holds them.
+        protected static void SetMoney(int gameMoney, int realMoney, List<Protocol.Consumable> consumables)
+        {
+            Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
+            player.GameMoney = gameMoney;
+            player.RealMoney = realMoney;
+            SetConsumables(consumables);
+        }
+
+        protected static Reward ToReward(List<Protocol.Consumable> consumables)
+        {
+            return new Reward { Consumable = consumables.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }) };
+        }
     }
 }

@@ -63,10 +63,5 @@ namespace GameCore
         {
             return new CombatResultAndReward { BattleRecords = result.battleRecords.ConvertAll(r => new BattleRecord()) };
         }
-
-        internal static Reward ToReward(List<Protocol.Consumable> consumables)
-        {
-            return new Reward { Consumable = consumables.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }) };
-        }
     }
 }

@@ -30,7 +30,7 @@ namespace GameCore
                 return;
             }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerBossRewardPreview)))
-                SysUIEnv.UIManager.GetUIModule<UIPnlTowerBossRewardPreview>().FillPreview(res.npcIds.ConvertAll(id => new NpcInfo { NpcId = id }), TowerAttackRequest.ToReward(res.completedRewards), TowerAttackRequest.ToReward(res.firstPassRewards));
+                SysUIEnv.UIManager.GetUIModule<UIPnlTowerBossRewardPreview>().FillPreview(res.npcIds.ConvertAll(id => new NpcInfo { NpcId = id }), ToReward(res.completedRewards), ToReward(res.firstPassRewards));
         }
     }
 }
