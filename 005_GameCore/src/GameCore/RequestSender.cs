@@ -40,11 +40,10 @@ namespace GameCore
             }
         }
 
-        public bool Send(object request)
+        public bool Send(RequestBase request)
         {
-            RequestBase req = (RequestBase)request;
-            req.RequestId = ++lastRequestId;
-            object message = req.CreateMessage();
+            request.RequestId = ++lastRequestId;
+            object message = request.CreateMessage();
             if (message == null)
             {
                 return false;
@@ -54,7 +53,7 @@ namespace GameCore
             {
                 return false;
             }
-            req.OnResponse(reply);
+            request.OnResponse(reply);
             return true;
         }
 
