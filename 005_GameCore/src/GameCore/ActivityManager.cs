@@ -54,11 +54,7 @@ namespace GameCore
                 Activities[typeof(PeriodicActivity)] = cycle;
             }
             if (player.firstGet != null)
-            {
-                FirstGetActivity firstGet = new FirstGetActivity();
-                firstGet.mActivityInfo.FirstGets.AddRange(player.firstGet.firstGets.ConvertAll(ToFirstGet));
-                Activities[typeof(FirstGetActivity)] = firstGet;
-            }
+                SetFirstGets(player.firstGet.firstGets);
             if (player.jiangHuWelfare != null)
             {
                 Activities[typeof(JiangHuWelfareActivity)] = new JiangHuWelfareActivity { mActivityInfo = new JiangHuWelfareMiniInfo { CloseTime = player.jiangHuWelfare.closeTime, RefreshTime = player.jiangHuWelfare.refreshTime }, mGet = player.jiangHuWelfare.got };
@@ -89,7 +85,14 @@ namespace GameCore
             Activities[typeof(SinglePurchaseActivity)] = new SinglePurchaseActivity();
         }
 
-        internal static FirstGet ToFirstGet(Protocol.FirstGet f)
+        internal void SetFirstGets(List<Protocol.FirstGet> firstGets)
+        {
+            FirstGetActivity activity = new FirstGetActivity();
+            activity.mActivityInfo.FirstGets.AddRange(firstGets.ConvertAll(ToFirstGet));
+            Activities[typeof(FirstGetActivity)] = activity;
+        }
+
+        private static FirstGet ToFirstGet(Protocol.FirstGet f)
         {
             return new FirstGet { FirstGetId = f.firstGetId, ItemId = f.itemId, ShowTime = f.showTime, OpenTime = f.openTime, EndTime = f.endTime, RemainCount = f.remainCount, IsGetReward = f.isGetReward, IsMeetRequirement = f.isMeetRequirement };
         }

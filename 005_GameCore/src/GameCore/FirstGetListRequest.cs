@@ -25,9 +25,7 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            FirstGetActivity activity = new FirstGetActivity();
-            activity.mActivityInfo.FirstGets.AddRange(res.firstGets.ConvertAll(ActivityManager.ToFirstGet));
-            ActivityManager.Instance.Activities[typeof(FirstGetActivity)] = activity;
+            ActivityManager.Instance.SetFirstGets(res.firstGets);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityFirstGetTab)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityFirstGetTab>().StartFillList();
