@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using WeldaNix.ClientClass;
 using Protocol = com.weldanix.corgi.protocol;
 
 namespace GameCore
@@ -28,10 +26,9 @@ namespace GameCore
                 return;
             }
             ActivityManager.Instance.SetTreasureBowl(res.treasureBowl);
-            List<string> messages = new List<string>(res.messages);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityTreasureBowlTab)))
             {
-                SysUIEnv.UIManager.GetUIModule<UIPnlActivityTreasureBowlTab>().SetRecords(messages);
+                SysUIEnv.UIManager.GetUIModule<UIPnlActivityTreasureBowlTab>().SetRecords(res.messages);
             }
         }
     }

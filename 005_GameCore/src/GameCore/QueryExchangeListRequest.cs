@@ -32,10 +32,9 @@ namespace GameCore
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
                 return;
             }
-            System.Collections.Generic.List<Exchange> exchanges = res.exchanges.ConvertAll(ToExchange);
             if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
             {
-                ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).SetExchanges(exchanges);
+                ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).SetExchanges(res.exchanges.ConvertAll(ToExchange));
             }
         }
 

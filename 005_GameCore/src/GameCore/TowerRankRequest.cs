@@ -32,9 +32,8 @@ namespace GameCore
             }
             if (thisWeek != null)
             {
-                System.Collections.Generic.List<PlayerRecord> records = thisWeek.records.ConvertAll(PlayerRecord.From);
                 if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListThisWeek)))
-                    SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListThisWeek>().ShowWeekSummary(thisWeek.currentLayer, thisWeek.currentScore, thisWeek.maxScore, thisWeek.rank, records);
+                    SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListThisWeek>().ShowWeekSummary(thisWeek.currentLayer, thisWeek.currentScore, thisWeek.maxScore, thisWeek.rank, thisWeek.records.ConvertAll(PlayerRecord.From));
             }
             else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListLastWeek)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingListLastWeek>().ShowLastWeekRanking(last.layer, last.score, last.rank, last.records.ConvertAll(PlayerRecord.From));
