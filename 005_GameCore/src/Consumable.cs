@@ -7,5 +7,10 @@ namespace WeldaNix.ClientClass
 	{
 		public int Id { get; set; }
 		public int Amount { get; set; }
+
+		public static Consumable From(com.weldanix.corgi.protocol.Consumable c)
+		{
+			return new Consumable { Id = c.id, Amount = c.amount };
+		}
 	}
 }

@@ -46,6 +46,16 @@ namespace WeldaNix.ClientClass
 		}
 
 		/// <summary>
+		/// Takes a PVE reply and, unless it is an error, shows its gaming data.
+		/// </summary>
+		public void ShowReply(int result, string errMsg, Protocol.PVE_GamingData gamingData)
+		{
+			PVE_GamingData data = TakeReply(result, errMsg, gamingData);
+			if (data != null)
+				ShowGamingData(data);
+		}
+
+		/// <summary>
 		/// Shows the board with the data, and the screen of its sub state; the screens of the other
 		/// steps close.
 		/// </summary>

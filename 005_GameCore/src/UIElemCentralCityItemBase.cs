@@ -92,10 +92,7 @@ public abstract class UIElemCentralCityItemBase : MonoBehaviour
 	public void SetTimeText(long time)
 	{
 		endTime = time;
-		long seconds = (time - SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds) / 1000;
-		if (seconds < 0)
-			seconds = 0;
-		timeLabel.Text = string.Format("{0:D2}:{1:D2}:{2:D2}", seconds / 3600, seconds % 3600 / 60, seconds % 60);
+		timeLabel.Text = GameCore.LocalText.GetText(System.Math.Max(0, time - SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds));
 	}
 
 	/// <summary>

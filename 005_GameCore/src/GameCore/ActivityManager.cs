@@ -100,7 +100,7 @@ namespace GameCore
         internal static SinglePurchaseInfo ToSinglePurchaseInfo(Protocol.SinglePurchaseInfo info)
         {
             SinglePurchaseInfo result = new SinglePurchaseInfo { MoneyAmount = info.moneyAmount, CanPickCount = info.canPickCount, PickedCount = info.pickedCount, MaxPickCount = info.maxPickCount };
-            result.Rewards.AddRange(info.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
+            result.Rewards.AddRange(info.rewards.ConvertAll(Consumable.From));
             return result;
         }
 

@@ -1,4 +1,3 @@
-using WeldaNix.ClientClass;
 using Protocol = com.weldanix.corgi.protocol;
 
 namespace GameCore
@@ -24,11 +23,7 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_PVEGamingOneKeySweepChooseLevelRes res = (Protocol.GC_PVEGamingOneKeySweepChooseLevelRes)message;
-            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            if (data != null)
-            {
-                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
-            }
+            SysLocalDataBase.LocalDataBase.GamingDataManager.ShowReply(res.result, res.errMsg, res.gamingData);
         }
     }
 }

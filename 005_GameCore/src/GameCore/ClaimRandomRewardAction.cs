@@ -1,4 +1,3 @@
-using WeldaNix.ClientClass;
 using Protocol = com.weldanix.corgi.protocol;
 
 namespace GameCore
@@ -21,11 +20,7 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_PVEGamingRewardRandomRes res = (Protocol.GC_PVEGamingRewardRandomRes)message;
-            PVE_GamingData data = SysLocalDataBase.LocalDataBase.GamingDataManager.TakeReply(res.result, res.errMsg, res.gamingData);
-            if (data != null)
-            {
-                SysLocalDataBase.LocalDataBase.GamingDataManager.ShowGamingData(data);
-            }
+            SysLocalDataBase.LocalDataBase.GamingDataManager.ShowReply(res.result, res.errMsg, res.gamingData);
         }
     }
 }

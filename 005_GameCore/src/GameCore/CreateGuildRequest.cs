@@ -52,7 +52,7 @@ namespace GameCore
                 local.TotalGuildMoney = info.totalGuildMoney;
                 local.ApplicantCount = info.applicantCount;
                 local.LastInsideAnnouncementChangeTime = info.lastInsideAnnouncementChangeTime;
-                local.GuildLeader = info.guildLeader == null ? null : PlayerRecord.From(info.guildLeader);
+                local.GuildLeader = PlayerRecord.From(info.guildLeader);
                 local.RefreshTaskCount = info.refreshTaskCount;
                 local.RefreshPlayers = info.refreshPlayers.ConvertAll(PlayerRecord.From);
                 local.BuildingInfos = info.buildingInfos.ConvertAll(b => new GuildBuildingInfo { BuildingType = b.buildingType, BuildingLevel = b.buildingLevel });

@@ -29,17 +29,12 @@ namespace GameCore
                 return;
             Protocol.WorldBoss_RankAndReward rank = res.viewResult.rankAndReward;
             WorldBoss_RankAndReward rankAndReward = new WorldBoss_RankAndReward { SelfRank = rank.selfRank, BossInfo = new WorldBoss_BossInfo { HpMax = rank.bossInfo.hpMax },
-                SelfPlayerRecord = Record(rank.selfPlayerRecord), LastDamagePlayer = Record(rank.lastDamagePlayer), LastLuckyPlayer = Record(rank.lastLuckyPlayer) };
+                SelfPlayerRecord = PlayerRecord.From(rank.selfPlayerRecord), LastDamagePlayer = PlayerRecord.From(rank.lastDamagePlayer), LastLuckyPlayer = PlayerRecord.From(rank.lastLuckyPlayer) };
             rankAndReward.RankRecords.AddRange(rank.rankRecords.ConvertAll(PlayerRecord.From));
             WorldBoss_FriendFeed friendFeed = new WorldBoss_FriendFeed();
             friendFeed.FriendRecords.AddRange(res.viewResult.friendFeed.friendRecords.ConvertAll(PlayerRecord.From));
             WorldBoss_ActiveState_ViewResult viewResult = new WorldBoss_ActiveState_ViewResult { RankAndReward = rankAndReward, FriendFeed = friendFeed };
             state.ShowResult(viewResult);
-        }
-
-        private static PlayerRecord Record(Protocol.PlayerRecord record)
-        {
-            return record == null ? null : PlayerRecord.From(record);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace GameCore
             if (info == null)
                 return null;
             JiangHuWelfareInfo welfare = new JiangHuWelfareInfo { CloseTime = info.closeTime, Description = info.description, ClaimGoodId = info.claimGoodId };
-            welfare.Consumables.AddRange(info.consumables.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }));
+            welfare.Consumables.AddRange(info.consumables.ConvertAll(Consumable.From));
             return welfare;
         }
     }

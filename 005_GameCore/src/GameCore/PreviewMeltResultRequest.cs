@@ -33,7 +33,7 @@ namespace GameCore
             }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDismantling)))
             {
-                SysUIEnv.UIManager.GetUIModule<UIPnlDismantling>().ShowConsumableRewardPreview(res.consumables.ConvertAll(c => new WeldaNix.ClientClass.Consumable { Id = c.id, Amount = c.amount }));
+                SysUIEnv.UIManager.GetUIModule<UIPnlDismantling>().ShowConsumableRewardPreview(res.consumables.ConvertAll(WeldaNix.ClientClass.Consumable.From));
             }
         }
     }

@@ -41,7 +41,7 @@ namespace GameCore
         internal static Exchange ToExchange(Protocol.Exchange e)
         {
             return new Exchange { ExchangeId = e.exchangeId, LeftCount = e.leftCount,
-                Costs = e.costs.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }), Rewards = e.rewards.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }) };
+                Costs = e.costs.ConvertAll(Consumable.From), Rewards = e.rewards.ConvertAll(Consumable.From) };
         }
     }
 }

@@ -62,7 +62,7 @@ namespace GameCore
                 else if (c.id == (int)AssetID.DOLLAR)
                     player.RealMoney += c.amount;
                 else if (held == null)
-                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
+                    player.Consumables.Add(Consumable.From(c));
                 else
                     held.Amount += c.amount;
             }
@@ -76,7 +76,7 @@ namespace GameCore
             {
                 Consumable held = player.SearchConsumable(c.id);
                 if (held == null)
-                    player.Consumables.Add(new Consumable { Id = c.id, Amount = c.amount });
+                    player.Consumables.Add(Consumable.From(c));
                 else
                     held.Amount = c.amount;
             }
@@ -93,7 +93,7 @@ namespace GameCore
 
         protected static Reward ToReward(List<Protocol.Consumable> consumables)
         {
-            return new Reward { Consumable = consumables.ConvertAll(c => new Consumable { Id = c.id, Amount = c.amount }) };
+            return new Reward { Consumable = consumables.ConvertAll(Consumable.From) };
         }
     }
 }

@@ -73,7 +73,7 @@ namespace GameCore
             local.GameMoney = player.gameMoney;
             local.RealMoney = player.realMoney;
             local.VipLevel = player.vipLevel;
-            local.Consumables = player.consumables.ConvertAll(c => new WeldaNix.ClientClass.Consumable { Id = c.id, Amount = c.amount });
+            local.Consumables = player.consumables.ConvertAll(WeldaNix.ClientClass.Consumable.From);
             local.Integration = player.integration;
             local.IntegrationWelfareInfoList.IntegrationWelfareInfos = player.integrationWelfareInfos.ConvertAll(i => new WeldaNix.ClientClass.IntegrationWelfareInfo { Id = i.id, IsPicked = i.isPicked });
             local.QuestData.Quests = player.quests.ConvertAll(q => new WeldaNix.ClientClass.Quest { QuestId = q.questId, Phase = q.phase, Module = q.module });
