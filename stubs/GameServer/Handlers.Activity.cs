@@ -132,8 +132,7 @@ namespace GameServer
 					return new GC_ExchangeRes { result = 1, errMsg = "Unknown exchange" };
 				foreach (XElement c in x.Elements("Cost"))
 					ShopGive(s.Player, (int)c.Attribute("id"), -(int)c.Attribute("amount"));
-				foreach (XElement r in x.Elements("Reward"))
-					ShopGive(s.Player, (int)r.Attribute("id"), (int)r.Attribute("amount"));
+				GiveRewards(s.Player, x.Elements("Reward").Select(ToConsumable));
 				x.SetAttributeValue("leftCount", (int)x.Attribute("leftCount") - 1);
 				GC_ExchangeRes res = new GC_ExchangeRes { exchange = ToExchange(x) };
 				res.consumables.AddRange(ShopStacks(s.Player, x.Elements("Cost").Concat(x.Elements("Reward")).Select(c => (int)c.Attribute("id")).ToArray()));

@@ -106,13 +106,7 @@ namespace GameServer
 				if (equipments.Count == 0 || equipments.Contains(null))
 					return new GC_EquipDismantlingRes { result = 1, errMsg = "Unknown equipment" };
 				res.consumables.AddRange(MeltYield(equipments));
-				foreach (Consumable c in res.consumables)
-				{
-					XElement held = s.Player.Elements("Consumable").FirstOrDefault(e => Int(e, "id") == c.id);
-					if (held == null)
-						s.Player.Add(held = new XElement("Consumable", new XAttribute("id", c.id), new XAttribute("amount", 0)));
-					held.SetAttributeValue("amount", Int(held, "amount") + c.amount);
-				}
+				GiveRewards(s.Player, res.consumables);
 				equipments.ForEach(e => e.Remove());
 				return res;
 			});

@@ -213,10 +213,8 @@ namespace GameServer
 		{
 			foreach (XElement giver in guild.Elements("RefreshPlayer"))
 			{
-				XElement p = world.Elements("Player").First(a => (int)a.Attribute("id") == (int)giver.Attribute("id"));
-				PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-				record.datas.Add((int?)p.Attribute("role") ?? 0);
-				yield return record;
+				XElement p = FindPlayer(world, (int)giver.Attribute("id"));
+				yield return RecordOf(p, (int?)p.Attribute("role") ?? 0);
 			}
 		}
 	}

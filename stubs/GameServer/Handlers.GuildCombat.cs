@@ -95,10 +95,8 @@ namespace GameServer
 				FC_GuildQueryPlayerListRes res = new FC_GuildQueryPlayerListRes();
 				foreach (XElement p in Members(world, own))
 				{
-					PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-					XElement defended = own.Elements("Defend").FirstOrDefault(d => (int?)d.Attribute("defender") == record.playerId);
-					record.datas.AddRange(new int[] { (int?)p.Attribute("role") ?? 0, (int?)p.Attribute("icon") ?? 0, 0, 0, 0, (int?)p.Attribute("score") ?? 0, defended == null ? 0 : (int)defended.Attribute("pos") });
-					res.playerRecords.Add(record);
+					XElement defended = own.Elements("Defend").FirstOrDefault(d => (int?)d.Attribute("defender") == (int)p.Attribute("id"));
+					res.playerRecords.Add(RecordOf(p, (int?)p.Attribute("role") ?? 0, (int?)p.Attribute("icon") ?? 0, 0, 0, 0, (int?)p.Attribute("score") ?? 0, defended == null ? 0 : (int)defended.Attribute("pos")));
 				}
 				return res;
 			});
@@ -150,12 +148,8 @@ namespace GameServer
 
 		private static PlayerRecord PositionRecord(XElement d, string role)
 		{
-			XElement p = d.Attribute(role) == null ? null : d.Parent.Parent.Elements("Player").FirstOrDefault(x => (int)x.Attribute("id") == (int)d.Attribute(role));
-			if (p == null)
-				return null;
-			PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-			record.datas.Add((int?)p.Attribute("score") ?? 0);
-			return record;
+			XElement p = d.Attribute(role) == null ? null : FindPlayer(d.Parent.Parent, (int)d.Attribute(role));
+			return p == null ? null : RecordOf(p, (int?)p.Attribute("score") ?? 0);
 		}
 	}
 }

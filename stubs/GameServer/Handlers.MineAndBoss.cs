@@ -93,14 +93,15 @@ namespace GameServer
 		// A mine with its owner and the owner's assisting friends; its clock is the world's time, or now.
 		private static MineInfo ToMine(XElement m)
 		{
-			XElement owner = m.Parent.Elements("Player").FirstOrDefault(p => p.Attribute("id").Value == (string)m.Attribute("owner"));
+			XElement owner = m.Attribute("owner") == null ? null : FindPlayer(m.Parent, (int)m.Attribute("owner"));
 			MineInfo mine = new MineInfo { mineId = (int)m.Attribute("id"), owner = owner == null ? null : ToRecord(owner), fetchedMoney = (int?)m.Attribute("fetched") ?? 0,
 				time = (long?)m.Attribute("time") ?? DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), lastOccupyTime = (long?)m.Attribute("occupied") ?? 0 };
-			// The owner's record also carries the avatar the mine shows for the owner.
 			if (owner != null)
+			{
+				// The owner's record also carries the avatar the mine shows for the owner.
 				mine.owner.datas.Add((int?)owner.Attribute("avatar") ?? mine.owner.datas[0]);
-			if (owner != null)
 				mine.assistFriends.AddRange(Records(m.Parent, (string)owner.Attribute("assist")));
+			}
 			return mine;
 		}
 
@@ -108,10 +109,7 @@ namespace GameServer
 		private static PlayerRecord BossRecord(XElement e, params string[] numbers)
 		{
 			XElement world = e.Ancestors("World").Last();
-			PlayerRecord record = ToRecord(world.Elements("Player").First(p => p.Attribute("id").Value == (string)e.Attribute("player")));
-			record.datas.Clear();
-			record.datas.AddRange(numbers.Select(n => Int(e, n)));
-			return record;
+			return RecordOf(FindPlayer(world, (int)e.Attribute("player")), numbers.Select(n => Int(e, n)).ToArray());
 		}
 
 		private static IEnumerable<string> Ids(string ids)
@@ -121,7 +119,7 @@ namespace GameServer
 
 		private static IEnumerable<PlayerRecord> Records(XElement world, string ids)
 		{
-			return Ids(ids).Select(id => ToRecord(world.Elements("Player").First(p => p.Attribute("id").Value == id)));
+			return Ids(ids).Select(id => ToRecord(FindPlayer(world, int.Parse(id))));
 		}
 	}
 }

@@ -105,10 +105,7 @@ namespace GameServer
 			{
 				FC_PVEQueryRankRes res = new FC_PVEQueryRankRes { rank = new PVE_Rank() };
 				foreach (string id in ((string)world.Element("PveRank").Attribute("players")).Split(' '))
-				{
-					XElement p = world.Elements("Player").First(x => (string)x.Attribute("id") == id);
-					res.rank.rank6s.Add(new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") });
-				}
+					res.rank.rank6s.Add(RecordOf(FindPlayer(world, int.Parse(id))));
 				return res;
 			});
 		}

@@ -23,7 +23,7 @@ namespace GameServer
 			});
 			server.On<CF_QueryPlayerAvatarReq>(delegate(Session s, CF_QueryPlayerAvatarReq req)
 			{
-				XElement player = world.Elements("Player").FirstOrDefault(p => (int)p.Attribute("id") == req.playerId);
+				XElement player = FindPlayer(world, req.playerId);
 				return player == null ? new FC_QueryPlayerAvatarRes { result = 1, errMsg = "Unknown player" } : new FC_QueryPlayerAvatarRes { player = ToPlayer(player) };
 			});
 			server.On<CG_PickQuestRewardReq>(delegate(Session s, CG_PickQuestRewardReq req)
@@ -63,9 +63,7 @@ namespace GameServer
 		// A ranking record: Datas holds the player's value and score.
 		private static PlayerRecord Ranked(XElement p)
 		{
-			PlayerRecord record = ToRecord(p);
-			record.datas[0] = Int(p, "value");
-			return record;
+			return RecordOf(p, Int(p, "value"), Int(p, "score"));
 		}
 
 		// Fills the ranking by the key, highest first, and gives the player's zero-based place (-1 past 200).

@@ -61,8 +61,8 @@ namespace GameServer
 				// This week's records are the ranked players' own best score and floor.
 				foreach (XElement entry in TowerRanking(world, "this"))
 				{
-					XElement p = world.Elements("Player").First(e => (int)e.Attribute("id") == (int)entry.Attribute("player"));
-					res.records.Add(ToTowerRecord(p, Int(p, "towerWeekMax"), Int(p, "towerMaxPass")));
+					XElement p = FindPlayer(world, (int)entry.Attribute("player"));
+					res.records.Add(RecordOf(p, Int(p, "towerWeekMax"), Int(p, "towerMaxPass")));
 				}
 				return res;
 			});
@@ -72,8 +72,8 @@ namespace GameServer
 				// Last week's records keep the score and floor the week ended with.
 				foreach (XElement entry in TowerRanking(world, "last"))
 				{
-					XElement p = world.Elements("Player").First(e => (int)e.Attribute("id") == (int)entry.Attribute("player"));
-					res.records.Add(ToTowerRecord(p, (int)entry.Attribute("score"), (int)entry.Attribute("layer")));
+					XElement p = FindPlayer(world, (int)entry.Attribute("player"));
+					res.records.Add(RecordOf(p, (int)entry.Attribute("score"), (int)entry.Attribute("layer")));
 					if (p == s.Player)
 					{
 						res.score = (int)entry.Attribute("score");
@@ -153,15 +153,6 @@ namespace GameServer
 		private static int TowerRank(XElement world, string week, XElement p)
 		{
 			return TowerRanking(world, week).Select(e => (int)e.Attribute("player")).ToList().IndexOf((int)p.Attribute("id")) + 1;
-		}
-
-		// A ranking record: Datas holds the score and the floor.
-		private static PlayerRecord ToTowerRecord(XElement p, int score, int layer)
-		{
-			PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-			record.datas.Add(score);
-			record.datas.Add(layer);
-			return record;
 		}
 
 		private static Consumable ToTowerConsumable(XElement reward)

@@ -117,10 +117,20 @@ namespace GameServer
 		// A player as lists and rankings show it: Datas holds its icon (avatar id) and score.
 		public static PlayerRecord ToRecord(XElement p)
 		{
+			return RecordOf(p, Int(p, "icon"), Int(p, "score"));
+		}
+
+		// A player's record with these numbers as its Datas.
+		private static PlayerRecord RecordOf(XElement p, params int[] datas)
+		{
 			PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-			record.datas.Add(Int(p, "icon"));
-			record.datas.Add(Int(p, "score"));
+			record.datas.AddRange(datas);
 			return record;
+		}
+
+		private static XElement FindPlayer(XElement world, int id)
+		{
+			return world.Elements("Player").FirstOrDefault(p => (int)p.Attribute("id") == id);
 		}
 
 		// A number of the world: decimal, or hex after 0x as ids are written; missing (0) when absent.
