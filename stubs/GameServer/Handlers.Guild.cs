@@ -145,13 +145,13 @@ namespace GameServer
 			if (guild == null && applied == 0)
 				return;
 			player.guildMiniInfo = new GuildMiniInfo { guildId = guild == null ? applied : (int)guild.Attribute("id"), roleId = (int?)p.Attribute("role") ?? 0,
-				guildMoney = (int?)p.Attribute("guildMoney") ?? 0, lastViewInsideAnnouncementTime = (long?)p.Attribute("lastViewAnnouncement") ?? 0, taskRefreshGotCount = (int?)p.Attribute("taskRefreshGot") ?? 0 };
+				guildMoney = (int?)p.Attribute("guildMoney") ?? 0, taskRefreshGotCount = (int?)p.Attribute("taskRefreshGot") ?? 0 };
 			if (guild == null)
 				return;
 			XElement world = p.Parent;
 			XElement leader = Leader(world, guild);
 			GuildInfo info = new GuildInfo { guildLevel = (int)guild.Attribute("level"), guildIcon = (int?)guild.Attribute("icon") ?? 0, totalGuildMoney = (long?)guild.Attribute("money") ?? 0,
-				applicantCount = world.Elements("Player").Count(a => (int?)a.Attribute("apply") == (int)guild.Attribute("id")), lastInsideAnnouncementChangeTime = (long?)guild.Attribute("announcementTime") ?? 0,
+				applicantCount = world.Elements("Player").Count(a => (int?)a.Attribute("apply") == (int)guild.Attribute("id")),
 				guildLeader = leader == null ? null : ToRecord(leader), refreshTaskCount = (int?)guild.Attribute("refreshTaskCount") ?? 0 };
 			info.refreshPlayers.AddRange(RefreshPlayers(world, guild));
 			info.buildingInfos.AddRange(guild.Elements("Building").Select(b => new GuildBuildingInfo { buildingType = (int)b.Attribute("type"), buildingLevel = (int)b.Attribute("level") }));
