@@ -142,7 +142,7 @@ namespace GameServer
 
 		static partial void FillActivity(XElement p, Player player)
 		{
-			player.validActivityIds.AddRange(((string)p.Attribute("activities") ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse));
+			player.validActivityIds.AddRange(Ids((string)p.Attribute("activities")).Select(int.Parse));
 			XElement e;
 			if ((e = p.Element("TreasureBowl")) != null)
 				player.treasureBowl = ToTreasureBowl(e);

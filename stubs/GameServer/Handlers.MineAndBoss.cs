@@ -112,11 +112,6 @@ namespace GameServer
 			return RecordOf(FindPlayer(world, (int)e.Attribute("player")), numbers.Select(n => Int(e, n)).ToArray());
 		}
 
-		private static IEnumerable<string> Ids(string ids)
-		{
-			return (ids ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-		}
-
 		private static IEnumerable<PlayerRecord> Records(XElement world, string ids)
 		{
 			return Ids(ids).Select(id => ToRecord(FindPlayer(world, int.Parse(id))));

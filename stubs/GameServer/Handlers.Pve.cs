@@ -149,8 +149,7 @@ namespace GameServer
 			};
 			foreach (XElement grid in pve.Elements("Grid"))
 				g.grids.Add(new PVE_Grid { grid_type = Int(grid, "type"), resourceId = Int(grid, "resourceId") });
-			foreach (string point in ((string)pve.Attribute("pvePoints") ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-				g.pvePoints.Add(int.Parse(point));
+			g.pvePoints.AddRange(Ids((string)pve.Attribute("pvePoints")).Select(int.Parse));
 			foreach (XElement a in pve.Elements("AddAttribute"))
 				g.addAttributes.Add(new PVE_AddAttributeDesc { pveBuffId = Int(a, "buffId"), addPercent = Int(a, "addPercent"), costPvePoint = Int(a, "cost") });
 			return g;

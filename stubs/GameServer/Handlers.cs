@@ -1,6 +1,7 @@
 // Plain stand-in of the game's server: the reply to each request, built from the request and the
 // world file, with no game rules.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using com.weldanix.corgi.protocol;
@@ -131,6 +132,12 @@ namespace GameServer
 		private static XElement FindPlayer(XElement world, int id)
 		{
 			return world.Elements("Player").FirstOrDefault(p => (int)p.Attribute("id") == id);
+		}
+
+		// A list of the world: its words apart by spaces; none when absent.
+		private static IEnumerable<string> Ids(string ids)
+		{
+			return (ids ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
 		// A number of the world: decimal, or hex after 0x as ids are written; missing (0) when absent.
