@@ -1,4 +1,4 @@
-// The PVE transcript (grid dungeon): a player's game is the <Pve> element under its <Player>; each
+// The PVE transcript (grid dungeon) of the server stand-in: a player's game is the <Pve> element under its <Player>; each
 // request writes what it changes there, and the world says which step (sub state) comes next with
 // the element's next<Request> attributes, or a grid's subState for a move (0, the board, otherwise).
 using System;
