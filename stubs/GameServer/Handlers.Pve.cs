@@ -1,4 +1,4 @@
-// The PVE transcript (grid dungeon): a player's game is the <Pve> element under its <Player>; each
+// The PVE transcript (grid dungeon) of the server stand-in: a player's game is the <Pve> element under its <Player>; each
 // request writes what it changes there, and the world says which step (sub state) comes next with
 // the element's next<Request> attributes, or a grid's subState for a move (0, the board, otherwise).
 using System;
@@ -105,10 +105,7 @@ namespace GameServer
 			{
 				FC_PVEQueryRankRes res = new FC_PVEQueryRankRes { rank = new PVE_Rank() };
 				foreach (string id in ((string)world.Element("PveRank").Attribute("players")).Split(' '))
-				{
-					XElement p = world.Elements("Player").First(x => (string)x.Attribute("id") == id);
-					res.rank.rank6s.Add(new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") });
-				}
+					res.rank.rank6s.Add(RecordOf(FindPlayer(world, int.Parse(id))));
 				return res;
 			});
 		}
@@ -142,18 +139,17 @@ namespace GameServer
 				pveSubState = Int(pve, "subState"), curPos = Int(pve, "curPos"), curStep = Int(pve, "curStep"), maxStep = Int(pve, "maxStep"),
 				levelRecordNow = PveLevelRecord(pve, "", "level"), levelRecordHistroy = PveLevelRecord(pve, "history", null),
 				totalPvePoint = Int(pve, "totalPvePoint"), totalLeftPvePoint = Int(pve, "totalLeftPvePoint"), totalBattleCount = Int(pve, "totalBattleCount"),
-				leftBattleCountForAttribute = Int(pve, "leftBattleCountForAttribute"), attributeExtra = Int(pve, "attributeExtra"), preparePercent = Int(pve, "preparePercent"),
+				leftBattleCountForAttribute = Int(pve, "leftBattleCountForAttribute"), preparePercent = Int(pve, "preparePercent"),
 				propertyModifierSetFront = PveModifierSet(pve, "front"), propertyModifierSetBack = PveModifierSet(pve, "back"),
 				maxPveQuickLevel = Int(pve, "maxPveQuickLevel"), sweepFinishLevel = Int(pve, "sweepFinishLevel"), swepPvePoint = Int(pve, "swepPvePoint"),
 				detailFront = PveModifierSet(pve, "detailFront"), detailBack = PveModifierSet(pve, "detailBack"),
 				sweepReward = PveLevelRecord(pve, "sweep", "sweep"), throughLevelReward = PveLevelRecord(pve, "through", "through"),
-				showTipType = Int(pve, "showTipType"), guessResult = Int(pve, "guessResult"), guessDouble = (bool?)pve.Attribute("guessDouble") ?? false,
+				guessResult = Int(pve, "guessResult"), guessDouble = (bool?)pve.Attribute("guessDouble") ?? false,
 				hideBattle = (bool?)pve.Attribute("hideBattle") ?? false, isWinner = (bool?)pve.Attribute("isWinner") ?? false
 			};
 			foreach (XElement grid in pve.Elements("Grid"))
 				g.grids.Add(new PVE_Grid { grid_type = Int(grid, "type"), resourceId = Int(grid, "resourceId") });
-			foreach (string point in ((string)pve.Attribute("pvePoints") ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-				g.pvePoints.Add(int.Parse(point));
+			g.pvePoints.AddRange(Ids((string)pve.Attribute("pvePoints")).Select(int.Parse));
 			foreach (XElement a in pve.Elements("AddAttribute"))
 				g.addAttributes.Add(new PVE_AddAttributeDesc { pveBuffId = Int(a, "buffId"), addPercent = Int(a, "addPercent"), costPvePoint = Int(a, "cost") });
 			return g;

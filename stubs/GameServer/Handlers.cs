@@ -1,6 +1,7 @@
 // Plain stand-in of the game's server: the reply to each request, built from the request and the
 // world file, with no game rules.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using com.weldanix.corgi.protocol;
@@ -117,10 +118,26 @@ namespace GameServer
 		// A player as lists and rankings show it: Datas holds its icon (avatar id) and score.
 		public static PlayerRecord ToRecord(XElement p)
 		{
+			return RecordOf(p, Int(p, "icon"), Int(p, "score"));
+		}
+
+		// A player's record with these numbers as its Datas.
+		private static PlayerRecord RecordOf(XElement p, params int[] datas)
+		{
 			PlayerRecord record = new PlayerRecord { playerId = (int)p.Attribute("id"), playerName = (string)p.Attribute("name"), playerLevel = (int)p.Attribute("level") };
-			record.datas.Add(Int(p, "icon"));
-			record.datas.Add(Int(p, "score"));
+			record.datas.AddRange(datas);
 			return record;
+		}
+
+		private static XElement FindPlayer(XElement world, int id)
+		{
+			return world.Elements("Player").FirstOrDefault(p => (int)p.Attribute("id") == id);
+		}
+
+		// A list of the world: its words apart by spaces; none when absent.
+		private static IEnumerable<string> Ids(string ids)
+		{
+			return (ids ?? "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		}
 
 		// A number of the world: decimal, or hex after 0x as ids are written; missing (0) when absent.
