@@ -64,11 +64,10 @@ public abstract class ControlBase : MonoBehaviour, IUIObject
 public class SpriteText : ControlBase
 {
 	public float characterSize = 1f;
-	public Color color = new Color(1f, 1f, 1f, 1f);
 
+	// Nothing is drawn, so the colour is not kept.
 	public void ChangeFontColor(Color color)
 	{
-		this.color = color;
 	}
 
 	public float CalculateTextWidth(string str)
@@ -102,7 +101,7 @@ public class AutoSpriteControlBase : ControlBase
 {
 	public enum AutoSpriteType { pic_normal, pic_selected }
 
-	internal bool started, grayFilter, white;
+	internal bool started;
 	public bool controlIsEnabled = true;
 	public MonoBehaviour scriptWithMethodToInvoke;
 	public string methodToInvoke = "";
@@ -124,14 +123,13 @@ public class AutoSpriteControlBase : ControlBase
 		controlIsEnabled = enabled;
 	}
 
+	// Nothing is drawn, so these looks are not kept.
 	public void SetGrayFilter(bool gray)
 	{
-		grayFilter = gray;
 	}
 
 	public void ShowAsWhite(bool asWhite)
 	{
-		white = asWhite;
 	}
 
 	// A plain control has no number display of its own: its caller sets its text.
@@ -278,11 +276,8 @@ public class UIListButton : UIListItem
 
 public class UIListButton3D : UIButton3D
 {
-	internal UIScroller scroller;
-
 	public void SetScroller(UIScroller scroller)
 	{
-		this.scroller = scroller;
 	}
 }
 

@@ -53,9 +53,8 @@ public class UIScrollList : MonoBehaviour
 			InsertItem(go);
 	}
 
-	// Adds an item (a container or its GameObject) at position, or at the end for -1; the text, if
-	// given, becomes the item's text. A GameObject without a container gets a blank one (missing
-	// prefab data).
+	// Adds an item (a container or its GameObject) at position, or at the end for -1. A GameObject
+	// without a container gets a blank one (missing prefab data).
 	public void InsertItem(Object item, int position = -1, bool updatePosition = true, string text = null, bool doEasing = false)
 	{
 		GameObject go = item as GameObject;
@@ -63,8 +62,6 @@ public class UIScrollList : MonoBehaviour
 		items.Insert(position < 0 ? items.Count : position, listItem);
 		Component c = (Component)listItem;
 		c.transform.parent = transform;
-		if (!string.IsNullOrEmpty(text))
-			((ControlBase)listItem).Text = text;
 		Reposition();
 	}
 

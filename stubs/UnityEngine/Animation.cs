@@ -1,6 +1,5 @@
 // Plain stand-in of the Unity engine: the legacy Animation component. There is no animation data,
-// so a clip asked for by name is a blank one (missing art); the component keeps what the game sets
-// and which clip it was last told to play.
+// so a clip asked for by name is a blank one (missing art); the component keeps what the game sets.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -24,7 +23,6 @@ namespace UnityEngine
 	public class Animation : Behaviour
 	{
 		private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-		internal readonly List<string> playing = new List<string>();
 		public AnimationClip clip;
 		public bool playAutomatically = true;
 		public WrapMode wrapMode;
@@ -50,16 +48,14 @@ namespace UnityEngine
 			return clip != null && Play(clip.name);
 		}
 
+		// Every name has its blank clip, so any clip plays.
 		public bool Play(string animation)
 		{
-			playing.Clear();
-			playing.Add(GetClip(animation).name);
 			return true;
 		}
 
 		public AnimationState PlayQueued(string animation, QueueMode queue, PlayMode mode)
 		{
-			playing.Add(animation);
 			return this[animation];
 		}
 	}

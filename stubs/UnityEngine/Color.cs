@@ -5,7 +5,6 @@ namespace UnityEngine
 {
 	public struct Color
 	{
-		internal static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
 		public float r, g, b, a;
 
 		public Color(float r, float g, float b, float a)
@@ -24,7 +23,7 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			return string.Format(Invariant, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
+			return string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
 		}
 	}
 

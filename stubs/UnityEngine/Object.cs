@@ -45,11 +45,6 @@ namespace UnityEngine
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]
-	public class SerializeField : Attribute
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
 	public class HideInInspector : Attribute
 	{
 	}
@@ -227,7 +222,7 @@ namespace UnityEngine
 				{
 					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 					{
-						if ((!f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) || f.IsInitOnly || f.GetValue(owner) != null)
+						if (!f.IsPublic || f.IsInitOnly || f.GetValue(owner) != null)
 							continue;
 						if (f.FieldType == typeof(GameObject))
 							f.SetValue(owner, Child(owner, f.Name));
