@@ -466,8 +466,6 @@ namespace ClientServerCommon
 		public class RoleControl : IExtensible
 		{
 			[ProtoMember(1)]
-			public int roleId { get; set; }
-			[ProtoMember(2)]
 			public int maxCount { get; set; }
 
 			private IExtension extensionObject;

@@ -33,8 +33,6 @@ namespace ClientServerCommon
 		public class Block : IExtensible
 		{
 			[ProtoMember(1)]
-			public string name { get; set; } = "";
-			[ProtoMember(2)]
 			public List<KeyValue> keyValues { get { return _keyValues; } }
 			private readonly List<KeyValue> _keyValues = new List<KeyValue>();
 
