@@ -83,6 +83,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class AttackControl : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -187,6 +188,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class ExceedAttackControl : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -392,6 +394,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class QuitGuildControl : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -400,6 +403,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class RefreshTaskCost : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -408,6 +412,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class RefreshTaskReward : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -436,6 +441,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class RevengeControl : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
@@ -476,6 +482,7 @@ namespace ClientServerCommon
 		[ProtoContract]
 		public class RoleRight : IExtensible
 		{
+
 			private IExtension extensionObject;
 			IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 				{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
