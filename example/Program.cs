@@ -181,8 +181,7 @@ public static class Program
 			if (control is UIScrollList && part.EndsWith("]"))
 			{
 				IListItem row = ((UIScrollList)control).GetItem(int.Parse(part.Split('[')[1].TrimEnd(']')));
-				AutoSpriteControlBase rowControl;
-				control = row.Template.TryGetComponent(out rowControl) ? rowControl : (Component)row;
+				control = RowControl(row);
 				script = RowScript(row) ?? script;
 				walked.Add(script);
 			}
@@ -248,9 +247,7 @@ public static class Program
 			for (int i = 0; list != null && i < list.Count; i++)
 			{
 				IListItem row = list.GetItem(i);
-				AutoSpriteControlBase rowButton;
-				ControlBase rowControl = row.Template.TryGetComponent(out rowButton) ? rowButton : (ControlBase)row;
-				output.WriteLine(prefix + f.Name + "[" + i + "]: \"" + rowControl.Text + "\"");
+				output.WriteLine(prefix + f.Name + "[" + i + "]: \"" + RowControl(row).Text + "\"");
 				if (RowScript(row) != null)
 					PrintControls(output, RowScript(row), prefix + f.Name + "[" + i + "].");
 			}
@@ -261,6 +258,13 @@ public static class Program
 	private static bool IsElement(object value)
 	{
 		return value is MonoBehaviour && !(value is UIModule) && !(value is ControlBase) && !(value is UIScrollList) && value.GetType().Assembly == typeof(UIModule).Assembly;
+	}
+
+	// A row's control: the button on its object, else the row (its container) itself.
+	private static ControlBase RowControl(IListItem row)
+	{
+		AutoSpriteControlBase button;
+		return row.Template.TryGetComponent(out button) ? button : (ControlBase)row;
 	}
 
 	// A row's script: the container's data, or the game's own script on the row or above it.
