@@ -141,7 +141,7 @@ namespace Game.Tests
 			Assert.Contains("guildList[0].rank_text (SpriteText): \"1\"", text.Substring(text.LastIndexOf("> open")));
 		}
 
-		// The guild city's player info shows the player handed to it, and its detail the same player.
+		// The guild city's player info shows the local player, and its detail the same player.
 		[Fact]
 		public void GuildCityPlayerInfoShowsThePlayerAndItsDetail()
 		{
