@@ -139,12 +139,12 @@ namespace GameServer
 				pveSubState = Int(pve, "subState"), curPos = Int(pve, "curPos"), curStep = Int(pve, "curStep"), maxStep = Int(pve, "maxStep"),
 				levelRecordNow = PveLevelRecord(pve, "", "level"), levelRecordHistroy = PveLevelRecord(pve, "history", null),
 				totalPvePoint = Int(pve, "totalPvePoint"), totalLeftPvePoint = Int(pve, "totalLeftPvePoint"), totalBattleCount = Int(pve, "totalBattleCount"),
-				leftBattleCountForAttribute = Int(pve, "leftBattleCountForAttribute"), preparePercent = Int(pve, "preparePercent"),
+				leftBattleCountForAttribute = Int(pve, "leftBattleCountForAttribute"), attributeExtra = Int(pve, "attributeExtra"), preparePercent = Int(pve, "preparePercent"),
 				propertyModifierSetFront = PveModifierSet(pve, "front"), propertyModifierSetBack = PveModifierSet(pve, "back"),
 				maxPveQuickLevel = Int(pve, "maxPveQuickLevel"), sweepFinishLevel = Int(pve, "sweepFinishLevel"), swepPvePoint = Int(pve, "swepPvePoint"),
 				detailFront = PveModifierSet(pve, "detailFront"), detailBack = PveModifierSet(pve, "detailBack"),
 				sweepReward = PveLevelRecord(pve, "sweep", "sweep"), throughLevelReward = PveLevelRecord(pve, "through", "through"),
-				guessResult = Int(pve, "guessResult"), guessDouble = (bool?)pve.Attribute("guessDouble") ?? false,
+				showTipType = Int(pve, "showTipType"), guessResult = Int(pve, "guessResult"), guessDouble = (bool?)pve.Attribute("guessDouble") ?? false,
 				hideBattle = (bool?)pve.Attribute("hideBattle") ?? false, isWinner = (bool?)pve.Attribute("isWinner") ?? false
 			};
 			foreach (XElement grid in pve.Elements("Grid"))

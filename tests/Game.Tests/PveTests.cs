@@ -29,15 +29,18 @@ namespace Game.Tests
 		{
 			string text = Play(0, "click UIPnlPVETranscript.chessGrids[13].itemBtn\nclick UIPnlPVETranscript.chessGrids[7].itemBtn\nwait 20\nclick UIPnlPVEBattleResult.closeBtn OnCloseClick"
 				+ "\nclick UIPnlPVEAttrAddition.x OnDFAttrAddition\nclick UIPnlPVEAttrAddition.x OnATKAttrAddition\nclick UIPnlPVEReward.getRewardBtn OnGetRewardClick"
-				+ "\nclick UIPnlPVERodomReward.x OnGetRewardClick\nclick UIDlgPVERandomReward.x OnOKClick\nclick UIDlgPVESaveDetail.x OnSaveClick");
+				+ "\nclick UIPnlPVERodomReward.x OnGetRewardClick\nclick UIDlgPVERandomReward.x OnOKClick\nclick UIDlgPVESaveDetail.x OnSaveClick",
+				pve => { pve.SetAttributeValue("attributeExtra", -3); pve.SetAttributeValue("showTipType", 1); });
 			Assert.Contains("pveLevelLabel (SpriteText): \"Level 3\"\n  pveLeftStep (SpriteText): \"Steps left: 17\"", text);
 			// Grid 13 is idle: never offered, so its click sends nothing; grid 7 above is a battle won.
 			Assert.Equal(1, text.Split("CG_PVEGamingMoveReq ->").Length - 1);
+			Assert.Contains("pveEventStateMsg (SpriteText): \"Attributes down -3%\"", text);
 			Assert.Contains("pveEncourage (SpriteText): \"Victory!\"\n  pveBattleDetail (SpriteText): \"2 more battles to a bonus\"", text);
 			Assert.Contains("pveScoreCostDF (SpriteText): \"Costs 50 points\"", text);
 			Assert.Contains("Not enough PVE points", text);
 			Assert.Contains("pveLeftScore (SpriteText): \"Points to spend: 10\"", text);
 			Assert.Contains("pveLevelTotalScore (SpriteText): \"Level 3 cleared: 15 points\"", text);
+			Assert.Contains("pveSkipCombatLabel (SpriteText): \"Battle skipping is now open.\"", text);
 			Assert.Contains("pveRewardList[0].nameLabel (SpriteText): \"EXP\"\n  pveRewardList[0].countLabel (SpriteText): \"300\"", text);
 			Assert.Contains("pveRewardList[2].countLabel (SpriteText): \"2\"", text);
 			Assert.Contains("pveRandomRewardList[1].nameLabel (SpriteText): \"GOLD\"\n  pveRandomRewardList[1].countLabel (SpriteText): \"500\"", text);
