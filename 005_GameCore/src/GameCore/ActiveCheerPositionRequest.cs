@@ -24,11 +24,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_CheerPositionActiveRes res = (Protocol.GC_CheerPositionActiveRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.ActiveCheerPosition = position;
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlAvatar)))
             {

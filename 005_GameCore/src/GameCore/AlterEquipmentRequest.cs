@@ -28,11 +28,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_EquipChangeRes res = (Protocol.GC_EquipChangeRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             Equipment oldEquipment = player.SearchEquipment(oldEquipmentGuid);
             if (oldEquipment != null)

@@ -24,11 +24,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildApplyRes res = (Protocol.FC_GuildApplyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId = guildId;
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildApplyList)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildApplyList>().SelectGuild(guildId);

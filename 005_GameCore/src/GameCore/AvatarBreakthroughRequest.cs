@@ -31,11 +31,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_BreakthoughtAvatarRes res = (Protocol.GC_BreakthoughtAvatarRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             Avatar avatar = player.SearchAvatar(avatarGuid);
             Avatar preAvatar = Avatar.From(new Protocol.Avatar { guid = avatar.Guid, resourceId = avatar.ResourceId, level = avatar.LevelAttrib.Level, experience = avatar.LevelAttrib.Experience,

@@ -27,11 +27,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_ChangePositionsRes res = (Protocol.GC_ChangePositionsRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             // Position type 1 is the line-up, 2 the cheer positions; an avatar moved onto one leaves the other.
             Avatar avatar = SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(avatarPosInfo.Guid);
             // The avatar that held the position takes the moved one's place there (the dialog shows them swapped).

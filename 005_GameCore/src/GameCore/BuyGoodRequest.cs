@@ -25,11 +25,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_MysteryShopBuyRes res = (Protocol.GC_MysteryShopBuyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SetMoney(res.gameMoney, res.realMoney, res.consumables);
             UIPnlShopBase shop = RefreshShopRequest.ShownShop(shopType);
             if (shop != null)

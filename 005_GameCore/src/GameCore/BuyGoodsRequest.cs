@@ -24,11 +24,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_BuyGoodsRes res = (Protocol.GC_BuyGoodsRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mGet = true;
             AddRewards(res.rewards);
             Reward reward = ToReward(res.rewards);

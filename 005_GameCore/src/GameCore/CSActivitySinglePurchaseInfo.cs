@@ -20,11 +20,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_SinglePurchaseQueryRes res = (Protocol.GC_SinglePurchaseQueryRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             ActivityManager.Instance.SetSinglePurchase(res.singlePurchase);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivitySinglePurchaseTab)))
             {

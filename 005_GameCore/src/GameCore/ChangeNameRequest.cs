@@ -23,11 +23,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_ChangeNameRes res = (Protocol.FC_ChangeNameRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.Name = name;
             SysUIEnv.UIManager.HideUIModule(typeof(UIDlgChangeName));
         }

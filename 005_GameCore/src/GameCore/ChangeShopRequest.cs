@@ -23,11 +23,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_MysteryShopChangeRes res = (Protocol.GC_MysteryShopChangeRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SetMoney(res.gameMoney, res.realMoney, res.consumables);
             UIPnlShopBase shop = RefreshShopRequest.ShownShop(shopType);
             if (shop != null)

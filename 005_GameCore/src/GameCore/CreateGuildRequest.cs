@@ -25,11 +25,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildCreateRes res = (Protocol.FC_GuildCreateRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SetGuildData(res.guildInfo, res.guildMiniInfo, SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData);
             SysUIEnv.UIManager.HideUIModule(typeof(UIDlgCreateGuildTips));
             SysUIEnv.UIManager.HideUIModule(typeof(UIPnlGuildApplyList));

@@ -26,11 +26,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_PickQuestRewardRes res = (Protocol.GC_PickQuestRewardRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             List<Quest> quests = new List<Quest>();
             foreach (Protocol.Quest changed in res.quests)

@@ -20,9 +20,7 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryDefendInfosRes res = (Protocol.FC_GuildQueryDefendInfosRes)message;
-            if (res.result != 0)
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
-            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSetDefender)))
+            if (!Refused(res.result, res.errMsg) && SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSetDefender)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildSetDefender>().FillDefendPositions(res.defendPositionInfos.ConvertAll(WeldaNix.ClientClass.GuildDefendPositionInfo.From));
         }
     }

@@ -20,11 +20,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryTotalMoneyRes res = (Protocol.FC_GuildQueryTotalMoneyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.TotalGuildMoney = res.totalGuildMoney;
         }
     }

@@ -31,11 +31,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_SkillChangeRes res = (Protocol.GC_SkillChangeRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             Skill offSkill = player.Skills.Find(s => s.Guid == offSkillGuid);
             if (offSkill != null)

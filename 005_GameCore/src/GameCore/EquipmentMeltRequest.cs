@@ -27,11 +27,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_EquipDismantlingRes res = (Protocol.GC_EquipDismantlingRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             player.Equipments.RemoveAll(e => equipmentGuids.Contains(e.Guid));
             foreach (Protocol.Consumable c in res.consumables)

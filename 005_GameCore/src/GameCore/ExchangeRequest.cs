@@ -29,11 +29,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_ExchangeRes res = (Protocol.GC_ExchangeRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SetConsumables(res.consumables);
             if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
             {

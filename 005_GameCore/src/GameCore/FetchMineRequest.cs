@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_MineFetchGameMoneyRes res = (Protocol.FC_MineFetchGameMoneyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GameMoney = res.gameMoney;
             foreach (Protocol.MineInfo mine in res.mines)
                 UpdateMine(mine);

@@ -20,11 +20,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_QueryFirstGetListRes res = (Protocol.GC_QueryFirstGetListRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             ActivityManager.Instance.SetFirstGets(res.firstGets);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityFirstGetTab)))
             {

@@ -26,11 +26,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_MineChangeAssistFriendRes res = (Protocol.FC_MineChangeAssistFriendRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             PlayerRecord friend = player.GetFriendInfoById(newFriendId);
             int slot = player.AssistFriends.FindIndex(f => f.PlayerId == oldFriendId);

@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQuitRes res = (Protocol.FC_GuildQuitRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId = 0;
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildApplyList)))
                 GameContext.RequestSender.Send(new SearchGuildRequest2(SysUIEnv.UIManager.GetUIModule<UIPnlGuildApplyList>().searchInput.Text.Trim()));

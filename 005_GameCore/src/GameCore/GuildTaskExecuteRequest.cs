@@ -25,11 +25,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildDoTaskRes res = (Protocol.FC_GuildDoTaskRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildMoney = res.guildMoney;
             CostAndRewardAndSync costAndRewardAndSync = new CostAndRewardAndSync();
             if (res.reward != null)

@@ -26,11 +26,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_IntegrationWelfarePickRes res = (Protocol.GC_IntegrationWelfarePickRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             IntegrationWelfareInfoList list = SysLocalDataBase.LocalDataBase.LocalPlayer.IntegrationWelfareInfoList;
             list.IntegrationWelfareInfos.RemoveAll(i => i.Id == res.integrationWelfareInfo.id);
             list.IntegrationWelfareInfos.Add(new IntegrationWelfareInfo { Id = res.integrationWelfareInfo.id, IsPicked = res.integrationWelfareInfo.isPicked });

@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_QueryJiangHuWelfareDataRes res = (Protocol.GC_QueryJiangHuWelfareDataRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityJiangHuWelfare)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityJiangHuWelfare>().SetWelfareData(ToWelfare(res.crtWelfare), ToWelfare(res.nextWelfare));

@@ -23,9 +23,7 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryPlayerListRes res = (Protocol.FC_GuildQueryPlayerListRes)message;
-            if (res.result != 0)
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
-            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSelectDefender)))
+            if (!Refused(res.result, res.errMsg) && SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSelectDefender)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildSelectDefender>().StartFillList(res.playerRecords.ConvertAll(WeldaNix.ClientClass.PlayerRecord.From));
         }
     }

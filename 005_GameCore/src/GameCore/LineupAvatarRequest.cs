@@ -28,11 +28,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_AvatarChangeRes res = (Protocol.GC_AvatarChangeRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
             Avatar oldAvatar = player.SearchAvatar(oldAvatarGuid);
             Avatar newAvatar = player.SearchAvatar(newAvatarGuid);

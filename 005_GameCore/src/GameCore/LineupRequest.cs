@@ -32,11 +32,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_QueryPlayerAvatarRes res = (Protocol.FC_QueryPlayerAvatarRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             Player player = new Player();
             SelectPlayerAvatarRequest.SetPlayer(res.player, player);
             SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlViewAvatar), player, mineId);

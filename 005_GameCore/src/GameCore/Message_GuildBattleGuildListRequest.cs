@@ -25,9 +25,7 @@ namespace GameCore
         {
             Protocol.FC_GuildQueryCombatListRes res = (Protocol.FC_GuildQueryCombatListRes)message;
             System.Type list = page == 0 ? typeof(UIPnlGuildCombatAttackList) : typeof(UIPnlGuildCombatRevengeList);
-            if (res.result != 0)
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
-            else if (SysUIEnv.UIManager.IsUIModuleShown(list))
+            if (!Refused(res.result, res.errMsg) && SysUIEnv.UIManager.IsUIModuleShown(list))
                 ((UIPnlGuildCombatGuildListBase)SysUIEnv.UIManager.GetUIModule(list)).ShowGuildList(res.guildRecords.ConvertAll(WeldaNix.ClientClass.GuildRecord.From));
         }
     }

@@ -20,9 +20,7 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryAttackDefendPositionInfoRes res = (Protocol.FC_GuildQueryAttackDefendPositionInfoRes)message;
-            if (res.result != 0)
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
-            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildCombatDefendList)))
+            if (!Refused(res.result, res.errMsg) && SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildCombatDefendList)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildCombatDefendList>().SetDefendData(WeldaNix.ClientClass.GuildRecord.From(res.guildRecord),
                     res.defendPositionInfos.ConvertAll(WeldaNix.ClientClass.GuildDefendPositionInfo.From));
         }

@@ -24,11 +24,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_MonthCardBuyRes res = (Protocol.GC_MonthCardBuyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityMonthCardTab)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityMonthCardTab>().UpdateMonthCardInfo(ToMiniInfo(res.monthCard));

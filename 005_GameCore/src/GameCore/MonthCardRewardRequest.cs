@@ -23,11 +23,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_MonthCardPickRewardRes res = (Protocol.GC_MonthCardPickRewardRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityMonthCardTab)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityMonthCardTab>().OnPickRewardSuccess(MonthCardPurchaseRequest.ToMiniInfo(res.monthCard));

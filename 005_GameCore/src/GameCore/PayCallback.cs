@@ -20,11 +20,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_PayAndGetRealMoneyRes res = (Protocol.FC_PayAndGetRealMoneyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             ActivityManager.Instance.SetTreasureBowl(res.treasureBowl);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityTreasureBowlTab)))
             {

@@ -26,11 +26,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_EquipQueryDismantlingResultRes res = (Protocol.GC_EquipQueryDismantlingResultRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlDismantling)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlDismantling>().ShowConsumableRewardPreview(res.consumables.ConvertAll(WeldaNix.ClientClass.Consumable.From));

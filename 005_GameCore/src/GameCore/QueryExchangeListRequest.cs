@@ -27,11 +27,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_QueryExchangeListRes res = (Protocol.GC_QueryExchangeListRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(tabType))
             {
                 ((UIPnlActivityExchangeTab)SysUIEnv.UIManager.GetUIModule(tabType)).SetExchanges(res.exchanges.ConvertAll(ToExchange));

@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_PVEQueryRankRes res = (Protocol.FC_PVEQueryRankRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             PVE_Rank rank = new PVE_Rank();
             rank.Rank6s.AddRange(res.rank.rank6s.ConvertAll<PlayerRecord>(PlayerRecord.From));
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlPVERank)))

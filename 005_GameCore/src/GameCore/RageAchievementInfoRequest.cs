@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_QueryRageAchievementInfoRes res = (Protocol.GC_QueryRageAchievementInfoRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityRageAchievement)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityRageAchievement>().ShowTasks(res.quests.ConvertAll(q => new Quest { QuestId = q.questId, Phase = q.phase, Module = q.module }), res.rageValue);

@@ -20,11 +20,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_MonthCardQueryRes res = (Protocol.GC_MonthCardQueryRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             MonthCardActivity activity = new MonthCardActivity();
             foreach (Protocol.OneMonthCardMiniInfo info in res.monthCards)
             {

@@ -24,11 +24,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_MysteryShopQueryRes res = (Protocol.GC_MysteryShopQueryRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             UIPnlShopBase shop = ShownShop(shopType);
             if (shop != null)
                 shop.SetShopInfo(ToShopInfo(res.shopInfo));

@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildRefreshTaskRes res = (Protocol.FC_GuildRefreshTaskRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildTaskListTab)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildTaskListTab>().Reset();
         }

@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildGetTaskRefreshRes res = (Protocol.FC_GuildGetTaskRefreshRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.TaskRefreshGotCount = res.taskRefreshGotCount;
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildTaskListTab)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildTaskListTab>().Reset();

@@ -50,6 +50,15 @@ namespace GameCore
         {
         }
 
+        // A reply the server refused shows its message in the tip flow; true when it was refused.
+        protected static bool Refused(int result, string errMsg)
+        {
+            if (result == 0)
+                return false;
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), errMsg);
+            return true;
+        }
+
         // Adds what a reply says was given to the local player: a money to its money, an item to its stack.
         protected static void AddRewards(List<Protocol.Consumable> rewards)
         {

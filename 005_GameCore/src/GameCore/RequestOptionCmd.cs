@@ -23,11 +23,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_FirstGetRewardRes res = (Protocol.GC_FirstGetRewardRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivityFirstGetTab)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivityFirstGetTab>().ShowRewardResult(res.firstGetId, res.remainCount, res.isGetReward);

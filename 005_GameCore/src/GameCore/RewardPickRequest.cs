@@ -21,11 +21,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_TowerGetRewardRes res = (Protocol.GC_TowerGetRewardRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MiniInfo.IsGetWeekReward = true;
             AddRewards(res.rewards);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerRankingListReward)))

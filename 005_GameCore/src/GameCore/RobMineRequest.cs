@@ -25,11 +25,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_MineRobRes res = (Protocol.FC_MineRobRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             FetchMineRequest.UpdateMine(res.mine);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgMineInfo)))
                 SysUIEnv.UIManager.GetUIModule<UIDlgMineInfo>().ShowMine(mineId);

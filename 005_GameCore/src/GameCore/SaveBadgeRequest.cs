@@ -27,11 +27,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildSetIconRes res = (Protocol.FC_GuildSetIconRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildBadge)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildBadge>().ConfirmBadge();
         }

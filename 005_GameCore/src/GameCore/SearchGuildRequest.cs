@@ -27,11 +27,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryRankListRes res = (Protocol.FC_GuildQueryRankListRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildRankList)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildRankList>().ShowGuildRecords(res.guildRecords.ConvertAll(GuildRecord.From), res.totalCount);
         }

@@ -26,11 +26,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryGuildListRes res = (Protocol.FC_GuildQueryGuildListRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildApplyList)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildApplyList>().RefreshGuildList(res.guildRecords.ConvertAll(GuildRecord.From));
         }

@@ -27,11 +27,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_GetTutorialAvatarAndSetPlayerNameRes res = (Protocol.GC_GetTutorialAvatarAndSetPlayerNameRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SetPlayer(res.player, SysLocalDataBase.LocalDataBase.LocalPlayer);
             SysUIEnv.UIManager.GetUIModule<UIPnlSelectPlayerAvatar>().EnterGameWorld();
             SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(null);

@@ -25,11 +25,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildSetInvinceTimeRes res = (Protocol.FC_GuildSetInvinceTimeRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData.TomorrowInvinceTimeEnd = res.tomorrowInvinceTimeEnd;
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgGuildSetTime)))
                 SysUIEnv.UIManager.GetUIModule<UIDlgGuildSetTime>().OnSetTimeSuccess();

@@ -25,9 +25,7 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildSetDefenderRes res = (Protocol.FC_GuildSetDefenderRes)message;
-            if (res.result != 0)
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
-            else if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSetDefender)))
+            if (!Refused(res.result, res.errMsg) && SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildSetDefender)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlGuildSetDefender>().RefreshPositions(WeldaNix.ClientClass.GuildDefendPositionInfo.From(res.currentPosInfo),
                     WeldaNix.ClientClass.GuildDefendPositionInfo.From(res.lastPosInfo));
         }

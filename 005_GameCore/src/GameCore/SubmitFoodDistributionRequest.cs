@@ -30,11 +30,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildDistributeGuildMoneyRes res = (Protocol.FC_GuildDistributeGuildMoneyRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgGuildFoodDistribution)))
                 SysUIEnv.UIManager.GetUIModule<UIDlgGuildFoodDistribution>().Distribute();
         }

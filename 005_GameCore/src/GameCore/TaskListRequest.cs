@@ -22,11 +22,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.FC_GuildQueryTaskListRes res = (Protocol.FC_GuildQueryTaskListRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             GuildData guildData = SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData;
             guildData.GuildInfo.RefreshTaskCount = res.refreshTaskCount;
             guildData.GuildInfo.RefreshPlayers = res.refreshPlayers.ConvertAll(PlayerRecord.From);

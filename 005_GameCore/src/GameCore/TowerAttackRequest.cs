@@ -29,11 +29,8 @@ namespace GameCore
             Protocol.GC_TowerCombatRes single = message as Protocol.GC_TowerCombatRes;
             if (single != null)
             {
-                if (single.result != 0)
-                {
-                    SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), single.errMsg);
+                if (Refused(single.result, single.errMsg))
                     return;
-                }
                 CombatResultAndReward combat = ToCombatResult(single.combatResult);
                 CostAndRewardAndSync reward = new CostAndRewardAndSync { Reward = ToReward(single.combatResult.battleRecords[0].rewards) };
                 single.combatResult.battleRecords.ForEach(r => AddRewards(r.rewards));
@@ -44,11 +41,8 @@ namespace GameCore
             else
             {
                 Protocol.GC_TowerConsequentCombatRes res = (Protocol.GC_TowerConsequentCombatRes)message;
-                if (res.result != 0)
-                {
-                    SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+                if (Refused(res.result, res.errMsg))
                     return;
-                }
                 // Each floor's record holds what that floor gave.
                 res.combatResult.battleRecords.ForEach(r => AddRewards(r.rewards));
                 List<CostAndRewardAndSync> floors = res.combatResult.battleRecords.ConvertAll(r => new CostAndRewardAndSync { Reward = ToReward(r.rewards) });

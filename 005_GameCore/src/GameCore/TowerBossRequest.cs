@@ -24,11 +24,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_TowerQueryFloorInfoRes res = (Protocol.GC_TowerQueryFloorInfoRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerBossRewardPreview)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlTowerBossRewardPreview>().FillPreview(res.npcIds.ConvertAll(id => new NpcInfo { NpcId = id }), ToReward(res.completedRewards), ToReward(res.firstPassRewards));
         }

@@ -20,11 +20,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_TowerQueryPlayerInfoRes res = (Protocol.GC_TowerQueryPlayerInfoRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo = WeldaNix.ClientClass.TowerInfo.From(res.towerInfo);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlTowerIndex)))
                 SysUIEnv.UIManager.GetUIModule<UIPnlTowerIndex>().Refresh();

@@ -23,11 +23,8 @@ namespace GameCore
         internal override void OnResponse(object message)
         {
             Protocol.GC_SinglePurchasePickRes res = (Protocol.GC_SinglePurchasePickRes)message;
-            if (res.result != 0)
-            {
-                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), res.errMsg);
+            if (Refused(res.result, res.errMsg))
                 return;
-            }
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlActivitySinglePurchaseTab)))
             {
                 SysUIEnv.UIManager.GetUIModule<UIPnlActivitySinglePurchaseTab>().OnPurchaseSuccess(ActivityManager.ToSinglePurchaseInfo(res.singlePurchaseInfo));
