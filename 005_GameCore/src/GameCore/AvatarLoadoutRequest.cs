@@ -17,11 +17,15 @@ namespace GameCore
         private List<Skill> skills;
 
         /// <summary>
-        /// The arguments are not stored, so every field stays null.
+        /// The arguments are stored in the matching fields.
         /// </summary>
         public AvatarLoadoutRequest(int requestId, AvatarPosInfo avatarPosInfo, AvatarPosInfo otherAvatarPosInfo, List<Equipment> equipments, List<Skill> skills)
             : base(requestId)
         {
+            this.avatarPosInfo = avatarPosInfo;
+            this.otherAvatarPosInfo = otherAvatarPosInfo;
+            this.equipments = equipments;
+            this.skills = skills;
         }
 
         public AvatarLoadoutRequest(int requestId, int errorCode, string errorMessage) : base(requestId, errorCode, errorMessage)
