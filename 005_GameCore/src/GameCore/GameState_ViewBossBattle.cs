@@ -184,6 +184,7 @@ namespace GameCore
     /// <param name="callback2">回调的参数2</param>
     public AnimCurveAction(AnimCurve curve, CompletionCallback callback0, object callback1, object callback2) : base(callback0, callback1, callback2)
     {
+      this.animCurve = curve;
       this.finish = false;
       // The curve is subscribed here, and the finish flag is cleared on the line before. Each new
       // AnimCurveAction on the same curve adds another finish callback.
