@@ -47,7 +47,7 @@ public class GameState_SelectPlayerAvatar : GameStateBase
 			GameCore.Logger.LogError("Invalid scene Id " + sceneId.ToString("X"));
 		}
 
-		if (null != SysSceneManager.Inst)
+		if (scene != null && null != SysSceneManager.Inst)
 		{
 			yield return SysSceneManager.Inst.LoadLevelAsync(scene.levelName);
 		}
