@@ -148,7 +148,7 @@ public class GameState_ViewBossBattle : GameStateBase
 			GameCore.Logger.LogError("Invalid scene Id " + viewBossBattleData.BattleState.SceneId.ToString("X8"));
 		}
 
-		if (null != SysSceneManager.Inst)
+		if (scene != null && null != SysSceneManager.Inst)
 		{
 			yield return SysSceneManager.Inst.LoadLevelAsync(scene.levelName);
 		}
