@@ -179,15 +179,14 @@ public class UIDlgGuildFoodDistribution : UIModule
             value = 0;
         }
 
-        // These early returns skip storing foodNums[index], so a clamped-to-max or zero result
-        // leaves the previous stored value.
+        // Clamp the result into the range 0 to maxValue before it is stored.
         if (value >= maxValue)
-            return maxValue;
+            value = maxValue;
 
         if (value <= 0)
-            return 0;
+            value = 0;
 
-        // Only a value strictly between 0 and maxValue is stored and refreshes the totals.
+        // The clamped value is stored and refreshes the totals.
         foodNums[index] = value;
         RefreshBottomFoodText();
         return value;

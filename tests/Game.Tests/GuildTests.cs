@@ -155,12 +155,14 @@ namespace Game.Tests
 		{
 			XElement guild = GameHost.World.Elements("Guild").Single(g => (string)g.Attribute("id") == "2000");
 			long money = (long)guild.Attribute("money");
-			string text = GameHost.Login("guildlord", "secret", 0, "open UIDlgGuildFoodDistribution 1,2,3 1,2,1\ntype UIDlgGuildFoodDistribution.textFoodNum[2] 99999\n"
+			string text = GameHost.Login("guildlord", "secret", 0, "open UIDlgGuildFoodDistribution 1,2,3 1,2,1\ntype UIDlgGuildFoodDistribution.textFoodNum[1] 70\ntype UIDlgGuildFoodDistribution.textFoodNum[1] 0\n"
+				+ "type UIDlgGuildFoodDistribution.textFoodNum[2] 99999\n"
 				+ "type UIDlgGuildFoodDistribution.textFoodNum[2] 50\ntype UIDlgGuildFoodDistribution.textFoodNum[1] 100\ntype UIDlgGuildFoodDistribution.textFoodNum[3] 10\n"
 				+ "click UIDlgGuildFoodDistribution.okBtn OnOKClick\nopen UIDlgGuildFoodDistribution 1,2,3 1,2,1");
 			Assert.Contains("textGuildPos[1] (SpriteText): \"Member\"\n  textGuildPos[2] (SpriteText): \"Elder\"", text);
 			Assert.Contains("textRoleNum[1] (SpriteText): \"x2\"", text);
-			// More than the money allows is cut down to it; a rank without members gets nothing.
+			// More than the money allows is cut down to it, and rank 1's 70, set back to 0, takes none of it.
+			// A rank without members gets nothing.
 			Assert.Contains("textFoodNum[2] (UITextField): \"" + money + "\"", text);
 			Assert.Contains("textFoodNum[3] (UITextField): \"0\"\n  textGuildPos", text.Substring(text.IndexOf("textFoodNum[3] 10")));
 			Assert.Contains("textdivFood (SpriteText): \"To hand out: 250\"", text);
