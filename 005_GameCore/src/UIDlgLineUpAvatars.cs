@@ -264,6 +264,8 @@ public class UIDlgLineUpAvatars : UIModule
 
                     //交换
                     Avatar sourceAvatar = item.GetElem();
+                    if (sourceAvatar == null)
+                        break;
                     Avatar targetAvatar = target.GetElem();
                     // The swap is shown locally before the server is told.
                     item.SetElem(targetAvatar);
