@@ -66,7 +66,7 @@ public class UIDlgMineFriend : UIModule
     }
 
     /// <summary>
-    /// Refreshes only the first row whose FriendId equals assIndex, then stops. Rows whose
+    /// Refreshes only the row at position assIndex, then stops. Rows whose
     /// container or element is missing are passed over.
     /// </summary>
     void FriendInfoUpdate(int assIndex, int friendId)
@@ -85,7 +85,7 @@ public class UIDlgMineFriend : UIModule
                 continue;
             }
 
-            if (_elemFriend.FriendId == assIndex)
+            if (i == assIndex)
             {
                 _elemFriend.SetPlayer(SysLocalDataBase.LocalDataBase.LocalPlayer.GetFriendInfoById(friendId));
                 break;

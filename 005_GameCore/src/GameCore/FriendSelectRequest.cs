@@ -32,14 +32,17 @@ namespace GameCore
             PlayerRecord friend = player.GetFriendInfoById(newFriendId);
             int slot = player.AssistFriends.FindIndex(f => f.PlayerId == oldFriendId);
             if (slot < 0)
+            {
+                slot = player.AssistFriends.Count;
                 player.AssistFriends.Add(friend);
+            }
             else
                 player.AssistFriends[slot] = friend;
             // The player's own mines are helped by the same friends.
             foreach (MineInfo mine in player.MineData.MineInfos.FindAll(m => m.Owner != null && m.Owner.PlayerId == player.PlayerId))
                 mine.AssistFriends = new System.Collections.Generic.List<PlayerRecord>(player.AssistFriends);
             if (SysUIEnv.UIManager.IsUIModuleShown(typeof(UIDlgMineFriend)))
-                SysUIEnv.UIManager.GetUIModule<UIDlgMineFriend>().UpdateAssistFriend(oldFriendId, newFriendId);
+                SysUIEnv.UIManager.GetUIModule<UIDlgMineFriend>().UpdateAssistFriend(slot, newFriendId);
         }
     }
 }
