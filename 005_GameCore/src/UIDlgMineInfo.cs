@@ -103,7 +103,7 @@ public class UIDlgMineInfo : UIModule
         // reward buff
         MineConfig.RewardBuff rewardBuff = null;
         // Picks the last MONEY buff. It stays null if the config has none, and rewardBuff.type is
-        // read further down.
+        // read further down only when it is set.
         GetRewardBuffOfMine(mineConfig,out rewardBuff);
 
         double defAdd = AvatarStats.GetMineBuffAttr(mineData);
@@ -127,7 +127,7 @@ public class UIDlgMineInfo : UIModule
         text_friendName.Text = LocalText.GetText("UIDlgMineInfo_InfoFriends",friendNames);
         text_addition.Text = LocalText.GetText("UIDlgMineInfo_InfoAddition");
 
-        string resTypeStr = AttributeTextHelper.GetName(rewardBuff.type);
+        string resTypeStr = rewardBuff != null ? AttributeTextHelper.GetName(rewardBuff.type) : string.Empty;
         
         // player mine infos
         if(owner == null){
