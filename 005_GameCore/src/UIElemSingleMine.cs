@@ -94,7 +94,7 @@ public class UIElemSingleMine : MonoBehaviour
 
         //reward label
         ClientServerCommon.MineConfig.Mine mineInfo = ConfigDatabase.DefaultCfg.MineConfig.GetMineById(info.MineId);
-        if (mineInfo.rewardBuffs == null)
+        if (mineInfo.rewardBuffs == null || mineInfo.rewardBuffs.Count == 0)
         {
             buffLine1.Text = string.Empty;
             buffLine2.Text = string.Empty;
