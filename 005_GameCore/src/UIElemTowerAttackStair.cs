@@ -199,7 +199,7 @@ public class UIElemTowerAttackStair : MonoBehaviour
 		for (; ; )
 		{
 			list = ObjectUtility.GetChildrenAtDepth(this.playerAvatar.transform, depth);
-			for (Int32 i = 0; i < list.Count; i++)
+			for (Int32 i = 0; list != null && i < list.Count; i++)
 			{
 				list[i].gameObject.layer = 9;
 			}
