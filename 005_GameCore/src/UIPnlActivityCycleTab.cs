@@ -21,8 +21,8 @@ public class UIPnlActivityCycleTab : UIModule
 
     public void RefreshCycle()
     {
-        currentCycleLable.Visible = false;
-        freeTimesBase.Visible = false;
+        currentCycleLable.Visible = true;
+        freeTimesBase.Visible = true;
 
         CycleInfo cycleinfo = ActivityManager.Instance.GetActivity<PeriodicActivity>().mActivityInfo.CycleInfo;
         // Cycle number shows as CurrentCycle + 1 while below the reward-set count, otherwise

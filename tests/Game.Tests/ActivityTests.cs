@@ -99,7 +99,7 @@ namespace Game.Tests
 		public void CycleTabAndSixDoorRulesReadTheirData()
 		{
 			string text = GameHost.Login("fan", "secret", 0, "open UIPnlActivityCycleTab\nclick UIPnlActivityCycleTab.joinButton OnClickJoinButton\nopen UIPnlActivitySixDoorRules\nwait 1\nclick UIPnlActivitySixDoorRules.closebtn OnClickClose");
-			Assert.Contains("currentCycleLable (SpriteText): \"Cycle 二\" [hidden]\n  freeTimesBase (UIButton): \"x3\" [hidden]", text);
+			Assert.Contains("currentCycleLable (SpriteText): \"Cycle 二\"\n  freeTimesBase (UIButton): \"x3\"", text);
 			Assert.Contains("[UIPnlActivityCycleDetail]", text);
 			Assert.Contains("rulelist[1].descLabel (SpriteText): \"The best ten share the prize\"", text);
 			Assert.DoesNotContain("[UIPnlActivitySixDoorRules]", text.Substring(text.LastIndexOf("> click")));
