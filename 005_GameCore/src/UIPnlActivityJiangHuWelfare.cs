@@ -127,7 +127,7 @@ public class UIPnlActivityJiangHuWelfare : UIModule
         JiangHuWelfareMiniInfo welfareMiniInfo = ActivityManager.Instance.GetActivity<JiangHuWelfareActivity>().mActivityInfo;
         this.textDailyRefreshTime.Text = LocalText.GetText("UIPnlActivityJiangHuWelfare_DailyRefresh", new object[] { LocalText.GetText(welfareMiniInfo.RefreshTime) });    //刷新;          
       
-        string strDesc = crtWelfareData.Description;
+        string strDesc = jiangHuWelfare.Description;
         // Turns literal backslash-n pairs in the data into real line breaks.
         strDesc = strDesc.Replace("\\n","\n");
         this.textActivityTime.Text = strDesc;
