@@ -351,9 +351,9 @@ public partial class UIPnlAvatarLevelUpTab : UIModule
 				if (uiElemAvatarScrollListItem.avatarData == null) {
 					continue;
 				}
-				// When selecting, spares that are already ticked are skipped, so their experience
-				// is not added a second time.
-				if(select && uiElemAvatarScrollListItem.isChecked)
+				// Spares already in the wanted state are skipped, so their experience is not
+				// added or removed a second time.
+				if(uiElemAvatarScrollListItem.isChecked == select)
 					continue;
 				if (IsAvatarLowQualityOrStar (uiElemAvatarScrollListItem.avatarData.ResourceId)) {
 					uiElemAvatarScrollListItem.SetSelected (select);
