@@ -66,8 +66,8 @@ public class UIPnlGuildSelectDefender : UIModule
         UIElemGuildSelectDefenderItem item = btn.Data as UIElemGuildSelectDefenderItem;
         if (item.isRemoveBtn)
         {
-            // The remove entry selects player id 0, which OnOkClick treats as no defender and
-            // sends nothing.
+            // The remove entry selects player id 0, which OnOkClick sends to clear the
+            // defender.
             SetSelectedItem(0);
         }
         else
@@ -90,8 +90,8 @@ public class UIPnlGuildSelectDefender : UIModule
     
     private void OnOkClick(UIButton btn)
     {
-        // Only a positive id is sent; with 0 the panel just closes.
-        if (this.defenderId > 0)
+        // A positive id sets the defender; 0 clears it.
+        if (this.defenderId >= 0)
         {
             bool isSended = GameContext.RequestSender.Send(new SetDefenderRequest(this.defendPosId, this.defenderId));
         }
