@@ -38,6 +38,7 @@ public partial class UIPnlTowerRankingListLastWeek : UIModule
         rankList.ScrollListTo(0f);
 
         this.rankInformation = rankInformation;
+        counter = 0;
         // Drops the reference to the old "show more" row, so FillList allocates a fresh one if it
         // is needed.
         showMore = null;
