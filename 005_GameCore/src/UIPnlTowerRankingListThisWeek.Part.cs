@@ -7,7 +7,6 @@ public partial class UIPnlTowerRankingListThisWeek
     {
         if (!base.OnShow(layer, userDatas))
             return false;
-        counter = 0;
         // The tab shows in the ranking list, whose tab for it is the current one.
         SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTowerRankingList));
         SysUIEnv.UIManager.GetUIModule<UIPnlTowerRankingList>().UpdateTabStates(573);

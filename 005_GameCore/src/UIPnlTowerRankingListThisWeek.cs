@@ -56,6 +56,7 @@ public partial class UIPnlTowerRankingListThisWeek : UIModule
 
         // Drops the reference to the old "show more" row, so the next fill allocates a new one.
         showMore = null;
+        counter = 0;
 
         StartCoroutine("FillList");
     }

@@ -84,7 +84,9 @@ namespace Game.Tests
 		{
 			string text = GameHost.Login("towerranker", "secret", 0, "open UIPnlTowerIndex\nclick UIPnlTowerIndex.rankBtn OnRankBtnClick\n"
 				+ "click UIPnlTowerRankingListThisWeek.rankList[0].lineupButton OnLineupButtonClick\nclick UIPnlTowerRankingList.tabButtons[1] OnTabBtnClick\n"
-				+ "click UIPnlTowerRankingList.tabButtons[2] OnTabBtnClick\nclick UIPnlTowerRankingListReward.pickRewardButton OnPickRewardButtonClick");
+				+ "click UIPnlTowerRankingList.tabButtons[2] OnTabBtnClick\nclick UIPnlTowerRankingListReward.pickRewardButton OnPickRewardButtonClick\nclick UIPnlTowerRankingList.tabButtons[0] OnTabBtnClick");
+			// Shown again, the week is listed from its first rank.
+			Assert.Contains("currentScore (SpriteText): \"Score: 120\"\n  tip (SpriteText): \"\"\n  rankList[0]: \"\"", text.Substring(text.LastIndexOf("> click")));
 			Assert.Contains("currentRank (SpriteText): \"Rank: 2\"\n  currentFloor (SpriteText): \"Floor: 6\"\n  thisWeekMaxScore (SpriteText): \"Best this week: 120\"", text);
 			Assert.Contains("rankList[0].playerName (SpriteText): \"Blade\"\n  rankList[0].playerReachedFloor (SpriteText): \"Floor 9\"\n  rankList[0].playerMaxScore (SpriteText): \"210\"", text);
 			Assert.Contains("rankList[1].lineupButton (UIButton): \"\" [hidden]", text);
