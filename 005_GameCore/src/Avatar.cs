@@ -43,7 +43,6 @@ namespace WeldaNix.ClientClass
 		}
 
 		public int AvatarId { get; private set; }
-		public int jvs { get { return AvatarId; } }
 		public GameObject gameObject { get; private set; }
 		public Transform transform { get { return gameObject.transform; } }
 		// The loaded model under gameObject; null until LoadAvatar.

@@ -8,7 +8,7 @@ using WeldaNix.ClientClass;
 /// </summary>
 public class UICameraTranslate : MonoBehaviour
 {
-	public delegate void ajp(Avatar modelAvatar);
+	public delegate void AvatarChangedHandler(Avatar modelAvatar);
 
 	public UIScroller scroller;
 	public Vector2 oldScrollValue;
@@ -20,12 +20,12 @@ public class UICameraTranslate : MonoBehaviour
 	}
 
 	// Sets the camera up for a player's line-up, starting from the home view.
-	public void gdc(bool animate, Player player, bool cheerOpen)
+	public void SetupPlayer(bool animate, Player player, bool cheerOpen)
 	{
 	}
 
 	// Who to tell when a drag brings another avatar in front of the camera.
-	public void gdd(ajp onAvatarChanged)
+	public void SetAvatarChangedHandler(AvatarChangedHandler onAvatarChanged)
 	{
 	}
 

@@ -3,7 +3,7 @@ public partial class UIElemBreakThroughBtn
     /// <summary>
     /// Hides the button (true) or shows it again.
     /// </summary>
-    public void gfd(bool hide)
+    public void Hide(bool hide)
     {
         breakThroughBtn.Hide(hide);
     }

@@ -17,7 +17,7 @@ public class UIElemQualityBtn : MonoBehaviour
 	/// <summary>
 	/// Hides the quality (true) or shows it again.
 	/// </summary>
-	public void gns(bool hide)
+	public void Hide(bool hide)
 	{
 		qualityBox.Hide(hide);
 	}

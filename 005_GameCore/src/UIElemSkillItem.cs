@@ -40,7 +40,7 @@ public class UIElemSkillItem : MonoBehaviour
     {
         this.skillQualityLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Quality",
             new object[] { AttributeTextHelper.GetLocalNumber100(AttributeTextHelper.GetSkillQuality(skillInfo.ResourceId)) });
-        this.skillWorthLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Score", new object[] { AvatarStats.dgt(skillInfo) });
+        this.skillWorthLabel.Text = LocalText.GetText("UIPnlAvatarBreakThroughTab_Label_Score", new object[] { AvatarStats.GetSkillWorth(skillInfo) });
         listItemBgBtn.scriptWithMethodToInvoke = callScript;
         listItemBgBtn.methodToInvoke = methodToInvoke;
         listItemBgBtn.Data = this;

@@ -9,7 +9,7 @@ public class UIElemSkillPageItem : MonoBehaviour
 
 	/// <summary>
 	/// Slots past skillSlot.Count get null, and skills beyond skillList.Count are ignored. Filled
-	/// slots also get gpt(false).
+	/// slots also get SetSelected(false).
 	/// </summary>
 	public void SetSkills(List<Skill> skillSlot)
 	{
@@ -17,11 +17,11 @@ public class UIElemSkillPageItem : MonoBehaviour
 		{
 			if(skillSlot.Count > index)
 			{
-				this.skillList[index].gpr(skillSlot[index]); 
-                this.skillList[index].gpt(false);
+				this.skillList[index].SetSkill(skillSlot[index]); 
+                this.skillList[index].SetSelected(false);
 			}
 			else{
-				this.skillList[index].gpr(null);
+				this.skillList[index].SetSkill(null);
 			}
 		}
 	}

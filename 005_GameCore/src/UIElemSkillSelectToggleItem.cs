@@ -12,7 +12,7 @@ public class UIElemSkillSelectToggleItem : MonoBehaviour
 	/// <summary>
 	/// Shows the skill, or hides the icon for null.
 	/// </summary>
-	public void gpr(Skill skill)
+	public void SetSkill(Skill skill)
 	{
 		if (skill != null)
 			skillIcon.SetData(skill);
@@ -23,7 +23,7 @@ public class UIElemSkillSelectToggleItem : MonoBehaviour
 	/// <summary>
 	/// Sets the tick.
 	/// </summary>
-	public void gpt(bool selected)
+	public void SetSelected(bool selected)
 	{
 		checkMark.SetActive(selected);
 	}

@@ -71,8 +71,8 @@ public class UIPnlViewAvatar : UIModule
 		this.owner = (userDatas[0] as Player);
 		this.LoadPlayer( this.owner );
 		this.mineId = ( ( userDatas.Length <= 1 ) ? 0 : ( ( int )userDatas[1] ) );
-		this.cameraTranslate.gdc( false, this.player, this.IsCheerOpen );
-		this.cameraTranslate.gdd( new UICameraTranslate.ajp( this.OnCameraAvatarChanged ) );
+		this.cameraTranslate.SetupPlayer( false, this.player, this.IsCheerOpen );
+		this.cameraTranslate.SetAvatarChangedHandler( new UICameraTranslate.AvatarChangedHandler( this.OnCameraAvatarChanged ) );
 		this.ShowCheerPanel( false );
 		this.SelectListItem( false, true );
 		return true;
@@ -129,7 +129,7 @@ public class UIPnlViewAvatar : UIModule
 				int resourceId = current.ResourceId;
 				// The camera's model is matched to list data by resource id, and the first match
 				// wins.
-				if ( resourceId.Equals( modelAvatar.jvs ) )
+				if ( resourceId.Equals( modelAvatar.AvatarId ) )
 				{
 					this.SelectAvatar( current );
 					this.SelectListItem( false, false, current.ResourceId );
@@ -165,7 +165,7 @@ public class UIPnlViewAvatar : UIModule
 	private void ShowAvatarInfo( WeldaNix.ClientClass.Avatar avatar )
 	{
 		this.avatarName.Text = AttributeTextHelper.GetName( avatar.ResourceId, this.owner.PlayerId );
-		breakThroughBtn.gfd( false );
+		breakThroughBtn.Hide( false );
 		breakThroughBtn.SetBreakThroughLevel( avatar.BreakthoughtLevel );
 		this.avatarQuilityBtn.SetQuality( avatar.ResourceId );
 		this.avatarDetailBtn.gameObject.SetActive( true );
@@ -356,8 +356,8 @@ public class UIPnlViewAvatar : UIModule
 	{
 		this.ClearAvatarModel();
 		this.avatarName.Text = string.Empty;
-		this.avatarQuilityBtn.gns( true );
-		breakThroughBtn.gfd( true );
+		this.avatarQuilityBtn.Hide( true );
+		breakThroughBtn.Hide( true );
 		this.avatarWorthLabel.gameObject.SetActive( false );
 		this.avatarTotalWorth.Text = string.Empty;
 		this.avatarDetailBtn.gameObject.SetActive( false );

@@ -51,7 +51,7 @@ namespace GameCore
         }
 
         // The sum of what the skill adds at its level.
-        public static int dgt(Skill skill)
+        public static int GetSkillWorth(Skill skill)
         {
             double worth = 0;
             PropertyModifierSet set = ConfigDatabase.DefaultCfg.ActionConfig.GetModifierSetByIdAndLevel(skill.ResourceId, skill.LevelAttrib.Level);
