@@ -98,7 +98,7 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
     void OnGetPickClick(UIButton btn)
     {
         // Sends the raw MoneyAmount, not the exchange-rate amount shown in the label.
-        GameContext.RequestSender.Send(new GameCore.ga(
+        GameContext.RequestSender.Send(new GameCore.SinglePurchasePickRequest(
             this.singlepurchaseinfo.MoneyAmount));
     }
 }

@@ -14,7 +14,7 @@ public class UIElemSixDoorItem : MonoBehaviour
 	{
 		// The door state depends on where the local database time falls against the activity's
 		// DoingStartTime.
-		long startTime = ActivityManager.Instance.GetActivity<GameCore.ad>().jnh.SixDoorsTimes.DoingStartTime;
+		long startTime = ActivityManager.Instance.GetActivity<GameCore.SixDoorsActivity>().mActivityInfo.SixDoorsTimes.DoingStartTime;
 		long endTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
 
 		this.door.SetData(door.DoorId);

@@ -3,7 +3,7 @@ namespace GameCore
     /// <summary>
     /// The six doors activity.
     /// </summary>
-    public class ad : BasicActivity
+    public class SixDoorsActivity : BasicActivity
     {
         public class Info
         {
@@ -15,6 +15,6 @@ namespace GameCore
             public long DoingStartTime;
         }
 
-        public Info jnh = new Info();
+        public Info mActivityInfo = new Info();
     }
 }

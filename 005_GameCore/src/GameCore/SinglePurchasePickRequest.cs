@@ -5,11 +5,11 @@ namespace GameCore
     /// <summary>
     /// Claims the reward of a single-purchase tier, named by its money amount; a real-money purchase.
     /// </summary>
-    public class ga : RequestBase
+    public class SinglePurchasePickRequest : RequestBase
     {
         private int moneyAmount;
 
-        public ga(int moneyAmount)
+        public SinglePurchasePickRequest(int moneyAmount)
             : base(0)
         {
             this.moneyAmount = moneyAmount;
