@@ -12,8 +12,8 @@ namespace ClientServerCommon
     [global::ProtoBuf.ProtoContract(Name=@"RewardTypeCount")]
     public class RewardTypeCount : global::ProtoBuf.IExtensible
     {
-        private float _possibility = (float)0;
-        private int _count = (int)0;
+        private float _possibility = 0;
+        private int _count = 0;
         /// <summary>
         /// FixedSize writes the float as four raw bytes rather than a varint.
         /// </summary>
@@ -49,15 +49,15 @@ namespace ClientServerCommon
         /// instance on deserialize, and LoadFromXml appends to it.
         /// </summary>
         private readonly System.Collections.Generic.List<SixDoorsConfig.Door> _doors = new System.Collections.Generic.List<SixDoorsConfig.Door>();
-        private long _intervalTimeSeconds = (long)0L;
+        private long _intervalTimeSeconds = 0L;
         /// <summary>
         /// Null unless the XML or the wire data supplies a set, so readers must handle null.
         /// </summary>
         private SixDoorsConfig.RankRewardSet _rankRewardSet = null;
         private readonly System.Collections.Generic.List<SixDoorsConfig.RuleDesc> _ruleDescs = new System.Collections.Generic.List<SixDoorsConfig.RuleDesc>();
-        private long _beforeTimeSeconds = (long)0L;
-        private long _afterTimeSeconds = (long)0L;
-        private int _minValidLevel = (int)0;
+        private long _beforeTimeSeconds = 0L;
+        private long _afterTimeSeconds = 0L;
+        private int _minValidLevel = 0;
         private int _maxRankCount = 0;
         private int _minContribution = 0;
 
@@ -147,7 +147,7 @@ namespace ClientServerCommon
         [global::ProtoBuf.ProtoContract(Name = @"Door")]
         public class Door : global::ProtoBuf.IExtensible
         {
-            private int _doorId = (int)0;
+            private int _doorId = 0;
             private readonly System.Collections.Generic.List<Reward> _reward = new System.Collections.Generic.List<Reward>();
             /// <summary>
             /// This field has no ProtoMember attribute, so protobuf-net does not serialize it. Only
@@ -155,7 +155,7 @@ namespace ClientServerCommon
             /// It is public so that LoadDoorFromXml can set it, because the read-only property has
             /// no setter.
             /// </summary>
-            public int _everyTimeRewardLine = (int)0;
+            public int _everyTimeRewardLine = 0;
             public int EveryTimeRewardLine { get { return _everyTimeRewardLine; } }
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"doorId", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(int))]
@@ -179,8 +179,8 @@ namespace ClientServerCommon
         [global::ProtoBuf.ProtoContract(Name=@"RankReward")]
         public class RankReward : global::ProtoBuf.IExtensible
         {
-            private int _fromRank = (int)0;
-            private int _toRank = (int)0;
+            private int _fromRank = 0;
+            private int _toRank = 0;
             private readonly System.Collections.Generic.List<Reward> _reward = new System.Collections.Generic.List<Reward>();
             
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"fromRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
@@ -211,9 +211,9 @@ namespace ClientServerCommon
         [global::ProtoBuf.ProtoContract(Name=@"RankRewardMoney")]
         public class RankRewardMoney : global::ProtoBuf.IExtensible
         {
-            private int _fromRank = (int)0;
-            private int _toRank = (int)0;
-            private float _backMoneyFactor = (float)0;
+            private int _fromRank = 0;
+            private int _toRank = 0;
+            private float _backMoneyFactor = 0;
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"fromRank", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
             [global::System.ComponentModel.DefaultValue(default(int))]
             public int fromRank

@@ -202,14 +202,14 @@ public sealed partial class ClientCommon_c1 : TypeModel
                     if(obj == null) 
                     { ProtoReader.NoteObject(obj = new global::ClientServerCommon.TowerConfig.RankShowRule(), source); }
                     int tmp = source.ReadInt32();
-                    obj.from = (int)tmp;
+                    obj.from = tmp;
                     break;
                 }
                 case 2: {
                     if(obj == null) 
                     { ProtoReader.NoteObject(obj = new global::ClientServerCommon.TowerConfig.RankShowRule(), source); }
                     int tmp = source.ReadInt32();
-                    obj.step = (int)tmp;
+                    obj.step = tmp;
                     break;
                 }
                 // Unknown field numbers are stored as extension data, not dropped. Write appends
@@ -241,7 +241,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
         var __key_meridianBuffs = obj.meridianBuffs;
         // A null list writes nothing, and so does an empty one. Both read back the same way, so
         // the two cases cannot be told apart after a round trip.
-        if(__key_meridianBuffs != null) { foreach(var item in (System.Collections.Generic.List<global::ClientServerCommon.MeridianConfig.MeridianBuff>)__key_meridianBuffs)
+        if(__key_meridianBuffs != null) { foreach(var item in __key_meridianBuffs)
         {
             // Each list element gets its own header with wire type 2 (length-delimited). The
             // header byte for field 1 is (1 << 3) | 2 = 0x0A.
@@ -308,7 +308,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
                     // Read never returns null, so this assignment always happens. Passing the
                     // existing instance in first means incoming fields merge into it rather than
                     // replacing it.
-                    if(__value_meridianConfigSet != null) obj.meridianConfigSet = (global::ClientServerCommon.MeridianConfig.MeridianConfigSet)__value_meridianConfigSet;
+                    if(__value_meridianConfigSet != null) obj.meridianConfigSet = __value_meridianConfigSet;
                     break;
                 }
                 default: {
@@ -334,7 +334,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
     {
         if (ReferenceEquals(obj.GetType(), typeof(global::ClientServerCommon.MeridianConfig.MeridianConfigSet))) {} else ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MeridianConfig.MeridianConfigSet), obj.GetType());
         var __key_meridianConfigs = obj.meridianConfigs;
-        if(__key_meridianConfigs != null) { foreach(var item in (System.Collections.Generic.List<global::ClientServerCommon.MeridianConfig.MeridianConfigSetting>)__key_meridianConfigs)
+        if(__key_meridianConfigs != null) { foreach(var item in __key_meridianConfigs)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
             var token = ProtoWriter.StartSubItem(item, dest);
@@ -399,7 +399,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
             ProtoWriter.WriteInt32(num_qualityLevel, dest);
         }
         var __key_meridianGroups = obj.meridianGroups;
-        if(__key_meridianGroups != null) { foreach(var item in (System.Collections.Generic.List<global::ClientServerCommon.MeridianConfig.MeridianGroup>)__key_meridianGroups)
+        if(__key_meridianGroups != null) { foreach(var item in __key_meridianGroups)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             var token = ProtoWriter.StartSubItem(item, dest);
@@ -424,7 +424,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
                     if(obj == null) 
                     { ProtoReader.NoteObject(obj = new global::ClientServerCommon.MeridianConfig.MeridianConfigSetting(), source); }
                     int tmp = source.ReadInt32();
-                    obj.qualityLevel = (int)tmp;
+                    obj.qualityLevel = tmp;
                     break;
                 }
                 case 2: {
@@ -495,7 +495,7 @@ public sealed partial class ClientCommon_c1 : TypeModel
         var __key_costSets = obj.costSets;
         // Each CostSet becomes its own field 5 entry. The list order on the wire is the
         // enumeration order of costSets.
-        if(__key_costSets != null) { foreach(var item in (System.Collections.Generic.List<global::ClientServerCommon.CostSet>)__key_costSets)
+        if(__key_costSets != null) { foreach(var item in __key_costSets)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
             var token = ProtoWriter.StartSubItem(item, dest);

@@ -146,7 +146,7 @@ return obj;
 	private static void Write(global::ClientServerCommon.CampaignConfig.StageDialogue obj, ProtoBuf.ProtoWriter dest) {
 	// Only the exact type is accepted; a subclass throws, since members it adds would not be
 	// written by this field list.
-	if(((object)obj).GetType() != typeof(global::ClientServerCommon.CampaignConfig.StageDialogue)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig.StageDialogue), obj.GetType());
+	if(obj.GetType() != typeof(global::ClientServerCommon.CampaignConfig.StageDialogue)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig.StageDialogue), obj.GetType());
 		// Zero is never written, so a reader finds the field absent and keeps what the new
 		// instance holds. Zero and not set look the same on the wire. Example: StageType 300
 		// becomes tag byte 0x08, then varint bytes 0xAC 0x02. A negative value takes 10 varint
@@ -205,7 +205,7 @@ return obj;
 	}
 
 	private static void Write(global::ClientServerCommon.CampaignConfig.RewardDesc obj, ProtoBuf.ProtoWriter dest) {
-	if(((object)obj).GetType() != typeof(global::ClientServerCommon.CampaignConfig.RewardDesc)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig.RewardDesc), obj.GetType());
+	if(obj.GetType() != typeof(global::ClientServerCommon.CampaignConfig.RewardDesc)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig.RewardDesc), obj.GetType());
 		int val = obj.type;
 		if (val != default(int)) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -282,7 +282,7 @@ return obj;
 	/// the order only affects byte layout.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.AnimationConfig obj, ProtoBuf.ProtoWriter dest) {
-	if(((object)obj).GetType() != typeof(global::ClientServerCommon.AnimationConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig), obj.GetType());
+	if(obj.GetType() != typeof(global::ClientServerCommon.AnimationConfig)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig), obj.GetType());
 		if(obj.avatars != null) {
 		var list0 = obj.avatars;
 foreach(var item in list0) { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); ProtoBuf.SubItemToken token0 = ProtoWriter.StartSubItem(item, dest);
@@ -341,7 +341,7 @@ return obj;
 	/// value.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.AnimationConfig.Avatar obj, ProtoBuf.ProtoWriter dest) {
-	if(((object)obj).GetType() != typeof(global::ClientServerCommon.AnimationConfig.Avatar)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig.Avatar), obj.GetType());
+	if(obj.GetType() != typeof(global::ClientServerCommon.AnimationConfig.Avatar)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig.Avatar), obj.GetType());
 		int val = obj.avatarTypeId;
 		if (val != default(int)) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
@@ -396,7 +396,7 @@ return obj;
 	/// and events are sub-messages.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.AnimationConfig.Animation obj, ProtoBuf.ProtoWriter dest) {
-	if(((object)obj).GetType() != typeof(global::ClientServerCommon.AnimationConfig.Animation)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig.Animation), obj.GetType());
+	if(obj.GetType() != typeof(global::ClientServerCommon.AnimationConfig.Animation)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.AnimationConfig.Animation), obj.GetType());
 		string strVal = obj.name;
 		if (strVal != default(string) && strVal != "") {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);

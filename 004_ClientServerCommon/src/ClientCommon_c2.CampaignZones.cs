@@ -40,7 +40,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         }
         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.DungeonDifficulty> dungeonDifficulties = value.dungeonDifficulties;
         // A null list and an empty list both write nothing and cannot be told apart on the wire.
-        if ((object)dungeonDifficulties != null)
+        if (dungeonDifficulties != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.CampaignConfig.DungeonDifficulty>.Enumerator enumerator = dungeonDifficulties.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -91,14 +91,14 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     {
                         // The instance is created lazily on the first field and registered with
                         // the reader through NoteObject before its members are set.
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.id = number;
                     }
                     continue;
                 case 2:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         string text = reader.ReadString();
                         // Only a non-null string replaces the member.
                         if ((object)text != null)
@@ -109,32 +109,32 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 3:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.dialogueId = number;
                     }
                     continue;
                 case 4:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.iconOpen = number;
                     }
                     continue;
                 case 5:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.iconClose = number;
                     }
                     continue;
                 case 6:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         // The list is taken from the member so that new entries are appended after
                         // any items it already holds.
                         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.DungeonDifficulty> list = value.dungeonDifficulties;
-                        if ((object)list == null) list = new System.Collections.Generic.List<ClientServerCommon.CampaignConfig.DungeonDifficulty>();
+                        if (list == null) list = new System.Collections.Generic.List<ClientServerCommon.CampaignConfig.DungeonDifficulty>();
                         number = reader.FieldNumber;
                         // A repeated message field is not packed: every element arrives with its
                         // own field-6 header, so one header always means at least one element and
@@ -155,14 +155,14 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 7:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.zoneRewardOpenIcon = number;
                     }
                     continue;
                 case 8:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.zoneRewardCloseIcon = number;
                     }
@@ -170,12 +170,12 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
             }
             // The unknown field is stored on the instance, so Write can emit it again through
             // AppendExtensionData.
-            if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+            if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
             reader.AppendExtensionData(value);
         }
         // An empty message still yields an object: with a null value and no fields, a
         // default-constructed instance is returned, never null.
-        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+        if (value == null) { value = new ClientServerCommon.CampaignConfig.Zone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
         return value;
     }
     /// <summary>
@@ -216,7 +216,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteInt32(iconClose, writer);
         }
         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon> dungeons = value.dungeons;
-        if ((object)dungeons != null)
+        if (dungeons != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon>.Enumerator enumerator = dungeons.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -277,14 +277,14 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     break;
                 case 1:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.id = number;
                     }
                     continue;
                 case 2:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         string text = reader.ReadString();
                         if ((object)text != null)
                         {
@@ -294,21 +294,21 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 3:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.dialogueId = number;
                     }
                     continue;
                 case 4:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.iconOpen = number;
                     }
                     continue;
                 case 5:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.iconClose = number;
                     }
@@ -317,9 +317,9 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                 // list in the Zone reader.
                 case 6:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon> list = value.dungeons;
-                        if ((object)list == null) list = new System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon>();
+                        if (list == null) list = new System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon>();
                         number = reader.FieldNumber;
                         do
                         {
@@ -334,21 +334,21 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 7:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.dungeonResetCount = number;
                     }
                     continue;
                 case 8:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.activityId = number;
                     }
                     continue;
                 case 9:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         string text = reader.ReadString();
                         if ((object)text != null)
                         {
@@ -358,24 +358,24 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 10:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.minEnterLevel = number;
                     }
                     continue;
                 case 11:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.maxEnterLevel = number;
                     }
                     continue;
             }
             // Unrecognised fields are kept as extension data so a later Write sends them back.
-            if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+            if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
             reader.AppendExtensionData(value);
         }
-        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+        if (value == null) { value = new ClientServerCommon.CampaignConfig.ActivityZone(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
         return value;
     }
     /// <summary>
@@ -392,7 +392,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteInt32(difficultyType, writer);
         }
         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon> dungeons = value.dungeons;
-        if ((object)dungeons != null)
+        if (dungeons != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon>.Enumerator enumerator = dungeons.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -407,7 +407,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         ClientServerCommon.Reward zoneReward = value.zoneReward;
         // Unlike the int fields, the reward has no default check beyond null: a non-null reward is
         // written even when all of its own fields are default, producing an empty sub-message.
-        if ((object)zoneReward != null)
+        if (zoneReward != null)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
             ProtoBuf.SubItemToken rewardToken = ProtoBuf.ProtoWriter.StartSubItem(zoneReward, writer);
@@ -438,16 +438,16 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                 case 1:
                     {
                         // Lazy creation and registration, as in the Zone reader.
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.difficultyType = number;
                     }
                     continue;
                 case 2:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon> list = value.dungeons;
-                        if ((object)list == null) list = new System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon>();
+                        if (list == null) list = new System.Collections.Generic.List<ClientServerCommon.CampaignConfig.Dungeon>();
                         number = reader.FieldNumber;
                         do
                         {
@@ -462,7 +462,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 3:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         ClientServerCommon.Reward existing = value.zoneReward;
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         // The current zoneReward is handed to the nested reader, so a second
@@ -473,7 +473,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                         ClientServerCommon.Reward reward = decoded;
                         // The member is replaced only when the nested read produced an object;
                         // otherwise an existing reward is kept.
-                        if ((object)reward != null)
+                        if (reward != null)
                         {
                             value.zoneReward = reward;
                         }
@@ -481,16 +481,16 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                     continue;
                 case 4:
                     {
-                        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+                        if (value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
                         number = reader.ReadInt32();
                         value.dungeonResetCount = number;
                     }
                     continue;
             }
-            if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+            if (value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
             reader.AppendExtensionData(value);
         }
-        if ((object)value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
+        if (value == null) { value = new ClientServerCommon.CampaignConfig.DungeonDifficulty(); ProtoBuf.ProtoReader.NoteObject(value, reader); }
         return value;
     }
     /// <summary>
@@ -531,7 +531,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         // Each cost is its own length-prefixed field-6 entry; the list order is the order on the
         // wire.
         System.Collections.Generic.List<ClientServerCommon.Cost> enterCosts = value.enterCosts;
-        if ((object)enterCosts != null)
+        if (enterCosts != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.Cost>.Enumerator enumerator = enterCosts.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -552,7 +552,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         // Reset costs use field 8, separate from the entry costs, even though both lists hold Cost
         // items.
         System.Collections.Generic.List<ClientServerCommon.Cost> resetCosts = value.resetCosts;
-        if ((object)resetCosts != null)
+        if (resetCosts != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.Cost>.Enumerator enumerator = resetCosts.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -583,7 +583,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         // Fixed rewards (12) and display rewards (13) hold the same Reward type but travel under
         // separate field numbers, so they never mix on read.
         System.Collections.Generic.List<ClientServerCommon.Reward> fixedRewards = value.fixedRewards;
-        if ((object)fixedRewards != null)
+        if (fixedRewards != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.Reward>.Enumerator enumerator = fixedRewards.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -595,7 +595,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
                 }
         }
         System.Collections.Generic.List<ClientServerCommon.Reward> displayRewards = value.displayRewards;
-        if ((object)displayRewards != null)
+        if (displayRewards != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.Reward>.Enumerator enumerator = displayRewards.GetEnumerator()) while (enumerator.MoveNext())
                 {
@@ -608,7 +608,7 @@ public sealed partial class ClientCommon_c2 : ProtoBuf.Meta.TypeModel
         }
         // Stage dialogues are written last among the known fields, under field 14.
         System.Collections.Generic.List<ClientServerCommon.CampaignConfig.StageDialogue> stageDialogues = value.stageDialogues;
-        if ((object)stageDialogues != null)
+        if (stageDialogues != null)
         {
             using (System.Collections.Generic.List<ClientServerCommon.CampaignConfig.StageDialogue>.Enumerator enumerator = stageDialogues.GetEnumerator()) while (enumerator.MoveNext())
                 {

@@ -27,7 +27,7 @@ using System;
                                 // NoteObject registers the new instance with the reader before any
                                 // field is stored in it, so objects the reader tracks refer to
                                 // this instance.
-                                global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.ArenaConfig.RankSetting()), reader);
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.ArenaConfig.RankSetting(), reader);
                             }
                             obj2 = reader.ReadInt32();
                             obj.fromRank = obj2;
@@ -37,7 +37,7 @@ using System;
                         {
                             if (obj == null)
                             {
-                                global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.ArenaConfig.RankSetting()), reader);
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.ArenaConfig.RankSetting(), reader);
                             }
                             obj2 = reader.ReadInt32();
                             obj.matchStep = obj2;
@@ -47,7 +47,7 @@ using System;
                         {
                             if (obj == null)
                             {
-                                global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.ArenaConfig.RankSetting()), reader);
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.ArenaConfig.RankSetting(), reader);
                             }
                             // rewards is a repeated message field: each Reward arrives under its
                             // own header carrying field number 3.
@@ -80,7 +80,7 @@ using System;
                         {
                             if (obj == null)
                             {
-                                global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.ArenaConfig.RankSetting()), reader);
+                                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.ArenaConfig.RankSetting(), reader);
                             }
                             reader.AppendExtensionData(obj);
                             break;
@@ -90,7 +90,7 @@ using System;
             // An empty message still yields a default instance, so callers never receive null.
             if (obj == null)
             {
-                global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.ArenaConfig.RankSetting()), reader);
+                global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.ArenaConfig.RankSetting(), reader);
             }
             return obj;
         }
@@ -142,7 +142,7 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig(), reader);
                             global::System.Collections.Generic.List<global::ClientServerCommon.LocalNotificationConfig.Notification> list = obj.localNotifications;
                             if (list == null) list = new global::System.Collections.Generic.List<global::ClientServerCommon.LocalNotificationConfig.Notification>();
                             // Consecutive items under field 1 are consumed in one pass, as in the
@@ -160,13 +160,13 @@ using System;
                         }
                    default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig(), reader);
             return obj;
         }
 
@@ -259,14 +259,14 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             obj2 = reader.ReadInt32();
                             obj.type = obj2;
                             break;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             obj3 = reader.ReadString();
                             // A null string from the reader leaves the current messageBody
                             // unchanged.
@@ -275,14 +275,14 @@ using System;
                         }
                     case 3:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             var val = reader.ReadBoolean();
                             obj.hasAction = val;
                             break;
                         }
                     case 4:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             obj3 = reader.ReadString();
                             // A null string from the reader leaves the current actionTitle
                             // unchanged, as with messageBody.
@@ -291,21 +291,21 @@ using System;
                         }
                     case 5:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             obj2 = reader.ReadInt32();
                             obj.appIconBadageNumber = obj2;
                             break;
                         }
                     case 6:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             var val = reader.ReadBoolean();
                             obj.isOpen = val;
                             break;
                         }
                     case 7:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             // ReadInt64 matches the WriteInt64 on the write side, so the full
                             // 64-bit delayTime is kept.
                             var val = reader.ReadInt64();
@@ -314,14 +314,14 @@ using System;
                         }
                     default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
 
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.LocalNotificationConfig.Notification(), reader);
             return obj;
         }
 
@@ -373,7 +373,7 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector3()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector3(), reader);
                             // ReadSingle expects the Fixed32 encoding the writer uses; data with
                             // another wire type for this field does not match it.
                             obj2 = reader.ReadSingle();
@@ -382,27 +382,27 @@ using System;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector3()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector3(), reader);
                             obj2 = reader.ReadSingle();
                             obj.y = obj2;
                             break;
                         }
                     case 3:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector3()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector3(), reader);
                             obj2 = reader.ReadSingle();
                             obj.z = obj2;
                             break;
                         }
                     default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector3()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector3(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector3()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector3(), reader);
             return obj;
         }
 
@@ -445,27 +445,27 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector2()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector2(), reader);
                             obj2 = reader.ReadSingle();
                             obj.x = obj2;
                             break;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector2()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector2(), reader);
                             obj2 = reader.ReadSingle();
                             obj.y = obj2;
                             break;
                         }
                     default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector2()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector2(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.vector2()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.vector2(), reader);
             return obj;
         }
 
@@ -525,41 +525,41 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.color()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.color(), reader);
                             obj2 = reader.ReadSingle();
                             obj.r = obj2;
                             break;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.color()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.color(), reader);
                             obj2 = reader.ReadSingle();
                             obj.g = obj2;
                             break;
                         }
                     case 3:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.color()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.color(), reader);
                             obj2 = reader.ReadSingle();
                             obj.b = obj2;
                             break;
                         }
                     case 4:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.color()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.color(), reader);
                             obj2 = reader.ReadSingle();
                             obj.a = obj2;
                             break;
                         }
                     default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.color()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.color(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.color()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.color(), reader);
             return obj;
         }
 
@@ -618,41 +618,41 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.rect()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.rect(), reader);
                             obj2 = reader.ReadSingle();
                             obj.x = obj2;
                             break;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.rect()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.rect(), reader);
                             obj2 = reader.ReadSingle();
                             obj.y = obj2;
                             break;
                         }
                     case 3:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.rect()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.rect(), reader);
                             obj2 = reader.ReadSingle();
                             obj.xMax = obj2;
                             break;
                         }
                     case 4:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.rect()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.rect(), reader);
                             obj2 = reader.ReadSingle();
                             obj.yMax = obj2;
                             break;
                         }
                     default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.rect()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.rect(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.rect()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.rect(), reader);
             return obj;
         }
 
@@ -689,7 +689,7 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Attribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Attribute(), reader);
                             {
                                 var val = reader.ReadInt32();
                                 obj.type = val;
@@ -698,7 +698,7 @@ using System;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Attribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Attribute(), reader);
                             // ReadDouble reads the full 8 bytes, so value keeps double precision
                             // through a round trip.
                             obj.value = reader.ReadDouble();
@@ -706,13 +706,13 @@ using System;
                         }
                    default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Attribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Attribute(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 }
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Attribute()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Attribute(), reader);
             return obj;
         }
 
@@ -761,34 +761,34 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.GrowthAttribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.GrowthAttribute(), reader);
                             obj2 = reader.ReadInt32();
                             obj.type = obj2;
                             break;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.GrowthAttribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.GrowthAttribute(), reader);
                             var val = reader.ReadSingle();
                             obj.baseValue = val;
                             break;
                         }
                     case 3:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.GrowthAttribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.GrowthAttribute(), reader);
                             var val = reader.ReadSingle();
                             obj.deltaValue = val;
                             break;
                         }
                     default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.GrowthAttribute()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.GrowthAttribute(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 } // end of switch
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.GrowthAttribute()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.GrowthAttribute(), reader);
             return obj;
         }
 
@@ -836,13 +836,13 @@ using System;
                 {
                     case 1:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Condition()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Condition(), reader);
                             obj.type = reader.ReadInt32();
                             break;
                         }
                     case 2:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Condition()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Condition(), reader);
                             {
                                 var val = reader.ReadInt32();
                                 obj.compareType = val;
@@ -851,19 +851,19 @@ using System;
                         }
                     case 3:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Condition()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Condition(), reader);
                             obj.compareValue = reader.ReadInt32();
                             break;
                         }
                    default:
                         {
-                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Condition()), reader);
+                            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Condition(), reader);
                             reader.AppendExtensionData(obj);
                             break;
                         }
                 }
             }
-            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject((object)(obj = new global::ClientServerCommon.Condition()), reader);
+            if (obj == null) global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.Condition(), reader);
             return obj;
         }
     }

@@ -37,7 +37,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		}
 		// Extension data kept from reading is written after the known fields, so unknown fields
 		// survive a read-write round trip.
-		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static ClientServerCommon.CostSet Read(ClientServerCommon.CostSet obj, ProtoReader source) {
 		int field;
@@ -56,7 +56,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 					}
 					// Unknown field numbers are kept on the object as extension data instead of
 					// being skipped, so Write can emit them again.
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					continue;
 				}
 				if (obj == null) {
@@ -134,7 +134,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 			ProtoWriter.WriteInt32(increase, dest);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	/// <summary>
 	/// Fields may arrive in any order; when a scalar field repeats, each occurrence overwrites the
@@ -154,7 +154,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 									ProtoReader.NoteObject(cost, source);
 									obj = cost;
 								}
-								source.AppendExtensionData((IExtensible)obj);
+								source.AppendExtensionData(obj);
 								continue;
 							}
 							if (obj == null) {
@@ -245,7 +245,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 			ProtoWriter.WriteBoolean(bind, dest);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	/// <summary>
 	/// Field 5 is read with ReadSingle, matching the Fixed32 value the writer produces; the integer
@@ -266,7 +266,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 										ProtoReader.NoteObject(reward, source);
 										obj = reward;
 									}
-									source.AppendExtensionData((IExtensible)obj);
+									source.AppendExtensionData(obj);
 									continue;
 								}
 								if (obj == null) {
@@ -380,7 +380,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				}
 			}
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	/// <summary>
 	/// List fields gain one entry per occurrence, while a repeated qualityLevel keeps the last
@@ -399,7 +399,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 								ProtoReader.NoteObject(breakthroughSetting, source);
 								obj = breakthroughSetting;
 							}
-							source.AppendExtensionData((IExtensible)obj);
+							source.AppendExtensionData(obj);
 							continue;
 						}
 						if (obj == null) {
@@ -540,7 +540,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(unsignAttributeFactor, dest);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	/// <summary>
 	/// Mirrors the writer's field numbers 1 to 10; anything above 10 or otherwise unmatched goes to
@@ -565,7 +565,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 														ProtoReader.NoteObject(breakthrough, source);
 														obj = breakthrough;
 													}
-													source.AppendExtensionData((IExtensible)obj);
+													source.AppendExtensionData(obj);
 													continue;
 												}
 												if (obj == null) {
@@ -681,7 +681,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
 			ProtoWriter.WriteSingle(breakFactor, dest);
 		}
-		ProtoWriter.AppendExtensionData((IExtensible)obj, dest);
+		ProtoWriter.AppendExtensionData(obj, dest);
 	}
 	private static ClientServerCommon.BreakthroughSetting.StoneAffectAttribute Read(ClientServerCommon.BreakthroughSetting.StoneAffectAttribute obj, ProtoReader source) {
 		int field;
@@ -693,7 +693,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 						ProtoReader.NoteObject(stoneAffectAttribute, source);
 						obj = stoneAffectAttribute;
 					}
-					source.AppendExtensionData((IExtensible)obj);
+					source.AppendExtensionData(obj);
 					continue;
 				}
 				if (obj == null) {

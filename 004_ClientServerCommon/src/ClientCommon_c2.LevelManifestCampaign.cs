@@ -99,8 +99,8 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 	private static void Write(global::ClientServerCommon.LevelConfig.PlayerLevel instance, global::ProtoBuf.ProtoWriter writer) {
 		// Only the exact type is accepted. A subclass instance throws rather than being written
 		// with this layout, because extra members would be silently lost.
-		if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig.PlayerLevel)) {
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.PlayerLevel), ((object)instance).GetType());
+		if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig.PlayerLevel)) {
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.PlayerLevel), instance.GetType());
 		}
 		int playerLevel = instance.playerLevel;
 		// A zero is never written. On read the field therefore keeps whatever value a new or
@@ -233,8 +233,8 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 	/// enable. Defaults are skipped throughout.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig instance, global::ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig)) {
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig), ((object)instance).GetType());
+		if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig)) {
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig), instance.GetType());
 		}
 		global::System.Collections.Generic.List<int> tipPlayerLevels = instance.tipPlayerLevels;
 		if (tipPlayerLevels != null) {
@@ -375,8 +375,8 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 	/// encodes as an empty sub-message.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig.UrlSetting instance, global::ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig.UrlSetting)) {
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig.UrlSetting), ((object)instance).GetType());
+		if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig.UrlSetting)) {
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.GiveMeFiveConfig.UrlSetting), instance.GetType());
 		}
 		int device = instance.device;
 		if (device != 0) {
@@ -435,8 +435,8 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 	}
 
 	private static void Write(global::ClientServerCommon.ClientManifest instance, global::ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(global::ClientServerCommon.ClientManifest)) {
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.ClientManifest), ((object)instance).GetType());
+		if (instance.GetType() != typeof(global::ClientServerCommon.ClientManifest)) {
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.ClientManifest), instance.GetType());
 		}
 		global::System.Collections.Generic.List<global::ClientServerCommon.ClientManifest.FileInfo> fileInfos = instance.fileInfos;
 		if (fileInfos != null) {
@@ -503,8 +503,8 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 	/// Field numbers are 1, 3, 4 and 5. Number 2 is never written here.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.ClientManifest.FileInfo instance, global::ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(global::ClientServerCommon.ClientManifest.FileInfo)) {
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.ClientManifest.FileInfo), ((object)instance).GetType());
+		if (instance.GetType() != typeof(global::ClientServerCommon.ClientManifest.FileInfo)) {
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.ClientManifest.FileInfo), instance.GetType());
 		}
 		string assetName = instance.assetName;
 		if (assetName != null && assetName != "") {
@@ -604,8 +604,8 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 	/// then normalZoneActivityId (4). Each list element is its own length-prefixed sub-message.
 	/// </summary>
 	private static void Write(global::ClientServerCommon.CampaignConfig instance, global::ProtoBuf.ProtoWriter writer) {
-		if (((object)instance).GetType() != typeof(global::ClientServerCommon.CampaignConfig)) {
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig), ((object)instance).GetType());
+		if (instance.GetType() != typeof(global::ClientServerCommon.CampaignConfig)) {
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CampaignConfig), instance.GetType());
 		}
 		global::System.Collections.Generic.List<global::ClientServerCommon.CampaignConfig.Zone> zones = instance.zones;
 		if (zones != null) {

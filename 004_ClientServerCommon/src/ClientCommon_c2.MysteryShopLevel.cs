@@ -99,9 +99,9 @@ using ProtoBuf.Meta;
             // base, because this model has no layout for the subclass's extra members. A null
             // instance throws NullReferenceException here, so list entries passed to this method
             // must not be null.
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood))
+            if (instance.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood), instance.GetType());
             }
 
             int num = instance.id;
@@ -264,9 +264,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.MysteryShopConfig.ShopConfig instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig))
+            if (instance.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig), instance.GetType());
             }
 
             long num = instance.resetTime;
@@ -504,9 +504,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.MysteryShopConfig.MysteryGoodSet instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet))
+            if (instance.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet), instance.GetType());
             }
 
             int num = instance.count;
@@ -609,9 +609,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.LevelConfig instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig))
+            if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig), instance.GetType());
             }
 
             int num = instance.playerMaxLevel;
@@ -821,9 +821,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.LevelConfig.Level instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig.Level))
+            if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig.Level))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.Level), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.Level), instance.GetType());
             }
 
             int num = instance.playerExp;

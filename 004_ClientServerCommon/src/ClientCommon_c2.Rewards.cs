@@ -9,11 +9,11 @@
     {
       // Only the exact type is accepted, and a subclass throws here. A null obj fails on GetType,
       // so callers must pass an instance.
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.PropertyModifier))
+      if (obj.GetType() != typeof(global::ClientServerCommon.PropertyModifier))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.PropertyModifier), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.PropertyModifier), obj.GetType());
       }
-      int prop_type = ((global::ClientServerCommon.PropertyModifier)obj).type;
+      int prop_type = obj.type;
       // Zero is never written, so a reader cannot tell 0 from an absent field. Reading into an
       // existing object keeps its old value where the writer had 0. The same holds for every
       // scalar below.
@@ -23,19 +23,19 @@
         // Negative values go out as a 10-byte varint: -1 takes 10 bytes, while 300 takes 2.
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_type, dest);
       }
-      int prop_modifyType = ((global::ClientServerCommon.PropertyModifier)obj).modifyType;
+      int prop_modifyType = obj.modifyType;
       if (prop_modifyType != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_modifyType, dest);
       }
-      int prop_attributeType = ((global::ClientServerCommon.PropertyModifier)obj).attributeType;
+      int prop_attributeType = obj.attributeType;
       if (prop_attributeType != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_attributeType, dest);
       }
-      float prop_attributeValue = ((global::ClientServerCommon.PropertyModifier)obj).attributeValue;
+      float prop_attributeValue = obj.attributeValue;
       // Because the comparison is with 0f, -0f is skipped as well. NaN compares unequal to 0f, so
       // it is written as its 4 bytes.
       if (prop_attributeValue != default(float))
@@ -45,8 +45,8 @@
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest);
         global::ProtoBuf.ProtoWriter.WriteSingle(prop_attributeValue, dest);
       }
-      global::ClientServerCommon.color prop_color = ((global::ClientServerCommon.PropertyModifier)obj).color;
-      if ((object)prop_color != null)
+      global::ClientServerCommon.color prop_color = obj.color;
+      if (prop_color != null)
       {
         // Wire type String means length-delimited (2) and is used for sub-messages as well as
         // text. The header for field 5 is 42.
@@ -57,13 +57,13 @@
         Write(prop_color, dest);
         global::ProtoBuf.ProtoWriter.EndSubItem(token_color, dest);
       }
-      int prop_abilityType = ((global::ClientServerCommon.PropertyModifier)obj).abilityType;
+      int prop_abilityType = obj.abilityType;
       if (prop_abilityType != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_abilityType, dest);
       }
-      bool prop_abilityValue = ((global::ClientServerCommon.PropertyModifier)obj).abilityValue;
+      bool prop_abilityValue = obj.abilityValue;
       // false is skipped. true goes out as varint 1, two bytes in all with the header 56.
       if (prop_abilityValue != default(bool))
       {
@@ -72,7 +72,7 @@
       }
       // Unknown fields captured on read are emitted last, after all known fields. A round trip
       // therefore keeps their bytes but not their position in the stream.
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// When obj is given, fields are merged over its current values. When obj is null, a new
@@ -93,25 +93,25 @@
           // obj is created at the first field seen and registered with the reader through
           // NoteObject. Every case repeats this because any field may arrive first.
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
-          ((global::ClientServerCommon.PropertyModifier)obj).type = source.ReadInt32();
+                        obj.type = source.ReadInt32();
           continue;
         }
         case 2:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
-          ((global::ClientServerCommon.PropertyModifier)obj).modifyType = source.ReadInt32();
+                        obj.modifyType = source.ReadInt32();
           continue;
         }
         case 3:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
-          ((global::ClientServerCommon.PropertyModifier)obj).attributeType = source.ReadInt32();
+                        obj.attributeType = source.ReadInt32();
           continue;
         }
         case 4:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
-          ((global::ClientServerCommon.PropertyModifier)obj).attributeValue = source.ReadSingle();
+                        obj.attributeValue = source.ReadSingle();
           continue;
         }
         case 5:
@@ -121,29 +121,29 @@
           // The current color is passed in, so a second field 5 in the stream merges into that
           // instance instead of replacing it. The property is assigned only when the result is
           // non-null.
-          global::ClientServerCommon.color val_color = Read(((global::ClientServerCommon.PropertyModifier)obj).color, source);
+          global::ClientServerCommon.color val_color = Read(obj.color, source);
           global::ProtoBuf.ProtoReader.EndSubItem(token_color, source);
-          if ((object)val_color != null)
-            ((global::ClientServerCommon.PropertyModifier)obj).color = val_color;
+          if (val_color != null)
+                            obj.color = val_color;
           continue;
         }
         case 6:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
-          ((global::ClientServerCommon.PropertyModifier)obj).abilityType = source.ReadInt32();
+                        obj.abilityType = source.ReadInt32();
           continue;
         }
         case 7:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
-          ((global::ClientServerCommon.PropertyModifier)obj).abilityValue = source.ReadBoolean();
+                        obj.abilityValue = source.ReadBoolean();
           continue;
         }
         default:
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifier(), source);}
           // Any field number without a case is stored raw on the object, so it can be written back
           // unchanged. obj is created first so there is an object to hold it.
-          source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+          source.AppendExtensionData(obj);
           // Here break and continue in the cases both return to the loop head, since nothing
           // follows the switch.
           break;
@@ -158,18 +158,18 @@
     /// </summary>
     private static void Write(global::ClientServerCommon.PropertyModifierSet obj, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.PropertyModifierSet))
+      if (obj.GetType() != typeof(global::ClientServerCommon.PropertyModifierSet))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.PropertyModifierSet), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.PropertyModifierSet), obj.GetType());
       }
-      int prop_levelFilter = ((global::ClientServerCommon.PropertyModifierSet)obj).levelFilter;
+      int prop_levelFilter = obj.levelFilter;
       if (prop_levelFilter != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_levelFilter, dest);
       }
       {
-        global::System.Collections.Generic.List<global::ClientServerCommon.PropertyModifier> list = ((global::ClientServerCommon.PropertyModifierSet)obj).modifiers;
+        global::System.Collections.Generic.List<global::ClientServerCommon.PropertyModifier> list = obj.modifiers;
         // A null list and an empty list both write nothing, so they read back the same way.
         if (list != null)
         {
@@ -194,7 +194,7 @@
           }
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Same merge behaviour as the other readers. Field 2 elements are appended one per entry.
@@ -210,13 +210,13 @@
         case 1:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifierSet(), source);}
-          ((global::ClientServerCommon.PropertyModifierSet)obj).levelFilter = source.ReadInt32();
+                        obj.levelFilter = source.ReadInt32();
           continue;
         }
         case 2:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifierSet(), source);}
-          global::System.Collections.Generic.List<global::ClientServerCommon.PropertyModifier> list = ((global::ClientServerCommon.PropertyModifierSet)obj).modifiers;
+          global::System.Collections.Generic.List<global::ClientServerCommon.PropertyModifier> list = obj.modifiers;
           if (list == null)
             list = new global::System.Collections.Generic.List<global::ClientServerCommon.PropertyModifier>();
           {
@@ -240,7 +240,7 @@
         }
         default:
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.PropertyModifierSet(), source);}
-          source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+          source.AppendExtensionData(obj);
           break;
         }
       }
@@ -253,24 +253,24 @@
     /// </summary>
     private static void Write(global::ClientServerCommon.RewardSet obj, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.RewardSet))
+      if (obj.GetType() != typeof(global::ClientServerCommon.RewardSet))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.RewardSet), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.RewardSet), obj.GetType());
       }
-      int prop_id = ((global::ClientServerCommon.RewardSet)obj).id;
+      int prop_id = obj.id;
       if (prop_id != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_id, dest);
       }
-      bool prop_dropAll = ((global::ClientServerCommon.RewardSet)obj).dropAll;
+      bool prop_dropAll = obj.dropAll;
       if (prop_dropAll != default(bool))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(prop_dropAll, dest);
       }
       {
-        global::System.Collections.Generic.List<global::ClientServerCommon.RewardGroup> list = ((global::ClientServerCommon.RewardSet)obj).rewardGroups;
+        global::System.Collections.Generic.List<global::ClientServerCommon.RewardGroup> list = obj.rewardGroups;
         if (list != null)
         {
           global::System.Collections.Generic.List<global::ClientServerCommon.RewardGroup>.Enumerator enum_rewardGroups = list.GetEnumerator();
@@ -292,15 +292,15 @@
           }
         }
       }
-      global::ClientServerCommon.RewardGroup prop_alwaysRewardGroup = ((global::ClientServerCommon.RewardSet)obj).alwaysRewardGroup;
-      if ((object)prop_alwaysRewardGroup != null)
+      global::ClientServerCommon.RewardGroup prop_alwaysRewardGroup = obj.alwaysRewardGroup;
+      if (prop_alwaysRewardGroup != null)
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
         global::ProtoBuf.SubItemToken token_alwaysRewardGroup = global::ProtoBuf.ProtoWriter.StartSubItem(prop_alwaysRewardGroup, dest);
         Write(prop_alwaysRewardGroup, dest);
         global::ProtoBuf.ProtoWriter.EndSubItem(token_alwaysRewardGroup, dest);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::ClientServerCommon.RewardSet Read(global::ClientServerCommon.RewardSet obj, global::ProtoBuf.ProtoReader source)
     {
@@ -313,19 +313,19 @@
         case 1:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardSet(), source);}
-          ((global::ClientServerCommon.RewardSet)obj).id = source.ReadInt32();
+                        obj.id = source.ReadInt32();
           continue;
         }
         case 2:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardSet(), source);}
-          ((global::ClientServerCommon.RewardSet)obj).dropAll = source.ReadBoolean();
+                        obj.dropAll = source.ReadBoolean();
           continue;
         }
         case 3:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardSet(), source);}
-          global::System.Collections.Generic.List<global::ClientServerCommon.RewardGroup> list = ((global::ClientServerCommon.RewardSet)obj).rewardGroups;
+          global::System.Collections.Generic.List<global::ClientServerCommon.RewardGroup> list = obj.rewardGroups;
           if (list == null)
             list = new global::System.Collections.Generic.List<global::ClientServerCommon.RewardGroup>();
           {
@@ -347,15 +347,15 @@
           global::ProtoBuf.SubItemToken token_alwaysRewardGroup = global::ProtoBuf.ProtoReader.StartSubItem(source);
           // Same merge rule as for other single sub-messages: the existing alwaysRewardGroup is
           // passed in and filled in place, and a null result leaves the property untouched.
-          global::ClientServerCommon.RewardGroup val_alwaysRewardGroup = Read(((global::ClientServerCommon.RewardSet)obj).alwaysRewardGroup, source);
+          global::ClientServerCommon.RewardGroup val_alwaysRewardGroup = Read(obj.alwaysRewardGroup, source);
           global::ProtoBuf.ProtoReader.EndSubItem(token_alwaysRewardGroup, source);
-          if ((object)val_alwaysRewardGroup != null)
-            ((global::ClientServerCommon.RewardSet)obj).alwaysRewardGroup = val_alwaysRewardGroup;
+          if (val_alwaysRewardGroup != null)
+                            obj.alwaysRewardGroup = val_alwaysRewardGroup;
           continue;
         }
         default:
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardSet(), source);}
-          source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+          source.AppendExtensionData(obj);
           break;
         }
       }
@@ -368,11 +368,11 @@
     /// </summary>
     private static void Write(global::ClientServerCommon.RewardGroup obj, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.RewardGroup))
+      if (obj.GetType() != typeof(global::ClientServerCommon.RewardGroup))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.RewardGroup), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.RewardGroup), obj.GetType());
       }
-      float prop_possibility = ((global::ClientServerCommon.RewardGroup)obj).possibility;
+      float prop_possibility = obj.possibility;
       if (prop_possibility != default(float))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
@@ -380,7 +380,7 @@
         global::ProtoBuf.ProtoWriter.WriteSingle(prop_possibility, dest);
       }
       {
-        global::System.Collections.Generic.List<global::ClientServerCommon.RewardTypeCount> list = ((global::ClientServerCommon.RewardGroup)obj).rewardTypeCounts;
+        global::System.Collections.Generic.List<global::ClientServerCommon.RewardTypeCount> list = obj.rewardTypeCounts;
         if (list != null)
         {
           global::System.Collections.Generic.List<global::ClientServerCommon.RewardTypeCount>.Enumerator enum_rewardTypeCounts = list.GetEnumerator();
@@ -403,7 +403,7 @@
         }
       }
       {
-        global::System.Collections.Generic.List<global::ClientServerCommon.Reward> list = ((global::ClientServerCommon.RewardGroup)obj).rewards;
+        global::System.Collections.Generic.List<global::ClientServerCommon.Reward> list = obj.rewards;
         if (list != null)
         {
           global::System.Collections.Generic.List<global::ClientServerCommon.Reward>.Enumerator enum_rewards = list.GetEnumerator();
@@ -425,43 +425,43 @@
           }
         }
       }
-      bool prop_rare = ((global::ClientServerCommon.RewardGroup)obj).rare;
+      bool prop_rare = obj.rare;
       if (prop_rare != default(bool))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteBoolean(prop_rare, dest);
       }
-      float prop_delta = ((global::ClientServerCommon.RewardGroup)obj).delta;
+      float prop_delta = obj.delta;
       if (prop_delta != default(float))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Fixed32, dest);
         global::ProtoBuf.ProtoWriter.WriteSingle(prop_delta, dest);
       }
-      int prop_level = ((global::ClientServerCommon.RewardGroup)obj).level;
+      int prop_level = obj.level;
       if (prop_level != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_level, dest);
       }
-      int prop_rewardGroupId = ((global::ClientServerCommon.RewardGroup)obj).rewardGroupId;
+      int prop_rewardGroupId = obj.rewardGroupId;
       if (prop_rewardGroupId != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_rewardGroupId, dest);
       }
-      float prop_maxWeight = ((global::ClientServerCommon.RewardGroup)obj).maxWeight;
+      float prop_maxWeight = obj.maxWeight;
       if (prop_maxWeight != default(float))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Fixed32, dest);
         global::ProtoBuf.ProtoWriter.WriteSingle(prop_maxWeight, dest);
       }
-      int prop_displayCount = ((global::ClientServerCommon.RewardGroup)obj).displayCount;
+      int prop_displayCount = obj.displayCount;
       if (prop_displayCount != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_displayCount, dest);
       }
-      int prop_fromTimes = ((global::ClientServerCommon.RewardGroup)obj).fromTimes;
+      int prop_fromTimes = obj.fromTimes;
       if (prop_fromTimes != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
@@ -469,13 +469,13 @@
         // need two bytes.
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_fromTimes, dest);
       }
-      int prop_dbId = ((global::ClientServerCommon.RewardGroup)obj).dbId;
+      int prop_dbId = obj.dbId;
       if (prop_dbId != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_dbId, dest);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::ClientServerCommon.RewardGroup Read(global::ClientServerCommon.RewardGroup obj, global::ProtoBuf.ProtoReader source)
     {
@@ -488,13 +488,13 @@
         case 1:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).possibility = source.ReadSingle();
+                        obj.possibility = source.ReadSingle();
           continue;
         }
         case 2:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          global::System.Collections.Generic.List<global::ClientServerCommon.RewardTypeCount> list = ((global::ClientServerCommon.RewardGroup)obj).rewardTypeCounts;
+          global::System.Collections.Generic.List<global::ClientServerCommon.RewardTypeCount> list = obj.rewardTypeCounts;
           if (list == null)
             list = new global::System.Collections.Generic.List<global::ClientServerCommon.RewardTypeCount>();
           {
@@ -513,7 +513,7 @@
         case 3:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          global::System.Collections.Generic.List<global::ClientServerCommon.Reward> list = ((global::ClientServerCommon.RewardGroup)obj).rewards;
+          global::System.Collections.Generic.List<global::ClientServerCommon.Reward> list = obj.rewards;
           if (list == null)
             list = new global::System.Collections.Generic.List<global::ClientServerCommon.Reward>();
           {
@@ -532,54 +532,54 @@
         case 4:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).rare = source.ReadBoolean();
+                        obj.rare = source.ReadBoolean();
           continue;
         }
         case 5:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).delta = source.ReadSingle();
+                        obj.delta = source.ReadSingle();
           continue;
         }
         case 6:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).level = source.ReadInt32();
+                        obj.level = source.ReadInt32();
           continue;
         }
         case 7:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).rewardGroupId = source.ReadInt32();
+                        obj.rewardGroupId = source.ReadInt32();
           continue;
         }
         case 8:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).maxWeight = source.ReadSingle();
+                        obj.maxWeight = source.ReadSingle();
           continue;
         }
         case 9:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).displayCount = source.ReadInt32();
+                        obj.displayCount = source.ReadInt32();
           continue;
         }
         case 10:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).fromTimes = source.ReadInt32();
+                        obj.fromTimes = source.ReadInt32();
           continue;
         }
         case 11:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          ((global::ClientServerCommon.RewardGroup)obj).dbId = source.ReadInt32();
+                        obj.dbId = source.ReadInt32();
           continue;
         }
         default:
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardGroup(), source);}
-          source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+          source.AppendExtensionData(obj);
           break;
         }
       }
@@ -591,23 +591,23 @@
     /// </summary>
     private static void Write(global::ClientServerCommon.RewardTypeCount obj, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.RewardTypeCount))
+      if (obj.GetType() != typeof(global::ClientServerCommon.RewardTypeCount))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.RewardTypeCount), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.RewardTypeCount), obj.GetType());
       }
-      float prop_possibility = ((global::ClientServerCommon.RewardTypeCount)obj).possibility;
+      float prop_possibility = obj.possibility;
       if (prop_possibility != default(float))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Fixed32, dest);
         global::ProtoBuf.ProtoWriter.WriteSingle(prop_possibility, dest);
       }
-      int prop_count = ((global::ClientServerCommon.RewardTypeCount)obj).count;
+      int prop_count = obj.count;
       if (prop_count != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_count, dest);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::ClientServerCommon.RewardTypeCount Read(global::ClientServerCommon.RewardTypeCount obj, global::ProtoBuf.ProtoReader source)
     {
@@ -620,18 +620,18 @@
         case 1:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardTypeCount(), source);}
-          ((global::ClientServerCommon.RewardTypeCount)obj).possibility = source.ReadSingle();
+                        obj.possibility = source.ReadSingle();
           continue;
         }
         case 2:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardTypeCount(), source);}
-          ((global::ClientServerCommon.RewardTypeCount)obj).count = source.ReadInt32();
+                        obj.count = source.ReadInt32();
           continue;
         }
         default:
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.RewardTypeCount(), source);}
-          source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+          source.AppendExtensionData(obj);
           break;
         }
       }
@@ -643,23 +643,23 @@
     /// </summary>
     private static void Write(global::ClientServerCommon.CycleRewardSet obj, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.CycleRewardSet))
+      if (obj.GetType() != typeof(global::ClientServerCommon.CycleRewardSet))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CycleRewardSet), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.CycleRewardSet), obj.GetType());
       }
-      int prop_id = ((global::ClientServerCommon.CycleRewardSet)obj).id;
+      int prop_id = obj.id;
       if (prop_id != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_id, dest);
       }
-      int prop_showId = ((global::ClientServerCommon.CycleRewardSet)obj).showId;
+      int prop_showId = obj.showId;
       if (prop_showId != default(int))
       {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         global::ProtoBuf.ProtoWriter.WriteInt32(prop_showId, dest);
       }
-      string prop_desc = ((global::ClientServerCommon.CycleRewardSet)obj).desc;
+      string prop_desc = obj.desc;
       // Both null and "" are skipped. An empty description therefore reads back as whatever desc
       // held before the read.
       if (prop_desc != default(string) && prop_desc != "")
@@ -667,7 +667,7 @@
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
         global::ProtoBuf.ProtoWriter.WriteString(prop_desc, dest);
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static global::ClientServerCommon.CycleRewardSet Read(global::ClientServerCommon.CycleRewardSet obj, global::ProtoBuf.ProtoReader source)
     {
@@ -680,13 +680,13 @@
         case 1:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.CycleRewardSet(), source);}
-          ((global::ClientServerCommon.CycleRewardSet)obj).id = source.ReadInt32();
+                        obj.id = source.ReadInt32();
           continue;
         }
         case 2:
         {
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.CycleRewardSet(), source);}
-          ((global::ClientServerCommon.CycleRewardSet)obj).showId = source.ReadInt32();
+                        obj.showId = source.ReadInt32();
           continue;
         }
         case 3:
@@ -694,12 +694,12 @@
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.CycleRewardSet(), source);}
           // Only a non-null string is assigned, so the stream never sets desc to null.
           if ((str = source.ReadString()) != null)
-          ((global::ClientServerCommon.CycleRewardSet)obj).desc = str;
+                            obj.desc = str;
           continue;
         }
         default:
           if (obj == null) {global::ProtoBuf.ProtoReader.NoteObject(obj = new global::ClientServerCommon.CycleRewardSet(), source);}
-          source.AppendExtensionData((global::ProtoBuf.IExtensible)obj);
+          source.AppendExtensionData(obj);
           break;
         }
       }
@@ -712,12 +712,12 @@
     /// </summary>
     private static void Write(global::ClientServerCommon.MysteryShopConfig obj, global::ProtoBuf.ProtoWriter dest)
     {
-      if (((object)obj).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig))
+      if (obj.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig))
       {
-        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig), ((object)obj).GetType());
+        global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig), obj.GetType());
       }
       {
-        global::System.Collections.Generic.List<global::ClientServerCommon.MysteryShopConfig.ShopConfig> list = ((global::ClientServerCommon.MysteryShopConfig)obj).shopConfigs;
+        global::System.Collections.Generic.List<global::ClientServerCommon.MysteryShopConfig.ShopConfig> list = obj.shopConfigs;
         if (list != null)
         {
           global::System.Collections.Generic.List<global::ClientServerCommon.MysteryShopConfig.ShopConfig>.Enumerator enum_shopConfigs = list.GetEnumerator();
@@ -739,7 +739,7 @@
           }
         }
       }
-      global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)obj, dest);
+      global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
   }
 

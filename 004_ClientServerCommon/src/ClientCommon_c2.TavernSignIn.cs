@@ -18,7 +18,7 @@ public sealed partial class ClientCommon_c2 : TypeModel
         Type typeFromHandle = typeof(global::ClientServerCommon.TavernConfig.Tavern);
         // The type must match exactly. A subclass would throw here, because only the fields
         // declared on Tavern are written and any extra state would be lost without notice.
-        if ((object)obj.GetType() != (object)typeFromHandle)
+        if (obj.GetType() != (object)typeFromHandle)
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.TavernConfig.Tavern), obj.GetType());
         }
@@ -670,7 +670,7 @@ public sealed partial class ClientCommon_c2 : TypeModel
     {
         Type typeFromHandle = typeof(global::ClientServerCommon.TavernConfig.IntegrationWelfareLevel);
         // An exact type match is required, so a subclass throws.
-        if ((object)obj.GetType() != (object)typeFromHandle)
+        if (obj.GetType() != (object)typeFromHandle)
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.TavernConfig.IntegrationWelfareLevel), obj.GetType());
         }
@@ -833,7 +833,7 @@ public sealed partial class ClientCommon_c2 : TypeModel
     {
         Type typeFromHandle = typeof(global::ClientServerCommon.TavernConfig.IntegrationWelfareLevelItem);
         // An exact type match is required, so a subclass throws.
-        if ((object)obj.GetType() != (object)typeFromHandle)
+        if (obj.GetType() != (object)typeFromHandle)
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.TavernConfig.IntegrationWelfareLevelItem), obj.GetType());
         }
@@ -1018,7 +1018,7 @@ public sealed partial class ClientCommon_c2 : TypeModel
     {
         Type typeFromHandle = typeof(global::ClientServerCommon.DailySignInConfig);
         // An exact type match is required, so a subclass throws.
-        if ((object)obj.GetType() != (object)typeFromHandle)
+        if (obj.GetType() != (object)typeFromHandle)
         {
             TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.DailySignInConfig), obj.GetType());
         }

@@ -24,37 +24,37 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 					string tmp6 = reader.ReadString();
 					// A null from ReadString leaves the existing name in place rather than
 					// clearing it.
-					if (tmp6!= null) obj.name = (string)tmp6;
+					if (tmp6!= null) obj.name = tmp6;
 					break;
 				}
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Animation(), reader); 
 					string tmp7 = reader.ReadString();
-					if (tmp7!= null) obj.assetName = (string)tmp7;
+					if (tmp7!= null) obj.assetName = tmp7;
 					break;
 				}
 				case 3: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Animation(), reader); 
 					int tmp8 = reader.ReadInt32();
-					obj.startFrame = (int)tmp8;
+					obj.startFrame = tmp8;
 					break;
 				}
 				case 4: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Animation(), reader); 
 					int tmp9 = reader.ReadInt32();
-					obj.endFrame = (int)tmp9;
+					obj.endFrame = tmp9;
 					break;
 				}
 				case 5: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Animation(), reader); 
 					int tmp10 = reader.ReadInt32();
-					obj.moveStartFrame = (int)tmp10;
+					obj.moveStartFrame = tmp10;
 					break;
 				}
 				case 6: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Animation(), reader); 
 					int tmp11 = reader.ReadInt32();
-					obj.moveEndFrame = (int)tmp11;
+					obj.moveEndFrame = tmp11;
 					break;
 				}
 				case 7: {
@@ -111,12 +111,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			// Int32 values go out as plain varints. For example, 1 takes one byte, but any
 			// negative value such as -1 takes ten.
-			ProtoWriter.WriteInt32((int)tmp1, writer);
+			ProtoWriter.WriteInt32(tmp1, writer);
 		}
 		int tmp2 = obj.keyFrame;
 		if(tmp2 != default(int)) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp2, writer);
+			ProtoWriter.WriteInt32(tmp2, writer);
 		}
 		// Extension data captured on read is appended after the known fields, preserving unknown
 		// fields across a round trip.
@@ -129,13 +129,13 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 1: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Event(), reader); 
 					int tmp3 = reader.ReadInt32();
-					obj.id = (int)tmp3;
+					obj.id = tmp3;
 					break;
 				}
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.AnimationConfig.Event(), reader); 
 					int tmp4 = reader.ReadInt32();
-					obj.keyFrame = (int)tmp4;
+					obj.keyFrame = tmp4;
 					break;
 				}
 				default: {
@@ -160,12 +160,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 			// Field 1 with wire type String gives the header byte 0x0A. Renumbering either field
 			// breaks compatibility with existing data.
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-			ProtoWriter.WriteString((string)tmp2, writer);
+			ProtoWriter.WriteString(tmp2, writer);
 		}
 		int tmp4 = obj.serverPort;
 		if(tmp4 != default(int)) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp4, writer);
+			ProtoWriter.WriteInt32(tmp4, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -176,13 +176,13 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 1: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.ClientConfig(), reader); 
 					string tmp5 = reader.ReadString();
-					if (tmp5!= null) obj.serverIP = (string)tmp5;
+					if (tmp5!= null) obj.serverIP = tmp5;
 					break;
 				}
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.ClientConfig(), reader); 
 					int tmp6 = reader.ReadInt32();
-					obj.serverPort = (int)tmp6;
+					obj.serverPort = tmp6;
 					break;
 				}
 				default: {
@@ -223,7 +223,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		int tmp7 = obj.maxVipLevel;
 		if(tmp7 != default(int)) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp7, writer);
+			ProtoWriter.WriteInt32(tmp7, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -248,7 +248,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig(), reader); 
 					int tmp10 = reader.ReadInt32();
-					obj.maxVipLevel = (int)tmp10;
+					obj.maxVipLevel = tmp10;
 					break;
 				}
 				default: {
@@ -271,22 +271,22 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		int tmp7 = obj.id;
 		if(tmp7 != default(int)) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp7, writer);
+			ProtoWriter.WriteInt32(tmp7, writer);
 		}
 		int tmp8 = obj.level;
 		if(tmp8 != default(int)) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp8, writer);
+			ProtoWriter.WriteInt32(tmp8, writer);
 		}
 		int tmp9 = obj.costRMB;
 		if(tmp9 != default(int)) {
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp9, writer);
+			ProtoWriter.WriteInt32(tmp9, writer);
 		}
 		int tmp10 = obj.goodId;
 		if(tmp10 != default(int)) {
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp10, writer);
+			ProtoWriter.WriteInt32(tmp10, writer);
 		}
 		List<global::ClientServerCommon.VipConfig.Privilege> tmp11 = obj.privileges;
 		if(tmp11 != null) {
@@ -342,7 +342,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				while(enumerator2.MoveNext()) {
 					int item2 = enumerator2.Current;
 					ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
-					ProtoWriter.WriteInt32((int)item2, writer);
+					ProtoWriter.WriteInt32(item2, writer);
 				}
 			} finally {
 				enumerator2.Dispose();
@@ -361,25 +361,25 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 1: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.Vip(), reader); 
 					int tmp18 = reader.ReadInt32();
-					obj.id = (int)tmp18;
+					obj.id = tmp18;
 					break;
 				}
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.Vip(), reader); 
 					int tmp19 = reader.ReadInt32();
-					obj.level = (int)tmp19;
+					obj.level = tmp19;
 					break;
 				}
 				case 3: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.Vip(), reader); 
 					int tmp20 = reader.ReadInt32();
-					obj.costRMB = (int)tmp20;
+					obj.costRMB = tmp20;
 					break;
 				}
 				case 4: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.Vip(), reader); 
 					int tmp21 = reader.ReadInt32();
-					obj.goodId = (int)tmp21;
+					obj.goodId = tmp21;
 					break;
 				}
 				case 5: {
@@ -467,7 +467,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		string tmp27 = obj.desc;
 		if((tmp27 != null) && (tmp27.Length != 0)) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-			ProtoWriter.WriteString((string)tmp27, writer);
+			ProtoWriter.WriteString(tmp27, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -478,7 +478,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 1: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.Privilege(), reader); 
 					string tmp28 = reader.ReadString();
-					if (tmp28!= null) obj.desc = (string)tmp28;
+					if (tmp28!= null) obj.desc = tmp28;
 					break;
 				}
 				default: {
@@ -501,12 +501,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		int tmp29 = obj.type;
 		if(tmp29 != default(int)) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp29, writer);
+			ProtoWriter.WriteInt32(tmp29, writer);
 		}
 		int tmp30 = obj.count;
 		if(tmp30 != default(int)) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp30, writer);
+			ProtoWriter.WriteInt32(tmp30, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -517,13 +517,13 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 1: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.VipLimitCount(), reader); 
 					int tmp31 = reader.ReadInt32();
-					obj.type = (int)tmp31;
+					obj.type = tmp31;
 					break;
 				}
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.VipLimitCount(), reader); 
 					int tmp32 = reader.ReadInt32();
-					obj.count = (int)tmp32;
+					obj.count = tmp32;
 					break;
 				}
 				default: {
@@ -546,12 +546,12 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 		int tmp33 = obj.lotteryIndex;
 		if(tmp33 != default(int)) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp33, writer);
+			ProtoWriter.WriteInt32(tmp33, writer);
 		}
 		int tmp34 = obj.count;
 		if(tmp34 != default(int)) {
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			ProtoWriter.WriteInt32((int)tmp34, writer);
+			ProtoWriter.WriteInt32(tmp34, writer);
 		}
 		ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -562,13 +562,13 @@ public sealed partial class ClientCommon_c2 : TypeModel {
 				case 1: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.VipLotteryCount(), reader); 
 					int tmp35 = reader.ReadInt32();
-					obj.lotteryIndex = (int)tmp35;
+					obj.lotteryIndex = tmp35;
 					break;
 				}
 				case 2: {
 					if (obj== null) ProtoReader.NoteObject(obj = new global::ClientServerCommon.VipConfig.VipLotteryCount(), reader); 
 					int tmp36 = reader.ReadInt32();
-					obj.count = (int)tmp36;
+					obj.count = tmp36;
 					break;
 				}
 				default: {

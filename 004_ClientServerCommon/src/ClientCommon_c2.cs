@@ -144,7 +144,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             case 1:
                 // The instance is created on the first field and registered with the reader
                 // through NoteObject before any member is set.
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ChannelSetting();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -153,7 +153,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
                 obj.channelId = channelId;
                 break;
             case 2:
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ChannelSetting();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -167,7 +167,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             // Unknown field numbers are kept as extension data rather than dropped, so Write can
             // emit them again.
             default:
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ChannelSetting();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -177,7 +177,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
         }
         // A message with no fields still yields a new instance, so callers never receive null.
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.ChannelSetting();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;
@@ -225,7 +225,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             switch (num) {
             case 1:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.InitAvatarConfig();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -258,7 +258,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 2:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.InitAvatarConfig();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -269,7 +269,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 3:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.InitAvatarConfig();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -280,7 +280,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 4:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.InitAvatarConfig();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -291,7 +291,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             default:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.InitAvatarConfig();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -301,7 +301,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             }
         }
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.InitAvatarConfig();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;
@@ -336,7 +336,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
         while ((num = source.ReadFieldHeader()) > 0) {
             switch (num) {
             case 1:
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.CombatMusic();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -347,7 +347,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
                 }
                 break;
             case 2:
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.CombatMusic();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -358,7 +358,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
                 }
                 break;
             default:
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.CombatMusic();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -367,7 +367,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
                 break;
             }
         }
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.CombatMusic();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;
@@ -399,7 +399,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             switch (num) {
             case 1:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.UIShowSetting();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -410,7 +410,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 2:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.UIShowSetting();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -421,7 +421,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             default:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.UIShowSetting();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -431,7 +431,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             }
         }
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.UIShowSetting();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;
@@ -466,7 +466,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             switch (num) {
             case 1:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.Exchange();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -479,7 +479,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 2:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.Exchange();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -490,7 +490,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             default:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.Exchange();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -500,7 +500,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             }
         }
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.Exchange();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;
@@ -534,7 +534,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             switch (num) {
             case 1:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ExchangeReward();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -559,7 +559,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             default:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ExchangeReward();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -569,7 +569,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             }
         }
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.ExchangeReward();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;
@@ -613,7 +613,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             switch (num) {
             case 1:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ContinueCombat();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -624,7 +624,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 2:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ContinueCombat();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -635,7 +635,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             case 3:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ContinueCombat();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -658,7 +658,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             default:
             {
-                if (((object)(obj)) == null) {
+                if (obj == null) {
                     var created = new ClientServerCommon.GameConfig.ContinueCombat();
                     ProtoBuf.ProtoReader.NoteObject(created, source);
                     obj = created;
@@ -668,7 +668,7 @@ public sealed partial class ClientCommon_c2 : TypeModel {
             }
             }
         }
-        if (((object)(obj)) == null) {
+        if (obj == null) {
             var created = new ClientServerCommon.GameConfig.ContinueCombat();
             ProtoBuf.ProtoReader.NoteObject(created, source);
             obj = created;

@@ -130,7 +130,7 @@ namespace WeldaNix.ClientClass
 			for (int i = 0; i < r.rewardKeys.Count && i < r.rewardCounts.Count; i++)
 			{
 				int id;
-				record.RewardItems.Add(new NestedPair<object, int> { first = int.TryParse(r.rewardKeys[i], out id) ? (object)id : r.rewardKeys[i], second = r.rewardCounts[i] });
+				record.RewardItems.Add(new NestedPair<object, int> { first = int.TryParse(r.rewardKeys[i], out id) ? id : r.rewardKeys[i], second = r.rewardCounts[i] });
 			}
 			return record;
 		}

@@ -63,7 +63,7 @@ public class UIDlgBattleSpecialReward : UIModule
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 2;
 		bool isDecoration = IDSeg.ToAssetType(rewardID) == (int)AssetType.Equip
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 3;
-		bool isMoney = IDSeg.ToAssetType(rewardID) == (int)AssetType.ItemPackage && ItemConfig._Type.ToItemType(rewardID) == (int)ItemConfig._Type.MONEY;
+		bool isMoney = IDSeg.ToAssetType(rewardID) == (int)AssetType.ItemPackage && ItemConfig._Type.ToItemType(rewardID) == ItemConfig._Type.MONEY;
 		bool isPiece = IDSeg.ToAssetType(rewardID) == (int)AssetType.Piece;
 		
 		// Each goto button gets the negated match for its reward kind, and okButton always gets

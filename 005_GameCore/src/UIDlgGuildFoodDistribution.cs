@@ -167,7 +167,7 @@ public class UIDlgGuildFoodDistribution : UIModule
         {
             // Per-member cap is the money left divided by this rank's member count; e.g. 1000
             // total, 400 elsewhere, 3 members gives 200.
-            tempMaxFood = (int)Mathf.FloorToInt((totalGuildMoney - tempAllFood) / roleNums[index]);
+            tempMaxFood = Mathf.FloorToInt((totalGuildMoney - tempAllFood) / roleNums[index]);
             if (value > tempMaxFood)
             {
                 value = tempMaxFood;

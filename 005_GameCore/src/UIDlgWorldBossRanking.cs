@@ -131,7 +131,7 @@ public class UIDlgWorldBossRanking : UIModule
 		    UIElemWorldRankingItem item = rankingPool.AllocateItem().GetComponent<UIElemWorldRankingItem>();
 		    // BossInfo is read only when records exist; HpMax is passed as float for the percent
 		    // display.
-		    item.BindRankingWithPercent(rankAndReward.RankRecords[i], i + 1, (float)rankAndReward.BossInfo.HpMax);
+		    item.BindRankingWithPercent(rankAndReward.RankRecords[i], i + 1, rankAndReward.BossInfo.HpMax);
 		    rankingScroll.InsertItem(item.gameObject);		
 	    }
 	    

@@ -28,12 +28,12 @@ public class UIElemLineUpAvatar : MonoBehaviour
         if (avatar != null)
             avatarIcon.SetData(avatar.ResourceId);
         else if (isLock)
-            avatarIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconLockBgBtn),
+            avatarIcon.SetIcon(UIElemTemplate.Inst.iconBorderTemplate.iconLockBgBtn,
                 GameCore.LocalText.GetText("UIPnlSlotCantOpen_Text", ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[avatarPosition].requirePlayerLevel));
         else if (isAddPos)
-            avatarIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn), string.Empty);
+            avatarIcon.SetIcon(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn, string.Empty);
         else
-            avatarIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn), string.Empty);
+            avatarIcon.SetIcon(UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn, string.Empty);
     }
 
 	public WeldaNix.ClientClass.Avatar GetAvatar()

@@ -9,6 +9,6 @@ public class UIElemListItemBgTemplate : MonoBehaviour {
     {
         // Copies the fade or dark template's style onto the target. The templates themselves are
         // not changed.
-        GameCore.ButtonGroupUtil.CopyStyle(asc, isFade ? (AutoSpriteControlBase)(fadeBgBtn) : (AutoSpriteControlBase)(darkBgBtn));
+        GameCore.ButtonGroupUtil.CopyStyle(asc, isFade ? fadeBgBtn : darkBgBtn);
     }
 }

@@ -52,7 +52,7 @@ public class UIElemMineFriend : MonoBehaviour
         friendIcon.border.Data = null;
         if (isAbsent)
         {
-            friendIcon.SetIcon((AutoSpriteControlBase)(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn), string.Empty);
+            friendIcon.SetIcon(UIElemTemplate.Inst.iconBorderTemplate.iconAddBgBtn, string.Empty);
             emptyLabel.Text = GameCore.LocalText.GetText("UIDlgMineFriend_EmptyTip");
         }
         else

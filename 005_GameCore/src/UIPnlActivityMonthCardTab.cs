@@ -91,14 +91,14 @@ public partial class UIPnlActivityMonthCardTab : UIModule
             // At or above the quota the bar is pinned to full and the text shows maxQuota, so
             // overspending never draws past the end. A maxQuota of 0 takes this branch for any
             // non-negative num.
-            rechargeProgress.Value = (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
+            rechargeProgress.Value = ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
         }
         else
         {
             currentQuotaText.Text = num.ToString();
             // Here num is below maxQuota, so the ratio stays under 1. For example, num 300 with a
             // maxQuota of 600 gives 0.5.
-            rechargeProgress.Value = (float)num / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
+            rechargeProgress.Value = num / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
         }
     }
     public override void OnLoad()

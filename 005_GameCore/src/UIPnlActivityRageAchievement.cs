@@ -113,7 +113,7 @@ public class UIPnlActivityRageAchievement : UIModule
 
         textBaoDouValue.Text = LocalText.GetText("UIPnlActivityRageAchievement_BeanBarValue", curScore, maxScore);
         // If maxRageValue is 0 this divides by zero and the bar value is not a number.
-        barBeanValue.Value = (float)curScore / (float)maxScore;
+        barBeanValue.Value = curScore / (float)maxScore;
     }
 
     private void UpdateBeanMask(bool isComplete)

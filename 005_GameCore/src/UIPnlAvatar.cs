@@ -590,7 +590,7 @@ public partial class UIPnlAvatar : UIModule
         }
         else
         {
-            expPersentPrgrsBar.Value = (float)avatar.LevelAttrib.Experience / (float)AvatarStats.GetAvatarMaxExp(avatar);
+            expPersentPrgrsBar.Value = avatar.LevelAttrib.Experience / (float)AvatarStats.GetAvatarMaxExp(avatar);
         }
 
         Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
@@ -1316,7 +1316,7 @@ public partial class UIPnlAvatar : UIModule
 
         lineUpAvatarUIRoot.SetActive(!isEncourage);
         encourageAvatarUIRoot.SetActive(isEncourage);
-        ((UIListItem)avatarDetailListBtn).SetVisible(isEncourage);
+        avatarDetailListBtn.SetVisible(isEncourage);
 
         // When leaving support mode, SetState(false) rebinds the six skill and equipment buttons
         // to their normal handlers. The open/closed slot markers are then restored from the
@@ -1540,7 +1540,7 @@ public partial class UIPnlAvatar : UIModule
 
         // The mask offset comes from the tutorial action values. Its target child is scaled so the
         // texture matches one list cell.
-        guideMask.transform.localPosition = new Vector3((float)guideAction.value,(float)(guideAction.value1),(float)(guideAction.value2));
+        guideMask.transform.localPosition = new Vector3(guideAction.value, guideAction.value1, guideAction.value2);
         GameObject targetObj = guideMask.transform.GetChild(1).gameObject;
         Vector2 textureSize = targetObj.GetComponent<UITextureFitSize>().textureSize;
         targetObj.transform.localScale = new Vector3(avatarIconList.cellWidth / textureSize.x, avatarIconList.cellHeight / textureSize.y);

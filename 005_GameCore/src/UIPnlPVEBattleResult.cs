@@ -41,7 +41,7 @@ public class UIPnlPVEBattleResult : UIPnlBattleResultBase
         // give null and fail here.
         pve_GamingData = (battleResultData as BattleResultData).GamingData;
 
-        (closeBtn as UIButton).Data = pve_GamingData;
+        closeBtn.Data = pve_GamingData;
 
         return true;
     }

@@ -201,7 +201,7 @@ public class UIPnlViewAvatar : UIModule
 		}
 		else
 		{
-			this.avatarExp.Value = Mathf.Clamp( ( float )avatar.LevelAttrib.Experience / ( float )AvatarStats.GetAvatarMaxExp( avatar ), 0f, 1f );
+			this.avatarExp.Value = Mathf.Clamp(avatar.LevelAttrib.Experience / ( float )AvatarStats.GetAvatarMaxExp( avatar ), 0f, 1f );
 		}
 		Equipment selectEquip = AttributeSource.GetAvatarEquipment( this.player, avatar, 1 );
 		this.SetEquipIcon( this.weapon, selectEquip, UIElemTemplate.Inst.iconBorderTemplate.iconBgBtn, 1 );

@@ -40,7 +40,7 @@ namespace GameCore
                 return;
             }
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.GuildCombatData = WeldaNix.ClientClass.GuildCombatData.From(raise.guildCombatData);
-            UIPnlGuildCombatGuildListBase list = SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildCombatAttackList)) ? (UIPnlGuildCombatGuildListBase)SysUIEnv.UIManager.GetUIModule<UIPnlGuildCombatAttackList>()
+            UIPnlGuildCombatGuildListBase list = SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlGuildCombatAttackList)) ? SysUIEnv.UIManager.GetUIModule<UIPnlGuildCombatAttackList>()
                 : SysUIEnv.UIManager.GetUIModule<UIPnlGuildCombatRevengeList>();
             list.ShowRaiseSuccessDialog(WeldaNix.ClientClass.GuildRecord.From(raise.guildRecord), raise.defendPositionInfos.ConvertAll(WeldaNix.ClientClass.GuildDefendPositionInfo.From));
         }

@@ -20,7 +20,7 @@ namespace GameCore
 
         internal override object CreateMessage()
         {
-            return layers > 1 ? (object)new Protocol.CG_TowerConsequentCombatReq { layers = layers } : new Protocol.CG_TowerCombatReq();
+            return layers > 1 ? new Protocol.CG_TowerConsequentCombatReq { layers = layers } : new Protocol.CG_TowerCombatReq();
         }
 
         internal override void OnResponse(object message)

@@ -18,7 +18,7 @@ namespace GameCore
 
         internal override object CreateMessage()
         {
-            return lastWeek ? (object)new Protocol.CG_TowerQueryLastWeekRankReq() : new Protocol.CG_TowerQueryThisWeekRankReq();
+            return lastWeek ? new Protocol.CG_TowerQueryLastWeekRankReq() : new Protocol.CG_TowerQueryThisWeekRankReq();
         }
 
         internal override void OnResponse(object message)
