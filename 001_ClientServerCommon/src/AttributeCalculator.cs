@@ -217,7 +217,7 @@ namespace ClientServerCommon
             }
             // Assemble and meridian modifiers are applied before skills, so skill percentages
             // scale values that already include them.
-            var calAssembleDone =  CalculateAttributes(assembleModifiers,attributes);
+            CalculateAttributes(assembleModifiers,attributes);
             SaveRestrictAttribute(ref attributes);
 
 
@@ -233,7 +233,7 @@ namespace ClientServerCommon
                 }
                 CombineModifierModule(skillModifierSet.modifiers, skillModifiers);
             }
-            var caSkillDone = CalculateAttributes(skillModifiers, attributes);
+            CalculateAttributes(skillModifiers, attributes);
 
 
             //计算装备引起的属性变化
@@ -253,7 +253,7 @@ namespace ClientServerCommon
             {
                 CombineModifierModule(assemble.modifierSet.modifiers, equipmentModifiers);
             }
-            var caEquipmentDone = CalculateAttributes(equipmentModifiers, equipmentBonusDict);
+            CalculateAttributes(equipmentModifiers, equipmentBonusDict);
             SaveRestrictAttribute(ref equipmentBonusDict);
             foreach (var kv in equipmentBonusDict)
             {

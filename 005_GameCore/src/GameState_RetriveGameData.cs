@@ -63,7 +63,7 @@ internal sealed class GameState_RetriveGameData : GameStateBase
 	private void _RetriveGameData()
 	{
 		// Both requests are always sent, in this order, whatever Send returns.
-		bool isRequested = GameContext.RequestSender.Send(new PinResetRequest());
+		GameContext.RequestSender.Send(new PinResetRequest());
 
 		GameContext.RequestSender.Send(new CallbackRequest(null));
 	}
@@ -82,7 +82,6 @@ internal sealed class GameState_RetriveGameData : GameStateBase
 
 	public IEnumerator LoadingProgress()
 	{
-		bool isResLoaded = SysUIEnv.UIManager.IsUIModuleShown(typeof(UIPnlLoginBackground));
 		// Local data is saved before the login scene load starts.
 		SysLocalDataBase.LocalDataBase.Save(false);
 

@@ -52,7 +52,7 @@ public class GameState_SelectPlayerAvatar : GameStateBase
 			yield return SysSceneManager.Inst.LoadLevelAsync(scene.levelName);
 		}
 
-		bool isResLoaded = SysUIEnv.UIManager.ShowUIModule(327, new object[0]);
+		SysUIEnv.UIManager.ShowUIModule(327, new object[0]);
 
 		// The loading panel is hidden only after the level load and UI 327 have been requested.
 		UIPnlLoading.Wrapper_Hide(false);

@@ -97,13 +97,13 @@ public class GameState_ViewBossBattle : GameStateBase
 		}
 		else
 		{
-			bool resultHandler = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossRanking), battleResult.RankAndReward, battleResult.FriendFeed);
+			SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossRanking), battleResult.RankAndReward, battleResult.FriendFeed);
 		}
 	}
 
 	public override void OnEnter()
 	{
-		bool isRequested = GameContext.RequestSender.Send(new EnterBattleRequest());
+		GameContext.RequestSender.Send(new EnterBattleRequest());
 	}
 
 	public override void OnUpdate()

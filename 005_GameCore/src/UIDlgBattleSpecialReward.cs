@@ -68,12 +68,12 @@ public class UIDlgBattleSpecialReward : UIModule
 		
 		// Each goto button gets the negated match for its reward kind, and okButton always gets
 		// false.
-		bool okButtonActive = childLayout.HideChildObject(okButton.gameObject, false);
-		bool gotoEquipOnButtonActive = childLayout.HideChildObject(gotoEquipOnButton.gameObject, !isEquip);
-		bool gotoArmorOnButtonActive = childLayout.HideChildObject(gotoArmorOnButton.gameObject, !isArmor);
-		bool gotoDecorationOnButtonActive = childLayout.HideChildObject(gotoDecorationOnButton.gameObject, !isDecoration);
-		bool gotoRobButtonActive = childLayout.HideChildObject(gotoRobButton.gameObject, !isMoney);
-		bool gotoSillButtonActive = childLayout.HideChildObject(gotoSillButton.gameObject, !isPiece);
+		childLayout.HideChildObject(okButton.gameObject, false);
+		childLayout.HideChildObject(gotoEquipOnButton.gameObject, !isEquip);
+		childLayout.HideChildObject(gotoArmorOnButton.gameObject, !isArmor);
+		childLayout.HideChildObject(gotoDecorationOnButton.gameObject, !isDecoration);
+		childLayout.HideChildObject(gotoRobButton.gameObject, !isMoney);
+		childLayout.HideChildObject(gotoSillButton.gameObject, !isPiece);
 	}
 
     private void OnClickQuit(UIButton btn)

@@ -90,10 +90,10 @@ public class UIDlgChangeName : UIModule
                 SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameLength") });
                 break;
             case 2:
-                bool tipBlank2 = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
                 break;
             case 3:
-                bool tipRepeat = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIDlgChangeName_NameRepeat") });
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIDlgChangeName_NameRepeat") });
                 break;
         }
     }
@@ -113,7 +113,7 @@ public class UIDlgChangeName : UIModule
         // Asks the server for names when the list is empty or every candidate has been shown.
         if ( (playerNames.Count > 0 && playerNameIndex >= playerNames.Count) || playerNames.Count <= 0 )
         {
-            bool result = GameContext.RequestSender.Send(new RandomNameRequest());
+            GameContext.RequestSender.Send(new RandomNameRequest());
         }
         else
         {

@@ -39,7 +39,7 @@ public class UIDlgCreateGuildTips : UIModule
     {
         if (SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId != 0)
         {
-            bool sent = GameContext.RequestSender.Send(new GuildApplyCancelRequest());
+            GameContext.RequestSender.Send(new GuildApplyCancelRequest());
         }
 
         return true;

@@ -56,7 +56,7 @@ public class UIDlgGuildGetRefreshTaskTips : UIModule
 
     void OnRefreshClick(UIButton btn)//刷新button按钮，领取
     {
-        bool res = GameContext.RequestSender.Send(new RefreshTaskRequest2());
+        GameContext.RequestSender.Send(new RefreshTaskRequest2());
         HideSelf();
     }
 

@@ -36,7 +36,7 @@ public class UIDlgIntroduction : UIModule
         StopCoroutine("FillList");
         rulesList.ClearList(false);
         rulesList.ScrollListTo(0f);
-        Coroutine listFillRoutine = StartCoroutine("FillList", data);
+        StartCoroutine("FillList", data);
     }
 
     IEnumerator FillList(IntroductionData data)

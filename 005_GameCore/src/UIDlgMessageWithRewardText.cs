@@ -114,7 +114,8 @@ public class UIDlgMessageWithRewardText : UIModule
         HideSelf();
 
         // 调用保存的回调函数
-        bool hit = btnCallBack != null ? btnCallBack(btn.Data) : false;
+        if (btnCallBack != null)
+            btnCallBack(btn.Data);
     }
     #endregion
 }

@@ -45,6 +45,6 @@ public class UIDlgPVEHistoryBest : UIModule
 	private void OnSweepClick(UIButton btn)
 	{
 		// send the choose Level  id for server.
-		bool ret = GameContext.RequestSender.Send(new GridSelectAction(-1));
+		GameContext.RequestSender.Send(new GridSelectAction(-1));
 	}
 }

@@ -32,7 +32,7 @@ public partial class UIDlgPVERandomReward : UIModule
 	private void OnClose( UIButton btn )
 	{
 		// send quit for none reward.
-		bool ret = GameContext.RequestSender.Send(new RewardCloseCommand());
+		GameContext.RequestSender.Send(new RewardCloseCommand());
 		HideSelf();
 	}
 

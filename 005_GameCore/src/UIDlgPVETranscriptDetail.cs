@@ -120,7 +120,7 @@ public class UIDlgPVETranscriptDetail : UIModule
 		}
 		else
 		{
-			bool ret = GameContext.RequestSender.Send(new GridSelectAction(-2)); 
+			GameContext.RequestSender.Send(new GridSelectAction(-2)); 
 		}
 	}
 

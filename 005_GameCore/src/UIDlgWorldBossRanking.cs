@@ -58,7 +58,7 @@ public class UIDlgWorldBossRanking : UIModule
 	    
 	    // --- 最后伤害和击杀   
 	    rewardLayoutControl.HideChildObject(lastDamagePlayerNameLabel.gameObject, true);
-        bool lastLucky = rewardLayoutControl.HideChildObject(lastLuckyPlayerNameLabel.gameObject, true);        
+        rewardLayoutControl.HideChildObject(lastLuckyPlayerNameLabel.gameObject, true);        
         
         noRankRecordsLabel.Hide(true);
         // The two notices go together: both show only when neither a last-hit nor a lucky winner
@@ -76,14 +76,14 @@ public class UIDlgWorldBossRanking : UIModule
         
         if (BossResultView.HasLastDamagePlayer(rankAndReward))
         {
-            bool lastDamage = rewardLayoutControl.HideChildObject(lastDamagePlayerNameLabel.gameObject, false);            
+            rewardLayoutControl.HideChildObject(lastDamagePlayerNameLabel.gameObject, false);            
             lastDamagePlayerNameLabel.Text = LocalText.GetText("UIWorldBoss_LastAttach", ColorTags.Gold, BossResultView.GetLastDamagePlayerName(rankAndReward), ColorTags.PureWhite);
             lastDamageCountBox.Text = BossResultView.GetLastDamage(rankAndReward).ToString();            
         }
         
         if (BossResultView.HasLastLuckyPlayer(rankAndReward))
         {
-            bool lastLuck = rewardLayoutControl.HideChildObject(lastLuckyPlayerNameLabel.gameObject, false);                    
+            rewardLayoutControl.HideChildObject(lastLuckyPlayerNameLabel.gameObject, false);                    
             lastLuckyPlayerNameLabel.Text = LocalText.GetText("UIWorldBoss_LastLuckyReward", ColorTags.Gold, BossResultView.GetLastLuckyPlayerName(rankAndReward), ColorTags.PureWhite);
             lastLuckyRewardBox.Text = BossResultView.GetLastLuckyPlayerCumulativeReward(rankAndReward).ToString();
         }
@@ -141,7 +141,7 @@ public class UIDlgWorldBossRanking : UIModule
 	
 	private void OnClickFriendFeedDetail(UIButton btn)
 	{
-	    bool showed = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossFriendFeed), btn.Data);
+	    SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossFriendFeed), btn.Data);
 	}
 	
 	private void OnClickClose(UIButton btn)

@@ -40,6 +40,6 @@ public class UIElemGuildRankElem : MonoBehaviour
     {
         // Opens the info tips with the record stored by Bind, so Bind must have run before a
         // click.
-        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildInfoTips), new object[] { this.guildrecord });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildInfoTips), new object[] { this.guildrecord });
     }
 }

@@ -105,7 +105,7 @@ public class UIElemGuildUpgradeItem : MonoBehaviour
         if (this.buildingType != buildingType)
             return;
 
-        bool updatedSucceed = UpdateBuildingInfo(buildingType);
+        UpdateBuildingInfo(buildingType);
     }
 
 };

@@ -91,7 +91,7 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
 		// least three entries. With more than three rewards this loop does nothing.
 		for (int index = singlepurchaseinfo.Rewards.Count; index < 3; ++index)
 		{
-			bool ret = rewardLayout.HideChildObject(rewardLayout.childLayoutControls[index].gameObject, true);
+			rewardLayout.HideChildObject(rewardLayout.childLayoutControls[index].gameObject, true);
 		}
     }
     

@@ -66,25 +66,25 @@ public class UIElemSkillItem : MonoBehaviour
         // All three bonus slots get true first, then each matching modifier passes false for its
         // own slot. Attack, defence and max HP map to children 0, 1 and 2, so the layout needs at
         // least three children.
-        bool activeGameObject_layoutControl = layout.HideChildObject(layout.childLayoutControls[0].gameObject, true);
-        bool activeGameObject_layoutControl2 = layout.HideChildObject(layout.childLayoutControls[1].gameObject, true);
-        bool activeGameObject_layoutControl3 = layout.HideChildObject(layout.childLayoutControls[2].gameObject, true);
+        layout.HideChildObject(layout.childLayoutControls[0].gameObject, true);
+        layout.HideChildObject(layout.childLayoutControls[1].gameObject, true);
+        layout.HideChildObject(layout.childLayoutControls[2].gameObject, true);
         // Only matching modifiers write label text, and if two share a type the last one wins.
         foreach (PropertyModifier modifier in modifierSet.modifiers)
         {
             if (modifier.attributeType == (int)AvatarAttributeEnum.Attack)
             {
-                bool activeGameObject_atkAdditon = layout.HideChildObject(layout.childLayoutControls[0].gameObject, false);
+                layout.HideChildObject(layout.childLayoutControls[0].gameObject, false);
                 this.atkAdditon.Text = AttributeTextHelper.GetAttributeStringByType(modifier);
             }
             else if (modifier.attributeType == (int)AvatarAttributeEnum.Defence)
             {
-                bool activeGameObject_defAdditon = layout.HideChildObject(layout.childLayoutControls[1].gameObject, false);
+                layout.HideChildObject(layout.childLayoutControls[1].gameObject, false);
                 this.defAddition.Text = AttributeTextHelper.GetAttributeStringByType(modifier);
             }
             else if (modifier.attributeType == (int)AvatarAttributeEnum.HpMax)
             {
-                bool activeGameObject_maxHpAddition = layout.HideChildObject(layout.childLayoutControls[2].gameObject, false);
+                layout.HideChildObject(layout.childLayoutControls[2].gameObject, false);
                 this.maxHpAddition.Text = AttributeTextHelper.GetAttributeStringByType(modifier);
             }
         }
@@ -111,7 +111,7 @@ public class UIElemSkillItem : MonoBehaviour
             {
                 string tipAlreadyEquiped = string.Format(LocalText.GetText("UISkill_Has_EquipOn"),
                     AttributeTextHelper.GetName(SysLocalDataBase.LocalDataBase.LocalPlayer.SearchAvatar(this.skillData.AvatarGUID).ResourceId));
-                bool visible = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { tipAlreadyEquiped });
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { tipAlreadyEquiped });
             }
             // Selected uses state 0 and unselected uses 1.
             skillToggleBtn.SetState(0);

@@ -153,7 +153,7 @@ public class UIPnlActivityJiangHuWelfare : UIModule
         // consumables.
         for(int i=0;i<rewardsCount;++i)
         {
-            bool activeInHierarchy = rewardLayout.HideChildObject(rewards[i].gameObject,false);
+            rewardLayout.HideChildObject(rewards[i].gameObject,false);
             rewards[i].SetData(rewardsContent[i].Id,rewardsContent[i].Amount);
             rewards[i].border.Data = rewardsContent[i].Id;
         }

@@ -24,7 +24,7 @@ public partial class UIPnlActivityProcessSpendTab : UIPnlActivityProcessTabBase
     {
         // Spend tab: the done amount is used unchanged, unlike the top-up tab, which converts it
         // by recharge type.
-        bool result = GameContext.RequestSender.Send(new CSActivityConsumeInfo());
+        GameContext.RequestSender.Send(new CSActivityConsumeInfo());
     }
 
     protected override int GetTabType()

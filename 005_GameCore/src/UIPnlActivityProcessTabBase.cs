@@ -160,7 +160,7 @@ public abstract class UIPnlActivityProcessTabBase : UIModule
 
         // The running fill is stopped first so two coroutines never add rows to the same list.
         StopCoroutine("FillList");
-        Coroutine temp = StartCoroutine("FillList");
+        StartCoroutine("FillList");
     }
     /// <summary>
     /// 协程（组合item）

@@ -92,7 +92,7 @@ public class UIPnlActivityRageAchievement : UIModule
     {
         UpdateBeanValue(curScore);
         StopFillList();
-        Coroutine corotine = StartCoroutine("FillList", quests);
+        StartCoroutine("FillList", quests);
     }
 
     void UpdateBeanValue(int curScore)
@@ -230,7 +230,7 @@ public class UIPnlActivityRageAchievement : UIModule
         List<UIDlgShopGiftPreview.sGiftData> giftDatas = new List<UIDlgShopGiftPreview.sGiftData>();
         // Each task button must carry its reward list in Data for this cast to work.
         giftDatas.Add(new UIDlgShopGiftPreview.sGiftData((List<ClientServerCommon.Reward>)btn.Data));
-        bool result = SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, giftDatas, title, tips, LocalText.GetText("UIPnlActivityRageAchievement_TaskPreView_BtnText"), this, "OnPreViewOKClick");
+        SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, giftDatas, title, tips, LocalText.GetText("UIPnlActivityRageAchievement_TaskPreView_BtnText"), this, "OnPreViewOKClick");
     }
 
     void OnPreViewOKClick(UIButton btn)

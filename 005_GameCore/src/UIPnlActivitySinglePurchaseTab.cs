@@ -66,7 +66,7 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
         //刷新界面
         if (reset)
         {
-            bool send=GameContext.RequestSender.Send(new CSActivitySinglePurchaseInfo());
+            GameContext.RequestSender.Send(new CSActivitySinglePurchaseInfo());
             reset = false;
         }
         else

@@ -211,7 +211,7 @@ public class UIPnlActivityTreasureBowlTab : UIModule
 
     void OnClickPayAndGetRealMoney(UIButton btn)
     {
-        bool ret = GameContext.RequestSender.Send(new PayCallback());
+        GameContext.RequestSender.Send(new PayCallback());
     }
 
     #endregion

@@ -314,7 +314,7 @@ public partial class UIPnlAvatarLevelUpTab : UIModule
 			// the avatar maximum. The tip names the maximum level unless the cap hit is the
 			// player's level.
 			if (runTimeAvatar.LevelAttrib.Level == playerLevel || runTimeAvatar.LevelAttrib.Level == avatarMaxLevel) {
-				bool _ = UIManager.Instance.GetUIModule<UIPnlTipFlow>().AddTip(
+				UIManager.Instance.GetUIModule<UIPnlTipFlow>().AddTip(
 					LocalText.GetText(runTimeAvatar.LevelAttrib.Level != playerLevel ? "UIPnlLevelUpTab_Tip_AvtLvFullLv" : "UIPnlLevelUpTab_Tip_AvtLvBeyondPlayerLv"));
 				toggleItem.OnStateChange ();
 				return;
@@ -364,7 +364,7 @@ public partial class UIPnlAvatarLevelUpTab : UIModule
 						// unticked again and the loop stops. Spares ticked earlier in this pass
 						// stay ticked and keep their experience.
 						if (runTimeAvatar.LevelAttrib.Level == playerLevel || runTimeAvatar.LevelAttrib.Level == avatarMaxLevel) {
-							bool _ = UIManager.Instance.GetUIModule<UIPnlTipFlow>().AddTip(
+							UIManager.Instance.GetUIModule<UIPnlTipFlow>().AddTip(
 								LocalText.GetText(runTimeAvatar.LevelAttrib.Level != playerLevel ? "UIPnlLevelUpTab_Tip_AvtLvFullLv" : "UIPnlLevelUpTab_Tip_AvtLvBeyondPlayerLv"));
 
 							uiElemAvatarScrollListItem.OnStateChange();
@@ -496,7 +496,7 @@ public partial class UIPnlAvatarLevelUpTab : UIModule
 		currentShowIndex = Mathf.Min (currentShowIndex + 1, maxItemCount);
 
 		// The next page is appended after the rows already shown. The list is not cleared first.
-		Coroutine _ = StartCoroutine ("FillAvatarList");
+		StartCoroutine ("FillAvatarList");
 	}
 
 	/// <summary>

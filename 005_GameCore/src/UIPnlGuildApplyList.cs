@@ -37,7 +37,7 @@ public partial class UIPnlGuildApplyList : UIModule
         Clear();
         // Clear stops any earlier fill first. The coroutine is started by name so
         // StopCoroutine("FillList") can stop it.
-        Coroutine guildsPool = StartCoroutine("FillList", guildrecords);
+        StartCoroutine("FillList", guildrecords);
     }
 
     public void SelectGuild(int guildID)

@@ -132,7 +132,7 @@ public class UIPnlGuildCombatDefendList : UIModule
         // Restarting the coroutine means only the newest data set is filled when data arrives
         // twice.
         StopCoroutine("FillList");
-        Coroutine ct = StartCoroutine("FillList");
+        StartCoroutine("FillList");
     }
 
     private IEnumerator FillList()

@@ -72,7 +72,7 @@ public abstract partial class UIPnlGuildCombatGuildListBase : UIModule
         // Stopping the previous fill first keeps two server replies from both adding items to the
         // cleared list.
         StopCoroutine("FillList");
-        Coroutine ct = StartCoroutine("FillList", guilds);
+        StartCoroutine("FillList", guilds);
     }
 
     //实现一般列表填充

@@ -99,13 +99,13 @@ public class UIPnlGuildMenuBot : UIModule
         SelectMenuItem(0);
 
 
-        bool shown = SysUIEnv.UIManager.ShowUIModule(518);
+        SysUIEnv.UIManager.ShowUIModule(518);
     }
 
     void OnMenuButtonClick(UIButton btn)
     {
         // The button's Data must hold an int module id; any other type throws on the cast.
-        bool ret = SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
+        SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
     }
 
     public void SelectMenuItem(int funId)

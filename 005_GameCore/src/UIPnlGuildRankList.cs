@@ -180,10 +180,10 @@ public class UIPnlGuildRankList : UIModule
         //如果工会殿堂未开放
         if (!ConfigDatabase.DefaultCfg.GuildConfig.guildBuildingConfig.GetGuildBuildingByType((int)GuildBuildingType.GBT_HALL).open)
         {
-            bool tipShown = SysUIEnv.UIManager.ShowUIModule(149, LocalText.GetText("UIPnlGuildScene_BuildingUnOpen"));
+            SysUIEnv.UIManager.ShowUIModule(149, LocalText.GetText("UIPnlGuildScene_BuildingUnOpen"));
             return;
         }
 
-        bool shown = SysUIEnv.UIManager.ShowUIModule(535);
+        SysUIEnv.UIManager.ShowUIModule(535);
     }
 }

@@ -241,7 +241,6 @@ public class UIPnlGuildScene : UIModule
         avatar.LoadAvatar(avatarConfig.avatarAssetId, false, false);
 
 
-        bool hasIdleClip = avatar.rawModelComponent.IsClipExist("Guild_leader_Idle");
         Animation ani = avatar.AvatarObject.animation;
         ani.clip = ani["Guild_leader_Idle"].clip;
         ani.playAutomatically = true;

@@ -18,7 +18,7 @@ public class UIPnlGuildSetDefender : UIModule
     {
         if (!base.OnShow(layer, param)) return false;
         
-        bool isSended = GameContext.RequestSender.Send(new DefendPositionRequest());
+        GameContext.RequestSender.Send(new DefendPositionRequest());
 
         return true;
     }

@@ -24,7 +24,7 @@ public class UIPnlGuildShop : UIPnlShopPageBase
         }
         else
         {
-            bool isSended = GameContext.RequestSender.Send(new CallbackRequest(new CallbackRequest.Handler(DoOnShow)));
+            GameContext.RequestSender.Send(new CallbackRequest(new CallbackRequest.Handler(DoOnShow)));
         }
 
         return true;

@@ -147,7 +147,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         // behind it.
         RefreshTask(task);
 
-        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildLucyWheel), excuteTimes, 
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildLucyWheel), excuteTimes, 
                                             task.RewardIds.ToArray(), costAndRewardAndSync, task.TaskId);
     }
 
@@ -183,7 +183,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         }
         else
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildGetRefreshTaskTips));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildGetRefreshTaskTips));
         }
     }
 

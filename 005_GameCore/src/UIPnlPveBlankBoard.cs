@@ -30,7 +30,7 @@ public class UIPnlPveBlankBoard : UIModule
 		// Without PVE player data, a battle-win action is queued and nothing is shown.
 		if (SysLocalDataBase.LocalDataBase.LocalPlayer.PVEData.PVEPlayerData == null)
 		{
-			var result = GameContext.RequestSender.Send(new BattleWinAction());
+			GameContext.RequestSender.Send(new BattleWinAction());
 			return;
 		}
 

@@ -58,7 +58,7 @@ public class UIPnlRankingTab : UIModule
         {
             return false;
         }
-        bool ret = GameContext.RequestSender.Send(new OpenRankingCommand());
+        GameContext.RequestSender.Send(new OpenRankingCommand());
         return true;
     }
 

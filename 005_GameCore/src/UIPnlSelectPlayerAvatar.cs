@@ -156,7 +156,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
                 yield return null;
             }
             int gender = ConfigDatabase.DefaultCfg.AvatarConfig.GetAvatarById(avatarModel.avatarModel.AvatarId).gender;
-            bool suc = avatarModel.avatarModel.Play((gender == 0 ? "Idle_01" : "Idle_01"));
+            avatarModel.avatarModel.Play((gender == 0 ? "Idle_01" : "Idle_01"));
             avatarModel.avatarMarker.transform.localPosition = new Vector3(avatarModel.avatarMarker.transform.localPosition.x, avatarModel.avatarMarker.transform.localPosition.y, avatarModel.avatarZdepth);
             avatarModel.avatarMarker.transform.localRotation = new Quaternion(avatarModel.avatarMarker.transform.localRotation.x, 180, avatarModel.avatarMarker.transform.localRotation.z, avatarModel.avatarMarker.transform.localRotation.w);
             ObjectUtility.SetParent(avatarModel.avatarMarker, avatarModel.avatarModel.gameObject);
@@ -229,7 +229,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
             }
 
             go[index] = obj;
-            var p2 = TweenPosition.Create(obj, UIAlignment.MovementTypes.Absolute, obj.transform.position, SelectPalyerAvatarData.Inst.stonePos[index], UIAlignment.GetEasing(posEasing_Type), SelectPalyerAvatarData.Inst.dragDelta, 0, null, PlayPreData);
+            TweenPosition.Create(obj, UIAlignment.MovementTypes.Absolute, obj.transform.position, SelectPalyerAvatarData.Inst.stonePos[index], UIAlignment.GetEasing(posEasing_Type), SelectPalyerAvatarData.Inst.dragDelta, 0, null, PlayPreData);
         }
 
         // Reorders stoneObjs so that each index again names the stone now standing in that slot.

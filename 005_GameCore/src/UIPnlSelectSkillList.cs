@@ -219,7 +219,7 @@ public class UIPnlSelectSkillList : UIModule
         {
             // With nothing selected, OK only closes the panel. A missing replaced skill is sent as
             // an empty string.
-            bool succ = GameContext.RequestSender.Send(new EquipAvatarSkillRequest(avatar.Guid, itemData.skillData.Guid, offSkill == null ? string.Empty : offSkill.Guid, ConfigDatabase.DefaultCfg.SkillConfig.GetSkillById(itemData.skillData.ResourceId).type));
+            GameContext.RequestSender.Send(new EquipAvatarSkillRequest(avatar.Guid, itemData.skillData.Guid, offSkill == null ? string.Empty : offSkill.Guid, ConfigDatabase.DefaultCfg.SkillConfig.GetSkillById(itemData.skillData.ResourceId).type));
         }
         else
         {

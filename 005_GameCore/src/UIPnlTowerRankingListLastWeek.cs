@@ -43,7 +43,7 @@ public partial class UIPnlTowerRankingListLastWeek : UIModule
         // is needed.
         showMore = null;
 
-        Coroutine co = StartCoroutine("FillList");
+        StartCoroutine("FillList");
     }
 
     /// <summary>
@@ -89,7 +89,7 @@ public partial class UIPnlTowerRankingListLastWeek : UIModule
     private void OnLineupButtonClick(UIButton btn)
     {
         // btn.Data must hold an int, since it is cast directly into the lineup request.
-        bool result = GameContext.RequestSender.Send(new LineupRequest((int)btn.Data));
+        GameContext.RequestSender.Send(new LineupRequest((int)btn.Data));
     }
 
     private void OnMoreInfomationButtonClick(UIButton btn)

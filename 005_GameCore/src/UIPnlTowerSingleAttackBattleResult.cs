@@ -63,7 +63,7 @@ public partial class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
                     titleLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_WinTitle", data.RewardIds[0], data.RewardIds[data.RewardIds.Count-1]);
                     // Rewards are listed only when the id list is non-null and non-empty.
                     // Otherwise the title stays empty.
-                    Coroutine coroutine = StartCoroutine("FillRewardList");
+                    StartCoroutine("FillRewardList");
                 }
             }
         }

@@ -460,7 +460,7 @@ public class UIPnlViewAvatar : UIModule
 		if ( avatar != null )
 		{
 			List<ClientServerCommon.AttributeCalculator.Attribute> data = AttributeSource.CalculateAvatarAttributeValue( avatar, this.player );
-			bool flag = SysUIEnv.UIManager.ShowUIModule( typeof( UIDlgAttributeDetailTip ), new object[]
+			SysUIEnv.UIManager.ShowUIModule( typeof( UIDlgAttributeDetailTip ), new object[]
 			{
 				data
 			} );
