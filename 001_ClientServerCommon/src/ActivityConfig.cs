@@ -2218,7 +2218,7 @@ namespace ClientServerCommon
         /// </summary>
         public static void Initizlize()
         {
-            bool result = _ActivityRequirementType.Initialize();
+            _ActivityRequirementType.Initialize();
         }
 
         /// <summary>

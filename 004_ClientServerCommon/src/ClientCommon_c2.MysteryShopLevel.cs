@@ -174,7 +174,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num4 = (value.id = source.ReadInt32());
+                            value.id = source.ReadInt32();
                             continue;
                         }
                     case 2:
@@ -185,7 +185,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            float num3 = (value.weight = source.ReadSingle());
+                            value.weight = source.ReadSingle();
                             continue;
                         }
                     case 3:
@@ -473,7 +473,7 @@ using ProtoBuf.Meta;
                             }
                             // A negative type read here comes from a ten-byte sign-extended varint
                             // and still fits back into Int32.
-                            int num2 = (value.type = source.ReadInt32());
+                            value.type = source.ReadInt32();
                             continue;
                         }
                     default:
@@ -695,7 +695,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num5 = (value.playerMaxLevel = source.ReadInt32());
+                            value.playerMaxLevel = source.ReadInt32();
                             continue;
                         }
                     case 2:
@@ -706,7 +706,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num4 = (value.avatarMaxLevel = source.ReadInt32());
+                            value.avatarMaxLevel = source.ReadInt32();
                             continue;
                         }
                     case 3:
@@ -717,7 +717,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num3 = (value.equipmentMaxLevel = source.ReadInt32());
+                            value.equipmentMaxLevel = source.ReadInt32();
                             continue;
                         }
                     case 4:

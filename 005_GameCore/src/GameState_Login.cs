@@ -65,7 +65,7 @@ internal sealed class GameState_Login : GameStateBase
 
 	private bool _OnAnnouncementApproveButtonClick(object data)
 	{
-		GameState_Upgrading state = SysGameStateMachine.Instance.GetGameState<GameState_Upgrading>();
+		SysGameStateMachine.Instance.GetGameState<GameState_Upgrading>();
 		return true;
 	}
 }

@@ -54,7 +54,7 @@ internal sealed class GameState_RetriveGameData : GameStateBase
 
 	private void _OnInterfaceServerConnectFailed(int errorCode, string errorMsg)
 	{
-		GameState_Upgrading state = SysGameStateMachine.Instance.GetGameState<GameState_Upgrading>();
+		SysGameStateMachine.Instance.GetGameState<GameState_Upgrading>();
 	}
 
 	/// <summary>

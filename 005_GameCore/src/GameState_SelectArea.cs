@@ -45,7 +45,7 @@ internal sealed partial class GameState_SelectArea : GameStateBase
 
 	private bool _OnAnnouncementApproveButtonClick(object data)
 	{
-		GameState_Upgrading state = SysGameStateMachine.Instance.GetGameState<GameState_Upgrading>();
+		SysGameStateMachine.Instance.GetGameState<GameState_Upgrading>();
 		return true;
 	}
 }

@@ -218,7 +218,7 @@ public class UIDlgGuildFoodDistribution : UIModule
 
     public void Distribute()
     {
-        bool res = GameContext.RequestSender.Send(new DistributeFoodRequest());
+        GameContext.RequestSender.Send(new DistributeFoodRequest());
         HideSelf();
     }
 
@@ -254,6 +254,6 @@ public class UIDlgGuildFoodDistribution : UIModule
         {
             return;
         }
-        bool res = GameContext.RequestSender.Send(new SubmitFoodDistributionRequest(roles, foodNums));
+        GameContext.RequestSender.Send(new SubmitFoodDistributionRequest(roles, foodNums));
     }
 }

@@ -82,7 +82,7 @@ public class UIDlgGuildInfoTips : UIModule
     }
     public void OnApplySuccess()
     {
-        bool res = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIDlgGuildInfoTips_ApplySuccess"));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIDlgGuildInfoTips_ApplySuccess"));
         HideSelf();
     }
     void OnCloseClick(UIButton btn)
@@ -94,6 +94,6 @@ public class UIDlgGuildInfoTips : UIModule
     /// </summary>
     void OnApplyClick(UIButton btn)//申请加入程序
     {
-        bool res = GameContext.RequestSender.Send(new ApplyGuildRequest(guildRecord.GuildId));
+        GameContext.RequestSender.Send(new ApplyGuildRequest(guildRecord.GuildId));
     }
 }

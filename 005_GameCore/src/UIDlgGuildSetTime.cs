@@ -40,7 +40,7 @@ public class UIDlgGuildSetTime : UIModule
 
     public void OnSetTimeSuccess()
     {
-        bool res = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatTab_SetTimeSuccess"));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatTab_SetTimeSuccess"));
         HideSelf();
     }
 
@@ -134,7 +134,7 @@ public class UIDlgGuildSetTime : UIModule
     {
         // Sends the values from the display labels, not the input fields, so they must always hold
         // two-digit numbers.
-        bool res = GameContext.RequestSender.Send(new SetCombatTimeRequest(int.Parse(inputTimeHourText.Text), int.Parse(inputTimeMinuteText.Text)));
+        GameContext.RequestSender.Send(new SetCombatTimeRequest(int.Parse(inputTimeHourText.Text), int.Parse(inputTimeMinuteText.Text)));
     }
     void OnCancelClick(UIButton btn)
     {

@@ -91,8 +91,8 @@ public class UIDlgPVEGuess : UIModule
 		UIElemPVETemplate.Instance.SetGuessIcon(this.guessCtrlLeft, 0);
 		UIElemPVETemplate.Instance.SetGuessIcon(this.guessCtrlRight, 0);
 
-		bool needPlayStart = this.guessEffectLeft.Play();
-		needPlayStart = this.guessEffectRight.Play();
+		this.guessEffectLeft.Play();
+		this.guessEffectRight.Play();
 
 		// The opponent's icon is derived from the player's pick and the result, so
 		// selectedGuessType must be set before this call.
@@ -117,7 +117,7 @@ public class UIDlgPVEGuess : UIModule
 		okBtn.Hide(false);
 		effectBg.Hide(false);
 		
-		bool needPlayStart =  guessResultAnim.Play();
+		guessResultAnim.Play();
 
 		lightEffectMarker.SetActive(false);
 		// display the text of result.	

@@ -63,7 +63,7 @@ public class UIDlgPVEOneKeySweepChooseLevel : UIModule
 	private void OnBeginFirstLvClick( UIButton btn )
 	{
 		// 发送从第一关开始挑战命令
-		bool ret = GameContext.RequestSender.Send(new BeginLevelCommand(0));
+		GameContext.RequestSender.Send(new BeginLevelCommand(0));
 	}
 	
 	private void OnSweepClick( UIButton btn )
@@ -71,6 +71,6 @@ public class UIDlgPVEOneKeySweepChooseLevel : UIModule
 		// send the choose Level  id for server.
 		PVE_GamingData preGamingData = btn.Data as PVE_GamingData; 
 	    // Sends MaxPveQuickLevel itself, while the label above shows that value plus one.
-	    bool ret = GameContext.RequestSender.Send(new BeginLevelCommand(preGamingData.MaxPveQuickLevel));
+	    GameContext.RequestSender.Send(new BeginLevelCommand(preGamingData.MaxPveQuickLevel));
 	}
 }

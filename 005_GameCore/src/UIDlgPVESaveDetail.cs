@@ -50,11 +50,11 @@ public class UIDlgPVESaveDetail : UIModule
 	/// </summary>
 	private void OnSaveClick(UIButton btn)
 	{
-		bool ret = GameContext.RequestSender.Send(new SaveCommand(1));
+		GameContext.RequestSender.Send(new SaveCommand(1));
 	}
 	
 	private void OnAbortSavingClick(UIButton btn)
 	{
-	    bool ret = GameContext.RequestSender.Send(new SaveCommand(0));	
+	    GameContext.RequestSender.Send(new SaveCommand(0));	
 	}
 }

@@ -190,13 +190,13 @@ public class UIElemFirstGetItem : MonoBehaviour
         List<UIDlgShopGiftPreview.MultiItemInfo> itemInfos = new List<UIDlgShopGiftPreview.MultiItemInfo>();
         // Only the first consumeRewardGroup entry of the item config is previewed.
         itemInfos.Add(new UIDlgShopGiftPreview.MultiItemInfo(ConfigDatabase.DefaultCfg.ItemConfig.GetItemById(this.firstGetData.ItemId).consumeRewardGroup[0].consumeReward));
-        bool bRet = SysUIEnv.UIManager.ShowUIModule(71, itemInfos);
+        SysUIEnv.UIManager.ShowUIModule(71, itemInfos);
     }
 
     void OnGetRewardClick(UIButton btn)
     {
         // Sends only the FirstGetId. The returned flag is not used, and the row is not changed
         // here.
-        bool bRet = GameContext.RequestSender.Send(new RequestOptionCmd(this.firstGetData.FirstGetId));
+        GameContext.RequestSender.Send(new RequestOptionCmd(this.firstGetData.FirstGetId));
     }
 }

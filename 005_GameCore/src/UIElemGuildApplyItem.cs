@@ -66,7 +66,7 @@ public partial class UIElemGuildApplyItem : MonoBehaviour {
     private static Color TXT_ENOUGH = ColorTags.LightGreen;      //绿色
     //取消申请
     private bool OnCancelApply(object data) {
-        bool ret = GameContext.RequestSender.Send(new GuildApplyCancelRequest());
+        GameContext.RequestSender.Send(new GuildApplyCancelRequest());
         return true;
     }
     /// <summary>
@@ -78,7 +78,7 @@ public partial class UIElemGuildApplyItem : MonoBehaviour {
         // instead.
         if(SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.GuildId == 0)
         {
-            bool ret = GameContext.RequestSender.Send(new ApplyGuildRequest(guildrecord.GuildId));
+            GameContext.RequestSender.Send(new ApplyGuildRequest(guildrecord.GuildId));
         }
         else
         {

@@ -109,7 +109,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         // changes.
         refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
-        bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
+        GameContext.RequestSender.Send(new RefreshMonthCardRequest());
     }
 
     public void UpdateMonthCardInfo(OneMonthCardMiniInfo info)
@@ -132,7 +132,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         }
 
         monthcardinfos.Add(info);
-        bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
+        GameContext.RequestSender.Send(new RefreshMonthCardRequest());
         
     }
 
@@ -217,7 +217,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         // number of another month counts as the same day and sends no request.
         if (time.Day == SysLocalDataBase.LocalDataBase.ServerTime.Now.Day)
             return;
-        bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
+        GameContext.RequestSender.Send(new RefreshMonthCardRequest());
         refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
     }
@@ -244,12 +244,12 @@ public partial class UIPnlActivityMonthCardTab : UIModule
     {
         // Uses the info last passed to SetMonthCardInfo. The button is shown only after that has
         // run.
-        bool bSuccess = GameContext.RequestSender.Send(new MonthCardRewardRequest(monthCardMIniInfo.MonthCardId));
+        GameContext.RequestSender.Send(new MonthCardRewardRequest(monthCardMIniInfo.MonthCardId));
     }
 
     void OnGetRuleClick(UIButton btn)
     {
-        bool bSuccess = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgMonthCardRuleTips));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgMonthCardRuleTips));
     }
 
 }

@@ -54,7 +54,7 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     /// <param name="sinfo"></param>
     public void OnPurchaseSuccess(SinglePurchaseInfo sinfo)
     {
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlActivitySinglePurchaseTab_Success"));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlActivitySinglePurchaseTab_Success"));
 
         UpdateItem(sinfo);
     }
@@ -177,13 +177,13 @@ public class UIPnlActivitySinglePurchaseTab : UIModule
     {
         reset = true;
         //跳转到充值界面
-        bool result = SysUIEnv.UIManager.ShowUIModule(_UIType.UIPnlShop);
+        SysUIEnv.UIManager.ShowUIModule(_UIType.UIPnlShop);
     }
 
     void OnIconClick(UIButton btn)
     {
         // Icon buttons must carry an int id in Data.
-        bool result = LocalText.ShowAssetTip((int)btn.Data);
+        LocalText.ShowAssetTip((int)btn.Data);
     }
     #endregion
 }

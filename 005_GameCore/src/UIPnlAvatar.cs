@@ -779,7 +779,7 @@ public partial class UIPnlAvatar : UIModule
     private void OnLineUpBtnClick(UIButton btn)
     {
         //弹出我是武将的排兵布阵界面
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgLineUpAvatars));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgLineUpAvatars));
     }
 
     /// <summary>
@@ -821,7 +821,7 @@ public partial class UIPnlAvatar : UIModule
         else
         {
             //显示仓库界面
-            bool result = SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgAvatarEquipmentStorage, null, selectedAvatarData.Guid, type);
+            SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgAvatarEquipmentStorage, null, selectedAvatarData.Guid, type);
         }
     }
 
@@ -891,7 +891,7 @@ public partial class UIPnlAvatar : UIModule
     private void OnAvatarDetailClick(UIButton btn)
     {
         Avatar avatarInfo = btn.Data as Avatar;
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgAttributeDetailTip), AttributeSource.CalculateAvatarAttributeValue(avatarInfo, SysLocalDataBase.LocalDataBase.LocalPlayer));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgAttributeDetailTip), AttributeSource.CalculateAvatarAttributeValue(avatarInfo, SysLocalDataBase.LocalDataBase.LocalPlayer));
     }
 
     /// <summary>
@@ -905,7 +905,7 @@ public partial class UIPnlAvatar : UIModule
         // needs an entry for every locked slot.
         int index = (int)assetIcon.Data;
         int requireLevel = ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[index].requirePlayerLevel;
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlSlotCantOpen_Text", requireLevel));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlSlotCantOpen_Text", requireLevel));
     }
 
     /// <summary>
@@ -1269,7 +1269,7 @@ public partial class UIPnlAvatar : UIModule
             text = LocalText.GetText("UIDlgMessage_Title_CheerPosClosed", AttributeTextHelper.GetLocalNumber100(index));
         }
 
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), text);
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), text);
     }
 
     /// <summary>
@@ -1281,7 +1281,7 @@ public partial class UIPnlAvatar : UIModule
         // shown.
         if (AttributeSource.GetCheerAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer).Count == 0)
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTipFlow_Tip_NoAvatarCheered"));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTipFlow_Tip_NoAvatarCheered"));
             return;
         }
 

@@ -116,21 +116,21 @@ public class UIPnlCampaignActivityScene : UIModule
             // and any player may enter.
             if (actZone.minEnterLevel == 0 || actZone.maxEnterLevel == 0 || actZone.minEnterLevel > actZone.maxEnterLevel || actZone.maxEnterLevel < actZone.minEnterLevel)
             {
-                bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlCampaignSceneMid), new UIPnlCampaignScene.ZoneEnterArgs(actZone.id, 0f));
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlCampaignSceneMid), new UIPnlCampaignScene.ZoneEnterArgs(actZone.id, 0f));
             }
             else if (SysLocalDataBase.LocalDataBase.LocalPlayer.LevelAttrib.Level >= actZone.minEnterLevel && SysLocalDataBase.LocalDataBase.LocalPlayer.LevelAttrib.Level <= actZone.maxEnterLevel)
             {
-                bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlCampaignSceneMid), new UIPnlCampaignScene.ZoneEnterArgs(actZone.id, 0f));
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlCampaignSceneMid), new UIPnlCampaignScene.ZoneEnterArgs(actZone.id, 0f));
             }
             else
             {
-                bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
+                SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
                     LocalText.GetText("UICampaign_ActivityCampaign_EnterLevel", actZone.minEnterLevel, actZone.maxEnterLevel));
             }
         }
         else
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow),
                 LocalText.GetText("UICampaign_Close"));
         }
     }

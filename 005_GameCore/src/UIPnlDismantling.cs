@@ -70,7 +70,7 @@ public class UIPnlDismantling : UIModule
         gifts.Add(new UIDlgShopGiftPreview.sGiftData(reward));
         // The preview dialog calls OnDismantlingBtnClick back by name, so renaming that method
         // breaks its confirm button.
-        bool ret = SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, new object[] { gifts,
+        SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgShopGiftPreview, new object[] { gifts,
             title,
             tipText,
             cbutText,
@@ -82,7 +82,7 @@ public class UIPnlDismantling : UIModule
     /// </summary>
     void OnDismantlingBtnClick(UIButton btn)
     {
-        bool isSuccess = GameContext.RequestSender.Send(new EquipmentMeltRequest(strEquipGuid));
+        GameContext.RequestSender.Send(new EquipmentMeltRequest(strEquipGuid));
     }
 
     void OnRuleBtnClick(UIButton btn)
@@ -100,7 +100,7 @@ public class UIPnlDismantling : UIModule
             }
         }
 
-        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgExplanation), new object[] { LocalText.GetText("UIPnlDismantling_UIDlgExplanation_Title"), ruleDsecText });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgExplanation), new object[] { LocalText.GetText("UIPnlDismantling_UIDlgExplanation_Title"), ruleDsecText });
     }
 
     void OnPreViewClick(UIButton btn)
@@ -108,11 +108,11 @@ public class UIPnlDismantling : UIModule
         // With nothing selected, only a tip is shown and no request is sent.
         if (strEquipGuid.Count <= 0)
         {
-            bool isSuccess = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlDismantling_NotPreViewEquip") });
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UIPnlDismantling_NotPreViewEquip") });
             return;
         }
 
-        bool ret = GameContext.RequestSender.Send(new PreviewMeltResultRequest(strEquipGuid));
+        GameContext.RequestSender.Send(new PreviewMeltResultRequest(strEquipGuid));
     }
 
     IEnumerator OnMeltParticleOver(WeldaNix.ClientClass.Reward specialReward)
@@ -186,6 +186,6 @@ public class UIPnlDismantling : UIModule
 
 	void OnSelectAvatarClick(UIButton btn)
 	{
-        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlMeltChooseCard), new object[] { UIPnlMeltChooseCard.CardType.Equipment, strEquipGuid });
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlMeltChooseCard), new object[] { UIPnlMeltChooseCard.CardType.Equipment, strEquipGuid });
 	}
 }

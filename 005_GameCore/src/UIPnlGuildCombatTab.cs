@@ -175,7 +175,7 @@ public class UIPnlGuildCombatTab : UIModule
             // 获取动画
             Animation mapAnimationNode = mapAnimation.gameObject.GetComponent<Animation>();
             mapAnimationNode.GetClip("xunhuan").wrapMode = WrapMode.Once;
-            AnimationState animationState = mapAnimationNode.PlayQueued("xunhuan", QueueMode.CompleteOthers, PlayMode.StopAll);
+            mapAnimationNode.PlayQueued("xunhuan", QueueMode.CompleteOthers, PlayMode.StopAll);
         }
 
     }
@@ -189,7 +189,7 @@ public class UIPnlGuildCombatTab : UIModule
         mapAnimationNode.GetClip("xunhuan").wrapMode = WrapMode.Loop;
         
         mapAnimationNode.PlayQueued("start", QueueMode.CompleteOthers, PlayMode.StopAll);
-        AnimationState animationState = mapAnimationNode.PlayQueued("xunhuan", QueueMode.CompleteOthers, PlayMode.StopAll);
+        mapAnimationNode.PlayQueued("xunhuan", QueueMode.CompleteOthers, PlayMode.StopAll);
     }
 
     private static bool ShouDefendDetail(System.Object button)

@@ -52,7 +52,7 @@ public class UIPnlGuildRankList : UIModule
         searchInput.Text = string.Empty;
         emptyTip.Text = string.Empty;
         //请求后台
-        bool sent = GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
+        GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
 
         return true;
     }
@@ -64,7 +64,7 @@ public class UIPnlGuildRankList : UIModule
         //set next and last btn enable
         UpdatePagingButtons(num);
         //start coroutine for fill list
-        Coroutine coroutine = StartCoroutine("FillList", guildrecords);
+        StartCoroutine("FillList", guildrecords);
     }
 
     public void UpdatePagingButtons(int num)
@@ -163,14 +163,14 @@ public class UIPnlGuildRankList : UIModule
     void OnNextClick(UIButton btn)
     {
         rank += displayCount;
-        bool sent = GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
+        GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
     }
 
     void OnLastClick(UIButton btn)
     {
         // Lowers rank by one page; Previous is enabled only when rank is not 1.
         rank -= displayCount;
-        bool sent = GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
+        GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
     }
 
     void OnReturnClick(UIButton btn)

@@ -132,7 +132,7 @@ public class UIPnlGuildScene : UIModule
         if (SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.LastInsideAnnouncementChangeTime > 
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.LastViewInsideAnnouncementTime)
         {
-            bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildAnnouncement);
+            SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildAnnouncement);
         }
     }
 
@@ -397,7 +397,7 @@ public class UIPnlGuildScene : UIModule
 
     void On3DBtnClick(UIButton3D btn)
     {
-        bool ret = SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
+        SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
     }
 
 }

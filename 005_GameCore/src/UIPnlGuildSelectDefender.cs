@@ -25,7 +25,7 @@ public class UIPnlGuildSelectDefender : UIModule
         defendPosId = (int)param[0];
         defenderId = (int)param[1];
         
-        bool isSended = GameContext.RequestSender.Send(new JoinDefendRequest(defendPosId));
+        GameContext.RequestSender.Send(new JoinDefendRequest(defendPosId));
 
         return true;
     }
@@ -93,7 +93,7 @@ public class UIPnlGuildSelectDefender : UIModule
         // A positive id sets the defender; 0 clears it.
         if (this.defenderId >= 0)
         {
-            bool isSended = GameContext.RequestSender.Send(new SetDefenderRequest(this.defendPosId, this.defenderId));
+            GameContext.RequestSender.Send(new SetDefenderRequest(this.defendPosId, this.defenderId));
         }
         this.HideSelf();
     }

@@ -51,7 +51,7 @@ public class UIPnlGuildSetDefender : UIModule
             // The button data is (defend position id, current defender id), matching the order
             // UIPnlGuildSelectDefender.OnShow reads.
             KeyValuePair<int, int> data = (KeyValuePair<int, int>)btn.Data;
-            bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.PnlGuildSelectDefender, data.Key, data.Value);
+            SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.PnlGuildSelectDefender, data.Key, data.Value);
         }
     }
 
@@ -83,6 +83,6 @@ public class UIPnlGuildSetDefender : UIModule
 
     private void OnCancleClick(UIButton btn)
     {
-        bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildRectify);
+        SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildRectify);
     }
 }

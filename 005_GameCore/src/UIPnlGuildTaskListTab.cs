@@ -124,7 +124,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
 
     public void RequestTaskList()
     {
-        bool isSended = GameContext.RequestSender.Send(new TaskListRequest());
+        GameContext.RequestSender.Send(new TaskListRequest());
     }
 
     public void Reset()
@@ -165,7 +165,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         // nothing.
         if (ConfigDatabase.DefaultCfg.GuildConfig.guildRoleConfig.IfRoleHasRight(member.RoleId, (int)GameDefines.GuildRight.REFRESH_TASKS))
         {
-            bool isSended = GameContext.RequestSender.Send(new RefreshTaskRequest());
+            GameContext.RequestSender.Send(new RefreshTaskRequest());
         }
 
         return true;

@@ -121,12 +121,12 @@ public partial class UIPnlPlayerInfos : UIModule
         int i = 0;
         for (; i < layoutCoutrol.childLayoutControls.Length && i < visibilitys.Length; ++i)
         {
-            var result = layoutCoutrol.SetChildVisible(layoutCoutrol.childLayoutControls[i].gameObject, visibilitys[i]);
+            layoutCoutrol.SetChildVisible(layoutCoutrol.childLayoutControls[i].gameObject, visibilitys[i]);
         }
 
         for (; i < layoutCoutrol.childLayoutControls.Length; ++i)
         {
-            var result = layoutCoutrol.SetChildVisible(layoutCoutrol.childLayoutControls[i].gameObject, true);
+            layoutCoutrol.SetChildVisible(layoutCoutrol.childLayoutControls[i].gameObject, true);
         }
     }
 

@@ -102,7 +102,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
         }
         else
         {
-            bool succ = GameContext.RequestSender.Send(new RandomNameRequest());
+            GameContext.RequestSender.Send(new RandomNameRequest());
         }
         InitAvatarIds();
         UpdateSelectedAvatarInfo();
@@ -268,17 +268,17 @@ public class UIPnlSelectPlayerAvatar : UIModule
             case cPlayerNameNormal:
                 {
                     int avatarId = avatarIds[currentIndex];
-                    bool succ = GameContext.RequestSender.Send(new SelectPlayerAvatarRequest(avatarId, playerNameLabel.Text, ConfigDatabase.DefaultCfg.GameConfig.initAvatarConfig.selectPlayerAvatarTutorialId));
+                    GameContext.RequestSender.Send(new SelectPlayerAvatarRequest(avatarId, playerNameLabel.Text, ConfigDatabase.DefaultCfg.GameConfig.initAvatarConfig.selectPlayerAvatarTutorialId));
                 }
                 break;
             case cPlayerNameInValidLength:
                 {
-                    bool isShowFlow = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameLength") });
+                    SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameLength") });
                 }
                 break;
             case cPlayerNameInValidFormat:
                 {
-                    bool isShowFlow = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
+                    SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), new object[] { LocalText.GetText("UITutorial_CreateAvatar_InValidNameFormat") });
                 }
                 break;
         }
@@ -311,7 +311,7 @@ public class UIPnlSelectPlayerAvatar : UIModule
         {
             if (playerNameIndex >= playerNames.Count)
             {
-                bool succ = GameContext.RequestSender.Send(new RandomNameRequest());
+                GameContext.RequestSender.Send(new RandomNameRequest());
                 return;
             }
         }

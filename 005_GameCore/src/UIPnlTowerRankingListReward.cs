@@ -82,7 +82,7 @@ public partial class UIPnlTowerRankingListReward : UIModule
 
     private void OnPickRewardButtonClick(UIButton btn)
     {
-        bool result = GameContext.RequestSender.Send(new RewardPickRequest());
+        GameContext.RequestSender.Send(new RewardPickRequest());
     }
 
     /// <summary>
@@ -93,11 +93,11 @@ public partial class UIPnlTowerRankingListReward : UIModule
     {
         if (alreadyGot)
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTowerRankingListReward_AlreadyGot"));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTowerRankingListReward_AlreadyGot"));
         }
         else
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTowerRankingListReward_RewardGetSuccess"));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTowerRankingListReward_RewardGetSuccess"));
         }
 
         UpdateTowerMiniInfo(SysLocalDataBase.LocalDataBase.LocalPlayer.TowerInfo.MiniInfo);

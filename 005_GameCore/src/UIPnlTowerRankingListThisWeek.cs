@@ -111,7 +111,7 @@ public partial class UIPnlTowerRankingListThisWeek : UIModule
     {
         // Removes the "show more" row first, so the next batch does not land below it.
         HideShowMoreInformation();
-        Coroutine coroutine = StartCoroutine("FillList");
+        StartCoroutine("FillList");
     }
 
     private void ShowMoreInformation()

@@ -80,7 +80,7 @@ public partial class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
     {
         UIPnlTowerSingleAttackBattleResult.SingleAttackResultData data = battleResultData as UIPnlTowerSingleAttackBattleResult.SingleAttackResultData; 
         // Leaves the result by passing the challenge id and round index to the central city state.
-        GameState_CentralCity dungeon = SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, data.ChallengeId, data.RoundIndex));
+        SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, data.ChallengeId, data.RoundIndex));
     }
 
     private void OnReplayClick(UIButton btn)

@@ -96,7 +96,7 @@ public class UIPnlViewAvatar : UIModule
 	private void LoadPlayer( Player newPlayer )
 	{
 		this.player = newPlayer;
-		Coroutine coroutine = base.StartCoroutine( "FillAvatarList" );
+		base.StartCoroutine( "FillAvatarList" );
 	}
 
 	private void ClearAvatarList()
