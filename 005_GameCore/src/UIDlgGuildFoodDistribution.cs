@@ -3,7 +3,6 @@ using ClientServerCommon;
 using System.Collections.Generic;
 using ClientServerCommon.Missions;
 using WeldaNix.ClientClass;
-using ClientServerCommon;
 using UnityEngine;
 using GameCore;
 

@@ -2,7 +2,6 @@ using WeldaNix;
 using ClientServerCommon;
 using ClientServerCommon.Missions;
 using WeldaNix.ClientClass;
-using ClientServerCommon;
 using GameCore;
 
 public class UIDlgGuildRoleMonolog : UIModule
