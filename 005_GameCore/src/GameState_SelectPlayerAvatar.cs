@@ -47,12 +47,12 @@ public class GameState_SelectPlayerAvatar : GameStateBase
 			GameCore.Logger.LogError("Invalid scene Id " + sceneId.ToString("X"));
 		}
 
-		if (null != SysSceneManager.Inst)
+		if (scene != null && null != SysSceneManager.Inst)
 		{
 			yield return SysSceneManager.Inst.LoadLevelAsync(scene.levelName);
 		}
 
-		bool isResLoaded = SysUIEnv.UIManager.ShowUIModule(327, new object[0]);
+		SysUIEnv.UIManager.ShowUIModule(327, new object[0]);
 
 		// The loading panel is hidden only after the level load and UI 327 have been requested.
 		UIPnlLoading.Wrapper_Hide(false);

@@ -97,13 +97,13 @@ public class GameState_ViewBossBattle : GameStateBase
 		}
 		else
 		{
-			bool resultHandler = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossRanking), battleResult.RankAndReward, battleResult.FriendFeed);
+			SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgWorldBossRanking), battleResult.RankAndReward, battleResult.FriendFeed);
 		}
 	}
 
 	public override void OnEnter()
 	{
-		bool isRequested = GameContext.RequestSender.Send(new EnterBattleRequest());
+		GameContext.RequestSender.Send(new EnterBattleRequest());
 	}
 
 	public override void OnUpdate()
@@ -148,7 +148,7 @@ public class GameState_ViewBossBattle : GameStateBase
 			GameCore.Logger.LogError("Invalid scene Id " + viewBossBattleData.BattleState.SceneId.ToString("X8"));
 		}
 
-		if (null != SysSceneManager.Inst)
+		if (scene != null && null != SysSceneManager.Inst)
 		{
 			yield return SysSceneManager.Inst.LoadLevelAsync(scene.levelName);
 		}

@@ -63,17 +63,17 @@ public class UIDlgBattleSpecialReward : UIModule
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 2;
 		bool isDecoration = IDSeg.ToAssetType(rewardID) == (int)AssetType.Equip
 			&& ConfigDatabase.DefaultCfg.EquipmentConfig.GetEquipmentById(rewardID).type == 3;
-		bool isMoney = IDSeg.ToAssetType(rewardID) == (int)AssetType.ItemPackage && ItemConfig._Type.ToItemType(rewardID) == (int)ItemConfig._Type.MONEY;
+		bool isMoney = IDSeg.ToAssetType(rewardID) == (int)AssetType.ItemPackage && ItemConfig._Type.ToItemType(rewardID) == ItemConfig._Type.MONEY;
 		bool isPiece = IDSeg.ToAssetType(rewardID) == (int)AssetType.Piece;
 		
 		// Each goto button gets the negated match for its reward kind, and okButton always gets
 		// false.
-		bool okButtonActive = childLayout.HideChildObject(okButton.gameObject, false);
-		bool gotoEquipOnButtonActive = childLayout.HideChildObject(gotoEquipOnButton.gameObject, !isEquip);
-		bool gotoArmorOnButtonActive = childLayout.HideChildObject(gotoArmorOnButton.gameObject, !isArmor);
-		bool gotoDecorationOnButtonActive = childLayout.HideChildObject(gotoDecorationOnButton.gameObject, !isDecoration);
-		bool gotoRobButtonActive = childLayout.HideChildObject(gotoRobButton.gameObject, !isMoney);
-		bool gotoSillButtonActive = childLayout.HideChildObject(gotoSillButton.gameObject, !isPiece);
+		childLayout.HideChildObject(okButton.gameObject, false);
+		childLayout.HideChildObject(gotoEquipOnButton.gameObject, !isEquip);
+		childLayout.HideChildObject(gotoArmorOnButton.gameObject, !isArmor);
+		childLayout.HideChildObject(gotoDecorationOnButton.gameObject, !isDecoration);
+		childLayout.HideChildObject(gotoRobButton.gameObject, !isMoney);
+		childLayout.HideChildObject(gotoSillButton.gameObject, !isPiece);
 	}
 
     private void OnClickQuit(UIButton btn)

@@ -3,7 +3,6 @@ using ClientServerCommon;
 using System.Collections.Generic;
 using ClientServerCommon.Missions;
 using WeldaNix.ClientClass;
-using ClientServerCommon;
 using UnityEngine;
 using GameCore;
 
@@ -167,7 +166,7 @@ public class UIDlgGuildFoodDistribution : UIModule
         {
             // Per-member cap is the money left divided by this rank's member count; e.g. 1000
             // total, 400 elsewhere, 3 members gives 200.
-            tempMaxFood = (int)Mathf.FloorToInt((totalGuildMoney - tempAllFood) / roleNums[index]);
+            tempMaxFood = Mathf.FloorToInt((totalGuildMoney - tempAllFood) / roleNums[index]);
             if (value > tempMaxFood)
             {
                 value = tempMaxFood;
@@ -179,15 +178,14 @@ public class UIDlgGuildFoodDistribution : UIModule
             value = 0;
         }
 
-        // These early returns skip storing foodNums[index], so a clamped-to-max or zero result
-        // leaves the previous stored value.
+        // Clamp the result into the range 0 to maxValue before it is stored.
         if (value >= maxValue)
-            return maxValue;
+            value = maxValue;
 
         if (value <= 0)
-            return 0;
+            value = 0;
 
-        // Only a value strictly between 0 and maxValue is stored and refreshes the totals.
+        // The clamped value is stored and refreshes the totals.
         foodNums[index] = value;
         RefreshBottomFoodText();
         return value;
@@ -219,7 +217,7 @@ public class UIDlgGuildFoodDistribution : UIModule
 
     public void Distribute()
     {
-        bool res = GameContext.RequestSender.Send(new DistributeFoodRequest());
+        GameContext.RequestSender.Send(new DistributeFoodRequest());
         HideSelf();
     }
 
@@ -255,6 +253,6 @@ public class UIDlgGuildFoodDistribution : UIModule
         {
             return;
         }
-        bool res = GameContext.RequestSender.Send(new SubmitFoodDistributionRequest(roles, foodNums));
+        GameContext.RequestSender.Send(new SubmitFoodDistributionRequest(roles, foodNums));
     }
 }

@@ -3,7 +3,6 @@ using ClientServerCommon;
 using System.Collections.Generic;
 using ClientServerCommon.Missions;
 using WeldaNix.ClientClass;
-using ClientServerCommon;
 using GameCore;
 
 public class UIDlgGuildGetRefreshTaskTips : UIModule
@@ -56,7 +55,7 @@ public class UIDlgGuildGetRefreshTaskTips : UIModule
 
     void OnRefreshClick(UIButton btn)//刷新button按钮，领取
     {
-        bool res = GameContext.RequestSender.Send(new RefreshTaskRequest2());
+        GameContext.RequestSender.Send(new RefreshTaskRequest2());
         HideSelf();
     }
 

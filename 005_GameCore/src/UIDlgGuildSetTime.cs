@@ -2,7 +2,6 @@ using WeldaNix;
 using ClientServerCommon;
 using ClientServerCommon.Missions;
 using WeldaNix.ClientClass;
-using ClientServerCommon;
 using System;
 using GameCore;
 
@@ -40,7 +39,7 @@ public class UIDlgGuildSetTime : UIModule
 
     public void OnSetTimeSuccess()
     {
-        bool res = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatTab_SetTimeSuccess"));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlGuildCombatTab_SetTimeSuccess"));
         HideSelf();
     }
 
@@ -134,7 +133,7 @@ public class UIDlgGuildSetTime : UIModule
     {
         // Sends the values from the display labels, not the input fields, so they must always hold
         // two-digit numbers.
-        bool res = GameContext.RequestSender.Send(new SetCombatTimeRequest(int.Parse(inputTimeHourText.Text), int.Parse(inputTimeMinuteText.Text)));
+        GameContext.RequestSender.Send(new SetCombatTimeRequest(int.Parse(inputTimeHourText.Text), int.Parse(inputTimeMinuteText.Text)));
     }
     void OnCancelClick(UIButton btn)
     {

@@ -91,14 +91,14 @@ public class UIElemSinglePurchaseItem : MonoBehaviour
 		// least three entries. With more than three rewards this loop does nothing.
 		for (int index = singlepurchaseinfo.Rewards.Count; index < 3; ++index)
 		{
-			bool ret = rewardLayout.HideChildObject(rewardLayout.childLayoutControls[index].gameObject, true);
+			rewardLayout.HideChildObject(rewardLayout.childLayoutControls[index].gameObject, true);
 		}
     }
     
     void OnGetPickClick(UIButton btn)
     {
         // Sends the raw MoneyAmount, not the exchange-rate amount shown in the label.
-        GameContext.RequestSender.Send(new GameCore.ga(
+        GameContext.RequestSender.Send(new GameCore.SinglePurchasePickRequest(
             this.singlepurchaseinfo.MoneyAmount));
     }
 }

@@ -91,14 +91,14 @@ public partial class UIPnlActivityMonthCardTab : UIModule
             // At or above the quota the bar is pinned to full and the text shows maxQuota, so
             // overspending never draws past the end. A maxQuota of 0 takes this branch for any
             // non-negative num.
-            rechargeProgress.Value = (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
+            rechargeProgress.Value = ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
         }
         else
         {
             currentQuotaText.Text = num.ToString();
             // Here num is below maxQuota, so the ratio stays under 1. For example, num 300 with a
             // maxQuota of 600 gives 0.5.
-            rechargeProgress.Value = (float)num / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
+            rechargeProgress.Value = num / (float)ClientServerCommon.ConfigDatabase.DefaultCfg.MonthCardConfig.maxQuota;
         }
     }
     public override void OnLoad()
@@ -109,7 +109,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         // changes.
         refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
-        bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
+        GameContext.RequestSender.Send(new RefreshMonthCardRequest());
     }
 
     public void UpdateMonthCardInfo(OneMonthCardMiniInfo info)
@@ -132,7 +132,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         }
 
         monthcardinfos.Add(info);
-        bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
+        GameContext.RequestSender.Send(new RefreshMonthCardRequest());
         
     }
 
@@ -217,7 +217,7 @@ public partial class UIPnlActivityMonthCardTab : UIModule
         // number of another month counts as the same day and sends no request.
         if (time.Day == SysLocalDataBase.LocalDataBase.ServerTime.Now.Day)
             return;
-        bool bSuccess = GameContext.RequestSender.Send(new RefreshMonthCardRequest());
+        GameContext.RequestSender.Send(new RefreshMonthCardRequest());
         refreshTime = SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds;
         
     }
@@ -244,12 +244,12 @@ public partial class UIPnlActivityMonthCardTab : UIModule
     {
         // Uses the info last passed to SetMonthCardInfo. The button is shown only after that has
         // run.
-        bool bSuccess = GameContext.RequestSender.Send(new MonthCardRewardRequest(monthCardMIniInfo.MonthCardId));
+        GameContext.RequestSender.Send(new MonthCardRewardRequest(monthCardMIniInfo.MonthCardId));
     }
 
     void OnGetRuleClick(UIButton btn)
     {
-        bool bSuccess = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgMonthCardRuleTips));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgMonthCardRuleTips));
     }
 
 }

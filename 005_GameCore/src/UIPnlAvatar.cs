@@ -590,7 +590,7 @@ public partial class UIPnlAvatar : UIModule
         }
         else
         {
-            expPersentPrgrsBar.Value = (float)avatar.LevelAttrib.Experience / (float)AvatarStats.GetAvatarMaxExp(avatar);
+            expPersentPrgrsBar.Value = avatar.LevelAttrib.Experience / (float)AvatarStats.GetAvatarMaxExp(avatar);
         }
 
         Player player = SysLocalDataBase.LocalDataBase.LocalPlayer;
@@ -779,7 +779,7 @@ public partial class UIPnlAvatar : UIModule
     private void OnLineUpBtnClick(UIButton btn)
     {
         //弹出我是武将的排兵布阵界面
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgLineUpAvatars));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgLineUpAvatars));
     }
 
     /// <summary>
@@ -821,7 +821,7 @@ public partial class UIPnlAvatar : UIModule
         else
         {
             //显示仓库界面
-            bool result = SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgAvatarEquipmentStorage, null, selectedAvatarData.Guid, type);
+            SysUIEnv.UIManager.ShowUIModule(_UIType.UIDlgAvatarEquipmentStorage, null, selectedAvatarData.Guid, type);
         }
     }
 
@@ -891,7 +891,7 @@ public partial class UIPnlAvatar : UIModule
     private void OnAvatarDetailClick(UIButton btn)
     {
         Avatar avatarInfo = btn.Data as Avatar;
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgAttributeDetailTip), AttributeSource.CalculateAvatarAttributeValue(avatarInfo, SysLocalDataBase.LocalDataBase.LocalPlayer));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgAttributeDetailTip), AttributeSource.CalculateAvatarAttributeValue(avatarInfo, SysLocalDataBase.LocalDataBase.LocalPlayer));
     }
 
     /// <summary>
@@ -905,7 +905,7 @@ public partial class UIPnlAvatar : UIModule
         // needs an entry for every locked slot.
         int index = (int)assetIcon.Data;
         int requireLevel = ConfigDatabase.DefaultCfg.AvatarConfig.positionOpenRequireLevels[index].requirePlayerLevel;
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlSlotCantOpen_Text", requireLevel));
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlSlotCantOpen_Text", requireLevel));
     }
 
     /// <summary>
@@ -1269,7 +1269,7 @@ public partial class UIPnlAvatar : UIModule
             text = LocalText.GetText("UIDlgMessage_Title_CheerPosClosed", AttributeTextHelper.GetLocalNumber100(index));
         }
 
-        bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), text);
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), text);
     }
 
     /// <summary>
@@ -1281,7 +1281,7 @@ public partial class UIPnlAvatar : UIModule
         // shown.
         if (AttributeSource.GetCheerAvatarList(SysLocalDataBase.LocalDataBase.LocalPlayer).Count == 0)
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTipFlow_Tip_NoAvatarCheered"));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIPnlTipFlow), LocalText.GetText("UIPnlTipFlow_Tip_NoAvatarCheered"));
             return;
         }
 
@@ -1316,7 +1316,7 @@ public partial class UIPnlAvatar : UIModule
 
         lineUpAvatarUIRoot.SetActive(!isEncourage);
         encourageAvatarUIRoot.SetActive(isEncourage);
-        ((UIListItem)avatarDetailListBtn).SetVisible(isEncourage);
+        avatarDetailListBtn.SetVisible(isEncourage);
 
         // When leaving support mode, SetState(false) rebinds the six skill and equipment buttons
         // to their normal handlers. The open/closed slot markers are then restored from the
@@ -1540,7 +1540,7 @@ public partial class UIPnlAvatar : UIModule
 
         // The mask offset comes from the tutorial action values. Its target child is scaled so the
         // texture matches one list cell.
-        guideMask.transform.localPosition = new Vector3((float)guideAction.value,(float)(guideAction.value1),(float)(guideAction.value2));
+        guideMask.transform.localPosition = new Vector3(guideAction.value, guideAction.value1, guideAction.value2);
         GameObject targetObj = guideMask.transform.GetChild(1).gameObject;
         Vector2 textureSize = targetObj.GetComponent<UITextureFitSize>().textureSize;
         targetObj.transform.localScale = new Vector3(avatarIconList.cellWidth / textureSize.x, avatarIconList.cellHeight / textureSize.y);

@@ -52,7 +52,7 @@ public class UIPnlGuildRankList : UIModule
         searchInput.Text = string.Empty;
         emptyTip.Text = string.Empty;
         //请求后台
-        bool sent = GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
+        GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
 
         return true;
     }
@@ -64,7 +64,7 @@ public class UIPnlGuildRankList : UIModule
         //set next and last btn enable
         UpdatePagingButtons(num);
         //start coroutine for fill list
-        Coroutine coroutine = StartCoroutine("FillList", guildrecords);
+        StartCoroutine("FillList", guildrecords);
     }
 
     public void UpdatePagingButtons(int num)
@@ -163,14 +163,14 @@ public class UIPnlGuildRankList : UIModule
     void OnNextClick(UIButton btn)
     {
         rank += displayCount;
-        bool sent = GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
+        GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
     }
 
     void OnLastClick(UIButton btn)
     {
         // Lowers rank by one page; Previous is enabled only when rank is not 1.
         rank -= displayCount;
-        bool sent = GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
+        GameContext.RequestSender.Send(new SearchGuildRequest(searchInput.Text.Trim(), rank));
     }
 
     void OnReturnClick(UIButton btn)
@@ -180,10 +180,10 @@ public class UIPnlGuildRankList : UIModule
         //如果工会殿堂未开放
         if (!ConfigDatabase.DefaultCfg.GuildConfig.guildBuildingConfig.GetGuildBuildingByType((int)GuildBuildingType.GBT_HALL).open)
         {
-            bool tipShown = SysUIEnv.UIManager.ShowUIModule(149, LocalText.GetText("UIPnlGuildScene_BuildingUnOpen"));
+            SysUIEnv.UIManager.ShowUIModule(149, LocalText.GetText("UIPnlGuildScene_BuildingUnOpen"));
             return;
         }
 
-        bool shown = SysUIEnv.UIManager.ShowUIModule(535);
+        SysUIEnv.UIManager.ShowUIModule(535);
     }
 }

@@ -132,7 +132,7 @@ public class UIPnlGuildScene : UIModule
         if (SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.GuildInfo.LastInsideAnnouncementChangeTime > 
             SysLocalDataBase.LocalDataBase.LocalPlayer.GuildData.MiniInfo.LastViewInsideAnnouncementTime)
         {
-            bool ret = SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildAnnouncement);
+            SysUIEnv.UIManager.ShowUIModule((int)UIManager.EUIID.DlgGuildAnnouncement);
         }
     }
 
@@ -241,7 +241,6 @@ public class UIPnlGuildScene : UIModule
         avatar.LoadAvatar(avatarConfig.avatarAssetId, false, false);
 
 
-        bool hasIdleClip = avatar.rawModelComponent.IsClipExist("Guild_leader_Idle");
         Animation ani = avatar.AvatarObject.animation;
         ani.clip = ani["Guild_leader_Idle"].clip;
         ani.playAutomatically = true;
@@ -398,7 +397,7 @@ public class UIPnlGuildScene : UIModule
 
     void On3DBtnClick(UIButton3D btn)
     {
-        bool ret = SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
+        SysUIEnv.UIManager.ShowUIModule((int)btn.Data);
     }
 
 }

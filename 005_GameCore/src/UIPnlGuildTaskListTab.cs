@@ -124,7 +124,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
 
     public void RequestTaskList()
     {
-        bool isSended = GameContext.RequestSender.Send(new TaskListRequest());
+        GameContext.RequestSender.Send(new TaskListRequest());
     }
 
     public void Reset()
@@ -147,7 +147,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         // behind it.
         RefreshTask(task);
 
-        bool ret = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildLucyWheel), excuteTimes, 
+        SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildLucyWheel), excuteTimes, 
                                             task.RewardIds.ToArray(), costAndRewardAndSync, task.TaskId);
     }
 
@@ -165,7 +165,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         // nothing.
         if (ConfigDatabase.DefaultCfg.GuildConfig.guildRoleConfig.IfRoleHasRight(member.RoleId, (int)GameDefines.GuildRight.REFRESH_TASKS))
         {
-            bool isSended = GameContext.RequestSender.Send(new RefreshTaskRequest());
+            GameContext.RequestSender.Send(new RefreshTaskRequest());
         }
 
         return true;
@@ -183,7 +183,7 @@ public partial class UIPnlGuildTaskListTab : UIModule
         }
         else
         {
-            bool result = SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildGetRefreshTaskTips));
+            SysUIEnv.UIManager.ShowUIModule(typeof(UIDlgGuildGetRefreshTaskTips));
         }
     }
 

@@ -38,11 +38,12 @@ public partial class UIPnlTowerRankingListLastWeek : UIModule
         rankList.ScrollListTo(0f);
 
         this.rankInformation = rankInformation;
+        counter = 0;
         // Drops the reference to the old "show more" row, so FillList allocates a fresh one if it
         // is needed.
         showMore = null;
 
-        Coroutine co = StartCoroutine("FillList");
+        StartCoroutine("FillList");
     }
 
     /// <summary>
@@ -88,7 +89,7 @@ public partial class UIPnlTowerRankingListLastWeek : UIModule
     private void OnLineupButtonClick(UIButton btn)
     {
         // btn.Data must hold an int, since it is cast directly into the lineup request.
-        bool result = GameContext.RequestSender.Send(new LineupRequest((int)btn.Data));
+        GameContext.RequestSender.Send(new LineupRequest((int)btn.Data));
     }
 
     private void OnMoreInfomationButtonClick(UIButton btn)

@@ -56,6 +56,7 @@ public partial class UIPnlTowerRankingListThisWeek : UIModule
 
         // Drops the reference to the old "show more" row, so the next fill allocates a new one.
         showMore = null;
+        counter = 0;
 
         StartCoroutine("FillList");
     }
@@ -110,7 +111,7 @@ public partial class UIPnlTowerRankingListThisWeek : UIModule
     {
         // Removes the "show more" row first, so the next batch does not land below it.
         HideShowMoreInformation();
-        Coroutine coroutine = StartCoroutine("FillList");
+        StartCoroutine("FillList");
     }
 
     private void ShowMoreInformation()

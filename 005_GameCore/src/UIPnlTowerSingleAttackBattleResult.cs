@@ -63,7 +63,7 @@ public partial class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
                     titleLabel.Text = LocalText.GetText("UIPnlTowerSingleAttackBattleResult_WinTitle", data.RewardIds[0], data.RewardIds[data.RewardIds.Count-1]);
                     // Rewards are listed only when the id list is non-null and non-empty.
                     // Otherwise the title stays empty.
-                    Coroutine coroutine = StartCoroutine("FillRewardList");
+                    StartCoroutine("FillRewardList");
                 }
             }
         }
@@ -80,7 +80,7 @@ public partial class UIPnlTowerSingleAttackBattleResult : UIPnlBattleResultBase
     {
         UIPnlTowerSingleAttackBattleResult.SingleAttackResultData data = battleResultData as UIPnlTowerSingleAttackBattleResult.SingleAttackResultData; 
         // Leaves the result by passing the challenge id and round index to the central city state.
-        GameState_CentralCity dungeon = SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, data.ChallengeId, data.RoundIndex));
+        SysGameStateMachine.Instance.EnterGameState<GameState_CentralCity>(new SceneTransitionRequest(578, data.ChallengeId, data.RoundIndex));
     }
 
     private void OnReplayClick(UIButton btn)

@@ -99,9 +99,9 @@ using ProtoBuf.Meta;
             // base, because this model has no layout for the subclass's extra members. A null
             // instance throws NullReferenceException here, so list entries passed to this method
             // must not be null.
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood))
+            if (instance.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGood), instance.GetType());
             }
 
             int num = instance.id;
@@ -174,7 +174,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num4 = (value.id = source.ReadInt32());
+                            value.id = source.ReadInt32();
                             continue;
                         }
                     case 2:
@@ -185,7 +185,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            float num3 = (value.weight = source.ReadSingle());
+                            value.weight = source.ReadSingle();
                             continue;
                         }
                     case 3:
@@ -264,9 +264,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.MysteryShopConfig.ShopConfig instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig))
+            if (instance.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.ShopConfig), instance.GetType());
             }
 
             long num = instance.resetTime;
@@ -473,7 +473,7 @@ using ProtoBuf.Meta;
                             }
                             // A negative type read here comes from a ten-byte sign-extended varint
                             // and still fits back into Int32.
-                            int num2 = (value.type = source.ReadInt32());
+                            value.type = source.ReadInt32();
                             continue;
                         }
                     default:
@@ -504,9 +504,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.MysteryShopConfig.MysteryGoodSet instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet))
+            if (instance.GetType() != typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.MysteryShopConfig.MysteryGoodSet), instance.GetType());
             }
 
             int num = instance.count;
@@ -609,9 +609,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.LevelConfig instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig))
+            if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig), instance.GetType());
             }
 
             int num = instance.playerMaxLevel;
@@ -695,7 +695,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num5 = (value.playerMaxLevel = source.ReadInt32());
+                            value.playerMaxLevel = source.ReadInt32();
                             continue;
                         }
                     case 2:
@@ -706,7 +706,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num4 = (value.avatarMaxLevel = source.ReadInt32());
+                            value.avatarMaxLevel = source.ReadInt32();
                             continue;
                         }
                     case 3:
@@ -717,7 +717,7 @@ using ProtoBuf.Meta;
                                 ProtoBuf.ProtoReader.NoteObject(newObj, source);
                                 value = newObj;
                             }
-                            int num3 = (value.equipmentMaxLevel = source.ReadInt32());
+                            value.equipmentMaxLevel = source.ReadInt32();
                             continue;
                         }
                     case 4:
@@ -821,9 +821,9 @@ using ProtoBuf.Meta;
         /// </summary>
         private static void Write(ClientServerCommon.LevelConfig.Level instance, ProtoBuf.ProtoWriter dest)
         {
-            if (((object)instance).GetType() != typeof(global::ClientServerCommon.LevelConfig.Level))
+            if (instance.GetType() != typeof(global::ClientServerCommon.LevelConfig.Level))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.Level), ((object)instance).GetType());
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ClientServerCommon.LevelConfig.Level), instance.GetType());
             }
 
             int num = instance.playerExp;
