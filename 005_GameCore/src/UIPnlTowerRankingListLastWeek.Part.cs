@@ -2,7 +2,7 @@ using GameCore;
 
 public partial class UIPnlTowerRankingListLastWeek
 {
-    // The ranking is asked for each time the tab shows, and listed from its start.
+    // The ranking is asked for each time the tab shows.
     public override bool OnShow(_UILayer layer, params object[] userDatas)
     {
         if (!base.OnShow(layer, userDatas))
