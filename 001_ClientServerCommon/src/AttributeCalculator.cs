@@ -64,15 +64,14 @@ namespace ClientServerCommon
                 {
                     if (attributes.ContainsKey(type))
                     {
-                        // The factor is applied once for every growth entry of this type, so two
-                        // entries of the same type multiply the value by factor squared.
+                        // Each growth entry of this type is raised by the factor once.
                         foreach (GrowthAttribute attributeCfg in equipmentConfig.growthAttributes)
                         {
                             if (attributeCfg.type == type)
                             {
-                                // Multiplies the running total of this type, which includes
-                                // whatever earlier equipment added into the shared dictionary.
-                                attributes[type] *= factor;
+                                // Adds only this piece's growth times (factor - 1), leaving what
+                                // earlier equipment added into the shared dictionary as it was.
+                                attributes[type] += attributeCfg.GetValue(equipment.level) * (factor - 1);
                             }
                         }
                     }

@@ -122,6 +122,11 @@ namespace Game.Tests
 			var item = ToDictionary(calculator.CalculateEquipmentAttributes(new AttributeCalculator.Equipment(9, 2, 1, 2, stones)));
 			Assert.Equal(27, item[4]);
 			Assert.Equal(0, item[1]);
+			// A second piece totalled into the same dictionary adds its own 27; the first piece's stays unscaled.
+			var pieces = new Dictionary<int, double>();
+			calculator.CalculateEquipmentAttributes(new AttributeCalculator.Equipment(9, 2, 1, 2, stones), ref pieces);
+			calculator.CalculateEquipmentAttributes(new AttributeCalculator.Equipment(9, 2, 1, 2, stones), ref pieces);
+			Assert.Equal(54, pieces[4]);
 
 			var avatar = new AttributeCalculator.Avatar(1, 3, 1, 0);
 			avatar.trainings.Add(new AttributeCalculator.Training(1, 4));
