@@ -20,8 +20,8 @@ public class UIElemCentralCityBossItem : UIElemCentralCityItemBase
 
     /// <summary>
     /// When the boss is closed, this hides the popup and returns before the red point is updated.
-    /// Otherwise the status checks run in order and are not exclusive, so the last one that matches
-    /// sets this frame's popup state.
+    /// Otherwise the status checks run in order; the three checks of status 2 are exclusive, so an
+    /// ended boss stays hidden, and a later check that matches sets this frame's popup state.
     /// </summary>
     public override void Update()
     {
@@ -42,14 +42,14 @@ public class UIElemCentralCityBossItem : UIElemCentralCityItemBase
         // Seconds times 1000L matches ServerTime and EndTime, and the long literal keeps the
         // product in 64 bits. Example: with an interval of 300 and EndTime 1000000, the state is
         // Waiting while ServerTime is below 700000, and the timer targets 700000.
-        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds + ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L < ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
+        else if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds + ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L < ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Waiting);
             base.SetTimeText(ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime - ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L);
         }
         // When ServerTime plus the interval exactly equals EndTime, neither this branch nor the
         // Waiting one matches, and the earlier state stays.
-        if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds + ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L > ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
+        else if (ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.WorldBossStatus == 2 && SysLocalDataBase.LocalDataBase.ServerTime.NowMilliseconds + ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.IntervalTimeSeconds * 1000L > ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime)
         {
             base.ChangePopupUIState(UIElemCentralCityItemBase.PopupState.Show);
             base.SetTimeText(ActivityManager.Instance.GetActivity<WorldBossActivity>().worldBossInfo.EndTime);

@@ -87,6 +87,12 @@ namespace Game.Tests
 			Assert.Equal("Buddy", state.Player.BattleResult.PlayerName);
 			Assert.Equal(BossBattleContext.BattleStage.Finish, state.Player.Phase);
 			Assert.Empty(state.challengeDatas);
+			// Once the boss has ended, its entry in the city is hidden.
+			System.Xml.Linq.XElement worldBoss = GameHost.World.Element("WorldBoss");
+			worldBoss.SetAttributeValue("endsIn", "-0:01:00");
+			try { text = GameHost.Login("bossfan", "secret", 0, "wait 1"); }
+			finally { worldBoss.SetAttributeValue("endsIn", "2:00:00"); }
+			Assert.Contains("itemList[0].popup (UIBox): \"\" [state 0] [hidden]", text);
 		}
 
 		[Fact]
