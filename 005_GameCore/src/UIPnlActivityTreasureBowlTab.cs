@@ -65,9 +65,9 @@ public class UIPnlActivityTreasureBowlTab : UIModule
             long endTime = ActivityManager.Instance.GetActivity<TreasureBowlActivity>().EntireData.CloseTime;
             if (time < endTime)
             {
-                if (activityPartInCountLabel.IsVisible())
+                if (activityPartInCountLabel.IsHidden())
                 {
-                    activityPartInCountLabel.Visible = false;
+                    activityPartInCountLabel.Hide(false);
                 }
             	// Rewrites the countdown label only when the whole-second remainder changes, e.g.
             	// 5400 ms and 5999 ms both give 5, so it updates about once a second rather than
@@ -87,8 +87,8 @@ public class UIPnlActivityTreasureBowlTab : UIModule
                 {
                     activityPartInBtn.controlIsEnabled = false;
                 }
-                if (!activityPartInCountLabel.IsVisible())
-                    activityPartInCountLabel.Visible = true;
+                if (!activityPartInCountLabel.IsHidden())
+                    activityPartInCountLabel.Hide(true);
                 if (!closeSet)
                 {
                     closeSet = true;
@@ -192,16 +192,16 @@ public class UIPnlActivityTreasureBowlTab : UIModule
                 return;
             }
             activityCostBtn.Text = ActivityManager.Instance.GetActivity<TreasureBowlActivity>().DrawSetting.payAndBenefits[left].pay.ToString();
-            activityCostBtn.Visible = false;
-            activityCostLabel.Visible = false;
+            activityCostBtn.Hide(false);
+            activityCostLabel.Hide(false);
             activityPartInBtn.controlIsEnabled = true;
         }
         else                      //可参加次数为0
         {
             activityPartInCountLabel.Text =
                 LocalText.GetText("UIActivityTreasureBowl_LeftPartInCount_None");
-            activityCostBtn.Visible = true;
-            activityCostLabel.Visible = true;
+            activityCostBtn.Hide(true);
+            activityCostLabel.Hide(true);
             activityPartInBtn.controlIsEnabled = false;
         }
     }

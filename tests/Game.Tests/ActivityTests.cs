@@ -76,8 +76,9 @@ namespace Game.Tests
 			Assert.Contains("tipLabel (SpriteText): \"Not paid\"", text);
 			GameHost.Pay(7000);
 			text = GameHost.Login("fan", "secret", 0, script);
-			Assert.Contains("activityPartInCountLabel (SpriteText): \"2 tries left\"", text);
-			Assert.Contains("activityCostBtn (UIBox): \"200\"", text);
+			// While the event runs, the tries left and the next cost are shown.
+			Assert.Contains("activityPartInCountLabel (SpriteText): \"2 tries left\"\n", text);
+			Assert.Contains("activityCostBtn (UIBox): \"200\" [state 0]\n", text);
 			Assert.Contains("recordList[0]: \"Lin paid 100 and got 180\"", text);
 		}
 
