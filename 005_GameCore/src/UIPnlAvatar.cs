@@ -419,13 +419,6 @@ public partial class UIPnlAvatar : UIModule
                 continue;
             }
 
-            // Matches by reference against selectedAvatarData before the slot is rebound. The
-            // re-highlight afterwards follows the old selection even if sorting moved it.
-            if (element.GetAvatar() == selectedAvatarData)
-            {
-                selectAvatar = element;
-            }
-
             ClickCallbackInfo handle = new ClickCallbackInfo();
             handle.scriptWithMethodToInvoke = this;
 
@@ -446,6 +439,13 @@ public partial class UIPnlAvatar : UIModule
             {
                 //结点不可用的时候，传递过去的数据直接为true
                 element.SetAvatar(null, true, i, true, null);
+            }
+
+            // Matches by reference against selectedAvatarData after the slot is rebound, so the
+            // re-highlight afterwards follows the selection even if sorting moved it.
+            if (element.GetAvatar() == selectedAvatarData)
+            {
+                selectAvatar = element;
             }
         }
 

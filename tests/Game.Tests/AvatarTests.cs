@@ -232,6 +232,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void SelectionStaysWithItsAvatarWhenTheLineUpIsResorted()
+		{
+			// Mo Shan (level 8) takes Han Tie's first slot and is selected; the cheering change resorts the line-up, Lu Qing first.
+			string text = Play("open UIPnlAvatar\nopen UIPnlAvatarInfo a1\nclick UIPnlAvatarInfo.changeBtn OnChangeClick\nclick UIPnlSelectAvatarList.avatarList[0].selectBtn\n"
+				+ "click UIPnlSelectAvatarList.okBtn OnOKClick\nclick UIPnlAvatar.encourage OnEncourageAvatarIconClick\nclick UIPnlAvatar.encourageAvatarList[0].border\n"
+				+ "click UIPnlAvatarInfo.changeBtn OnChangeClick\nclick UIPnlSelectAvatarList.avatarList[0].selectBtn\nclick UIPnlSelectAvatarList.okBtn OnOKClick");
+			Assert.Contains("avatarNameLabel (SpriteText): \"M\no\n \nS\nh\na\nn\"\n  levelLabel (SpriteText): \"Lv.8\"", text.Split("reply GC_CheerAvatarChangeRes")[1]);
+		}
+
+		[Fact]
 		public void DetailTipsShowTheAttributesAndTheCheering()
 		{
 			string text = Play("open UIPnlAvatar\nclick UIPnlAvatar.avatarDetailBtn OnAvatarDetailClick\nclick UIDlgAttributeDetailTip.closeBtn OnClose\n"
