@@ -143,12 +143,12 @@ public class UIPnlSelectEquipmentList : UIModule
     }
 
     /// <summary>
-    /// True when the list is empty or its last row is not a gear row, meaning the last row is the
-    /// "more" row. For an empty list this is true, so the first row is appended plainly.
+    /// True when the list's last row is not a gear row, meaning the last row is the "more" row. For
+    /// an empty list this is false, so the first row is appended plainly.
     /// </summary>
     bool HaveAlterItemData()
     {
-        return scrollList.Count == 0 || !(scrollList.GetItem(scrollList.Count - 1).Data is UIElemEquipSelectItem);
+        return scrollList.Count != 0 && !(scrollList.GetItem(scrollList.Count - 1).Data is UIElemEquipSelectItem);
     }
 
     void AddAlterItem()
