@@ -111,9 +111,10 @@ public class UIPnlTowerAttack : UIModule
         item.Data = stair;
         scrollList.InsertItem(item);
 
-        // i outlives the loop because the final item's count is derived from it. With
+        // i outlives the loop because the final item's layer and count are derived from it. With
         // displayNpcCount 5, i is 1, 3, 5, giving layers startLayer+1, +3, +5 with counts 1, 2, 3;
-        // the final item then gets 4. With 0, there are no NPC stairs and the final count is 1.
+        // the final item then gets layer startLayer+7 and 4. With 0, there are no NPC stairs and the
+        // final item is at startLayer+1 with count 1.
         int i = 1;
         for (; i <= ClientServerCommon.ConfigDatabase.DefaultCfg.TowerConfig.displayNpcCount; i += 2)
         {
@@ -126,7 +127,7 @@ public class UIPnlTowerAttack : UIModule
 
         UIListItemContainer finalItem = objectPool.AllocateItem().GetComponent<UIListItemContainer>();
         UIElemTowerAttackStair finalStair = finalItem.gameObject.GetComponent<UIElemTowerAttackStair>();
-        finalStair.SetupStairs(UIElemTowerAttackStair.StairMode.Clear, 0, (i + 1) / 2);
+        finalStair.SetupStairs(UIElemTowerAttackStair.StairMode.Clear, startLayer + i, (i + 1) / 2);
         finalItem.Data = finalStair;
         scrollList.InsertItem(finalItem);
 
