@@ -20,8 +20,8 @@ public class UIElemCentralCityBossItem : UIElemCentralCityItemBase
 
     /// <summary>
     /// When the boss is closed, this hides the popup and returns before the red point is updated.
-    /// Otherwise the status checks run in order; the three checks of status 2 are exclusive, so an
-    /// ended boss stays hidden, and a later check that matches sets this frame's popup state.
+    /// Otherwise the status checks run in order; the three checks of status 2 exclude one another,
+    /// so an ended boss stays hidden.
     /// </summary>
     public override void Update()
     {

@@ -89,9 +89,10 @@ namespace Game.Tests
 			Assert.Empty(state.challengeDatas);
 			// Once the boss has ended, its entry in the city is hidden.
 			System.Xml.Linq.XElement worldBoss = GameHost.World.Element("WorldBoss");
+			string endsIn = (string)worldBoss.Attribute("endsIn");
 			worldBoss.SetAttributeValue("endsIn", "-0:01:00");
 			try { text = GameHost.Login("bossfan", "secret", 0, "wait 1"); }
-			finally { worldBoss.SetAttributeValue("endsIn", "2:00:00"); }
+			finally { worldBoss.SetAttributeValue("endsIn", endsIn); }
 			Assert.Contains("itemList[0].popup (UIBox): \"\" [state 0] [hidden]", text);
 		}
 
